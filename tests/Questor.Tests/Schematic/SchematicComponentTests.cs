@@ -6,6 +6,8 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.Presentation.CustomControl;
 using Xunit;
 
 namespace Questor.Tests.Schematic
@@ -256,17 +258,41 @@ namespace Questor.Tests.Schematic
             Assert.True(costInjecting > cost, cost + " / " + costInjecting);
         }
 
-        [Fact]
-        public void AProductionFacilitysCapexSummaryHoldsItsWholeCost()
+        [Theory]
+        [InlineData(ComponentType.ONSHOREPRODFAC)]
+        [InlineData(ComponentType.ONSHORETERMFAC)]
+        public void AnOnshoreFacilitysCapexSummaryHoldsItsWholeCost(ComponentType type)
         {
             Onshore();
-            var facility = Place(ComponentType.ONSHOREPRODFAC);
+            var facility = Place(type);
 
             // The summary the project capex and the cost tree add up: its equipment (the process utilities) too.
             var summary = ((IQCostEngine)facility).CapexCostSummary;
 
             Assert.True(summary[SummaryCostType.Equipment].Cost > 0.0);
             Assert.Equal(Total(facility), summary[SummaryCostType.Total].Cost, 6);
+            // The tree's row adds up the categories.
+            Assert.Equal(Total(facility), summary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
+        }
+
+        [Fact]
+        public void OkOnATerminalsUntouchedSheetAcceptsIt()
+        {
+            Onshore();
+            var terminal = Place(ComponentType.ONSHORETERMFAC);
+            // ShowCostSheet's lines after its licence line: the input sheet beside the cost sheet reset on the terminal; then OK.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(ComponentUIFactory.GetComponentDetail(terminal).InputSheet);
+                var sheet = new QCostSheet();
+                form.Controls.Add(sheet);
+                bool accepted = false;
+                sheet.Closed += (component, cancel) => accepted = !cancel;
+                sheet.Reset(terminal, "Field");
+
+                Assert.True(sheet.Accept());
+                Assert.True(accepted);
+            }
         }
 
         [Fact]

@@ -198,7 +198,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// The cost sheet: the terminal's own equipment, whose quantities come from the storage
-        /// and export sub-components, the utilities sub-component's cost, and the contingency.
+        /// and export sub-components, with the utilities sub-component's cost, and the contingency.
         /// </summary>
         private void ResetQCostValues()
         {
@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Domain.Component
                 AddCostItem(materials, bulk.Key, bulk.Key.Substring(3), QUnitCategoryID.MassLarge);
             }
 
-            QCostValue utilities = _qcvalRoot.AddLineItem(_SubComponentNames[TerminalSubComponent.Utilities],
+            QCostValue utilities = equipment.AddLineItem(_SubComponentNames[TerminalSubComponent.Utilities],
                 _SubComponentNames[TerminalSubComponent.Utilities], QCostValue.QCostValueType.CostOnlySubComponent);
             CostValueIndexedListAdd(utilities);
             AddContingencyLines();
