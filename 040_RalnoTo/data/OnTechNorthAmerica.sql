@@ -2542,6 +2542,7 @@ UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE e
 UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'IntelligentDeviceTransitVesselDiameterMax';
 UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'tblConstant.TrenchDiameterLowerBound';
 UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'tblConstant.TrenchDiameterUpperBound';
+UPDATE TechnicalData SET DataValue = 160000, UnitTypeID = 9000, UnitID = 16000 WHERE enumName = 'LngMarineInfrastructureLngTankerSize';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -972,6 +972,9 @@ UPDATE TechnicalData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 1001;
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+UPDATE TechnicalData SET DataValue = 60000, UnitTypeID = 35000, UnitID = 17150 WHERE enumName = 'LngPumpingMaxUnitCapacity';
+UPDATE TechnicalData SET DataValue = 16, UnitTypeID = 22000, UnitID = 6020 WHERE enumName = 'LngMarineInfrastructureUnloadingTime';
+UPDATE TechnicalData SET DataValue = 160000, UnitTypeID = 9000, UnitID = 16000 WHERE enumName = 'NominalReferenceCNGExportStorageCapacity';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2419,8 +2422,8 @@ INSERT INTO tblRtfOnLngUnloadingRateMeta VALUES
 (100978, 'Speed_m3perHr1Arms', 'Speed_m3perHr1Arms', 99000, 67010, 3, 0, 'Speed_m3perHr1Arms', 0, -1, -1);
 CREATE TABLE tblRtfOnLngUnloadingRate (LookUpRowID INT, [UnloadingSpeedLimited] DOUBLE, [Speed_m3perHr1Arms] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnLngUnloadingRate VALUES
-(1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 96000, 0, NULL, NULL, NULL),
+(2, 1000000, 96000, 0, NULL, NULL, NULL);
 CREATE TABLE tblRtfOnLoadCommonSchedulingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnLoadCommonSchedulingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

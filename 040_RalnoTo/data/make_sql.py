@@ -190,9 +190,13 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
 # and pipeline trenching interpolate between two diameters): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),
  'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches'),
- 'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches')}
+ 'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches'),
+ # LNG regas: a pump for each barrel a day of send-out, a berth for each cubic metre of tanker, boil-off for each cubic metre of tank
+ 'LngPumpingMaxUnitCapacity':(60000,'Liquid_volume_flow_Barrels_per_day'),'LngMarineInfrastructureLngTankerSize':(160000,'Liquid_volume_Cubic_metre'),'LngMarineInfrastructureUnloadingTime':(16,'Time_Hours'),
+ 'NominalReferenceCNGExportStorageCapacity':(160000,'Liquid_volume_Cubic_metre')}
 # table values a plain 1 can't stand for (a cost a length that rounds to whole thousands): the value of every cell
-RATES={'tblOnLPCivils':'100000'}  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
+RATES={'tblOnLPCivils':'100000',  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
+ 'tblRtfOnLngUnloadingRate':'96000'}  # MarineInfrastructure.CalculateArmsPerBerth: m3 a day through one arm, else an arm for each
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
 VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:

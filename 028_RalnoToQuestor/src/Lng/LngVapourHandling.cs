@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Lng
         IRecalculable,
         IContainerComponent, IVersionCompatibilityMissingQValue
     {
-        /// <summary>Standard cubic feet in a million; the sizing below works in scf per day.</summary>
+        /// <summary>Standard cubic feet in a million; the fuel gas design quantity below works in scf per day.</summary>
         private const double ScfPerMMscf = 1.0e6;
 
         /// <summary>
@@ -437,11 +437,11 @@ namespace RalnoTo.Questor.Lng
 
                 double tankCapacity = _Adapter.TankCapacityM3;
 
-                double loadRate = _qPropTE[PropertyName.DesignQuantity].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * ScfPerMMscf;
+                double loadRate = _qPropTE[PropertyName.DesignQuantity].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 double n2Flow = _Adapter.N2FlowMMScfDay;
-                // Gas flow is the design quantity plus nitrogen flow, both in SCFD.
-                TotalRecondenserGasFlow.Parse((loadRate + n2Flow) / ScfPerMMscf, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-                double gasFlow = TotalRecondenserGasFlow.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * ScfPerMMscf;
+                // Gas flow is the design quantity plus nitrogen flow, both in MMscfd.
+                TotalRecondenserGasFlow.Parse(loadRate + n2Flow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                double gasFlow = TotalRecondenserGasFlow.ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 //Assume 7.5MMscfd per total unit size
                 //Vessel length is: Straight tangent Length + End cap depth + 0.75*diameter + diameter
@@ -466,7 +466,7 @@ namespace RalnoTo.Questor.Lng
 
 
 
-                TotalRecondenserGasFlow.Parse(gasFlow / ScfPerMMscf, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                TotalRecondenserGasFlow.Parse(gasFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 vDutyPer.Parse(vLoadPercentage, QUnitID.Dimensionless_Dimensionless);
                 // Total weight is the weight of a single vessel multiplied by the number of cells.
                 Weight.Parse(vesselDesignMass * Number.ToDouble(QUnitID.Dimensionless_Dimensionless), QUnitID.Mass_Kilograms);

@@ -301,6 +301,9 @@ namespace Questor.Tests.Schematic
             Onshore();
             var regas = Place(ComponentType.LNGREGASONSHORE);
 
+            // Placed with its default inputs it costs millions, not 1e18 $ (a recondenser sized in scf a day,
+            // an in-tank pump for each barrel a day, a berth for each cubic metre of tanker).
+            Assert.InRange(Total(regas), 1e6, 1e9);
             double small = Changed(regas, "InletCapacityLng", 10000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             double large = Changed(regas, "InletCapacityLng", 40000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
