@@ -1051,7 +1051,7 @@ namespace RalnoTo.Questor.Lng
         double ret = 0;
 
         if (streamLiquid != null)
-          ret = (streamLiquid as IQTechnicalEngine).Properties["FlowrateLiquid"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+          ret = (streamLiquid as IQTechnicalEngine).Properties["FlowrateLiquid"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
         return ret;
       }

@@ -24,14 +24,19 @@ namespace Questor.Tests.Reports
 
         public OnshoreReportsTests()
         {
-            // A new gas project in the Permian, as NewProject makes it behind its licence line (see NewProjectTests).
-            DomainManager dm = DomainManager.Instance();
-            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
-            QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
+            QFieldDevProject project = NewPermianProject();
             project.CalculationOn();
             project.CalculateAll();
             _facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+        }
+
+        /// <summary>A new gas project in the Permian, as NewProject makes it behind its licence line (see NewProjectTests).</summary>
+        internal static QFieldDevProject NewPermianProject()
+        {
+            DomainManager dm = DomainManager.Instance();
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
+            return dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
         }
 
         private static bool Holds(SheetView sheet, double figure) =>

@@ -298,14 +298,20 @@ namespace Questor.Tests.Schematic
         [Fact]
         public void AnLngRegasTerminalTakingInMoreLngCostsMore()
         {
-            Onshore();
-            var regas = Place(ComponentType.LNGREGASONSHORE);
+            _project = Reports.OnshoreReportsTests.NewPermianProject();
+            // As schMain_AddNodeFinished places it, LNG processing ticked on the toolbar's menu (ModifyNewLNGRegasOnshore):
+            // the pumps take the processed LNG.
+            var regas = (LngRegasOnshore)DomainManager.Instance().CreateComponent(ComponentType.LNGREGASONSHORE, _project.NextComponentID(ComponentType.LNGREGASONSHORE), _project, "");
+            regas.FunctionLngProcessing = true;
+            regas.CalculationOn();
+            _project.AddComponent(regas);
+            regas.ApplyChanges();
 
             // Placed with its default inputs it costs millions, not 1e18 $ (a recondenser sized in scf a day,
             // an in-tank pump for each barrel a day, a berth for each cubic metre of tanker).
             Assert.InRange(Total(regas), 1e6, 1e9);
-            double small = Changed(regas, "InletCapacityLng", 10000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
-            double large = Changed(regas, "InletCapacityLng", 40000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double small = Changed(regas, "InletCapacityLng", 40000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double large = Changed(regas, "InletCapacityLng", 120000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
             Assert.True(small > 0.0);
             Assert.True(large > small, small + " / " + large);
