@@ -151,6 +151,10 @@ namespace RalnoTo.Questor.Domain.Component
         {
             _Adapter = adapter;
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
+            // The onshore line checks of the wellpad flowlines: pressures above atmospheric, the fluid temperature in range.
+            _qPropTE[PropertyName.PressureIn].Validator = new PipelineAndFlowlineSharedValidation.OnshoreLinePressureQValueValidator(_qPropTE[PropertyName.Material]);
+            _qPropTE[PropertyName.PressureOut].Validator = new PipelineAndFlowlineSharedValidation.OnshoreLinePressureQValueValidator(_qPropTE[PropertyName.Material]);
+            _qPropTE[PropertyName.PipelineTemperature].Validator = new PipelineAndFlowlineSharedValidation.OnshoreFluidTemperatureQValueValidator(_qPropTE[PropertyName.Material], _qPropTE[PropertyName.FlowType]);
             ResetQValues();
             ResetQCostValues();
             subProject = new QFieldDevSubProject(DisplayName + ID + "SubProject");

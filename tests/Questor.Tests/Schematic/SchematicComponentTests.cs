@@ -168,6 +168,10 @@ namespace Questor.Tests.Schematic
 
             Assert.True(shorter > 0.0, shorter + " / " + longer);
             Assert.True(longer > shorter, shorter + " / " + longer);
+            // The sheet's inlet pressure refuses a value below atmospheric (a choked line).
+            QValue pressureIn = ((IQTechnicalEngine)pipeline).Properties["PressureIn"];
+            pressureIn.Parse(0.5, QUnitID.Pressure_Bars_absolute);
+            Assert.Equal(QValueStatusLevel.Critical, pressureIn.Status.Level);
         }
 
         [Fact]
