@@ -1402,7 +1402,7 @@ INSERT INTO DownloadLinePipeSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5030160, 'Column5030160', 'Column5030160', 1000, 1070, 3, 0, 'Column5030160', 0, -1, -1),
 (5030161, 'Column5030161', 'Column5030161', 1000, 1020, 3, 0, 'Column5030161', 0, -1, -1),
-(5030169, 'equationId2', 'equationId2', 0, 0, 3, 0, 'equationId2', 0, -1, -1);
+(5030169, 'equationId2', 'equationId2', 5000, 1020, 3, 0, 'equationId2', 0, -1, -1);
 CREATE TABLE DownloadLinePipeSize (LookUpRowID INT, [Column5030160] DOUBLE, [Column5030161] DOUBLE, [equationId2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DownloadLinePipeSize VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),

@@ -549,6 +549,8 @@ for c in ('LinePipeBuried','LinePipeSurface','LinePipeElevated'):  # civils rate
     cid=enums['tblOnLPCivils'][c]; cn,typ,_=tables['tblOnLPCivils']['cols'][cid]; tables['tblOnLPCivils']['cols'][cid]=(cn,typ,unit('QUnitID.Length_Kilometres'))
 for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_For_Cost_Wire_Exc_Swivel'):  # mooring line rates, read in the unit the semisub hands MooringUnitRate: its mooring cost lines' (LengthMedium)
     cid=enums['TabMooringChainsMeta'][c]; cn,typ,_=tables['TabMooringChains']['cols'][cid]; tables['TabMooringChains']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
+cn,typ,_=tables['DownloadLinePipeSize']['cols'][5030169]  # the minimum wall thickness, read in the unit of the wall thickness checked (PipelineSizing.CheckMinimumWallThickness)
+tables['DownloadLinePipeSize']['cols'][5030169]=(cn,typ,catdef['PipelineWalls'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"

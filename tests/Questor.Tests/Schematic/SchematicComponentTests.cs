@@ -153,15 +153,21 @@ namespace Questor.Tests.Schematic
             Assert.True(ten > one, one + " / " + ten);
         }
 
-        [Fact]
-        public void ALongerOnshorePipelineCostsMore()
+        /// <summary>An onshore pipeline as the link's pipeline dialog adds it: forward, calculation on, then into the project.</summary>
+        private PipelineOnshore OnshorePipeline()
         {
             Onshore();
-            // As the link's pipeline dialog adds it: forward, calculation on, then into the project.
             var pipeline = (PipelineOnshore)DomainManager.Instance().CreateComponent(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", _project, "");
             pipeline.FlowDirection = "Forward";
             pipeline.CalculationOn();
             _project.AddComponent(pipeline);
+            return pipeline;
+        }
+
+        [Fact]
+        public void ALongerOnshorePipelineCostsMore()
+        {
+            var pipeline = OnshorePipeline();
 
             double shorter = Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres);
             double longer = Changed(pipeline, "Length", 80.0, QUnitID.Length_Kilometres);
@@ -172,6 +178,21 @@ namespace Questor.Tests.Schematic
             QValue pressureIn = ((IQTechnicalEngine)pipeline).Properties["PressureIn"];
             pressureIn.Parse(0.5, QUnitID.Pressure_Bars_absolute);
             Assert.Equal(QValueStatusLevel.Critical, pressureIn.Status.Level);
+        }
+
+        [Fact]
+        public void AnOnshorePipelinesSheetAppliesAWallThicknessTypedIn()
+        {
+            var pipeline = OnshorePipeline();
+            // ShowCostSheet's lines after its licence line build the input sheet; a wall thickness typed in is locked, then Apply
+            // checks it against the line pipe table's minimum for the diameter.
+            var sheet = ComponentUIFactory.GetComponentDetail(pipeline).InputSheet;
+            QValue wall = ((IQTechnicalEngine)pipeline).Properties["WallThickness"];
+            wall.IsLocked = true;
+            wall.ForceParse(25.0, QUnitID.Length_Millimetres);
+            typeof(QValueInputSheetBase).GetMethod("cmdApply_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheet, new object[] { null, System.EventArgs.Empty });
+
+            Assert.Equal(25.0, wall.ToDouble(QUnitID.Length_Millimetres), 6);
         }
 
         [Fact]
