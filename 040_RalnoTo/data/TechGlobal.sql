@@ -915,6 +915,9 @@ UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHER
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
 UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'TechDb.hp_oil';
 UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'TechDb.hp_gas';
+UPDATE TechnicalData SET DataValue = 60000, UnitTypeID = 35000, UnitID = 17150 WHERE enumName = 'LngPumpingMaxUnitCapacity';
+UPDATE TechnicalData SET DataValue = 16, UnitTypeID = 22000, UnitID = 6020 WHERE enumName = 'LngMarineInfrastructureUnloadingTime';
+UPDATE TechnicalData SET DataValue = 160000, UnitTypeID = 9000, UnitID = 16000 WHERE enumName = 'NominalReferenceCNGExportStorageCapacity';
 UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'ProductionDefaultTopOfRiserOilCasePressure';
 UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'ProductionDefaultTopOfRiserGasCasePressure';
 UPDATE TechnicalData SET DataValue = 70, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'GasPressureAtPlant';
@@ -1351,7 +1354,7 @@ INSERT INTO DownloadLinePipeSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5030160, 'Column5030160', 'Column5030160', 1000, 1070, 3, 0, 'Column5030160', 0, -1, -1),
 (5030161, 'Column5030161', 'Column5030161', 1000, 1020, 3, 0, 'Column5030161', 0, -1, -1),
-(5030169, 'equationId2', 'equationId2', 0, 0, 3, 0, 'equationId2', 0, -1, -1);
+(5030169, 'equationId2', 'equationId2', 5000, 1020, 3, 0, 'equationId2', 0, -1, -1);
 CREATE TABLE DownloadLinePipeSize (LookUpRowID INT, [Column5030160] DOUBLE, [Column5030161] DOUBLE, [equationId2] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DownloadLinePipeSize VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),
@@ -2207,8 +2210,8 @@ INSERT INTO tblRtfOnLngUnloadingRateMeta VALUES
 (100978, 'Speed_m3perHr1Arms', 'Speed_m3perHr1Arms', 99000, 67010, 3, 0, 'Speed_m3perHr1Arms', 0, -1, -1);
 CREATE TABLE tblRtfOnLngUnloadingRate (LookUpRowID INT, [UnloadingSpeedLimited] DOUBLE, [Speed_m3perHr1Arms] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnLngUnloadingRate VALUES
-(1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 96000, 0, NULL, NULL, NULL),
+(2, 1000000, 96000, 0, NULL, NULL, NULL);
 CREATE TABLE tblRtfOnLoadCommonSchedulingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblRtfOnLoadCommonSchedulingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -195,10 +195,14 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),
  'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches'),
  'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches'),
- 'TechDb.hp_oil':(35,'Pressure_Bars_absolute'),'TechDb.hp_gas':(80,'Pressure_Bars_absolute')}  # the topside's default production (oil processing inlet) pressure, 1 bara being below atmospheric: the arrival pressures TopsidesOilProcessingAdaptor falls back to
+ 'TechDb.hp_oil':(35,'Pressure_Bars_absolute'),'TechDb.hp_gas':(80,'Pressure_Bars_absolute'),  # the topside's default production (oil processing inlet) pressure, 1 bara being below atmospheric: the arrival pressures TopsidesOilProcessingAdaptor falls back to
+ # LNG regas: a pump for each barrel a day of send-out, a berth for each cubic metre of tanker, boil-off for each cubic metre of tank
+ 'LngPumpingMaxUnitCapacity':(60000,'Liquid_volume_flow_Barrels_per_day'),'LngMarineInfrastructureLngTankerSize':(160000,'Liquid_volume_Cubic_metre'),'LngMarineInfrastructureUnloadingTime':(16,'Time_Hours'),
+ 'NominalReferenceCNGExportStorageCapacity':(160000,'Liquid_volume_Cubic_metre')}
 # table values a plain 1 can't stand for (a cost a length that rounds to whole thousands): the value of every cell
 RATES={'tblOnLPCivils':'100000',  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
- 'D_Weight_coat_rates':'150'}  # WeightCoatHandler.CalculateWeightCoatUnitRate (the offshore pipeline's weight coat line): $ per m
+ 'D_Weight_coat_rates':'150',  # WeightCoatHandler.CalculateWeightCoatUnitRate (the offshore pipeline's weight coat line): $ per m
+ 'tblRtfOnLngUnloadingRate':'96000'}  # MarineInfrastructure.CalculateArmsPerBerth: m3 a day through one arm, else an arm for each
 # the offshore pipeline's design hours of a PLET, an end's termination and an ESDV (Pipeline.CalculateCostQuantityDesign), beside its line's hours
 VALUES.update({'PipelineDesignMhsPlet':(400,'Man_time_Man_hours'),'PipelineDesignMhsTermination':(800,'Man_time_Man_hours'),'PipelineDesignMhsEsdv':(300,'Man_time_Man_hours')})
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
@@ -568,6 +572,8 @@ for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_F
     cid=enums['TabMooringChainsMeta'][c]; cn,typ,_=tables['TabMooringChains']['cols'][cid]; tables['TabMooringChains']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
 for cid in (313361,314361):  # riser clamp and strake rates, read in the unit the pipeline's riser cost lines hand TerminationUnitRateCalculator (LengthMedium)
     cn,typ,_=tables['Cost_pivRiserDiameter']['cols'][cid]; tables['Cost_pivRiserDiameter']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
+cn,typ,_=tables['DownloadLinePipeSize']['cols'][5030169]  # the minimum wall thickness, read in the unit of the wall thickness checked (PipelineSizing.CheckMinimumWallThickness)
+tables['DownloadLinePipeSize']['cols'][5030169]=(cn,typ,catdef['PipelineWalls'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"

@@ -6,6 +6,8 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.Presentation.CustomControl;
 using Xunit;
 
 namespace Questor.Tests.Schematic
@@ -190,21 +192,46 @@ namespace Questor.Tests.Schematic
             Assert.True(ten > one, one + " / " + ten);
         }
 
-        [Fact]
-        public void ALongerOnshorePipelineCostsMore()
+        /// <summary>An onshore pipeline as the link's pipeline dialog adds it: forward, calculation on, then into the project.</summary>
+        private PipelineOnshore OnshorePipeline()
         {
             Onshore();
-            // As the link's pipeline dialog adds it: forward, calculation on, then into the project.
             var pipeline = (PipelineOnshore)DomainManager.Instance().CreateComponent(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", _project, "");
             pipeline.FlowDirection = "Forward";
             pipeline.CalculationOn();
             _project.AddComponent(pipeline);
+            return pipeline;
+        }
+
+        [Fact]
+        public void ALongerOnshorePipelineCostsMore()
+        {
+            var pipeline = OnshorePipeline();
 
             double shorter = Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres);
             double longer = Changed(pipeline, "Length", 80.0, QUnitID.Length_Kilometres);
 
             Assert.True(shorter > 0.0, shorter + " / " + longer);
             Assert.True(longer > shorter, shorter + " / " + longer);
+            // The sheet's inlet pressure refuses a value below atmospheric (a choked line).
+            QValue pressureIn = ((IQTechnicalEngine)pipeline).Properties["PressureIn"];
+            pressureIn.Parse(0.5, QUnitID.Pressure_Bars_absolute);
+            Assert.Equal(QValueStatusLevel.Critical, pressureIn.Status.Level);
+        }
+
+        [Fact]
+        public void AnOnshorePipelinesSheetAppliesAWallThicknessTypedIn()
+        {
+            var pipeline = OnshorePipeline();
+            // ShowCostSheet's lines after its licence line build the input sheet; a wall thickness typed in is locked, then Apply
+            // checks it against the line pipe table's minimum for the diameter.
+            var sheet = ComponentUIFactory.GetComponentDetail(pipeline).InputSheet;
+            QValue wall = ((IQTechnicalEngine)pipeline).Properties["WallThickness"];
+            wall.IsLocked = true;
+            wall.ForceParse(25.0, QUnitID.Length_Millimetres);
+            typeof(QValueInputSheetBase).GetMethod("cmdApply_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheet, new object[] { null, System.EventArgs.Empty });
+
+            Assert.Equal(25.0, wall.ToDouble(QUnitID.Length_Millimetres), 6);
         }
 
         [Fact]
@@ -291,27 +318,60 @@ namespace Questor.Tests.Schematic
             Assert.True(costInjecting > cost, cost + " / " + costInjecting);
         }
 
-        [Fact]
-        public void AProductionFacilitysCapexSummaryHoldsItsWholeCost()
+        [Theory]
+        [InlineData(ComponentType.ONSHOREPRODFAC)]
+        [InlineData(ComponentType.ONSHORETERMFAC)]
+        public void AnOnshoreFacilitysCapexSummaryHoldsItsWholeCost(ComponentType type)
         {
             Onshore();
-            var facility = Place(ComponentType.ONSHOREPRODFAC);
+            var facility = Place(type);
 
             // The summary the project capex and the cost tree add up: its equipment (the process utilities) too.
             var summary = ((IQCostEngine)facility).CapexCostSummary;
 
             Assert.True(summary[SummaryCostType.Equipment].Cost > 0.0);
             Assert.Equal(Total(facility), summary[SummaryCostType.Total].Cost, 6);
+            // The tree's row adds up the categories.
+            Assert.Equal(Total(facility), summary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
+        }
+
+        [Fact]
+        public void OkOnATerminalsUntouchedSheetAcceptsIt()
+        {
+            Onshore();
+            var terminal = Place(ComponentType.ONSHORETERMFAC);
+            // ShowCostSheet's lines after its licence line: the input sheet beside the cost sheet reset on the terminal; then OK.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(ComponentUIFactory.GetComponentDetail(terminal).InputSheet);
+                var sheet = new QCostSheet();
+                form.Controls.Add(sheet);
+                bool accepted = false;
+                sheet.Closed += (component, cancel) => accepted = !cancel;
+                sheet.Reset(terminal, "Field");
+
+                Assert.True(sheet.Accept());
+                Assert.True(accepted);
+            }
         }
 
         [Fact]
         public void AnLngRegasTerminalTakingInMoreLngCostsMore()
         {
-            Onshore();
-            var regas = Place(ComponentType.LNGREGASONSHORE);
+            _project = Reports.OnshoreReportsTests.NewPermianProject();
+            // As schMain_AddNodeFinished places it, LNG processing ticked on the toolbar's menu (ModifyNewLNGRegasOnshore):
+            // the pumps take the processed LNG.
+            var regas = (LngRegasOnshore)DomainManager.Instance().CreateComponent(ComponentType.LNGREGASONSHORE, _project.NextComponentID(ComponentType.LNGREGASONSHORE), _project, "");
+            regas.FunctionLngProcessing = true;
+            regas.CalculationOn();
+            _project.AddComponent(regas);
+            regas.ApplyChanges();
 
-            double small = Changed(regas, "InletCapacityLng", 10000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
-            double large = Changed(regas, "InletCapacityLng", 40000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            // Placed with its default inputs it costs millions, not 1e18 $ (a recondenser sized in scf a day,
+            // an in-tank pump for each barrel a day, a berth for each cubic metre of tanker).
+            Assert.InRange(Total(regas), 1e6, 1e9);
+            double small = Changed(regas, "InletCapacityLng", 40000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double large = Changed(regas, "InletCapacityLng", 120000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
             Assert.True(small > 0.0);
             Assert.True(large > small, small + " / " + large);
