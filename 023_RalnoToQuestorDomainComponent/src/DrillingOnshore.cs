@@ -525,10 +525,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CreateCostValues()
         {
-            var subTotal = _qcvalRoot.AddLineItem("SubTotalMinusConting", "Sub total", QCostValue.QCostValueType.GroupTotal);
-            var beforeCert = subTotal.AddLineItem("SubTotalMinusContingCert", "Sub total before insurance", QCostValue.QCostValueType.GroupTotal);
-
-            var equipment = beforeCert.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.GroupTotal);
+            var equipment = _qcvalRoot.AddLineItem("Equipment", "Equipment", QCostValue.QCostValueType.GroupTotal);
             var equipmentItems = equipment.AddLineItem("WellEquipment", "Well equipment", QCostValue.QCostValueType.GroupTotal);
             foreach (var name in EquipmentItems)
             {
@@ -536,7 +533,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             equipment.AddLineItem("EquipmentFreight", "Equipment freight", QCostValue.QCostValueType.Percent).PercentageOf = "WellEquipment";
 
-            var materials = beforeCert.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
+            var materials = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
             var materialItems = materials.AddLineItem("WellMaterials", "Well materials", QCostValue.QCostValueType.GroupTotal);
             foreach (var name in CasingFromDepth_m.Keys.Concat(new[] { "FiveInchLining" }))
             {
@@ -548,7 +545,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             materials.AddLineItem("MaterialsFreight", "Materials freight", QCostValue.QCostValueType.Percent).PercentageOf = "WellMaterials";
 
-            var installation = beforeCert.AddLineItem("Installation", "Installation", QCostValue.QCostValueType.GroupTotal);
+            var installation = _qcvalRoot.AddLineItem("Installation", "Installation", QCostValue.QCostValueType.GroupTotal);
             foreach (DrillingOnshoreRigClass rigClass in Enum.GetValues(typeof(DrillingOnshoreRigClass)))
             {
                 foreach (var item in RigDayItems.Concat(new[] { "InfieldRigMovement" }))
@@ -563,14 +560,16 @@ namespace RalnoTo.Questor.Domain.Component
             }
             installation.AddLineItem("OtherCosts", "Other costs", QCostValue.QCostValueType.CostOnly);
 
-            var design = beforeCert.AddLineItem("DesignProjMan", "Design and project management", QCostValue.QCostValueType.GroupTotal);
+            var design = _qcvalRoot.AddLineItem("DesignProjMan", "Design and project management", QCostValue.QCostValueType.GroupTotal);
             design.AddLineItem("Design", "Design", QCostValue.QCostValueType.Percent).PercentageOf = "Installation";
             design.AddLineItem("ProjMan", "Project management", QCostValue.QCostValueType.Percent).PercentageOf = "Installation";
 
-            var insCert = subTotal.AddLineItem("InsCert", "Insurance and certification", QCostValue.QCostValueType.GroupTotal);
+            _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.CostOnlyInvisible);
+            var insCert = _qcvalRoot.AddLineItem("InsCert", "Insurance and certification", QCostValue.QCostValueType.GroupTotal);
             insCert.AddLineItem("Cert", "Certification", QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusContingCert";
             insCert.AddLineItem("Ins", "Insurance", QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusContingCert";
 
+            _qcvalRoot.AddLineItem("SubTotalMinusConting", "", QCostValue.QCostValueType.CostOnlyInvisible);
             var contingency = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
             contingency.AddLineItem("Conting", "Contingency", QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusConting";
         }
@@ -691,6 +690,9 @@ namespace RalnoTo.Questor.Domain.Component
                     var of = _qcvalRoot.ReturnQCostValue(line.PercentageOf);
                     var baseCost = of == null || of.CostValue == null ? 0.0 : Convert.ToDouble(of.CostValue);
                     line.CostValue = Maths.Round(line.Percentage / 100.0 * baseCost, -3);
+                    break;
+                case QCostValue.QCostValueType.CostOnlyInvisible:
+                    line.CostValue = _qcvalRoot.SubOrdinateCostsUpTo(line.Name);
                     break;
             }
         }

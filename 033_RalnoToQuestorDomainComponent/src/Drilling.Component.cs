@@ -805,9 +805,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private void CreateCostValues()
         {
-            var subTotal = _qcvalRoot.AddLineItem(CostValue.SubTotalMinusConting, "Sub total", QCostValue.QCostValueType.GroupTotal);
-            var beforeCert = subTotal.AddLineItem(CostValue.SubTotalMinusContingCert, "Sub total before insurance", QCostValue.QCostValueType.GroupTotal);
-            var equipment = beforeCert.AddLineItem(CostValue.Equipment, "Equipment", QCostValue.QCostValueType.GroupTotal);
+            var equipment = _qcvalRoot.AddLineItem(CostValue.Equipment, "Equipment", QCostValue.QCostValueType.GroupTotal);
             var equipmentItems = equipment.AddLineItem(CostValue.SubTotalEquipment, "Well equipment", QCostValue.QCostValueType.GroupTotal);
             foreach (var name in EquipmentItems)
             {
@@ -815,7 +813,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             equipment.AddLineItem(CostValue.EquipmentFreight, "Equipment freight", QCostValue.QCostValueType.Percent).PercentageOf = CostValue.SubTotalEquipment;
 
-            var installation = beforeCert.AddLineItem(CostValue.Installation, "Installation", QCostValue.QCostValueType.GroupTotal);
+            var installation = _qcvalRoot.AddLineItem(CostValue.Installation, "Installation", QCostValue.QCostValueType.GroupTotal);
             foreach (var rig in RigCharterDays)
             {
                 installation.AddLineItem(rig.Key, _qPropTE[rig.Value].DisplayName, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.DurationDays);
@@ -826,14 +824,16 @@ namespace RalnoTo.Questor.Domain.Component
                 services.AddLineItem(name, _qPropTE[name].DisplayName, QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.Dimensionless);
             }
 
-            var design = beforeCert.AddLineItem("DesignProjMan", "Design and project management", QCostValue.QCostValueType.GroupTotal);
+            var design = _qcvalRoot.AddLineItem("DesignProjMan", "Design and project management", QCostValue.QCostValueType.GroupTotal);
             design.AddLineItem(CostValue.Design, "Design", QCostValue.QCostValueType.Percent).PercentageOf = CostValue.Installation;
             design.AddLineItem(CostValue.ProjMan, "Project management", QCostValue.QCostValueType.Percent).PercentageOf = CostValue.Installation;
 
-            var insCert = subTotal.AddLineItem(CostValue.InsuranceAndCertification, "Insurance and certification", QCostValue.QCostValueType.GroupTotal);
+            _qcvalRoot.AddLineItem(CostValue.SubTotalMinusContingCert, "", QCostValue.QCostValueType.CostOnlyInvisible);
+            var insCert = _qcvalRoot.AddLineItem(CostValue.InsuranceAndCertification, "Insurance and certification", QCostValue.QCostValueType.GroupTotal);
             insCert.AddLineItem(CostValue.Cert, "Certification", QCostValue.QCostValueType.Percent).PercentageOf = CostValue.SubTotalMinusContingCert;
             insCert.AddLineItem(CostValue.Ins, "Insurance", QCostValue.QCostValueType.Percent).PercentageOf = CostValue.SubTotalMinusContingCert;
 
+            _qcvalRoot.AddLineItem(CostValue.SubTotalMinusConting, "", QCostValue.QCostValueType.CostOnlyInvisible);
             var contingency = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
             contingency.AddLineItem(CostValue.Conting, "Contingency", QCostValue.QCostValueType.Percent).PercentageOf = CostValue.SubTotalMinusConting;
         }
@@ -869,6 +869,9 @@ namespace RalnoTo.Questor.Domain.Component
                     var of = _qcvalRoot.ReturnQCostValue(line.PercentageOf);
                     var baseCost = of == null || of.CostValue == null ? 0.0 : Convert.ToDouble(of.CostValue);
                     line.CostValue = Maths.Round(line.Percentage / 100.0 * baseCost, -3);
+                    break;
+                case QCostValue.QCostValueType.CostOnlyInvisible:
+                    line.CostValue = _qcvalRoot.SubOrdinateCostsUpTo(line.Name);
                     break;
             }
         }

@@ -140,6 +140,8 @@ namespace Questor.Tests.Components
             WellpadGroup wellpadGroup = project.ComponentsSorted.OfType<WellpadGroup>().Single();
             System.Func<QFieldDevComponent, double> cost = component => { ((IQCostEngine)component).Calculate(); return (double)((IQCostEngine)component).RootCostValue.CostValue; };
             double drillingCost = cost(drilling), wellpadGroupCost = cost(wellpadGroup);
+            // The drilling's capex summary, whose categories its cost tree row and the project capex add up, holds its whole cost.
+            Assert.Equal(drillingCost, drilling.CapexCostSummary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
 
             // Deeper wells typed into the drilling's sheet and a flowline length into the wellpad editor.
             QValue depth = ((IQTechnicalEngine)drilling).Properties["ReservoirDepth"];
