@@ -2498,6 +2498,10 @@ UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 27000, UnitID = 12020 WHE
 UPDATE TechnicalData SET DataValue = 250, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressureInOffshoreGasLine';
 UPDATE TechnicalData SET DataValue = 150, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_Liquid';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_NGL_LPG_LNG';
+UPDATE TechnicalData SET DataValue = 1, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreTankTruckStorageTimeDays';
+UPDATE TechnicalData SET DataValue = 1, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreTankCarsStorageTimeDays';
+UPDATE TechnicalData SET DataValue = 1, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreTankerStorageTimeDays';
+UPDATE TechnicalData SET DataValue = 1, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshorePipelineStorageTimeDays';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -927,6 +927,8 @@ UPDATE TechnicalData SET DataValue = 10, UnitTypeID = 18000, UnitID = 9060 WHERE
 UPDATE TechnicalData SET DataValue = 250, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressureInOffshoreGasLine';
 UPDATE TechnicalData SET DataValue = 150, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_Liquid';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_NGL_LPG_LNG';
+UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'ReliefFlare_AtmosphericStoragePercent';
+UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'ClosedDrains_AtmosphericStoragePercent';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

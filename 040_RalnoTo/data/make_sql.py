@@ -214,6 +214,10 @@ VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment'
 # the onshore drilling's unit rates (per item, per metre, per rig day) and the wellpad group's flowline rate (per km): whole thousands of $ on their cost lines
 VALUES.update({'DrillingOnshoreUnitRatePerItem':(100000,'Dimensionless_Dimensionless'),'DrillingOnshoreUnitRatePerLength':(100,'Length_Metres'),
  'DrillingOnshoreUnitRatePerDay':(20000,'Time_Days'),'WellpadGroupFlowlineUnitRate':(100000,'Length_Kilometres')})
+# the onshore product storage's times (ProductStorage.CalculateStorageTime): a day, where a plain 1 in the time category's unit is a second
+VALUES.update({k:(1,'Time_Days') for k in ('OnshoreTankTruckStorageTimeDays','OnshoreTankCarsStorageTimeDays','OnshoreTankerStorageTimeDays','OnshorePipelineStorageTimeDays')})
+# the terminal's flare and closed drains weigh a share of its atmospheric storage (TerminalUtilities, tonnes a m3): a plain 1 weighs a tonne a m3
+VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('ReliefFlare_AtmosphericStoragePercent','ClosedDrains_AtmosphericStoragePercent')})
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing
 ONRATES=lambda n:n in ('MaterialsCostSteelwork','MaterialsCostPiping','MaterialsCostElectrical','MaterialsCostInstruments','MaterialsCostOthers') or n.startswith(('JetPCOSP_ProdFacUtilitiesJob_','Terminal_'))
