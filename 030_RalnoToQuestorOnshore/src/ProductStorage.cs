@@ -202,12 +202,10 @@ namespace RalnoTo.Questor.Onshore
 		{
 			if(ProductImportRate_Mbbld > 0)
 			{
-				// Capacity is rate times days. The result is parsed in m3pd while the tank and
-				// vessel steps read it back as m3, so those later conversions depend on how
-				// QUnitID relates the two units.
+				// Capacity is rate times days: thousands of barrels, which the tank and vessel steps read back as m3.
 				double productStorageCapacity_m3 = ProductImportRate_Mbbld * ProductStorageTime.ToDouble(QUnitID.Time_Days);
 
-				ProductStorageCapacity.Parse(productStorageCapacity_m3, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+				ProductStorageCapacity.Parse(productStorageCapacity_m3, QUnitID.Liquid_volume_Thousands_of_barrels);
 			}
 			else
 			{

@@ -353,6 +353,14 @@ namespace Questor.Tests.Schematic
                 Assert.True(sheet.Accept());
                 Assert.True(accepted);
             }
+
+            // Its cost follows its inputs: more oil stored in tanks, then NGL stored in vessels (their bulk materials, at the onshore cost data's rates).
+            double cost = Changed(terminal, "Liquid_CapacityOil", 1000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double moreOil = Changed(terminal, "Liquid_CapacityOil", 5000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double withNgl = Changed(terminal, "Liquid_CapacityNGL", 20000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+
+            Assert.True(moreOil > cost, cost + " / " + moreOil);
+            Assert.True(withNgl > moreOil, moreOil + " / " + withNgl);
         }
 
         [Fact]

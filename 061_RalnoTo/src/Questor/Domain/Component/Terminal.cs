@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Onshore;
 
@@ -139,6 +140,16 @@ namespace RalnoTo.Questor.Domain.Component
             { "MatElectrical", BulkType.Electrical },
             { "MatInstrument", BulkType.Instruments },
             { "MatOthers", BulkType.Others }
+        };
+
+        /// <summary>The onshore cost database's rate of each bulk material, per its line item's quantity unit.</summary>
+        private static readonly Dictionary<BulkType, DataItem> _MaterialRates = new Dictionary<BulkType, DataItem>
+        {
+            { BulkType.Steelwork, DataItem.MaterialsCostSteelwork },
+            { BulkType.Piping, DataItem.MaterialsCostPiping },
+            { BulkType.Electrical, DataItem.MaterialsCostElectrical },
+            { BulkType.Instruments, DataItem.MaterialsCostInstruments },
+            { BulkType.Others, DataItem.MaterialsCostOthers }
         };
 
         #endregion
@@ -492,10 +503,12 @@ namespace RalnoTo.Questor.Domain.Component
             SetQuantity("EQ_PowerDistribution", PowerWeight(power, "WeightDistribution"), QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes);
             SetQuantity("EQ_PowerEmergency", PowerWeight(power, "WeightEmergency"), QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes);
 
-            // The bulks read the equipment quantities set above.
+            // The bulks read the equipment quantities set above; each is costed at its material's rate.
             foreach (KeyValuePair<string, BulkType> bulk in _MaterialBulks)
             {
                 SetQuantity(bulk.Key, _Bulks.CalculateBulks(this, bulk.Value), QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes);
+                QCostValue material = _qcvalRoot.ReturnQCostValue(bulk.Key);
+                material.UnitRate = CostOnshoreDatabase.GetItem(_MaterialRates[bulk.Value], material.QuantityUnit.ID);
             }
         }
 
