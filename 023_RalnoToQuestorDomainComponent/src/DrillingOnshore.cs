@@ -670,14 +670,16 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
                 case QCostValue.QCostValueType.UnitRateQuantity:
                     double quantity = Get(quantities, line.Name);
+                    bool perRigDay = line.Name.StartsWith("Class") || line.Name == "MobDemob";
+                    bool perMetre = !perRigDay && MaterialPerMetreItems.Contains(line.Name);
                     line.Quantity = line.QuantityUnit == null ? quantity
-                        : line.Name.StartsWith("Class") || line.Name == "MobDemob"
+                        : perRigDay
                             ? CoreUnitDatabase.Convert(QUnitCategoryID.DurationDays, QUnitID.Time_Days, line.QuantityUnit.ID, quantity)
-                            : MaterialPerMetreItems.Contains(line.Name)
+                            : perMetre
                                 ? CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, line.QuantityUnit.ID, quantity)
                                 : quantity;
-                    line.UnitRate = CostOnshoreDatabase.GetItem(line.Name.StartsWith("Class") || line.Name == "MobDemob" ? DataItem.DrillingOnshoreUnitRatePerDay
-                        : MaterialPerMetreItems.Contains(line.Name) ? DataItem.DrillingOnshoreUnitRatePerLength : DataItem.DrillingOnshoreUnitRatePerItem,
+                    line.UnitRate = CostOnshoreDatabase.GetItem(perRigDay ? DataItem.DrillingOnshoreUnitRatePerDay
+                        : perMetre ? DataItem.DrillingOnshoreUnitRatePerLength : DataItem.DrillingOnshoreUnitRatePerItem,
                         line.QuantityUnit == null ? QUnitID.Dimensionless_Dimensionless : line.QuantityUnit.ID);
                     break;
                 case QCostValue.QCostValueType.Percent:

@@ -201,8 +201,8 @@ namespace RalnoTo.Questor.Domain.Component
             { ProductionFacilitySubComponent.CivilsArea, "Civils" }
         };
 
-        /// <summary>The material line items and the bulk each is weighed by.</summary>
-        private static readonly Dictionary<string, BulkType> _MaterialBulks = new Dictionary<string, BulkType>
+        /// <summary>The material line items and the bulk each is weighed by (the terminal's material lines too).</summary>
+        internal static readonly Dictionary<string, BulkType> _MaterialBulks = new Dictionary<string, BulkType>
         {
             { "MatSteelwork", BulkType.Steelwork },
             { "MatPiping", BulkType.Piping },
@@ -211,7 +211,8 @@ namespace RalnoTo.Questor.Domain.Component
             { "MatOthers", BulkType.Others }
         };
 
-        private static readonly Dictionary<string, DataItem> _MaterialRates = new Dictionary<string, DataItem>
+        /// <summary>The onshore cost database's rate of each bulk material line (the terminal's material lines too).</summary>
+        internal static readonly Dictionary<string, DataItem> _MaterialRates = new Dictionary<string, DataItem>
         {
             { "MatSteelwork", DataItem.MaterialsCostSteelwork },
             { "MatPiping", DataItem.MaterialsCostPiping },

@@ -132,26 +132,6 @@ namespace RalnoTo.Questor.Domain.Component
             { ProductTransportType.Marine, "EQ_ProductLoading_Marine" }
         };
 
-        /// <summary>The material line items and the bulk each is weighed by.</summary>
-        private static readonly Dictionary<string, BulkType> _MaterialBulks = new Dictionary<string, BulkType>
-        {
-            { "MatSteelwork", BulkType.Steelwork },
-            { "MatPiping", BulkType.Piping },
-            { "MatElectrical", BulkType.Electrical },
-            { "MatInstrument", BulkType.Instruments },
-            { "MatOthers", BulkType.Others }
-        };
-
-        /// <summary>The onshore cost database's rate of each bulk material, per its line item's quantity unit.</summary>
-        private static readonly Dictionary<BulkType, DataItem> _MaterialRates = new Dictionary<BulkType, DataItem>
-        {
-            { BulkType.Steelwork, DataItem.MaterialsCostSteelwork },
-            { BulkType.Piping, DataItem.MaterialsCostPiping },
-            { BulkType.Electrical, DataItem.MaterialsCostElectrical },
-            { BulkType.Instruments, DataItem.MaterialsCostInstruments },
-            { BulkType.Others, DataItem.MaterialsCostOthers }
-        };
-
         #endregion
 
         #region Fields
@@ -236,7 +216,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Bulk materials, weighed from the equipment above by the regional bulk factors.
             QCostValue materials = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
-            foreach (KeyValuePair<string, BulkType> bulk in _MaterialBulks)
+            foreach (KeyValuePair<string, BulkType> bulk in ProductionFacility._MaterialBulks)
             {
                 AddCostItem(materials, bulk.Key, bulk.Key.Substring(3), QUnitCategoryID.MassLarge);
             }
@@ -503,12 +483,12 @@ namespace RalnoTo.Questor.Domain.Component
             SetQuantity("EQ_PowerDistribution", PowerWeight(power, "WeightDistribution"), QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes);
             SetQuantity("EQ_PowerEmergency", PowerWeight(power, "WeightEmergency"), QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes);
 
-            // The bulks read the equipment quantities set above; each is costed at its material's rate.
-            foreach (KeyValuePair<string, BulkType> bulk in _MaterialBulks)
+            // The bulks read the equipment quantities set above; each is costed at its material's rate, as on the production facility.
+            foreach (KeyValuePair<string, BulkType> bulk in ProductionFacility._MaterialBulks)
             {
                 SetQuantity(bulk.Key, _Bulks.CalculateBulks(this, bulk.Value), QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes);
                 QCostValue material = _qcvalRoot.ReturnQCostValue(bulk.Key);
-                material.UnitRate = CostOnshoreDatabase.GetItem(_MaterialRates[bulk.Value], material.QuantityUnit.ID);
+                material.UnitRate = CostOnshoreDatabase.GetItem(ProductionFacility._MaterialRates[bulk.Key], material.QuantityUnit.ID);
             }
         }
 
