@@ -1,16 +1,20 @@
 using System;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component
 {
     /// <summary>
-    /// An onshore component that no schedule data times (the onshore pipeline, the terminal): project
-    /// management at day 0 anchors it in the schedule, which links the onshore components by it; its
+    /// An onshore component that no schedule data times (the onshore pipeline, the terminal, the wellpad
+    /// group): project management at day 0 anchors it in the schedule, which links the onshore components by it; its
     /// procurement and construction follow, the construction carrying its cost sheet's Construction
     /// group and the procurement the rest of its cost (equipment, materials, utilities).
     /// </summary>
     public abstract class ProcurementAndConstructionComponent : QFieldDevComponent, IScheduleComponent
     {
         private const string ConstructionCost = "Construction";
+
+        private Decommission _DefaultDecommEngine;
 
         protected ProcurementAndConstructionComponent(string DisplayName)
             : base(DisplayName)
@@ -20,6 +24,27 @@ namespace RalnoTo.Questor.Domain.Component
         protected ProcurementAndConstructionComponent(string DisplayName, string ID)
             : base(DisplayName, ID)
         {
+        }
+
+        /// <summary>
+        /// The default decommissioning of the components that carry one (the terminal, the wellpad group): the
+        /// onshore decommissioning options' percentages of the cost sheet, as the production facility's.
+        /// </summary>
+        protected void CalculateDefaultDecommissioning(ICompDecommValuesAdapter adapter)
+        {
+            if (_DefaultDecommEngine == null)
+            {
+                _DefaultDecommEngine = new Decommission(Name, true, true, true, false, false, true, true);
+            }
+            _DefaultDecommEngine.Adapter = adapter;
+            _DefaultDecommEngine.CostEngineCalculate();
+        }
+
+        /// <summary>The default decommissioning's cost sheet; null until it is first calculated.</summary>
+        protected QCostValue DefaultDecommCosts
+        {
+            get { return _DefaultDecommEngine?.DecommCosts; }
+            set { _DefaultDecommEngine.DecommCosts = value; }
         }
 
         #region IScheduleComponent Members

@@ -18,7 +18,8 @@ namespace RalnoTo.Questor.Domain.Component
     /// <see cref="IWellpadGroupAdapter"/>); each wellpad, with its flowline bundle, reads them through
     /// <see cref="WellpadAdapter"/> and <see cref="WellpadFlowlineBundleAdapter"/>.
     /// </summary>
-    public class WellpadGroup : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable, IOnshoreComponent, IComponentWellpadGroup
+    public class WellpadGroup : ProcurementAndConstructionComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable, IOnshoreComponent, IComponentWellpadGroup,
+                                IQDecommDefaultCostEngine
     {
         #region Constants and names
 
@@ -510,6 +511,14 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         IDictionary<SummaryCostType, CostSummaryInfo> IQCostEngine.CapexCostSummary => OnCapexCostSummary();
+
+        #endregion
+
+        #region IQDecommDefaultCostEngine Members
+
+        void IQDecommDefaultCostEngine.Calculate() => CalculateDefaultDecommissioning(DecommAdapter);
+
+        QCostValue IQDecommDefaultCostEngine.RootCostValue { get => DefaultDecommCosts; set => DefaultDecommCosts = value; }
 
         #endregion
 

@@ -133,6 +133,29 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheOnshoreDecommissioningFollowsTheTerminalsAndWellpadGroupsPercentages()
+        {
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc"));
+            project.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.Onshore);
+            QFieldDevComponent terminal = ProjectCostsTests.Place(project, ComponentType.ONSHORETERMFAC);
+            QFieldDevComponent group = ProjectCostsTests.Place(project, ComponentType.ONSHOREWELL);
+            double low = project.GetTotalDecommCosts();
+            // What frmDecomOptions' OK leaves: 50 % of the terminal's materials, then of the wellpad group's equipment.
+            project.DecommissioningDefaultsOnshore.SetValue("ONSHORETERMFAC", "Materials", 0.5);
+            project.CalculateAllDecommissioning();
+            double terminalRaised = project.GetTotalDecommCosts();
+            project.DecommissioningDefaultsOnshore.SetValue("ONSHOREWELL", "Equipment", 0.5);
+            project.CalculateAllDecommissioning();
+
+            Assert.True(terminalRaised > low, low + " / " + terminalRaised);
+            Assert.True(project.GetTotalDecommCosts() > terminalRaised, terminalRaised.ToString());
+            // Reports > Decomm cost summary onshore: each has its row.
+            SheetView summary = new RalnoTo.Questor.Presentation.CustomControl.QCostSheet().CreateCostSummaryWorksheet(project, RalnoTo.Questor.Presentation.CostSheet.SummaryReport.ReportTemplateType.OnshoreDecommissioningSummary);
+            Assert.True(Number(summary, RowOf(summary, terminal.Name), 2) > 0);
+            Assert.True(Number(summary, RowOf(summary, group.Name), 2) > 0);
+        }
+
+        [Fact]
         public void EachComponentColumnOfTheOffshoreAndOnshoreDecommissioningSheetsIsTheOneItsHeaderNames()
         {
             FpSpread book = new Decommissioning().GetDecommBook(LicenceType.Offshore, out var components, out _);

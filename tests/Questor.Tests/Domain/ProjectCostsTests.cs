@@ -247,6 +247,8 @@ namespace Questor.Tests.Domain
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc"));
             Place(project, ComponentType.ONSHOREPRODFAC);
             Place(project, ComponentType.ONSHORETERMFAC);
+            // A wellpad group is scheduled as the facility and terminal are: the profile's facilities hold it too.
+            Place(project, ComponentType.ONSHOREWELL);
             QFieldDevComponent pipeline = Place(project, ComponentType.ONSHOREPIPE);
             QValue length = ((IQTechnicalEngine)pipeline).Properties["Length"];
             System.Func<double[]> capex = () =>

@@ -15,7 +15,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// adapters that read this component.
     /// </summary>
     public class Terminal : ProcurementAndConstructionComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable,
-                            IOnshoreComponent, IComponentTerminal
+                            IOnshoreComponent, IComponentTerminal, IQDecommDefaultCostEngine
     {
         #region Enums and names
 
@@ -664,6 +664,14 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The terminal always shows its whole configuration: no proxies to remove.
         }
+
+        #endregion
+
+        #region IQDecommDefaultCostEngine Members
+
+        void IQDecommDefaultCostEngine.Calculate() => CalculateDefaultDecommissioning(DecommAdapter);
+
+        QCostValue IQDecommDefaultCostEngine.RootCostValue { get => DefaultDecommCosts; set => DefaultDecommCosts = value; }
 
         #endregion
 
