@@ -27,7 +27,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// The default decommissioning of the components that carry one (the terminal, the wellpad group): the
+        /// The default decommissioning of the components that carry one (the onshore pipeline, the terminal, the wellpad group): the
         /// onshore decommissioning options' percentages of the cost sheet, as the production facility's.
         /// </summary>
         protected void CalculateDefaultDecommissioning(ICompDecommValuesAdapter adapter)

@@ -18,7 +18,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// cost is the line pipe, its laying and the station equipment.
     /// </summary>
     public class PipelineOnshore : ProcurementAndConstructionComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable,
-                                   IComponentPipeline
+                                   IComponentPipeline, IQDecommDefaultCostEngine
     {
         #region Constants and names
 
@@ -640,6 +640,14 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         IDictionary<SummaryCostType, CostSummaryInfo> IQCostEngine.CapexCostSummary => OnCapexCostSummary();
+
+        #endregion
+
+        #region IQDecommDefaultCostEngine Members
+
+        void IQDecommDefaultCostEngine.Calculate() => CalculateDefaultDecommissioning(DecommAdapter);
+
+        QCostValue IQDecommDefaultCostEngine.RootCostValue { get => DefaultDecommCosts; set => DefaultDecommCosts = value; }
 
         #endregion
 

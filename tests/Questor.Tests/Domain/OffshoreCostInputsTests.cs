@@ -133,12 +133,13 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
-        public void TheOnshoreDecommissioningFollowsTheTerminalsAndWellpadGroupsPercentages()
+        public void TheOnshoreDecommissioningFollowsTheTerminalsWellpadGroupsAndPipelinesPercentages()
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc"));
             project.DecommissioningDefaultsOnshore.SetDefaults(LicenceType.Onshore);
             QFieldDevComponent terminal = ProjectCostsTests.Place(project, ComponentType.ONSHORETERMFAC);
             QFieldDevComponent group = ProjectCostsTests.Place(project, ComponentType.ONSHOREWELL);
+            QFieldDevComponent pipeline = ProjectCostsTests.Place(project, ComponentType.ONSHOREPIPE);
             double low = project.GetTotalDecommCosts();
             // What frmDecomOptions' OK leaves: 50 % of the terminal's materials, then of the wellpad group's equipment.
             project.DecommissioningDefaultsOnshore.SetValue("ONSHORETERMFAC", "Materials", 0.5);
@@ -153,6 +154,7 @@ namespace Questor.Tests.Domain
             SheetView summary = new RalnoTo.Questor.Presentation.CustomControl.QCostSheet().CreateCostSummaryWorksheet(project, RalnoTo.Questor.Presentation.CostSheet.SummaryReport.ReportTemplateType.OnshoreDecommissioningSummary);
             Assert.True(Number(summary, RowOf(summary, terminal.Name), 2) > 0);
             Assert.True(Number(summary, RowOf(summary, group.Name), 2) > 0);
+            Assert.True(Number(summary, RowOf(summary, pipeline.Name), 2) > 0);
         }
 
         [Fact]
