@@ -778,8 +778,8 @@ namespace RalnoTo.Questor.Domain.Component
             materials.AddLineItem("BendStiffener", "Bend stiffener", rq, QUnitCategoryID.LengthMedium);
             materials.AddLineItem("BendRestrictor", "Bend restrictor", rq, QUnitCategoryID.LengthMedium);
 
-            AddTerminationLineItems(TerminationLocation.ExportEnd, "ExportEnd", "Export end termination");
-            AddTerminationLineItems(TerminationLocation.ReceivingEnd, "ReceivingEnd", "Receiving end termination");
+            AddTerminationLineItems(materials, TerminationLocation.ExportEnd, "ExportEnd", "Export end termination");
+            AddTerminationLineItems(materials, TerminationLocation.ReceivingEnd, "ReceivingEnd", "Receiving end termination");
 
             var plets = _qcvalRoot.AddLineItem("PletsTotal", "PLETs", QCostValue.QCostValueType.GroupTotal);
             plets.AddLineItem(PletsName, "PLETs", QCostValue.QCostValueType.QuantityAndCostOnlySubComponent, QUnitCategoryID.Dimensionless);
@@ -817,11 +817,14 @@ namespace RalnoTo.Questor.Domain.Component
                       .AddLineItem("Contingency", "Contingency", QCostValue.QCostValueType.Percent).PercentageOf = "TotalExcludingCg";
         }
 
-        /// <summary>Adds one end's termination lines, laid out for its termination type.</summary>
-        private void AddTerminationLineItems(TerminationLocation location, string end, string displayName)
+        /// <summary>
+        /// Adds one end's termination lines, laid out for its termination type, in the materials group: its title line
+        /// straight under the total had no locked-cost entry on the cost sheet (OK threw), and its total no capex category.
+        /// </summary>
+        private void AddTerminationLineItems(QCostValue materials, TerminationLocation location, string end, string displayName)
         {
             var insulation = (InsulationSpecificType)_qPropTE[end + "InsulationSpecificType"].ToInt();
-            TerminationCostValueHandler.CreateTerminationTypeDependentCostValues(location, _qcvalRoot,
+            TerminationCostValueHandler.CreateTerminationTypeDependentCostValues(location, materials,
                 (TerminationTypeGeneral)_qPropTE[end + "TerminationTypeGeneral"].ToInt(),
                 (TerminationTypeSpecific)_qPropTE[end + "TerminationTypeSpecific"].ToInt(),
                 end + "Termination", displayName, InsulationHandler.IsInsulationPackingLineItemRequired(insulation));
@@ -936,12 +939,14 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
                 case FlowType.GasInjection:
                     ParseUnlocked("GasFlow", topsides.GasInjectionReqMMscfd(), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                    ParseUnlocked("PressureIn", topsides.GasInjectionDeliveryPressureBara(), QUnitID.Pressure_Bars_absolute);
                     break;
                 case FlowType.GasLift:
                     ParseUnlocked("GasFlow", topsides.GasLiftMMscfd(), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                     break;
                 case FlowType.WaterInjection:
                     ParseUnlocked("WaterFlow", topsides.WaterInjPumpCapacityBblPerDay(), QUnitID.Liquid_volume_flow_Barrels_per_day);
+                    ParseUnlocked("PressureIn", topsides.WaterInjectionDeliveryPressureBara(), QUnitID.Pressure_Bars_absolute);
                     break;
                 case FlowType.Oil:
                 case FlowType.Condensate:
@@ -1233,11 +1238,31 @@ namespace RalnoTo.Questor.Domain.Component
         private bool IsShoreApproach(string end) =>
             _qPropTE[end + "TerminationTypeGeneral"].ToInt() == (int)TerminationTypeGeneral.ShoreApproach;
 
-        private double CalculateExportEndShoreApproachMaterialsCostOnly() =>
-            IsShoreApproach("ExportEnd") ? CostDatabase.GetItem(DataItem.ShoreApproachMaterials) : 0;
+        private double CalculateExportEndShoreApproachMaterialsCostOnly() => CalculateShoreApproachMaterialsCostOnly("ExportEnd");
 
-        private double CalculateReceivingEndShoreApproachMaterialsCostOnly() =>
-            IsShoreApproach("ReceivingEnd") ? CostDatabase.GetItem(DataItem.ShoreApproachMaterials) : 0;
+        private double CalculateReceivingEndShoreApproachMaterialsCostOnly() => CalculateShoreApproachMaterialsCostOnly("ReceivingEnd");
+
+        /// <summary>An end's shore approach materials, from the table by the line's nominal diameter, in the kind of shore's column (as the subsea's).</summary>
+        private double CalculateShoreApproachMaterialsCostOnly(string end)
+        {
+            if (!IsShoreApproach(end))
+                return 0;
+            tblMatShoreApproach column;
+            switch ((TerminationTypeSpecific)_qPropTE[end + "TerminationTypeSpecific"].ToInt())
+            {
+                case TerminationTypeSpecific.ShoreApproachCliffSeaWall:
+                    column = tblMatShoreApproach.ShoreApproachMaterialsHighCliffSeawallApproach;
+                    break;
+                case TerminationTypeSpecific.ShoreApproachFjord:
+                    column = tblMatShoreApproach.ShoreApproachMaterialsFjordApproach;
+                    break;
+                default:
+                    column = tblMatShoreApproach.ShoreApproachMaterialsBeachApproach;
+                    break;
+            }
+            return CostDatabase.GetItemFromTable(DataItem.ShoreApproachMaterials, NominalDiameterIn, tblMatShoreApproach.ShoreApproachMaterialsEightInchLine,
+                QUnitID.Length_Inches, column, QUnitID.Dimensionless_Dimensionless);
+        }
 
         /// <summary>The onshore works of each shore approach end, by the kind of shore.</summary>
         private double CalculateShoreApproachTotalOnshoreConstructionCost()

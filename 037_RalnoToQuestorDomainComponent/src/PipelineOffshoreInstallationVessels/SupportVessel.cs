@@ -88,14 +88,16 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         private double GetTieInDuration_days(TerminationLocation location, PipelineInstallationTerminationData terminationData)
         {
             var terminationSubType = terminationData.TerminatonSubType;
-            // Spool subtypes and a sink's dummy protection must return here, before the lookups
-            // below. The export-end switches throw for them, and the receiving-end switches have
-            // no case for them.
+            // Spool subtypes, a sink's dummy protection and a shore approach must return here,
+            // before the lookups below. The export-end switches throw for them, and the
+            // receiving-end switches have no case for them.
             if (terminationSubType == TerminationTypeSpecific.SpoolPipeEndMetallicSealHub 
                 || terminationSubType == TerminationTypeSpecific.SpoolPipeEndFlexibleSealHub
-                || terminationSubType == TerminationTypeSpecific.DummyProtection)
+                || terminationSubType == TerminationTypeSpecific.DummyProtection
+                || terminationData.TerminatonType == TerminationTypeGeneral.ShoreApproach)
             {
-                //no tie-in duration for spool pipelines, nor at a dummy protection end (nothing to tie into)
+                //no tie-in duration for spool pipelines, nor at a dummy protection end (nothing to tie into),
+                //nor at a shore approach (its days are the shore approach activity's, GetShoreApproach_days)
                 return 0;
             }
 

@@ -144,7 +144,7 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void ATopsideOnAJacketLinksToASinkForItsExportPipeline()
+        public void ATopsideOnAJacketLinksToASinkAndALandfallForItsExportPipelines()
         {
             var topside = Place(ComponentType.TOPSIDES);
             Assert.True(_project.CreateLink(topside, Place(ComponentType.JACKET)));
@@ -157,6 +157,34 @@ namespace Questor.Tests.Schematic
             var pipeline = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", topside, sink);
 
             Assert.True(Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres) > 0.0);
+            // One to a landfall ends in a shore approach: no tie-in there, its materials from the shore approach table.
+            var toShore = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  2", topside, Place(ComponentType.LANDFALL));
+            Assert.True(Changed(toShore, "Length", 20.0, QUnitID.Length_Kilometres) > 0.0);
+        }
+
+        [Fact]
+        public void OkOnATopsidesWaterInjectionLinesSheetAcceptsIt()
+        {
+            // On a new project, placed as the toolbar places it: every function ticked on its menu (ModifyNewTopside).
+            _project = new QFieldDevProject("Field", NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            var topside = Domain.ProjectCostsTests.Place(_project, ComponentType.TOPSIDES,
+                c => { var t = (Topside)c; t.FunctionCompression = t.FunctionDrilling = t.FunctionProduction = t.FunctionQuarters = t.FunctionWellhead = true; });
+            var line = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", topside, Place(ComponentType.SINK));
+            // Water injection picked in the link's dialog: its inlet is the topside's water injection delivery pressure.
+            ((IComponentPipeline)line).SetFlowType((int)RalnoTo.Questor.Domain.Component.PipeSize.FlowType.WaterInjection);
+            line.ApplyChanges();
+            Assert.Equal(((IComponentSuperstructure)topside).WaterInjectionDeliveryPressureBara(), ((IQTechnicalEngine)line).Properties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute), 6);
+            // ShowCostSheet's lines after its licence line, then OK: the riser's termination lines stand in the materials group.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                form.Controls.Add(ComponentUIFactory.GetComponentDetail(line).InputSheet);
+                var sheet = new QCostSheet();
+                form.Controls.Add(sheet);
+                sheet.Closed += (component, cancel) => { };
+                sheet.Reset(line, "Field");
+
+                Assert.True(sheet.Accept());
+            }
         }
 
         [Fact]
