@@ -30,9 +30,9 @@ namespace RalnoTo.Questor.Domain.Component
                 int totalNumberOfPumps = qvalThroughput.ToInt();
                 double totalCapacity = _qvalPumpCapacity.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
-                // Largest per-train capacity in bblPerDay1, for example 1000 spread over 4 pumps
-                // gives 250, which still passes.
-                double largestAvailableCapacity = 250;
+                // Largest per-train capacity, 250 Mbbl/d in bbl/d: for example 1000000 spread over
+                // 4 pumps gives 250000, which still passes.
+                double largestAvailableCapacity = 250000;
                 int totalNumberofPumpsThreshold = 100;
 
                 if ( totalNumberOfPumps < 0 )

@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.Onshore
                 double qExportRateBPD = _qvalExportRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
 
                 //Export rate will be divided by number of trains to get the pump capacity.
-                double MAXPUMPCAPACITY = 250;
+                double MAXPUMPCAPACITY = 250000;
                 int MAXNUMBEROFTRAINS = 100;
 
                 // Zero trains is not rejected; the export rate divided by zero is infinity for a
@@ -50,7 +50,7 @@ namespace RalnoTo.Questor.Onshore
                     //  must be returns the Cost Model with a total pump capacity <= MAXPUMPCAPACITY.
                     //  The total suggested trains would be Export Rate/MAXPUMPCAPACITY.
                     QUnit unit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow).DefaultQUnit;
-                    // The 250 limit is converted into the default unit of the liquid volume flow
+                    // The 250 Mbbl/d limit is converted into the default unit of the liquid volume flow
                     // category so the message uses that unit.
                     double qPumpCapacity = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, unit.ID, MAXPUMPCAPACITY);
                     string recommendTrainString = new QPrecision(QPrecisionType.DecimalPlaces, 3).Round(qPumpCapacity).ToString();

@@ -318,6 +318,38 @@ namespace Questor.Tests.Schematic
             Assert.True(costInjecting > cost, cost + " / " + costInjecting);
         }
 
+        [Fact]
+        public void AFacilitysWaterInjectionSheetAcceptsThePumpItsWellpadsTake()
+        {
+            _project = Reports.OnshoreReportsTests.NewPermianProject();
+            _project.CalculationOn();
+            var group = _project.ComponentsSorted.OfType<WellpadGroup>().First();
+            // Water injectors typed in on the wellpad group's sheet: 412.7 m3/h in all, for the facility's pumps.
+            Changed(group, "WellCount_WaterInjection", 4, QUnitID.Dimensionless_Dimensionless);
+            Changed(group, "WellFlow_WaterInjection", 9905.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+
+            // One pump takes it: the limit a train is 250 Mbbl/d, not 250 bbl/d.
+            QValue pumps = ((IQTechnicalEngine)_project.ComponentsSorted.OfType<ProductionFacility>().Single().WaterInjection).Properties["NumberOfPumps"];
+            Assert.Equal(1, pumps.ToInt());
+            Assert.Equal(QValueStatusLevel.Normal, pumps.Status.Level);
+        }
+
+        [Fact]
+        public void AFacilityExportingByPipelineStoresADaysOilInCubicMetres()
+        {
+            Onshore();
+            var facility = (ProductionFacility)Place(ComponentType.ONSHOREPRODFAC);
+            var terminal = Place(ComponentType.ONSHORETERMFAC);
+            AddedOnLink(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", facility, terminal);
+            facility.ApplyChanges();
+
+            // Its storage holds the oil flow (handed on in thousand barrels a day) for the storage time, not a thousand times it.
+            QProperties storage = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductStorage)).Properties;
+            double oil_m3 = facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageTime].ToDouble(QUnitID.Time_Days);
+            Assert.True(oil_m3 > 0.0);
+            Assert.Equal(oil_m3, storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageCapacity].ToDouble(QUnitID.Liquid_volume_Cubic_metre), 3);
+        }
+
         [Theory]
         [InlineData(ComponentType.ONSHOREPRODFAC)]
         [InlineData(ComponentType.ONSHORETERMFAC)]
@@ -340,6 +372,10 @@ namespace Questor.Tests.Schematic
         {
             Onshore();
             var terminal = Place(ComponentType.ONSHORETERMFAC);
+            // Priced as placed as after another calculation: the utilities know the power generated on site.
+            double placed = Total(terminal);
+            terminal.CalculateMeOnly();
+            Assert.Equal(Total(terminal), placed);
             // ShowCostSheet's lines after its licence line: the input sheet beside the cost sheet reset on the terminal; then OK.
             using (var form = new System.Windows.Forms.Form())
             {

@@ -399,6 +399,8 @@ namespace RalnoTo.Questor.Domain.Component
             CalculateExportMethods();
 
             ((IContainerComponent)this).CreateConfiguration();
+            // Twice: the utilities, calculated before the power generation, read its type and generator set weight.
+            subProject.CalculateAll();
             subProject.CalculateAll();
         }
 
