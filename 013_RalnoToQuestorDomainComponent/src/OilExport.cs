@@ -1125,7 +1125,7 @@ namespace RalnoTo.Questor.Domain.Component
                 dryOilTankItem.AddData(EquipmentListColumn.ItemCount, numberOfTanks);
                 if (numberOfTanks > 0)
                 {
-                    dryOilTankItem.AddData(EquipmentListColumn.Remarks,
+                    dryOilTankItem.AddData(EquipmentListColumn.CapacityPerItem_pct,
                                            100 / numberOfTanks);
                 }
 
@@ -1299,7 +1299,7 @@ namespace RalnoTo.Questor.Domain.Component
                     exportPumpItem.AddData(EquipmentListColumn.Description, "Oil export pump");
                     exportPumpItem.AddData(EquipmentListColumn.ItemCount,
                                            oilExportProperties[PropertyName.Training]);
-                    exportPumpItem.AddData(EquipmentListColumn.Remarks,
+                    exportPumpItem.AddData(EquipmentListColumn.CapacityPerItem_pct,
                                            oilExportProperties[PropertyName.Sparing]);
                     exportPumpItem
                         .AddCapacityData(oilExportProperties[PropertyName.ExportRate]);
@@ -1323,7 +1323,7 @@ namespace RalnoTo.Questor.Domain.Component
                         driverDescription += ": " + oilExportProperties[PropertyName.DriverTurbineType].ToString();
                     }
                     exportPumpItem
-                        .AddData(EquipmentListColumn.Description, driverDescription);
+                        .AddData(EquipmentListColumn.Remarks, driverDescription);
                 }
 
                 if (oilExportProperties[PropertyName.IsMeteringSelected].ToBoolean())
@@ -1338,7 +1338,7 @@ namespace RalnoTo.Questor.Domain.Component
                         .AddData(EquipmentListColumn.ItemCount,
                                  numberOfMeteringEquipmentSkids);
                     oilExportMeteringItem
-                        .AddData(EquipmentListColumn.Remarks,
+                        .AddData(EquipmentListColumn.CapacityPerItem_pct,
                                  100d / numberOfMeteringEquipmentSkids);
                     oilExportMeteringItem
                         .AddCapacityData(oilExportProperties[PropertyName.MeteringCapacity]);

@@ -53,7 +53,7 @@ namespace RalnoTo.Questor.Domain.Component
             EquipmentItem item = subSystem.CreateEquipmentItem();
             item.AddData(EquipmentListColumn.Description, description);
             item.AddData(EquipmentListColumn.ItemCount, itemCount);
-            item.AddData(EquipmentListColumn.Capacity, capacityPerItem);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerItem);
             return item;
         }
 
@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Capacity is divided by the skid count so the listed figure is per skid: 3 skids at
             // 100 gives 33.33 each. A skid count of zero gives Infinity, not an exception, because
             // this is double division.
-            item.AddData(EquipmentListColumn.Capacity, capacityPerItem / skidCount);
+            item.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerItem / skidCount);
             return item;
         }
 

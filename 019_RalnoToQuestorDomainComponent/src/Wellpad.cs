@@ -1051,13 +1051,13 @@ namespace RalnoTo.Questor.Domain.Component {
                     , _qPropTE[PropertyName.Power_DistributionWeightCount]);
             }
 
-            double Weight = PowerGenerationCommon.WellpadPowerGenMassTe(PowerRequirement.ToDouble(QUnitID.Mechanical_power_Kilowatts), this.CostOnshoreDatabase);
+            double Weight = PowerGenerationCommon.WellpadPowerGenMassTe(PowerRequirement.ToDouble(QUnitID.Mechanical_power_Megawatts), this.CostOnshoreDatabase);
             if(_qPropTE[PropertyName.Power_Source].ToInt() == (int)PowerGenerationLocation.FromProductionFacility) {
                 Weight = 0.0;	// assuming no generation equipment weight when the source is from PF
             }
             PowerGenerationWeight.Parse(Weight, QUnitID.Mass_Tonnes);
             PowerDistributionWeight.Parse(teDistributionWeight, QUnitID.Mass_Tonnes);
-            double EmergencyPowerWeight_te = PowerGenerationCommon.EmergencyPowerMassTe(PowerEmergencyRequirement.ToDouble(QUnitID.Mechanical_power_Kilowatts), this.TechnicalGlobalDatabase);
+            double EmergencyPowerWeight_te = PowerGenerationCommon.EmergencyPowerMassTe(PowerEmergencyRequirement.ToDouble(QUnitID.Mechanical_power_Megawatts), this.TechnicalGlobalDatabase);
             PowerEmergencyWeight.Parse(EmergencyPowerWeight_te, QUnitID.Mass_Tonnes);
 
             // The solar weights are refreshed here because a power-source change reaches this
@@ -1121,7 +1121,7 @@ namespace RalnoTo.Questor.Domain.Component {
             double UtilitySafetyWeight = _qPropTE[PropertyName.Utilities_SafetyWeight].ToDouble(QUnitID.Mass_Tonnes) * 3.5;
             double PowerGenerationArea_m2 = 0.0;
             if(_qPropTE[PropertyName.Power_Source].ToInt() == (int)PowerGenerationLocation.AtWellpad) {
-                PowerGenerationArea_m2 = PowerGenerationCommon.WellpadPowerGenAreaM2(_qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Mechanical_power_Kilowatts), this.CostOnshoreDatabase);
+                PowerGenerationArea_m2 = PowerGenerationCommon.WellpadPowerGenAreaM2(_qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Mechanical_power_Megawatts), this.CostOnshoreDatabase);
             }
             double PowerDistributionArea_m2 = 0.0;
             if(TotalNumberOfWells > 0){
@@ -1132,7 +1132,7 @@ namespace RalnoTo.Questor.Domain.Component {
                     TabWEPowerDistribution.Distribution_equipment_area, QUnitID.Area_Square_metre,
                     _qPropTE[PropertyName.Power_DistributionAreaCount]);
             }
-            double EmergencyPowerArea_m2 = PowerGenerationCommon.EmergencyPowerAreaM2(_qPropTE[PropertyName.Power_EmergencyRequirement].ToDouble(QUnitID.Mechanical_power_Kilowatts), this.TechnicalGlobalDatabase);
+            double EmergencyPowerArea_m2 = PowerGenerationCommon.EmergencyPowerAreaM2(_qPropTE[PropertyName.Power_EmergencyRequirement].ToDouble(QUnitID.Mechanical_power_Megawatts), this.TechnicalGlobalDatabase);
             // The pump footprint applies only to pumped wells.
             double PumpArea = _Adapter.Pump_AreaPerWell.ToDouble(QUnitID.Area_Square_metre) * _qPropTE[PropertyName.WellCount_ProductionPumped].ToInt();
             double PigLaunchArea = _qPropTE[PropertyName.PigLaunchArea].ToDouble(QUnitID.Area_Square_metre);
@@ -1280,7 +1280,7 @@ namespace RalnoTo.Questor.Domain.Component {
         /// This reads Power_Requirement, so it must run after CalculatePower.
         /// </summary>
         private void CalculatePowerGenerationCost() {
-            double Cost = PowerGenerationCommon.WellpadPowerGenCost(_qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Mechanical_power_Kilowatts), this.CostOnshoreDatabase);
+            double Cost = PowerGenerationCommon.WellpadPowerGenCost(_qPropTE[PropertyName.Power_Requirement].ToDouble(QUnitID.Mechanical_power_Megawatts), this.CostOnshoreDatabase);
             if(_qPropTE[PropertyName.Power_Source].ToInt() == (int)PowerGenerationLocation.FromProductionFacility) {
                 Cost = 0.0;	// assuming no generation cost when the source is from PF
             }

@@ -93,7 +93,7 @@ INSERT INTO TechnicalData VALUES
 (769, 'EmergencyGenSizingCooldownMultiplier', 1, 0, 0, NULL, 0, 0, 0, 'EmergencyGenSizingCooldownMultiplier', 0, -1, 0, NULL, NULL, NULL),
 (776, 'EthaneMolecularWeight', 1, 0, 0, NULL, 0, 0, 0, 'EthaneMolecularWeight', 0, -1, 0, NULL, NULL, NULL),
 (778, 'ExportCompressorTrainControl', 1, 0, 0, NULL, 0, 0, 0, 'ExportCompressorTrainControl', 0, -1, 0, NULL, NULL, NULL),
-(779, 'ExportMeteringExtraPressure', 1, 0, 0, NULL, 0, 0, 0, 'ExportMeteringExtraPressure', 0, -1, 0, NULL, NULL, NULL),
+(779, 'ExportMeteringExtraPressure', 1, 18000, 9060, NULL, 0, 0, 0, 'ExportMeteringExtraPressure', 0, -1, 0, NULL, NULL, NULL),
 (784, 'Fire_Factor_UFireF_Comm', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_Comm', 0, -1, 0, NULL, NULL, NULL),
 (785, 'Fire_Factor_UFireF_Drill', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_Drill', 0, -1, 0, NULL, NULL, NULL),
 (786, 'Fire_Factor_UFireF_GasE', 1, 0, 0, NULL, 0, 0, 0, 'Fire_Factor_UFireF_GasE', 0, -1, 0, NULL, NULL, NULL),

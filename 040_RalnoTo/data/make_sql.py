@@ -262,9 +262,11 @@ def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
     ln=cv and re.search(r'AddLineItem\(\s*%s\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % re.escape(cv[-1]),sp)  # else its cost line's unit category
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else catdef.get(ln.group(1)) if ln else None
-def var_unit(a,s):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit; or a local holding a unit (QUnitID x = QUnitID.U)
+def var_unit(a,s,depth=0):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit; or a local holding a unit (QUnitID x = QUnitID.U)
     m=s and re.match(r'^\w+$',a) and re.search(r'\b(?:QValue|QUnitID)\s+%s\s*=\s*([^;]+);' % a,s)
-    return unit(m.group(1)) if m else None
+    b=not m and s and depth<5 and re.search(r'\bclass\s+\w+\s*:\s*(\w+)',s)  # or a unit field of its base class (GasCompExport: GasCompGeneral._PressureCalculationUnit)
+    f_=b and next((x for x in srcs.values() if re.search(r'\bclass\s+%s\b' % b.group(1),x)),None)
+    return unit(m.group(1)) if m else var_unit(a,f_,depth+1) if f_ else None
 def line_unit(a,s,pos):  # a rate read in its cost line's quantity unit (case CostValue.X: ... CostLineUnit(name)): that line's category
     c=re.match(r'^CostLineUnit\(\w+\)$',a) and re.findall(r'\bcase\s+CostValue\.(\w+)\s*:',s[:pos])
     m=c and next((m for x in srcs.values() for m in [re.search(r'AddLineItem\(\s*"%s"\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % c[-1],x)] if m),None)

@@ -248,6 +248,23 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void TheEquipmentListShowsANewOilProjectsTopsideWithItsDryOilTanks()
+        {
+            // mnuReportsEquipmentList_Click (and a topside sheet's print preview), behind the printer check, on a topside
+            // docked on its jacket in a new offshore oil project.
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            // Placed with the toolbar menu's functions ticked (ModifyNewTopside).
+            var topside = (Topside)Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES, c => ((Topside)c).FunctionProduction = ((Topside)c).FunctionWellhead = true);
+            project.CreateLink(topside, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
+            var section = new EquipmentListReportSection(topside);
+            section.BeginSection();
+            SheetView sheet = ((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet;
+            int row = Enumerable.Range(0, sheet.RowCount).Single(r => Enumerable.Range(0, sheet.ColumnCount).Any(c => sheet.Cells[r, c].Text == "Oil export dry oil tank"));
+            // Two tanks of 50 % each (in the capacity-per-item column, not the remarks).
+            Assert.Contains(Enumerable.Range(0, sheet.ColumnCount), c => sheet.Cells[row, c].Text == "50");
+        }
+
+        [Fact]
         public void ATopsidesCustomEquipmentIsKeptOnSaveAndOpen()
         {
             DomainManager dm = DomainManager.Instance();

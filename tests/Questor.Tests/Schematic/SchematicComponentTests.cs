@@ -301,6 +301,21 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void TenWellsOnAWellpadTakeOneEmergencyDieselSet()
+        {
+            _project = Reports.OnshoreReportsTests.NewPermianProject();
+            _project.CalculationOn();
+            // Typed on one of the new project's wellpad groups.
+            var group = _project.ComponentsSorted.OfType<WellpadGroup>().First();
+            Changed(group, "WellCount_ProductionNatural", 10, QUnitID.Dimensionless_Dimensionless);
+            QProperties wellpad = ((IQTechnicalEngine)group.Wellpads[0]).Properties;
+
+            // 10 kW of emergency power: one set of the table's 1 MW (and 1 te), not a set for each kilowatt.
+            Assert.Equal(10.0, wellpad["Power_EmergencyRequirement"].ToDouble(QUnitID.Mechanical_power_Kilowatts), 6);
+            Assert.Equal(1.0, wellpad["Power_EmergencyWeight"].ToDouble(QUnitID.Mass_Tonnes), 6);
+        }
+
+        [Fact]
         public void AProductionFacilityInjectingWaterTakesMoreSteelworkAndCostsMore()
         {
             Onshore();
@@ -378,6 +393,8 @@ namespace Questor.Tests.Schematic
             // Placed with its default inputs it costs millions, not 1e18 $ (a recondenser sized in scf a day,
             // an in-tank pump for each barrel a day, a berth for each cubic metre of tanker).
             Assert.InRange(Total(regas), 1e6, 1e9);
+            // Its export gas compressor reads the metering's extra pressure in bara.
+            Assert.DoesNotContain(new QMessageList(_project).Cast<QMessageDetails>(), m => m.Text.StartsWith("Error converting units"));
             double small = Changed(regas, "InletCapacityLng", 40000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             double large = Changed(regas, "InletCapacityLng", 120000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
