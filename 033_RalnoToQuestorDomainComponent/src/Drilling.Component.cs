@@ -801,7 +801,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// The sheet: equipment (with freight) and installation (rig charter days and well services)
         /// make the sub total, then design and project management, insurance and certification, and
-        /// contingency on top. The equipment and services take the unit rates entered on the sheet.
+        /// contingency on top. The equipment and services are priced per item, the rig charter per
+        /// rig day, at the offshore cost database's rates.
         /// </summary>
         private void CreateCostValues()
         {
@@ -839,9 +840,10 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Quantities come from the counts and rig days; unit rates, freight and design
-        /// percentages are the ones entered on the sheet; insurance, certification and contingency
-        /// percentages come from the cost database and the project.
+        /// Quantities come from the counts and rig days and unit rates from the cost database (a
+        /// rate locked on the sheet stays); freight and design percentages are the ones entered on
+        /// the sheet; insurance, certification and contingency percentages come from the cost
+        /// database and the project.
         /// </summary>
         private void CostLine(QCostValue line)
         {
@@ -858,6 +860,8 @@ namespace RalnoTo.Questor.Domain.Component
                     line.Quantity = RigCharterDays.TryGetValue(line.Name, out days)
                         ? _qPropTE[days].ToDouble(line.QuantityUnit.ID)
                         : _qPropTE[line.Name].ToDouble();
+                    var rateItem = RigCharterDays.ContainsKey(line.Name) ? DataItem.DrillingOffshoreUnitRatePerDay : DataItem.DrillingOffshoreUnitRatePerItem;
+                    line.UnitRate = CostDatabase.GetItem(rateItem, days != null ? line.QuantityUnit.ID : QUnitID.Dimensionless_Dimensionless);
                     break;
                 case QCostValue.QCostValueType.Percent:
                     if (line.Name == CostValue.Cert)

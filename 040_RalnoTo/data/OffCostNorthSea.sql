@@ -950,6 +950,8 @@ INSERT INTO CostData VALUES
 (2639, 'InfrastructureConstructionCampDuration', NULL, 0, 0, 'tblIFConstructionCampSize', 0, 0, 0, 'InfrastructureConstructionCampDuration', 0, -1, 0, NULL, NULL, NULL),
 (2640, 'HousingSelected', 0, 0, 0, NULL, 0, 0, 0, 'HousingSelected', 0, -1, 0, NULL, NULL, NULL),
 (2642, 'DrillingRigDepthLimit', 1, 0, 0, NULL, 0, 0, 0, 'DrillingRigDepthLimit', 0, -1, 0, NULL, NULL, NULL),
+(2655, 'DrillingOffshoreUnitRatePerItem', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOffshoreUnitRatePerItem', 0, -1, 0, NULL, NULL, NULL),
+(2656, 'DrillingOffshoreUnitRatePerDay', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOffshoreUnitRatePerDay', 0, -1, 0, NULL, NULL, NULL),
 (5041, 'DataItem5041', 1, 19000, 10020, NULL, 0, 0, 0, 'DataItem5041', 0, -1, 0, NULL, NULL, NULL),
 (5051, 'DataItem5051', NULL, 0, 0, 'DataItem5051', 0, 0, 0, 'DataItem5051', 0, -1, 0, NULL, NULL, NULL),
 (9695, 'DataItem9695', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem9695', 0, -1, 0, NULL, NULL, NULL),
@@ -1305,6 +1307,8 @@ UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE en
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'InstrumentsFabMhRate';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'OthersFabMhPerTon';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'OthersFabMhRate';
+UPDATE CostData SET DataValue = 500000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DrillingOffshoreUnitRatePerItem';
+UPDATE CostData SET DataValue = 150000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DrillingOffshoreUnitRatePerDay';
 UPDATE CostData SET CostCentreID = 3;
 ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;

@@ -988,6 +988,8 @@ INSERT INTO CostData VALUES
 (2647, 'DrillingOnshoreUnitRatePerLength', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOnshoreUnitRatePerLength', 0, -1, 0, NULL, NULL, NULL),
 (2648, 'DrillingOnshoreUnitRatePerDay', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOnshoreUnitRatePerDay', 0, -1, 0, NULL, NULL, NULL),
 (2649, 'WellpadGroupFlowlineUnitRate', 1, 0, 0, NULL, 0, 0, 0, 'WellpadGroupFlowlineUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(2655, 'DrillingOffshoreUnitRatePerItem', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOffshoreUnitRatePerItem', 0, -1, 0, NULL, NULL, NULL),
+(2656, 'DrillingOffshoreUnitRatePerDay', 1, 0, 0, NULL, 0, 0, 0, 'DrillingOffshoreUnitRatePerDay', 0, -1, 0, NULL, NULL, NULL),
 (5041, 'DataItem5041', 1, 19000, 10020, NULL, 0, 0, 0, 'DataItem5041', 0, -1, 0, NULL, NULL, NULL),
 (5051, 'DataItem5051', NULL, 0, 0, 'DataItem5051', 0, 0, 0, 'DataItem5051', 0, -1, 0, NULL, NULL, NULL),
 (9695, 'DataItem9695', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem9695', 0, -1, 0, NULL, NULL, NULL),
@@ -1372,6 +1374,8 @@ UPDATE CostData SET DataValue = 100000, UnitTypeID = 0, UnitID = 0 WHERE enumNam
 UPDATE CostData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingOnshoreUnitRatePerLength';
 UPDATE CostData SET DataValue = 20000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DrillingOnshoreUnitRatePerDay';
 UPDATE CostData SET DataValue = 100000, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'WellpadGroupFlowlineUnitRate';
+UPDATE CostData SET DataValue = 500000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DrillingOffshoreUnitRatePerItem';
+UPDATE CostData SET DataValue = 150000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DrillingOffshoreUnitRatePerDay';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_ChemicalInjectionAndStorage';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_ClosedDrains';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_CoolingMedium';

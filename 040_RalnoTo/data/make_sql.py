@@ -214,6 +214,8 @@ VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment'
 # the onshore drilling's unit rates (per item, per metre, per rig day) and the wellpad group's flowline rate (per km): whole thousands of $ on their cost lines
 VALUES.update({'DrillingOnshoreUnitRatePerItem':(100000,'Dimensionless_Dimensionless'),'DrillingOnshoreUnitRatePerLength':(100,'Length_Metres'),
  'DrillingOnshoreUnitRatePerDay':(20000,'Time_Days'),'WellpadGroupFlowlineUnitRate':(100000,'Length_Kilometres')})
+# the offshore drilling's unit rates (per item of equipment or service, per rig day): a plain 1 $ is rounded away on its cost lines
+VALUES.update({'DrillingOffshoreUnitRatePerItem':(500000,'Dimensionless_Dimensionless'),'DrillingOffshoreUnitRatePerDay':(150000,'Time_Days')})
 # the onshore product storage's times (ProductStorage.CalculateStorageTime): a day, where a plain 1 in the time category's unit is a second
 VALUES.update({k:(1,'Time_Days') for k in ('OnshoreTankTruckStorageTimeDays','OnshoreTankCarsStorageTimeDays','OnshoreTankerStorageTimeDays','OnshorePipelineStorageTimeDays')})
 # the terminal's flare and closed drains weigh a share of its atmospheric storage (TerminalUtilities, tonnes a m3): a plain 1 weighs a tonne a m3

@@ -514,6 +514,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			_totalCostFormula = "";
 			_subTotalFormula = "";
 			_certConTotalFormula = "";
+			_invisibleSubTotalFormulas.Clear();
 
 			SetCostSheetOverall(costSheet);
 
@@ -1408,6 +1409,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					{
 						// ------------------------SubTotal Program---------------------------------------------
 						if (((QCostValue.QCostValueType)css.CostValueTypes[I] == QCostValue.QCostValueType.Percent) &&
+						    !(css.UnitRates[I] is QCostValue && _invisibleSubTotalFormulas.ContainsKey(((QCostValue)css.UnitRates[I]).Name)) &&
 						    !CostCentresInsCertification.IsCertification(itemTitle) &&
 						    !CostCentresInsCertification.IsInsurance(itemTitle) &&
 						    !CostCentresContingency.IsContingency(itemTitle) &&
@@ -1753,7 +1755,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 										}
 										else
 										{
-											SpreadHelper.SetFormula(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], _subTotalFormula);
+											// A percentage of an invisible sub total (the lines above it) is charged on that sum, not on its own section's lines.
+											string invisibleSubTotal;
+											SpreadHelper.SetFormula(CostSheet.Cells[nextRow, (int)QColumn.UnitRate],
+												_invisibleSubTotalFormulas.TryGetValue(percentageByItem.Name, out invisibleSubTotal) ? invisibleSubTotal : _subTotalFormula);
 										}
 									}
 									else
@@ -1924,6 +1929,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							CostSheet.Rows[nextRow].PageBreak = (bool)css.PageBreak[I];
 							nextRow++;
 						}
+					}
+					else
+					{
+						// An invisible sub total draws no row: it is the sum of the lines drawn above it.
+						_invisibleSubTotalFormulas[css.ItemTitles[I].ToString()] = _certConTotalFormula;
 					}
 				}
 			}
@@ -3547,6 +3557,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		private string _totalCostFormula = "";
 		private string _subTotalFormula = "";
 		private string _certConTotalFormula = "";
+		private readonly Dictionary<string, string> _invisibleSubTotalFormulas = new Dictionary<string, string>();
 		private int _fontSmall = 8;
 		private int _fontLarge = 10;
 		private int _round = -3;

@@ -168,6 +168,30 @@ namespace Questor.Tests.Schematic
 
             Assert.True(Total(cable) > 0.0);
             Assert.Equal(Total(cable), ((IQCostEngine)cable).CapexCostSummary[SummaryCostType.Total].Cost, 6);
+
+            // The length the link's dialog gives, then its cost sheet as ShowCostSheet resets it after its licence line: the sheet's
+            // total is its cost (its design and project management charged on the invisible sub total of materials and installation).
+            double cost = Changed(cable, "Length", 45.0, QUnitID.Length_Kilometres);
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = new QCostSheet();
+                form.Controls.Add(sheet);
+                sheet.Reset(cable, "Field");
+                var spread = (FarPoint.Win.Spread.FpSpread)typeof(QCostSheet).GetField("fpCost", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sheet);
+
+                Assert.Equal(cost, System.Convert.ToDouble(spread.ActiveSheet.Cells[4, 7].Value), 6);
+            }
+        }
+
+        [Fact]
+        public void AnOffshoreDrillingIsCostedAndItsCapexSummaryHoldsItsWholeCost()
+        {
+            _project.FieldDevProfile.Properties["NumberProducingWells"].Parse(20);
+            var drilling = Place(ComponentType.DRILLING);
+
+            // Its wells' equipment and rig days at the cost data's rates; its tree row adds up its capex summary.
+            Assert.True(Total(drilling) > 0.0);
+            Assert.Equal(Total(drilling), ((IQCostEngine)drilling).CapexCostSummary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
         }
 
         [Fact]

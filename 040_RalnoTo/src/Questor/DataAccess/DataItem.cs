@@ -2608,5 +2608,8 @@ namespace RalnoTo.Questor.DataAccess
         DrillingOnshoreUnitRatePerDay = 2648,
         // Wellpad group's flowline unit rate (019 WellpadGroup cost sheet), per length
         WellpadGroupFlowlineUnitRate = 2649,
+        // Offshore drilling's unit rates (033 Drilling cost sheet): per item (equipment and services), per rig day
+        DrillingOffshoreUnitRatePerItem = 2655,
+        DrillingOffshoreUnitRatePerDay = 2656,
     }
 }
