@@ -860,6 +860,56 @@ namespace RalnoTo.Questor.Domain.Scheduling
         {
             get { return qProp; }
         }
+
+        /// <summary>
+        /// The values the user set in the schedule (the locked ones), as the project file keeps
+        /// them: one entry for the schedule's own values ("Schedule"), each component's and each of
+        /// its activities', named under "Key" by the component's ID and the activity. Set on a
+        /// calculated schedule of the same project, they are put back with their locks.
+        /// </summary>
+        public IList LockedValues
+        {
+            get
+            {
+                ArrayList values = new ArrayList();
+                foreach (KeyValuePair<string, QProperties> entry in KeyedProperties())
+                {
+                    Hashtable locked = new Hashtable();
+                    foreach (QValue value in entry.Value)
+                    {
+                        if (value.IsLocked)
+                            locked[value.Name] = new QValueProxy(value);
+                    }
+                    if (locked.Count > 0)
+                    {
+                        locked["Key"] = entry.Key;
+                        values.Add(locked);
+                    }
+                }
+                return values;
+            }
+            set
+            {
+                Dictionary<string, QProperties> byKey = KeyedProperties().ToDictionary(entry => entry.Key, entry => entry.Value);
+                foreach (IDictionary stored in value)
+                {
+                    QProperties properties;
+                    if (byKey.TryGetValue((string)stored["Key"], out properties))
+                        properties.UpdateProperties(stored);
+                }
+            }
+        }
+
+        private IEnumerable<KeyValuePair<string, QProperties>> KeyedProperties()
+        {
+            yield return new KeyValuePair<string, QProperties>("Schedule", Properties);
+            foreach (Component component in AllComponents())
+            {
+                yield return new KeyValuePair<string, QProperties>(component.ID, component.Properties);
+                foreach (Activity activity in component.Activities)
+                    yield return new KeyValuePair<string, QProperties>(component.ID + "|" + activity.ActivityType, activity.Properties);
+            }
+        }
         /// <summary>
         /// Gap between the main component's start and the pre-sanction cost start, in years.
         /// </summary>

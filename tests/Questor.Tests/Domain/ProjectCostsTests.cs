@@ -6,6 +6,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Economics;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
@@ -152,6 +153,30 @@ namespace Questor.Tests.Domain
 
             Assert.True(facility.Activity(SchedulingActivityCode.Construction).Duration.ToDouble() > 0);
             Assert.True(facility.Duration >= facility.Activity(SchedulingActivityCode.Construction).Duration.ToDouble());
+        }
+
+        [Fact]
+        public void AProjectCostItemSpansItsMonthsInTheCapexScheduleOpenedTwice()
+        {
+            ProjectCostsDefaultsManager.Instance.Initialize();
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            // A pre-sanction item added on the project cost screen: six months long.
+            var item = new ProjectCostItem(project.ProjectCost, ProjectCostType.PreSanction);
+            project.ProjectCost.PreSanctionCosts.Add(item);
+            item.Properties["ProjectCostItemName"].Parse("Owner's team");
+            project.CalculateAll();
+            for (int opened = 0; opened < 2; opened++)
+            {
+                // Project > Scheduling closed with OK: what mnuEditCapex_Click calculates and shows.
+                var schedule = new Schedule(project);
+                schedule.Calculate();
+                using (new ScheduleDisplay(schedule))
+                {
+                }
+
+                Assert.Equal(6, item.Properties["Duration"].ToInt());
+                Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 6), item.End - item.Start, 6);
+            }
         }
 
         [Fact]

@@ -177,7 +177,7 @@ namespace Questor.Tests.Project
 		}
 
 		[Fact]
-		public void AnOffshoreProjectKeepsItsProjectCostItemOpexAndDecommissioningValues()
+		public void AnOffshoreProjectKeepsItsProjectCostItemOpexDecommissioningAndScheduleValues()
 		{
 			DomainManager dm = DomainManager.Instance();
 			QFieldDevProject project = NewOffshoreProject(dm);
@@ -194,7 +194,22 @@ namespace Questor.Tests.Project
 			project.Opex.Add(new OpexValue("Offshore/Personnel", 3.5));
 			project.DecommissioningDefaultsOffshore.SetValue("JACKET", "Equipment", 0.4);
 			project.DecommissioningDefaultsOffshore.DelayDuration = 30;
+			// A subsea tieback placed as schMain_AddNodeFinished places it.
+			QFieldDevComponent subsea = dm.CreateComponent(ComponentType.SUBSEA, project.NextComponentID(ComponentType.SUBSEA), project, "");
+			subsea.CalculationOn();
+			project.AddComponent(subsea);
 			project.CalculateAll();
+			// Project > Scheduling: the subsea's start typed as month 18 and its installation as 14
+			// months (locked as typed), then OK.
+			Func<double, double> days = months => CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, months);
+			var edited = new Schedule(project);
+			edited.Calculate();
+			QValue start = edited.AllComponents().Single().Activity(SchedulingActivityCode.ProjManage).Start;
+			QValue installation = edited.AllComponents().Single().Activity(SchedulingActivityCode.Installation).Duration;
+			start.IsLocked = installation.IsLocked = true;
+			start.ForceParse(days(18));
+			installation.ForceParse(days(14));
+			project.Scheduling = edited;
 			string file = Path.Combine(_dir, "Sea.qpr");
 			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
 
@@ -208,12 +223,18 @@ namespace Questor.Tests.Project
 			Assert.Equal(3.5, opex.Properties[OpexValue.PropertyName.Value].ToDouble(), 6);
 			Assert.Equal(0.4, opened.DecommissioningDefaultsOffshore.GetValue("JACKET", "Equipment"), 6);
 			Assert.Equal(30, opened.DecommissioningDefaultsOffshore.DelayDuration);
-			// Project > Scheduling on the opened project: the schedule mnuEditCapex_Click calculates and shows.
-			var schedule = new Schedule(opened);
-			schedule.Calculate();
-			using (new ScheduleDisplay(schedule))
+			// Project > Scheduling on the opened project, closed with OK, and again: the schedule
+			// mnuEditCapex_Click calculates and shows.
+			var schedule = (Schedule)opened.Scheduling;
+			for (int shown = 0; shown < 2; shown++)
 			{
+				schedule.Calculate();
+				using (new ScheduleDisplay(schedule))
+				{
+				}
 			}
+			Assert.Equal(days(18), schedule.AllComponents().Single().Start, 6);
+			Assert.Equal(days(14), schedule.AllComponents().Single().Activity(SchedulingActivityCode.Installation).Duration.ToDouble(), 6);
 		}
 	}
 }

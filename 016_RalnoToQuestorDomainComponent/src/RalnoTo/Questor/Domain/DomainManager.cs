@@ -647,6 +647,16 @@ namespace RalnoTo.Questor.Domain
 					}
 				}
 
+				// The schedule the user edited is calculated again and takes back the values set in it.
+				if (stored.SchedulingValues != null)
+				{
+					Schedule schedule = new Schedule(project);
+					schedule.Calculate();
+					schedule.LockedValues = stored.SchedulingValues;
+					schedule.Calculate();
+					project.Scheduling = schedule;
+				}
+
 				ReadSchematic(Path.Combine(folder, SchematicFileName), out elements, out links, out infoBoxes);
 				ProjectFilename = fileName;
 				return project;
@@ -676,6 +686,7 @@ namespace RalnoTo.Questor.Domain
 				project.FieldDevProfile.Properties["QuestorVersionNumber"].Parse(ApplicationInfo.VersionText);
 
 				project.ClearPersistenceCollection();
+				project.SchedulingValues = (project.Scheduling as Schedule)?.LockedValues;
 				IPersister persister = PersisterFactory.GetPersister(EPersistenceMechanism.XML);
 				persister.Write(project, LocationFactory.GetFileLocation(Path.Combine(folder, ProjectXmlFileName)));
 				project.ClearPersistenceCollection();

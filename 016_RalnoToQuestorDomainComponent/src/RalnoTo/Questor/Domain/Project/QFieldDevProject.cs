@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -592,6 +593,12 @@ namespace RalnoTo.Questor.Domain.Project
         }
 
         public object Scheduling { get; set; }
+        /// <summary>
+        /// The values the user set in the schedule (its LockedValues), as the save writes them;
+        /// File > Open puts them back on the opened project's schedule.
+        /// </summary>
+        [XmlElement("Scheduling")]
+        public IList SchedulingValues { get; set; }
         [XmlElement("Notes")]
         public object Notes { get; set; }
 

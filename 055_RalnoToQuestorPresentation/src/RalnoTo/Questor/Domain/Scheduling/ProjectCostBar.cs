@@ -162,9 +162,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
             Start.ForceParse(min);
             // Start shows as locked only when every item start is locked.
             Start.IsLocked = ItemBars.All(i => i.BarActivity.Start.IsLocked);
-            // Span is in hours, shown as whole days; for example 60 hours converts to 2.5 days and
-            // is rounded before the cast to int.
-            Duration.ForceParse((int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Hours, QUnitID.Time_Days, max - min),0));
+            // Span is in days, shown as whole months; for example 45 days converts to 1.48 months
+            // and is rounded before the cast to int.
+            Duration.ForceParse((int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, max - min),0));
         }
 
         internal void SetNewStart(double start)
@@ -210,7 +210,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     else if (!force && item.BarActivity.Start.IsLocked)
                         itemEnd = item.BarActivity.End.ToDouble();
                     else
-                        itemEnd = itemStart + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Hours, item.BarActivity.Duration.ToDouble());
+                        itemEnd = itemStart + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, item.BarActivity.Duration.ToDouble());
                 }
                 else
                     itemEnd = start + item.BarActivity.End.ToDouble() - oldStart;

@@ -92,16 +92,16 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         end = _activity.Start.ToDouble();
                     _activity.End.Parse(end,QUnitID.Dimensionless_Dimensionless);
                 }
-                // Duration is the phase span from hours to days, set even when the end was not
-                // changed.
-                _activity.Duration.Parse(Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Hours, QUnitID.Time_Days,
+                // Duration is the phase span from days to whole months, set even when the end
+                // was not changed.
+                _activity.Duration.Parse(Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months,
                   _maxEnd(_phase) - _minStart(_phase))));
             }
             else
             {
-                // End is the start plus the current duration in days converted to hours; only
+                // End is the start plus the current duration in months converted to days; only
                 // after that is the default duration restored.
-                _activity.End.Parse(_activity.Start.ToDouble(QUnitID.Dimensionless_Dimensionless) + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Hours, _activity.Duration.ToDouble()));
+                _activity.End.Parse(_activity.Start.ToDouble(QUnitID.Dimensionless_Dimensionless) + CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, _activity.Duration.ToDouble()));
                 _activity.Duration.Parse(_defaultDuration, QUnitID.Dimensionless_Dimensionless);
             }
         }

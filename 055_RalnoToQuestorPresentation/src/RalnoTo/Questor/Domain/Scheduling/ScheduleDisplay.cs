@@ -1994,11 +1994,18 @@ namespace RalnoTo.Questor.Domain.Scheduling
             if (componentActivity != null)
             {
                 bool tempLock = componentActivity.BarActivity.Start.IsLocked;
+                double lockedStart = componentActivity.BarActivity.Start.ToDouble();
                 // The start is unlocked briefly so it can be recomputed, and then its user lock is
-                // restored. The end is written without unlocking.
+                // restored (read unlocked, a project management start is its activities' earliest
+                // start). The end is written without unlocking.
                 componentActivity.BarActivity.Start.IsLocked = false;
                 componentActivity.BarActivity.Start.Parse(ConvertToDays(minStart));
                 componentActivity.BarActivity.Start.IsLocked = tempLock;
+                // A start the user locked stays unless an activity starts before it, as the
+                // schedule's own SetProjectManagement keeps it: the activities start a lag after
+                // it, so their earliest start would move it on by that lag at every redraw.
+                if (tempLock && lockedStart < componentActivity.BarActivity.Start.ToDouble())
+                    componentActivity.BarActivity.Start.ForceParse(lockedStart);
                 componentActivity.BarActivity.End.Parse(ConvertToDays(maxEnd));
                 int PointIndex = 0;
                 int SeriesIndex = 0;
