@@ -437,10 +437,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     from.ComponentLinkAdd(l2);
                     break;
 
-                // to user defined
+                // to user defined, whose installation is its construction
                 case ComponentType.USERDEFINED:
                     var f3 = from.Activity(SchedulingActivityCode.Construction);
-                    var t3 = to.Activity(SchedulingActivityCode.Construction);
+                    var t3 = to.Activity(SchedulingActivityCode.Installation);
                     var l3 = new ComponentActivityLink(f3, t3, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l3);
                     break;
@@ -471,12 +471,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     from.ComponentLinkAdd(l);
                     break;
 
-                // to offshore wind farm, offshore loading or user defined
+                // to offshore wind farm, offshore loading or user defined (whose installation is its construction)
                 case ComponentType.WINDFARMOFFSHORE:
                 case ComponentType.OFFSHORELOADING:
                 case ComponentType.USERDEFINED:
                     var f1 = from.Activity(SchedulingActivityCode.Construction);
-                    var t1 = to.Activity(SchedulingActivityCode.Construction);
+                    var t1 = to.Activity(to.FieldComponent.ComponentType == ComponentType.USERDEFINED ? SchedulingActivityCode.Installation : SchedulingActivityCode.Construction);
                     var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);
                     break;
@@ -558,7 +558,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 case ComponentType.PIPELINE:
                 case ComponentType.POWERCABLEOFFSHORE:
-                    var f1 = from.Activity(SchedulingActivityCode.Construction);
+                    // its installation is its construction
+                    var f1 = from.Activity(SchedulingActivityCode.Installation);
                     var t1 = to.Activity(SchedulingActivityCode.Construction);
                     var l1 = new ComponentActivityLink(f1, t1, ScheduleActivityLinkType.StartToStart, lagMonths);
                     from.ComponentLinkAdd(l1);

@@ -491,7 +491,7 @@ INSERT INTO TechnicalData VALUES
 (2123, 'SafetyFuelGasFactor', 1, 0, 0, NULL, 0, 0, 0, 'SafetyFuelGasFactor', 0, -1, 0, NULL, NULL, NULL),
 (2124, 'SafetyInstrumentAndPlantAirFactor', 1, 0, 0, NULL, 0, 0, 0, 'SafetyInstrumentAndPlantAirFactor', 0, -1, 0, NULL, NULL, NULL),
 (2125, 'SafetyOpenDrainsFactor', 1, 0, 0, NULL, 0, 0, 0, 'SafetyOpenDrainsFactor', 0, -1, 0, NULL, NULL, NULL),
-(2127, 'SchduleActivityLinkTable', NULL, 0, 0, NULL, 0, 0, 0, 'SchduleActivityLinkTable', 0, -1, 0, NULL, NULL, NULL),
+(2127, 'SchduleActivityLinkTable', NULL, 0, 0, 'ScheduleLinkColumn', 0, 0, 0, 'SchduleActivityLinkTable', 0, -1, 0, NULL, NULL, NULL),
 (2128, 'ScheduleActivityCostDistribution', NULL, 0, 0, 'tblScheduleActivityCostDistribution', 0, 0, 0, 'ScheduleActivityCostDistribution', 0, -1, 0, NULL, NULL, NULL),
 (2129, 'ScheduleCostDistributionTypes', NULL, 0, 0, 'tblScheduleCostDistributionTypes', 0, 0, 0, 'ScheduleCostDistributionTypes', 0, -1, 0, NULL, NULL, NULL),
 (2130, 'ScheduleItem', NULL, 0, 0, 'ScheduleItem', 0, 0, 0, 'ScheduleItem', 0, -1, 0, NULL, NULL, NULL),
@@ -1565,6 +1565,16 @@ CREATE TABLE ScheduleItem (LookUpRowID INT, [ScheduleItem] DOUBLE, [UD_On_Design
 INSERT INTO ScheduleItem VALUES
 (1, 0, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE ScheduleLinkColumnMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO ScheduleLinkColumnMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(0, 'ActivityCodes', 'ActivityCodes', 0, 0, 3, 0, 'ActivityCodes', 0, -1, -1),
+(1, 'ActivityLink_FinishStart', 'ActivityLink_FinishStart', 0, 0, 3, 0, 'ActivityLink_FinishStart', 0, -1, -1),
+(2, 'ActivityLink_FromTo', 'ActivityLink_FromTo', 0, 0, 3, 0, 'ActivityLink_FromTo', 0, -1, -1);
+CREATE TABLE ScheduleLinkColumn (LookUpRowID INT, [ActivityCodes] TEXT, [ActivityLink_FinishStart] BIT, [ActivityLink_FromTo] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO ScheduleLinkColumn VALUES
+(1, 'row1', 1, 'row1', 0, NULL, NULL, NULL),
+(2, 'row2', 0, 'row2', 0, NULL, NULL, NULL);
 CREATE TABLE SemiBuoyancyAidMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO SemiBuoyancyAidMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -12,11 +12,11 @@ removed={os.path.normpath(os.path.join(os.path.dirname(p),r)) for p in glob.glob
 def sources(): return [f for f in glob.glob(SRC+'/0*/src/**/*.cs',recursive=True) if os.path.normpath(f) not in removed]
 # DataItem numbers
 di={m.group(1):int(m.group(2)) for m in re.finditer(r'^\s+([A-Za-z_]\w*) = (\d+),',read(SRC+'/040_RalnoTo/src/Questor/DataAccess/DataItem.cs'),re.M)}
-# enum members of part 040 (column ids), and of the user defined component's scheduling step table
+# enum members of part 040 (column ids), and of the user defined components' scheduling tables (the onshore one's link table columns are a private enum)
 enums={}
-for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs')+[SRC+'/062_RalnoToQuestorDomainComponent/src/UserDefinedSchedule.cs',SRC+'/013_RalnoToQuestorDomainComponent/src/DrillingRigCapabilityColumns.cs']:
+for f in glob.glob(SRC+'/040_RalnoTo/src/Questor/DataAccess/*.cs')+[SRC+'/062_RalnoToQuestorDomainComponent/src/UserDefinedSchedule.cs',SRC+'/013_RalnoToQuestorDomainComponent/src/DrillingRigCapabilityColumns.cs',SRC+'/063_RalnoToQuestorDomainComponent/src/UserDefinedOnshore.cs']:
     s=read(f)
-    for m in re.finditer(r'public enum (\w+)\s*\{(.*?)\}',s,re.S):
+    for m in re.finditer(r'(?:public|private) enum (\w+)\s*\{(.*?)\}',s,re.S):
         body=re.sub(r'//[^\n]*','',m.group(2)); body=re.sub(r'/\*.*?\*/','',body,flags=re.S)
         vals={}; nxt=0
         for part in body.split(','):

@@ -345,7 +345,9 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Accepts only Hull, Surface and Riser components, whichever direction the link has.
+        /// Accepts a subsea tied back to it (incoming only), and, whichever direction the link has,
+        /// its pipelines and power cables and the other end of an offshore pipeline link
+        /// (QFieldDevProject.IsPipelineOffshoreLink).
         /// </summary>
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
         {
@@ -353,10 +355,15 @@ namespace RalnoTo.Questor.Domain.Component
 
             switch (component.ComponentType)
             {
-                case ComponentType.Hull:
-                case ComponentType.Surface:
-                case ComponentType.Riser:
+                case ComponentType.SUBSEA:
+                    result = direction == LinkDirection.INPUT;
+                    break;
+                case ComponentType.PIPELINE:
+                case ComponentType.POWERCABLEOFFSHORE:
                     result = true;
+                    break;
+                default:
+                    result = RalnoTo.Questor.Domain.Project.QFieldDevProject.IsPipelineOffshoreLink(ComponentType, component.ComponentType);
                     break;
             }
 

@@ -882,16 +882,22 @@ namespace RalnoTo.Questor.Domain.Component
         #region IScheduleComponent Members
 
         /// <summary>
-        /// ReadyForOperation at day 0 is the anchor. Each new activity can link only to activities
-        /// already in the dictionary, so ReadyForOperation goes in first and the order below
-        /// matters.
+        /// Project management at day 0, which the schedule spans over the other activities as it
+        /// does for every component, then ReadyForOperation, the anchor, starting with it. Each new
+        /// activity can link only to activities already in the dictionary, so ReadyForOperation goes
+        /// in before the others and the order below matters.
         /// </summary>
         ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
         {
             ScheduleActivitiesDictionary activities = new ScheduleActivitiesDictionary();
 
+            ScheduleActivity projManage = new ScheduleActivity(this, SchedulingActivityCode.ProjManage);
+            projManage.StartDay = 0;
+            activities.Add(SchedulingActivityCode.ProjManage, projManage);
+
             ScheduleActivity activity = new ScheduleActivity(this, SchedulingActivityCode.ReadyForOperation);
             activity.StartDay = 0;
+            activity.LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, 0);
             activities.Add(SchedulingActivityCode.ReadyForOperation, activity);
 
             // Design

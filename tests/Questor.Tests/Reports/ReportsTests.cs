@@ -179,6 +179,32 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void AQuantityAndARateTypedIntoTheCostSheetHold()
+        {
+            // ShowCostSheet's lines after its licence line reset the sheet on the component.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = new QCostSheet();
+                form.Controls.Add(sheet);
+                sheet.Closed += (component, cancel) => { };
+                sheet.Reset(_userDefined, "Field");
+                var spread = (FpSpread)typeof(QCostSheet).GetField("fpCost", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sheet);
+                int row = Enumerable.Range(0, spread.ActiveSheet.RowCount).Single(r => "Equipment 02".Equals(spread.ActiveSheet.Cells[r, 1].Value));
+                // A click on the cell, a number typed and Enter, as the grid takes them.
+                foreach (var typed in new[] { (5, "2"), (7, "5000") })
+                {
+                    typeof(FpSpread).GetMethod("MoveTo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(spread, new object[] { row, typed.Item1 });
+                    typeof(FpSpread).GetMethod("StartEditing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(spread, new object[] { typed.Item2 });
+                    spread.StopCellEditing();
+                }
+                sheet.Accept();
+            }
+            _project.CalculateAll();
+
+            Assert.Equal(10000.0, ((IQCostEngine)_userDefined).RootCostValue.ReturnQCostValue("Equipment02").CostValue);
+        }
+
+        [Fact]
         public void ALibraryEntryAddedFromTheSheetCostsAnotherComponent()
         {
             // ShowCostSheet's lines after its licence line build the sheet through ComponentUIFactory.

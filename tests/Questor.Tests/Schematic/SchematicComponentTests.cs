@@ -171,6 +171,21 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void AUserDefinedComponentTakesAPipelineToASinkAndASubseaTieback()
+        {
+            var userDefined = Place(ComponentType.USERDEFINED);
+            var sink = Place(ComponentType.SINK);
+
+            // What ValidateLinkConnection asks last of a link drawn from it to the sink; then a
+            // pipeline added on that link, and a subsea linked to it as schMain_AddLinkFinished links one.
+            Assert.True(userDefined.IsLinkValid(sink, LinkDirection.OUTPUT) && sink.IsLinkValid(userDefined, LinkDirection.INPUT));
+            AddedOnLink(ComponentType.PIPELINE, "Export", userDefined, sink);
+            Assert.True(_project.CreateLink(Place(ComponentType.SUBSEA), userDefined));
+            // The capex schedule (mnuEditCapex_Click, and the investment profile a save writes) joins the pipeline to it.
+            new RalnoTo.Questor.Domain.Scheduling.Schedule(_project).Calculate();
+        }
+
+        [Fact]
         public void ATensionLegPlatformUnderHeavierTopsidesCostsMore()
         {
             var tlp = Place(ComponentType.TLP);
@@ -433,6 +448,9 @@ namespace Questor.Tests.Schematic
             _project.CalculateAll();
 
             Assert.Equal(CalculationState.CALCULATED, component.CalcState);
+            // A user-defined component in the capex schedule, which the investment profile a save writes for the project viewer builds.
+            if (type == ComponentType.ONSHOREUSER)
+                new RalnoTo.Questor.Domain.Scheduling.Schedule(_project).Calculate();
         }
     }
 }
