@@ -218,6 +218,7 @@ VALUES.update({'DrillingOnshoreUnitRatePerItem':(100000,'Dimensionless_Dimension
 VALUES.update({k:(1,'Time_Days') for k in ('OnshoreTankTruckStorageTimeDays','OnshoreTankCarsStorageTimeDays','OnshoreTankerStorageTimeDays','OnshorePipelineStorageTimeDays')})
 # the terminal's flare and closed drains weigh a share of its atmospheric storage (TerminalUtilities, tonnes a m3): a plain 1 weighs a tonne a m3
 VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('ReliefFlare_AtmosphericStoragePercent','ClosedDrains_AtmosphericStoragePercent')})
+RATEITEMS={k for k in VALUES if re.search(r'UnitRate|FabMhRate',k)}  # the cost rates among the values above
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing
 ONRATES=lambda n:n in ('MaterialsCostSteelwork','MaterialsCostPiping','MaterialsCostElectrical','MaterialsCostInstruments','MaterialsCostOthers') or n.startswith(('JetPCOSP_ProdFacUtilitiesJob_','Terminal_'))
@@ -311,6 +312,9 @@ def in_case_unit(a,s,pos):  # a table's return column read in the unit of the co
     return case_unit(a,s,pos) if hd and re.search(r'\bcase\s*\(?\s*"',s[hd[-1].start():pos]) else None
 def heads(s,pos):  # the method headers before pos (the last one holds pos)
     return [h for h in re.finditer(r'\b(\w+)\s*(?:<[^<>()]*>)?\s*\(([^()]*)\)\s*(?:where [^{]*)?(?:\{|=>)',s[:pos]) if h.group(1) not in ('if','for','foreach','while','switch','using','catch','lock')]
+def in_rate(s,p):  # a read in a cost line's unit rate calculation (AddCostUnitRateCalculations(name, args => ...) or a method it names)
+    hm=heads(s,p)
+    return bool(re.search(r'AddCostUnitRateCalculations\(',s[s.rfind(';',0,p)+1:p]) or hm and re.search(r'AddCostUnitRateCalculations\([^;]*\b%s\b' % hm[-1].group(1),pcache.setdefault(('j',id(s)),'\n'.join(partials(s)))))
 def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped lookup itself
         if not it: return
         e=items.setdefault(it,{'dbs':set(),'unit':None,'kind':'value'})
@@ -320,10 +324,14 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if r: e['dbs']|=dbs_of(r.group(1))  # also the reader the method holds in that local (var x = JetDBReader.TechnicalGlobal)
         cd=dbs_of(m.group(1))|(dbs_of(r.group(1)) if r else set())  # in each database the unit of the read naming the fewest databases (item 1011: the pipeline's man-hour rate in the cost data, LNGDensity in the global data)
         if name in ('GetItem','IsDataItemPresent') and len(a)>1 and (e['unit'] is None or any(len(cd)<e.get('dbunit',{}).get(d,(9,))[0] for d in cd)):
-            u=unit(a[1]) or req_unit(a[1],s,m.start() if pos is None else pos) or qv_unit(a[1],s) or case_unit(a[1],s,m.start() if pos is None else pos) or var_unit(a[1],s) or line_unit(a[1],s,m.start() if pos is None else pos) or par_unit(a[1],s,m.start() if pos is None else pos)
+            p=m.start() if pos is None else pos  # a unit taken from a cost line's quantity (rate): the item is a cost rate, held as currency
+            rate,u=next(((r,x) for r,f in ((0,lambda:unit(a[1])),(1,lambda:req_unit(a[1],s,p)),(0,lambda:qv_unit(a[1],s)),(1,lambda:case_unit(a[1],s,p)),(0,lambda:var_unit(a[1],s)),(1,lambda:line_unit(a[1],s,p)),(1,lambda:par_unit(a[1],s,p))) for x in [f()] if x),(0,None))
             e['unit']=e['unit'] or u
+            if rate: e['rate']=True
             for d in cd if u else ():
                 if len(cd)<e.setdefault('dbunit',{}).get(d,(9,))[0]: e['dbunit'][d]=(len(cd),u)
+        if name=='GetItem' and s and cd & {'offcost','oncost'} and not e.get('rate'):  # or read in a cost line's unit rate calculation
+            e['rate']=not re.search(r'Markup|Factor|Percent',it) and in_rate(s,m.start() if pos is None else pos)
         if name=='GetItemAsBool': e['kind']='bool'
         if name in ('GetItem','GetItemAsBool','IsDataItemPresent'): return
         # table lookups
@@ -352,14 +360,15 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         # positions: (item, value, match, [srcUnit], return, [retUnit])
         mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]
-        su=None; ru=None
-        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); ru=unit(rest[2]) or req_unit(rest[2],s,m.start() if pos is None else pos) or qv_unit(rest[2],s) or in_case_unit(rest[2],s,m.start() if pos is None else pos)
+        su=None; ru=None; rr=0; p=m.start() if pos is None else pos
+        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); rr,ru=next(((r,x) for r,f in ((0,lambda:unit(rest[2])),(1,lambda:req_unit(rest[2],s,p)),(0,lambda:qv_unit(rest[2],s)),(1,lambda:in_case_unit(rest[2],s,p))) for x in [f()] if x),(0,None))
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
         ce=pos is None and re.search(r'\((\w+)\)\s*$',s[:m.start()])  # a value cast to an enum of the sources that has no member 1: its first member
         if ce and ce.group(1) in efirst: [t.setdefault('vals',{}).__setitem__(c[2],efirst[ce.group(1)]) for c in rc]
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su or len(rest)>=3 and branch_unit(a[2],rest[0],mc,s,m.start() if pos is None else pos) or None)
         for c in rc: setcol(c,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
+        if name=='GetItemFromTable' and cd & {'offcost','oncost'} and (rr or s and in_rate(s,p)): t.setdefault('cur' if rr else 'curin',set()).update(c[2] for c in rc)  # a cost line's rate column (or a cost column read in its calculation): currency
         if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
             for cn,cid in enums[mc[0]].items():
                 if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
@@ -557,7 +566,7 @@ for n in di:
     for f in itemfiles.get(n,()): d|=filedbs.get(f,set())
     if n in items and n in bynum: items[n]['byname']=(d & ALL)-items[n]['dbs']; items[n]['dbs']|=d & ALL  # also read by name where its file reads, there without a unit
     if n in items: continue
-    items[n]={'dbs':(d & ALL) or ALL,'unit':lineunit.get(n),'kind':'value'}
+    items[n]={'dbs':(d & ALL) or ALL,'unit':lineunit.get(n),'kind':'value','rate':n in lineunit}
 for n in items:  # flags read through a variable (DecommTypeValues.GetDefaultValue: GetItemAsBool(costItem)) hold false as the other flags
     if re.match(r'^Decom\w*(Scrap|Detail)',n): items[n]['kind']='bool'
 for x in re.findall(r'\bitem = \(DataItem\)(\d+);',read(SRC+'/030_RalnoToQuestorOnshore/src/CrossingConstruction.cs')):  # crossing intervals, read in the unit of the line's length (km)
@@ -580,6 +589,7 @@ cn,typ,_=tables['DownloadLinePipeSize']['cols'][5030169]  # the minimum wall thi
 tables['DownloadLinePipeSize']['cols'][5030169]=(cn,typ,catdef['PipelineWalls'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
+MANTIME={c for n,(c,u) in catdef.items() if n.startswith('ManTimePer')}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
 def db_unit(e,db):  # an item's unit in one database: the unit of the read naming the fewest databases there, else its one unit
     return e.get('dbunit',{}).get(db,(0,None))[1] or e['unit']
@@ -593,7 +603,8 @@ def main_table(tn,db,currency):
         c,u=db_unit(e,db) or (0,0)
         tb=e['kind']=='table' and db in e.get('tdbs',ALL)
         val='NULL' if tb else '0' if e['kind']=='bool' else '1'
-        rows.append('(%d, %s, %s, %d, %d, %s, 0, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table') if tb else None),q(n)))
+        cur=currency and not tb and c not in MANTIME and (e.get('rate') or n in RATEITEMS or db=='oncost' and ONRATES(n))  # a cost rate (not man-hours a quantity): a strategy's exchange rate scales it (040 ContractingStrategy)
+        rows.append('(%d, %s, %s, %d, %d, %s, %d, 0, 0, %s, 0, -1, 0, NULL, NULL, NULL)' % (di[n],q(n),val,c,u,q(e.get('table') if tb else None),-1 if cur else 0,q(n)))
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     out+=['UPDATE %s SET UnitTypeID = 0, UnitID = 0 WHERE DataID = %d;' % (tn,di[n]) for n,e in sorted(items.items()) if db in e.get('byname',())]
     out+=['UPDATE %s SET DataValue = %s, UnitTypeID = %d, UnitID = %d WHERE enumName = %s;' % ((tn,v)+unit('QUnitID.'+u)+(q(n),)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
@@ -609,7 +620,7 @@ def main_table(tn,db,currency):
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
         # a column matched to read the key of a listed row (Turbine.SelectModel: the model id by power) is looked up next bigger (2), so the id read is a row's; the others interpolate (3)
         lk=lambda cid:2 if any((cid,k) in t.get('reads',()) for k in t.get('keys',())) else 3
-        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, 0, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),q(cn)) for cid,(cn,typ,u) in cols])))
+        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, %d, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),-1 if currency and (cid in t.get('cur',()) or cid in t.get('curin',()) and re.search(r'cost|rate|price',cn,re.I)) and (u or (0,))[0] not in MANTIME and not re.search(r'Markup|Factor|Percent',cn) else 0,q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
         def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str(t.get('vals',{}).get(cid,RATES.get(tname,'1')))
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]

@@ -151,15 +151,14 @@ namespace RalnoTo.Questor.Presentation
         }
 
         /// <summary>
-        /// This path loads from and saves back to the LngRegas defaults, while its scenario folder
-        /// and workbook are those for liquefaction.
+        /// Loads from and saves back to the project's LNG liquefaction defaults.
         /// </summary>
         public void ShowLngLiquefaction(IWin32Window owner)
         {
             _licenseType = LicenceType.LngLiquefaction;
 
             // get the current defaults for this project
-            _WorkingValues = _qproject.DecommissioningDefaultsLngRegas.Clone();
+            _WorkingValues = _qproject.DecommissioningDefaultsLngLiquefaction.Clone();
 
             // this corresponds to the subfolder/menu item in the decommissioning scenarios folder
             _subFolder = "LngLiquefaction";
@@ -174,7 +173,7 @@ namespace RalnoTo.Questor.Presentation
                 UpdateWorkingValues();
 
                 // set on the project
-                _qproject.DecommissioningDefaultsLngRegas = _WorkingValues.Clone();
+                _qproject.DecommissioningDefaultsLngLiquefaction = _WorkingValues.Clone();
 
                 // recalculate the project
                 _qproject.CalculateAllDecommissioning();

@@ -123,8 +123,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             if (fieldDevProperties["MainProduct"].ToBoolean())
             {
-                // Reserves are held in thousands of barrels; for example 500 becomes 500,000 bbl.
-                double oilReserves = fieldDevProperties["OilReserves"].ToDouble(QUnitID.Liquid_volume_Oil_barrels) * 1000; // mbbls -> bbls
+                double oilReserves = fieldDevProperties["OilReserves"].ToDouble(QUnitID.Liquid_volume_Oil_barrels);
                 double boeOilEquiv = fieldDevProperties["BoeOilEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Dividing by 1000 turns scf/bbl into mscf/bbl, so gas per barrel scales the gas
                 // BOE factor; with GOR 2000 and gas factor 0.17, each barrel adds 2 * 0.17 = 0.34
@@ -138,14 +137,13 @@ namespace RalnoTo.Questor.QuestorShared
             }
             else
             {
-                double gasReserves = fieldDevProperties["GasReserves"].ToDouble(QUnitID.Gas_standard_volume_Millions_standard_cubic_feet);
+                // In Mscf, as the gas BOE factor is per Mscf.
+                double gasReserves = fieldDevProperties["GasReserves"].ToDouble(QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet);
                 double boeGasEquiv = fieldDevProperties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 double boeCondensateEquiv = fieldDevProperties["BoeCondensateEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 // Dividing by 1000 gives bbl of condensate per mscf, matching the gas factor's
                 // per-mscf basis.
                 double lgr = fieldDevProperties["LGR"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet) / 1000; // bbl/mmscf -> bbl/mscf
-                // Gas reserves are not multiplied by 1000 here, unlike oil reserves, so the result
-                // stays in the scale of the Mmscf value read.
                 boeEstimatedReserves
                     = gasReserves
                     * (boeGasEquiv + lgr * boeCondensateEquiv);

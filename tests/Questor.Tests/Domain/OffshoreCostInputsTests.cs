@@ -133,6 +133,30 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void OptionsLngLiquefactionDecommissioningEditsTheLiquefactionSetAlone()
+        {
+            // As adding the LNG areas sets them (from the onshore cost data), the regas delay then typed as 7.
+            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OnCostNorthAmerica.qnc"));
+            _project.DecommissioningDefaultsLngRegas.SetDefaults(LicenceType.LngRegasOnshore);
+            _project.DecommissioningDefaultsLngRegas.DelayDuration = 7;
+            _project.DecommissioningDefaultsLngLiquefaction.SetDefaults(LicenceType.LngLiquefactionOnshore);
+            var options = new RalnoTo.Questor.Presentation.frmDecomOptions(_project);
+            // The dialog's delay typed as 30, then OK.
+            System.EventHandler answer = (sender, e) =>
+            {
+                if (!options.Visible || options.DialogResult == System.Windows.Forms.DialogResult.OK) return;
+                ((System.Windows.Forms.TextBox)typeof(RalnoTo.Questor.Presentation.frmDecomOptions).GetField("txtDelayDuration", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(options)).Text = "30";
+                options.cmdOK.PerformClick();
+            };
+            System.Windows.Forms.Application.Idle += answer;
+            try { options.ShowLngLiquefaction(null); }
+            finally { System.Windows.Forms.Application.Idle -= answer; }
+
+            Assert.Equal(30, _project.DecommissioningDefaultsLngLiquefaction.DelayDuration);
+            Assert.Equal(7, _project.DecommissioningDefaultsLngRegas.DelayDuration);
+        }
+
+        [Fact]
         public void EachComponentColumnOfTheOffshoreAndOnshoreDecommissioningSheetsIsTheOneItsHeaderNames()
         {
             FpSpread book = new Decommissioning().GetDecommBook(LicenceType.Offshore, out var components, out _);

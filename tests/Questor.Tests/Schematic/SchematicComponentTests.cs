@@ -56,6 +56,32 @@ namespace Questor.Tests.Schematic
             return line;
         }
 
+        /// <summary>A procurement strategy as the new strategy dialog makes it at the given exchange rate: each onshore cost centre from the region, in dollars.</summary>
+        private static string NewOnshoreStrategy(double exchangeRate)
+        {
+            string region = "North America", strategy = Path.Combine(Path.GetTempPath(), "OnshoreTab" + System.Guid.NewGuid().ToString("N") + ".qns");
+            object data = new ContractingStrategyData();
+            foreach (var field in typeof(ContractingStrategyData).GetFields().Where(f => f.Name.EndsWith("_ON")))
+                field.SetValue(data, field.FieldType == typeof(double) ? (object)1.0 : field.Name.EndsWith("Abbr_ON") ? "USD" : region);
+            ContractingStrategy.CreateOnshore(JetDBReader.ProjectDefaults, strategy, (ContractingStrategyData)data, exchangeRate, region, "US Dollar", "USD");
+            return strategy;
+        }
+
+        [Fact]
+        public void AStrategyMadeAtExchangeRateTwoDoublesTheProductionFacilitysCost()
+        {
+            double[] totals = new[] { 1.0, 2.0 }.Select(rate =>
+            {
+                Onshore(NewOnshoreStrategy(rate));
+                QFieldDevComponent facility = Place(ComponentType.ONSHOREPRODFAC);
+                _project.CalculateAll();
+                return Total(facility);
+            }).ToArray();
+
+            Assert.True(totals[0] > 0, string.Join(" ", totals));
+            Assert.Equal(2 * totals[0], totals[1], 6);
+        }
+
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
 
         private static double Changed(QFieldDevComponent component, string input, double value, QUnitID unit)
@@ -416,13 +442,8 @@ namespace Questor.Tests.Schematic
         [InlineData(ComponentType.LANDFALL, null)]
         public void EachComponentOfTheOnshoreTabCalculates(ComponentType type, SpecificType? terminal)
         {
-            // A procurement strategy as the new strategy dialog makes it: each onshore cost centre from the region, in dollars.
-            string region = "North America", strategy = Path.Combine(Path.GetTempPath(), "OnshoreTab" + System.Guid.NewGuid().ToString("N") + ".qns");
-            object data = new ContractingStrategyData();
-            foreach (var field in typeof(ContractingStrategyData).GetFields().Where(f => f.Name.EndsWith("_ON")))
-                field.SetValue(data, field.FieldType == typeof(double) ? (object)1.0 : field.Name.EndsWith("Abbr_ON") ? "USD" : region);
-            ContractingStrategy.CreateOnshore(JetDBReader.ProjectDefaults, strategy, (ContractingStrategyData)data, 1.0, region, "US Dollar", "USD");
-            Onshore(strategy);
+            string region = "North America";
+            Onshore(NewOnshoreStrategy(1.0));
             _project.FieldDevProfile.Properties["Region"].Parse(region);
             // As schMain_AddNodeFinished: a terminal takes the location picked on the toolbar's menu.
             var component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Resources;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
@@ -45,6 +46,11 @@ namespace Questor.Tests.UserTools
             QProperties field = profile.Properties;
             field["ProjectName"].Parse("Field A");
             field["WaterDepth"].Parse(120.0, QUnitID.Length_Metres);
+            // 10 MMbbl of oil with 1000 scf/bbl of gas at 0.2 BOE/Mscf: 12 MMBOE.
+            field["OilReserves"].Parse(10.0, QUnitID.Liquid_volume_Millions_of_barrels);
+            field["GOR"].Parse(1000.0, QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
+            field["BoeOilEquivalent"].Parse(1.0);
+            field["BoeGasEquivalent"].Parse(0.2);
             var project = new QFieldDevProject("Field A", profile);
             Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
             project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
@@ -70,6 +76,19 @@ namespace Questor.Tests.UserTools
             Assert.Equal(profile["Production"]["Oil"].ValuePerYear.Count, profile["Operating costs"]["Fixed OPEX"].ValuePerYear.Count);
             Assert.True(profile["Production"]["Oil"].Total > 0);
             Assert.True(summary.LifecycleExpenditure > 0);
+            Assert.Equal(12e6, summary.Capex.Total / summary.Capex.CostBoe, 3);
+        }
+
+        [Fact]
+        public void TheDetailsSheetsTotalCapexIsTheSumOfTheComponents()
+        {
+            ProjectSummary summary = ProjectSummaryManager.Instance.AddProject(SaveProject());
+
+            ReportSheet sheet = new ReportSheetManager().AddSummary(summary);
+
+            ReportSectionRow total = sheet.SelectMany(section => section).Single(row => "Total CAPEX".Equals(row[0].Value));
+            Assert.True(summary.Capex.Total > 0);
+            Assert.Equal(summary.Capex.Total, (double)total[1].Value, 6);
         }
 
         [Fact]

@@ -130,12 +130,14 @@ namespace RalnoTo.Questor.Domain
 
 		/// <summary>
 		/// Each component's capex and decommissioning summary: totals as calculated, the parts in
-		/// millions. Components with ghosted costs are left out of that cost, as in the project's
-		/// totals.
+		/// millions, and the total again under the cost names the viewer's details sheet sums in
+		/// its column for the component's type. Components with ghosted costs are left out of that
+		/// cost, as in the project's totals.
 		/// </summary>
 		private static XElement ComponentsElement(QFieldDevProject project)
 		{
 			XElement element = new XElement("Components", new XAttribute("ProjectCosts", Number(project.ProjectCost.Costs)));
+			bool oil = project.FieldDevProfile.Properties["MainProduct"].ToBoolean();
 			foreach (QFieldDevComponent component in project.Components)
 			{
 				IDictionary<SummaryCostType, CostSummaryInfo> capex = component.GhostedCapex ? null : (component as IQCostEngine)?.CapexCostSummary;
@@ -146,13 +148,13 @@ namespace RalnoTo.Questor.Domain
 					new XAttribute("Name", component.ID),
 					new XAttribute("Alias", component.Name),
 					new XAttribute("Type", component.ComponentType.ToString()),
-					CostsElement("Costs", capex),
-					CostsElement("DecommissioningCosts", decommissioning)));
+					CostsElement("Costs", capex, ViewerCostNames(component, true, oil)),
+					CostsElement("DecommissioningCosts", decommissioning, ViewerCostNames(component, false, oil))));
 			}
 			return element;
 		}
 
-		private static XElement CostsElement(string name, IDictionary<SummaryCostType, CostSummaryInfo> costs)
+		private static XElement CostsElement(string name, IDictionary<SummaryCostType, CostSummaryInfo> costs, string[] viewerNames)
 		{
 			if (costs == null || !costs.ContainsKey(SummaryCostType.Total))
 			{
@@ -162,7 +164,50 @@ namespace RalnoTo.Questor.Domain
 				new XAttribute("TotalCost", Number(costs[SummaryCostType.Total].Cost)),
 				costs.Where(cost => cost.Key != SummaryCostType.Total).Select(cost => new XElement("SubCost",
 					new XAttribute("Name", cost.Key.ToString()),
-					new XAttribute("Cost", Number(cost.Value.Cost / 1e6)))));
+					new XAttribute("Cost", Number(cost.Value.Cost / 1e6)))),
+				viewerNames.Select(viewerName => new XElement("SubCost",
+					new XAttribute("Name", viewerName),
+					new XAttribute("Cost", Number(costs[SummaryCostType.Total].Cost / 1e6)))));
+		}
+
+		/// <summary>
+		/// The cost names of the viewer's captions (038 ComponentSummaryCaptionsHelper) a
+		/// component's total goes under: one that its family's list and the combined list both
+		/// hold, else one for each list; none for a component without a column.
+		/// </summary>
+		private static string[] ViewerCostNames(QFieldDevComponent component, bool capex, bool oil)
+		{
+			switch (component.ComponentType)
+			{
+				case ComponentType.DRILLING:
+				case ComponentType.ONSHOREDRILL:
+					return new[] { capex ? "Cstsubcap" : "Decomm_Cstsubdec" };
+				case ComponentType.TOPSIDES:
+					return new[] { capex ? "PlatTopsids_Deck" : "Decomm_PlatTopsids" };
+				case ComponentType.PIPELINE:
+					return new[] { capex ? (oil ? "Cstflo_Oil" : "Cstflo_Gas") : "Decomm_Cstflo" };
+				case ComponentType.SUBSEA:
+					return new[] { capex ? "SS-Tie-in, base and module" : "Decomm_SS-Tie-in, base and module" };
+				case ComponentType.POWERCABLEOFFSHORE:
+					return new[] { capex ? "Subsea_Flowline" : "Decomm_Subsea_Flowline" };
+				case ComponentType.LNGREGASONSHORE:
+					return new[] { capex ? "Lng_Regas_Terminal" : "Decomm_Lng_Regas_Terminal" };
+				case ComponentType.LNGLIQONSHORE:
+					return new[] { "Cost_Of_Liquification_Plant" };
+			}
+			if (component.IsSubstructure())
+			{
+				return new[] { capex ? "PlatSteel" : "Decomm_PlatSteel" };
+			}
+			switch (CostSummaryDetails.CostSummaryType(component))
+			{
+				case CostSummaryReportType.Offshore:
+					return capex ? new[] { "Structures", "Aux_Cost_Other" } : new[] { "Decomm_SS-Additional Decommissioning Costs" };
+				case CostSummaryReportType.Onshore:
+					return capex ? new[] { "Structures", "Aux_Cost_Other" } : new[] { "Decomm_Onshore_Facilities" };
+				default:
+					return new string[0];
+			}
 		}
 
 		/// <summary>
