@@ -526,7 +526,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 if (qfdc.ComponentType == ComponentType.ONSHOREINFRA)
                 {
-                    double maxVarCostValue = (double)(qfdc as IQCostEngine).RootCostValue.CostValue;
+                    double maxVarCostValue = System.Convert.ToDouble((qfdc as IQCostEngine).RootCostValue.CostValue);
                     if (maxVarCostValue > maxVarCost)
                     {
                         maxVarCost = maxVarCostValue;

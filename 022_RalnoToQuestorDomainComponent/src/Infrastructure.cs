@@ -12,7 +12,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// facilities (read through <see cref="IInfrastructureAdapter"/>) size the sub-components,
     /// which read this component through their adapters.
     /// </summary>
-    public class Infrastructure : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable, IOnshoreComponent
+    public class Infrastructure : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable, IOnshoreComponent, IQDecommDefaultCostEngine
     {
         #region Enums and names
 
@@ -95,6 +95,8 @@ namespace RalnoTo.Questor.Domain.Component
         #endregion
 
         private IInfrastructureAdapter _Adapter;
+
+        private RalnoTo.Questor.QuestorShared.Decommission _DefaultDecommEngine;
 
         #region Constructors
 
@@ -263,6 +265,20 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         IDictionary<SummaryCostType, CostSummaryInfo> IQCostEngine.CapexCostSummary => OnCapexCostSummary();
+
+        #endregion
+
+        #region IQDecommDefaultCostEngine Members
+
+        /// <summary>The onshore decommissioning options' percentages of the cost sheet, as the production facility's.</summary>
+        void IQDecommDefaultCostEngine.Calculate()
+        {
+            _DefaultDecommEngine = _DefaultDecommEngine ?? new RalnoTo.Questor.QuestorShared.Decommission(Name, true, true, true, false, false, true, true);
+            _DefaultDecommEngine.Adapter = DecommAdapter;
+            _DefaultDecommEngine.CostEngineCalculate();
+        }
+
+        QCostValue IQDecommDefaultCostEngine.RootCostValue { get => _DefaultDecommEngine?.DecommCosts; set => _DefaultDecommEngine.DecommCosts = value; }
 
         #endregion
 

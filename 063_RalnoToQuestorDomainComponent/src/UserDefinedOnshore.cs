@@ -535,8 +535,8 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Direction is not checked. Only onshore pipelines and component links are accepted, and
-        /// every other type is refused.
+        /// Direction is not checked. Onshore pipelines, component links and the other end of an
+        /// onshore pipeline link (QFieldDevProject.IsPipelineOnshoreLink) are accepted.
         /// </summary>
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
         {
@@ -548,6 +548,9 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
                 case ComponentType.ComponentLink:
                     validLink = true;
+                    break;
+                default:
+                    validLink = QFieldDevProject.IsPipelineOnshoreLink(ComponentType, component.ComponentType);
                     break;
             }
             return validLink;

@@ -140,6 +140,7 @@ namespace Questor.Tests.Domain
             QFieldDevComponent terminal = ProjectCostsTests.Place(project, ComponentType.ONSHORETERMFAC);
             QFieldDevComponent group = ProjectCostsTests.Place(project, ComponentType.ONSHOREWELL);
             QFieldDevComponent pipeline = ProjectCostsTests.Place(project, ComponentType.ONSHOREPIPE);
+            QFieldDevComponent infrastructure = ProjectCostsTests.Place(project, ComponentType.ONSHOREINFRA);
             double low = project.GetTotalDecommCosts();
             // What frmDecomOptions' OK leaves: 50 % of the terminal's materials, then of the wellpad group's equipment.
             project.DecommissioningDefaultsOnshore.SetValue("ONSHORETERMFAC", "Materials", 0.5);
@@ -155,6 +156,8 @@ namespace Questor.Tests.Domain
             Assert.True(Number(summary, RowOf(summary, terminal.Name), 2) > 0);
             Assert.True(Number(summary, RowOf(summary, group.Name), 2) > 0);
             Assert.True(Number(summary, RowOf(summary, pipeline.Name), 2) > 0);
+            // The infrastructure's too, from its cost sheet (which holds no cost lines).
+            Assert.Equal(0.0, Number(summary, RowOf(summary, infrastructure.Name), 2));
         }
 
         [Fact]

@@ -553,8 +553,15 @@ namespace Questor.Tests.Schematic
             _project.CalculateAll();
 
             Assert.Equal(CalculationState.CALCULATED, component.CalcState);
-            // A user-defined component in the capex schedule, which the investment profile a save writes for the project viewer builds.
             if (type == ComponentType.ONSHOREUSER)
+            {
+                // A link drawn from it to a production facility, as ValidateLinkConnection asks last, and a pipeline on it.
+                var facility = Place(ComponentType.ONSHOREPRODFAC);
+                Assert.True(component.IsLinkValid(facility, LinkDirection.OUTPUT) && facility.IsLinkValid(component, LinkDirection.INPUT));
+                AddedOnLink(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", component, facility);
+            }
+            // A user-defined component (or an infrastructure alone) in the capex schedule, which the investment profile a save writes for the project viewer builds.
+            if (type == ComponentType.ONSHOREUSER || type == ComponentType.ONSHOREINFRA)
                 new RalnoTo.Questor.Domain.Scheduling.Schedule(_project).Calculate();
         }
     }
