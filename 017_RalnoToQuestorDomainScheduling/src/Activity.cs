@@ -460,6 +460,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
 						actName = "Mobilize to site";
 						break;
 					}
+					case SchedulingActivityCode.ReadyForOperation:
+					{
+						actName = "Ready for operation";
+						break;
+					}
 					default:
 					{
 						throw new ArgumentOutOfRangeException("activityType", activityType, "Activity.ActivityName: Invalid activity type for activity " + ActivityType.ToString());						

@@ -581,9 +581,15 @@ namespace Questor.Tests.Schematic
                 Assert.True(component.IsLinkValid(facility, LinkDirection.OUTPUT) && facility.IsLinkValid(component, LinkDirection.INPUT));
                 AddedOnLink(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", component, facility);
             }
-            // A user-defined component (or an infrastructure alone) in the capex schedule, which the investment profile a save writes for the project viewer builds.
+            // A user-defined component (or an infrastructure alone) in the capex schedule, which the investment profile a save writes for the project viewer builds, and Edit > Capex schedule shows.
             if (type == ComponentType.ONSHOREUSER || type == ComponentType.ONSHOREINFRA)
-                new RalnoTo.Questor.Domain.Scheduling.Schedule(_project).Calculate();
+            {
+                var schedule = new RalnoTo.Questor.Domain.Scheduling.Schedule(_project);
+                schedule.Calculate();
+                using (new RalnoTo.Questor.Domain.Scheduling.ScheduleDisplay(schedule))
+                {
+                }
+            }
         }
     }
 }
