@@ -1,6 +1,5 @@
 using System;
 using RalnoTo.Questor.Core;
-using RalnoTo.Questor.QuestorShared;
 
 namespace RalnoTo.Questor.Domain.Component
 {
@@ -14,8 +13,6 @@ namespace RalnoTo.Questor.Domain.Component
     {
         private const string ConstructionCost = "Construction";
 
-        private Decommission _DefaultDecommEngine;
-
         protected ProcurementAndConstructionComponent(string DisplayName)
             : base(DisplayName)
         {
@@ -24,27 +21,6 @@ namespace RalnoTo.Questor.Domain.Component
         protected ProcurementAndConstructionComponent(string DisplayName, string ID)
             : base(DisplayName, ID)
         {
-        }
-
-        /// <summary>
-        /// The default decommissioning of the components that carry one (the onshore pipeline, the terminal, the wellpad group): the
-        /// onshore decommissioning options' percentages of the cost sheet, as the production facility's.
-        /// </summary>
-        protected void CalculateDefaultDecommissioning(ICompDecommValuesAdapter adapter)
-        {
-            if (_DefaultDecommEngine == null)
-            {
-                _DefaultDecommEngine = new Decommission(Name, true, true, true, false, false, true, true);
-            }
-            _DefaultDecommEngine.Adapter = adapter;
-            _DefaultDecommEngine.CostEngineCalculate();
-        }
-
-        /// <summary>The default decommissioning's cost sheet; null until it is first calculated.</summary>
-        protected QCostValue DefaultDecommCosts
-        {
-            get { return _DefaultDecommEngine?.DecommCosts; }
-            set { _DefaultDecommEngine.DecommCosts = value; }
         }
 
         #region IScheduleComponent Members

@@ -178,6 +178,8 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private bool _UseDetailedDecomm;
 
+        private RalnoTo.Questor.QuestorShared.Decommission _DefaultDecommEngine;
+
         /// <summary>
         /// The _component migrators.
         /// </summary>
@@ -1170,6 +1172,28 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get => _decommSubProject;
             set => _decommSubProject = value;
+        }
+
+        /// <summary>
+        /// The default decommissioning of the components that carry one (the onshore pipeline, the
+        /// terminal, the wellpad group, the infrastructure): the onshore decommissioning options'
+        /// percentages of the cost sheet, as the production facility's.
+        /// </summary>
+        protected void CalculateDefaultDecommissioning(ICompDecommValuesAdapter adapter)
+        {
+            if (_DefaultDecommEngine == null)
+            {
+                _DefaultDecommEngine = new RalnoTo.Questor.QuestorShared.Decommission(Name, true, true, true, false, false, true, true);
+            }
+            _DefaultDecommEngine.Adapter = adapter;
+            _DefaultDecommEngine.CostEngineCalculate();
+        }
+
+        /// <summary>The default decommissioning's cost sheet; null until it is first calculated.</summary>
+        protected QCostValue DefaultDecommCosts
+        {
+            get { return _DefaultDecommEngine?.DecommCosts; }
+            set { _DefaultDecommEngine.DecommCosts = value; }
         }
 
         /// <summary>

@@ -96,8 +96,6 @@ namespace RalnoTo.Questor.Domain.Component
 
         private IInfrastructureAdapter _Adapter;
 
-        private RalnoTo.Questor.QuestorShared.Decommission _DefaultDecommEngine;
-
         #region Constructors
 
         /// <summary>Creates an infrastructure with a new ID.</summary>
@@ -270,15 +268,9 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region IQDecommDefaultCostEngine Members
 
-        /// <summary>The onshore decommissioning options' percentages of the cost sheet, as the production facility's.</summary>
-        void IQDecommDefaultCostEngine.Calculate()
-        {
-            _DefaultDecommEngine = _DefaultDecommEngine ?? new RalnoTo.Questor.QuestorShared.Decommission(Name, true, true, true, false, false, true, true);
-            _DefaultDecommEngine.Adapter = DecommAdapter;
-            _DefaultDecommEngine.CostEngineCalculate();
-        }
+        void IQDecommDefaultCostEngine.Calculate() => CalculateDefaultDecommissioning(DecommAdapter);
 
-        QCostValue IQDecommDefaultCostEngine.RootCostValue { get => _DefaultDecommEngine?.DecommCosts; set => _DefaultDecommEngine.DecommCosts = value; }
+        QCostValue IQDecommDefaultCostEngine.RootCostValue { get => DefaultDecommCosts; set => DefaultDecommCosts = value; }
 
         #endregion
 
