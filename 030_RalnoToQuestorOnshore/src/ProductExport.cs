@@ -383,7 +383,7 @@ namespace RalnoTo.Questor.Onshore
 
         /// <summary>
         /// Export rate = import bbl/d ÷ (factor × hours). Example for pipeline: 12 Mbbl/d gives
-        /// 12000 / (1 × 24) = 500, which is parsed as m³/d.
+        /// 12000 / (1 × 24) = 500, which is parsed as bbl/h.
         /// </summary>
         private QValueList CalculateExportRate(double ProductImportRate_Mbbld, ProductTransportType ProductExportMethod, QValue ProductExportRate, QValue ProductExportPipelineFlowrate)
         {
@@ -415,7 +415,7 @@ namespace RalnoTo.Questor.Onshore
                         break;
                 }
                 // Export rate calc.
-                ProductExportRate.Parse(importRate_bbld / (kgPerM3 * hrsFilledPerYear), QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                ProductExportRate.Parse(importRate_bbld / (kgPerM3 * hrsFilledPerYear), QUnitID.Liquid_volume_flow_Barrels_per_hour);
             }
             else
             {

@@ -43,19 +43,19 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         public double ImportRateNGL_Mbbld
-        { get { return _ProductionFacility.LiquidNGLFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
+        { get { return _ProductionFacility.LiquidNGLFlow.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); } }
 
         public double ImportRateLPG_Mbbld
-        { get { return _ProductionFacility.LiquidLPGFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
+        { get { return _ProductionFacility.LiquidLPGFlow.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); } }
 
         public double ImportRateGasoline_Mbbld
-        { get { return _ProductionFacility.LiquidGasolineFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
+        { get { return _ProductionFacility.LiquidGasolineFlow.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); } }
 
         public double ImportRateWater_Mbbld
-        { get { return _ProductionFacility.LiquidWaterFlow.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day); } }
+        { get { return _ProductionFacility.LiquidWaterFlow.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day); } }
 
         /// <summary>
-        /// Returns the flow in bbl/day only when the facility has an outbound onshore pipeline of
+        /// Returns the flow in thousand bbl/day only when the facility has an outbound onshore pipeline of
         /// this flow type. An oil-line request also passes when the facility's oil export method is
         /// Pipeline, even with no such pipeline. Otherwise it returns 0, whatever the flow.
         /// </summary>
@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Domain.Component
             bool doesProductionFacilityExportOilViaComponentExportMethod = flowType == PipeSize.FlowType.Oil && ExportMethodOil == ProductTransportType.Pipeline;
 
             if (existsOutboundPipelineWithRequiredFlowType || doesProductionFacilityExportOilViaComponentExportMethod)
-                return importRate.ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                return importRate.ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
             return 0;
         }

@@ -443,7 +443,7 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void AFacilityExportingByPipelineStoresADaysOilInCubicMetres()
+        public void AFacilityExportingByPipelineStoresADaysOilInCubicMetresAndExportsItsFlow()
         {
             Onshore();
             var facility = (ProductionFacility)Place(ComponentType.ONSHOREPRODFAC);
@@ -456,6 +456,9 @@ namespace Questor.Tests.Schematic
             double oil_m3 = facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageTime].ToDouble(QUnitID.Time_Days);
             Assert.True(oil_m3 > 0.0);
             Assert.Equal(oil_m3, storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageCapacity].ToDouble(QUnitID.Liquid_volume_Cubic_metre), 3);
+            // Its product export pumps the same flow, not a thousand times it per hour.
+            QProperties export = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductExport)).Properties;
+            Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), export["Oil_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
         }
 
         [Theory]
