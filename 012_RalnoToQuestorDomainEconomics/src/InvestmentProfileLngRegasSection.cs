@@ -475,7 +475,8 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[9, ColumnMapper.YearlyGasProfile].Value = p2DP.Round(gasVol_MMscfd).ToString(CultureInfo.InvariantCulture);
 
             // Row 10 is hidden but still used. The oil column sums all production on row 16, and
-            // the condensate column turns row 15's converted totals into BOE.
+            // the condensate column turns row 15's converted totals into millions of BOE, as the
+            // costs are in millions: MMbbl, and MMscf / 1000 = Bscf against the factor per Mscf.
             Worksheet.Rows[10].Height = 0;
             formula = new StringBuilder("SUM(");
             formula.Append(GetFormulaReference(16, ColumnMapper.YearlyOilProfile)).Append(":")
@@ -489,7 +490,7 @@ namespace RalnoTo.Questor.Domain.Economics
                    .Append(GetFormulaReference(15, ColumnMapper.YearlyCondProfile))
                    .Append("+")
                    .Append(GetFormulaReference(3, ColumnMapper.TopSectionColumn3_Value)).Append("*")
-                   .Append(GetFormulaReference(15, ColumnMapper.YearlyGasProfile));
+                   .Append(GetFormulaReference(15, ColumnMapper.YearlyGasProfile)).Append("/1000");
             SetSpreadFormula(Worksheet.Cells[10, ColumnMapper.YearlyCondProfile], formula.ToString());
 
             // Spacer row between design production and yearly data
@@ -585,12 +586,13 @@ namespace RalnoTo.Questor.Domain.Economics
             //
             Worksheet.Rows[15].Height = 0;
 
-            // Convert the units for oil and condensate if necessary
+            // Convert the units for oil and condensate if necessary. The yearly volumes are held in
+            // the default production (flow) units, so the per-day units read them as volumes.
             //
             QUnitCategory volCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilFlow);
             QUnitCategory prodGasCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardFlow);
 
-            QUnit oilUnit = volCategory.GetQUnit(QUnitID.Liquid_volume_Millions_of_barrels);
+            QUnit oilUnit = volCategory.GetQUnit(QUnitID.Liquid_volume_flow_Million_barrels_per_day);
             QUnit baseProdUnit2 = volCategory.DefaultQUnit;
             if (oilUnit.ID == baseProdUnit2.ID)
             {
@@ -617,7 +619,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Convert the gas production units if necessary
             //
-            QUnit gasUnit = prodGasCat.GetQUnit(QUnitID.Gas_standard_volume_Billions_standard_cubic_feet);
+            QUnit gasUnit = prodGasCat.GetQUnit(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             QUnit baseProdUnit3 = prodGasCat.DefaultQUnit;
             if (gasUnit.ID == baseProdUnit3.ID)
             {
@@ -671,7 +673,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // The array is taken from GasProfile only to get a length of one entry per profile
             // year; every entry is then overwritten with the regas capacity.
-            double[] gasProd = (double[])_Project.FieldDevProfile.Properties["GasProfile"].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardFlow).DefaultQUnit.ID);
+            double[] gasProd = (double[])_Project.FieldDevProfile.Properties["GasProfile"].ToArray(CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasWellPeakFlowYearly).DefaultQUnit.ID);
 
             // Fill in gas production
             //

@@ -460,8 +460,8 @@ namespace RalnoTo.Questor.Domain.Economics
                           .Append( GetFormulaReference( 16, ColumnMapper.YearlyGasProfile)).Append( ")" );
             SetSpreadFormula( Worksheet.Cells[ 10, ColumnMapper.YearlyOilProfile ], FormulaBuilder.ToString());
 
-            // Generate the boe sum
-            // boe = (oil * boe/bbl) + (cond * boe/bbl) + (gas * boe/Mscf)
+            // Generate the boe sum, in millions of BOE as the costs are in millions
+            // boe = (oil MMbbl * boe/bbl) + (cond MMbbl * boe/bbl) + (gas Bscf * boe/Mscf)
             FormulaBuilder = new StringBuilder(GetFormulaReference( 1, ColumnMapper.TopSectionColumn3_Value ) );
             FormulaBuilder.Append( "*" ).Append( GetFormulaReference( 15, ColumnMapper.YearlyOilProfile ) ).Append( "+" )
                           .Append( GetFormulaReference( 2, ColumnMapper.TopSectionColumn3_Value ) ).Append( "*" ).Append( GetFormulaReference( 15, ColumnMapper.YearlyCondProfile ) ).Append( "+" )
@@ -588,16 +588,16 @@ namespace RalnoTo.Questor.Domain.Economics
 
             Worksheet.Rows[14].Height = 3;
 
-            // Convert the yearly field volume totals into the base units used for the boe sum.
+            // Convert the yearly field volume totals into the units used for the boe sum: MMbbl and Bscf.
             Worksheet.Rows[15].Height = 0.0f;
             QUnitCategory VolumeUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.LiquidVolume );
             QUnitCategory VolumeLargeUnitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory( QUnitCategoryID.GasStandardVolume );
             // NB the QBaseUnit is managed by Quantz - not the model. No matter where the source comes from the destination
             // accepts units measured against the Quantz base units (as determined by the specific unit category) in this case
             // m3/d (volumen) and Mscf (volumelarge)
-            QUnit fromVolumeUnit = VolumeUnitCategory.GetQUnit(QUnitID.Liquid_volume_Oil_barrels); // bbl
+            QUnit fromVolumeUnit = VolumeUnitCategory.GetQUnit(QUnitID.Liquid_volume_Millions_of_barrels); // MMbbl
             QUnit toVolumeUnit = VolumeUnitCategory.DefaultQUnit;
-            // When the default volume unit is already bbl/d, row 15 simply references row 16
+            // When the default volume unit is already MMbbl, row 15 simply references row 16
             // without any conversion.
             if (fromVolumeUnit.ID == toVolumeUnit.ID) // No conversion needed for Oil/Condensate. 
             {
@@ -623,7 +623,7 @@ namespace RalnoTo.Questor.Domain.Economics
                                        GetFormulaReference(16, ColumnMapper.YearlyCondProfile));
                 SetSpreadFormula(Worksheet.Cells[ 15, ColumnMapper.YearlyCondProfile ], FormulaBuilder.ToString());                           
             }
-            fromVolumeUnit = VolumeLargeUnitCategory.GetQUnit( QUnitID.Gas_standard_volume_Standard_cubic_feet );
+            fromVolumeUnit = VolumeLargeUnitCategory.GetQUnit( QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
             toVolumeUnit = VolumeLargeUnitCategory.DefaultQUnit;
             if (fromVolumeUnit.ID == toVolumeUnit.ID) // No conversion needed for Gas.
             {

@@ -474,7 +474,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 .Append(GetFormulaReference(16, ColumnMapper.YearlyGasProfile)).Append(")");
             SetSpreadFormula(Worksheet.Cells[10, ColumnMapper.YearlyOilProfile], sb.ToString());
             // Total BOE is the sum over oil, condensate and gas of each BOE factor times that
-            // product's total from the hidden unit row 15.
+            // product's total from the hidden unit row 15, in millions of BOE as the costs are in millions.
             sb = new StringBuilder(GetFormulaReference(1, ColumnMapper.TopSectionColumn3_Value));
             sb.Append("*").Append(GetFormulaReference(15, ColumnMapper.YearlyOilProfile))
                 .Append("+")
@@ -762,7 +762,7 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Rows[15].Height = 0;
             QUnitCategory massFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly);
             QUnitCategory gasFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasWellPeakFlowYearly);
-            QUnit liqUnitFrom = massFlowCat.GetQUnit(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            QUnit liqUnitFrom = massFlowCat.GetQUnit(QUnitID.Oil_well_peak_flow_Millions_of_barrels_per_year);
             QUnit liqUnitTo = massFlowCat.DefaultQUnit;
             // When the display unit already matches the BOE unit, a plain reference is enough and
             // no conversion formula is needed.
@@ -790,7 +790,7 @@ namespace RalnoTo.Questor.Domain.Economics
                     GetFormulaReference(16, ColumnMapper.YearlyCondProfile));
                 SetSpreadFormula(Worksheet.Cells[15, ColumnMapper.YearlyCondProfile], sb.ToString());
             }
-            QUnit gasUnitFrom = gasFlowCat.GetQUnit(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_year);
+            QUnit gasUnitFrom = gasFlowCat.GetQUnit(QUnitID.Gas_well_peak_flow_Billions_of_standard_cubic_feet_per_year);
             QUnit gasUnitTo = gasFlowCat.DefaultQUnit;
             if (gasUnitFrom.ID == gasUnitTo.ID)
             {

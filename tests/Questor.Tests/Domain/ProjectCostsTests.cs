@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,11 +8,13 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
+using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Economics;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Scheduling;
 using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.QuestorShared;
 using Xunit;
 
 namespace Questor.Tests.Domain
@@ -208,6 +211,35 @@ namespace Questor.Tests.Domain
             // Each year's figure is rounded to two significant digits.
             Assert.InRange(before[1], 0.95 * before[0], 1.05 * before[0]);
             Assert.InRange(after[1], 0.95 * after[0], 1.05 * after[0]);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TheInvestmentProfilesCapexCostPerBoeIsTheMetricsCapexPerBoe(bool offshore)
+        {
+            // A new project with its default concept's components, as NewProject makes it behind its licence line.
+            ProductionProfile profile = offshore
+                ? Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")
+                : Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, offshore), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            // Reports > Project metrics: the total CAPEX per BOE of the reserves.
+            double metrics = MetricsReportCreator.CreateMetricsReport(project).Sections.First().Items.Single(i => i.Name == "CostPerBOE").Value;
+            // What mnuEditIProfile_Click builds before it shows the profile: the capital cost's Cost/BOE is the top panel's first.
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            FarPoint.Win.Spread.SheetView sheet = ((InvestmentProfileSection)ip.NonSummarySections[0]).Worksheet;
+            int label = Enumerable.Range(0, sheet.ColumnCount).First(c => sheet.Cells[3, c].Text == "Cost/BOE");
+            double costPerBoe = System.Convert.ToDouble(sheet.Cells[3, label + sheet.Cells[3, label].ColumnSpan].Value);
+            // The lifecycle cost per BOE the project summary writes for the project viewer.
+            string lifecycle = InvestmentProfile.GetSummaryXml(ip).SelectSingleNode("//Lifecycle/@CostPerBoe").Value;
+
+            Assert.True(metrics > 0);
+            // The profile rounds each year's costs and takes its BOE from the production profile, not the reserves.
+            Assert.InRange(costPerBoe, 0.95 * metrics, 1.05 * metrics);
+            Assert.True(double.Parse(lifecycle, CultureInfo.InvariantCulture) > costPerBoe / 2);
         }
 
         [Fact]
