@@ -1,5 +1,4 @@
 using System;
-using RalnoTo.Questor.Core;
 
 namespace RalnoTo.Questor.Domain.Component
 {

@@ -818,8 +818,7 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Adds one end's termination lines, laid out for its termination type, in the materials group: its title line
-        /// straight under the total had no locked-cost entry on the cost sheet (OK threw), and its total no capex category.
+        /// Adds one end's termination lines, laid out for its termination type, in the materials group.
         /// </summary>
         private void AddTerminationLineItems(QCostValue materials, TerminationLocation location, string end, string displayName)
         {

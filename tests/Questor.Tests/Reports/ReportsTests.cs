@@ -190,12 +190,14 @@ namespace Questor.Tests.Reports
                 sheet.Reset(_userDefined, "Field");
                 var spread = (FpSpread)typeof(QCostSheet).GetField("fpCost", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sheet);
                 int row = Enumerable.Range(0, spread.ActiveSheet.RowCount).Single(r => "Equipment 02".Equals(spread.ActiveSheet.Cells[r, 1].Value));
-                // A click on the cell, a number typed and Enter, as the grid takes them.
+                System.Action<string, EventArgs> handle = (handler, e) => typeof(QCostSheet).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheet, new object[] { spread, e });
+                // A click on the cell, a number typed and Enter: the sheet's own handlers of the grid's events, the number in the cell.
                 foreach (var typed in new[] { (5, "2"), (7, "5000") })
                 {
-                    typeof(FpSpread).GetMethod("MoveTo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(spread, new object[] { row, typed.Item1 });
-                    typeof(FpSpread).GetMethod("StartEditing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(spread, new object[] { typed.Item2 });
-                    spread.StopCellEditing();
+                    handle("fpCost_EnterCell", (EnterCellEventArgs)Activator.CreateInstance(typeof(EnterCellEventArgs), System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { row, typed.Item1 }, null));
+                    handle("fpCost_EditModeOn", EventArgs.Empty);
+                    spread.ActiveSheet.Cells[row, typed.Item1].Text = typed.Item2;
+                    handle("fpCost_Change", new ChangeEventArgs(null, row, typed.Item1));
                 }
                 sheet.Accept();
             }

@@ -581,7 +581,7 @@ namespace Questor.Tests.Schematic
                 Assert.True(component.IsLinkValid(facility, LinkDirection.OUTPUT) && facility.IsLinkValid(component, LinkDirection.INPUT));
                 AddedOnLink(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", component, facility);
             }
-            // A user-defined component (or an infrastructure alone) in the capex schedule, which the investment profile a save writes for the project viewer builds, and Edit > Capex schedule shows.
+            // A user-defined component (or an infrastructure alone) in the capex schedule, which the investment profile a save writes for the project viewer builds, and Project > Scheduling shows.
             if (type == ComponentType.ONSHOREUSER || type == ComponentType.ONSHOREINFRA)
             {
                 var schedule = new RalnoTo.Questor.Domain.Scheduling.Schedule(_project);
