@@ -461,9 +461,9 @@ namespace RalnoTo.Questor.Presentation
 
 								break;
 
+							// An onshore pipeline is no node: CreatePipelineOnshoreLink draws it on its link and gives it its cost row.
 							case ComponentType.ONSHORESINK:
 							case ComponentType.ONSHORETERMFAC:
-							case ComponentType.ONSHOREPIPE:
 							case ComponentType.OnshorePumpStation:
 							case ComponentType.UtilityGeneratorSet:
 								guiBlock = new GUIBlock();

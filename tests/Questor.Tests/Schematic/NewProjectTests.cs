@@ -44,6 +44,9 @@ namespace Questor.Tests.Schematic
             Assert.True(profile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days) > 0);
             // The schematic draws an onshore production facility, and links the wellpads to it, by this flag.
             Assert.Equal(!offshore, project.ComponentsSorted.OfType<IQTechnicalEngine>().Any(c => ((QFieldDevComponent)c).ComponentType == ComponentType.ONSHOREPRODFAC && c.Properties["FunctionProduction"].ToBoolean()));
+            // Each wellpad group's drilling carries the field's production to the facility.
+            foreach (IQTechnicalEngine facility in project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.ONSHOREPRODFAC))
+                Assert.Equal(profile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), facility.Properties["WellStreamGas"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 3);
             // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
             new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
         }
