@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
+using DevExpress.XtraTreeList.Nodes;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.CoreUI.UserNotes;
 using RalnoTo.Questor.DataAccess;
@@ -10,6 +12,7 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Scheduling;
+using RalnoTo.Questor.Presentation;
 using RalnoTo.Questor.UserTools.DatabaseEditor;
 using RalnoTo.Questor.UserTools.QProjectEditor;
 using Xunit;
@@ -132,6 +135,40 @@ namespace Questor.Tests.Project
 			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
 
 			Assert.Equal(ComponentType.ONSHOREPRODFAC, opened.Components.Single().ComponentType);
+		}
+
+		[Fact]
+		public void AnOnshorePipelineFromAFacilityToATerminalOpensWithOneCostRow()
+		{
+			DomainManager dm = DomainManager.Instance();
+			string file = Path.Combine(_dir, "Field.qpr");
+			QFieldDevProject project = SavedOnshoreProject(dm, file);
+			// Placed as schMain_AddNodeFinished places them (a processing facility, an inland terminal), a 10 km pipeline added on their link.
+			QFieldDevComponent facility = Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREPRODFAC, c => ((ProductionFacility)c).FunctionProduction = true);
+			QFieldDevComponent terminal = Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.ONSHORETERMFAC, c => c.SpecificType = SpecificType.TerminalInland);
+			QFieldDevComponent pipeline = dm.CreateComponent(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", project, "");
+			pipeline.CalculationOn();
+			project.AddComponent(pipeline);
+			project.CreateLink(facility, pipeline);
+			project.CreateLink(pipeline, terminal);
+			((IQTechnicalEngine)pipeline).Properties["Length"].Parse(10.0, QUnitID.Length_Kilometres);
+			project.CalculateAll();
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+
+			string topLeft = string.Empty;
+			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+			// File > Open shows the opened project on the main form (its images read as StartQuestor reads them) by SetupProject.
+			using (var form = new frmSchematic())
+			{
+				const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+				typeof(frmSchematic).GetMethod("ReadSchematicImageInfo", flags).Invoke(form, new[] { typeof(frmSchematic).GetField("_cFIELD_DEVELOPMENT_SCHEMATIC_IMAGE_FILE", flags).GetValue(null) });
+				typeof(frmSchematic).GetField("_qproject", flags).SetValue(form, opened);
+				typeof(frmSchematic).GetMethod("SetupProject", flags).Invoke(form, null);
+				var root = (TreeListNode)typeof(frmSchematic).GetField("_CostSummaryRootNode", flags).GetValue(form);
+
+				TreeListNode row = Assert.Single(root.Nodes, node => ((QFieldDevComponent)node.Tag)?.ComponentType == ComponentType.ONSHOREPIPE);
+				Assert.True(double.Parse(row.GetDisplayText(1)) > 0);
+			}
 		}
 
 		/// <summary>A new offshore project with the North Sea databases.</summary>
