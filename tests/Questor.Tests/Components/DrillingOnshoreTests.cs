@@ -77,18 +77,14 @@ namespace Questor.Tests.Components
         }
 
         /// <summary>
-        /// A new oil project in the Permian behind NewProject's licence line, with onshore drilling
-        /// placed behind the onshore tab's and linked to its wellpad group as schMain_AddLinkFinished
-        /// does; the wellpad group delivers to the production facility.
+        /// A new oil project in the Permian behind NewProject's licence line: its default concept's
+        /// onshore drilling is linked into its wellpad group, which delivers to the production facility.
         /// </summary>
         private static QFieldDevProject ProjectWithDrillingLinked()
         {
             ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
             QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
             project.CalculationOn();
-            QFieldDevComponent drilling = Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREDRILL);
-            Assert.True(project.CreateLink(drilling, project.ComponentsSorted.OfType<WellpadGroup>().Single()));
-            drilling.ApplyChanges();
             project.CalculateAll();
             return project;
         }
