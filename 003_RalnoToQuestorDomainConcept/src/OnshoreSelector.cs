@@ -11,9 +11,10 @@ namespace RalnoTo.Questor.Domain.Concept
 	/// <summary>
 	/// Builds an onshore project from an onshore concept. The concept's export, water import and
 	/// water disposal methods go to the field level properties; the project gets the wellpad groups
-	/// that OnshoreDetails.CalculateDetails counted (NumberWellpadGroups), feeding the production
-	/// facility where the concept needs one (ProductionFacilityRequired), and a terminal facility
-	/// where the oil goes to an inland (1000) or coastal (2000) terminal.
+	/// that OnshoreDetails.CalculateDetails counted (NumberWellpadGroups), each fed by its onshore
+	/// drilling and feeding the production facility where the concept needs one
+	/// (ProductionFacilityRequired), and a terminal facility where the oil goes to an inland (1000)
+	/// or coastal (2000) terminal.
 	/// </summary>
 	public class OnshoreSelector : ConceptSelector
 	{
