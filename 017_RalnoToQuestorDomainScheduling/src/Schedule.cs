@@ -115,6 +115,21 @@ namespace RalnoTo.Questor.Domain.Scheduling
             DeferPhases();
             DebugScheduling(this, "PostDefer");
 
+            foreach (Component component in this.AllComponents())
+            {
+                foreach (Activity activity in component.Activities)
+                {
+                    // A start or duration the user locked carries on to the activities linked to it,
+                    // in its component and in the components linked from them, as the schedule
+                    // display carries an edit, before the schedule's length and first oil are read.
+                    if (activity.Start.IsLocked || activity.Duration.IsLocked)
+                    {
+                        UpdateActivityLinks(component, activity);
+                        SetLinkedComponentActivity(component, activity);
+                    }
+                }
+            }
+
             // One day expressed in years; schedule positions are held in years.
             double day = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Years, 1);
             // Three days, used as the lowest allowed schedule duration.
@@ -171,14 +186,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
         public void CalculateFully()
         {
+            // Calculate carries the locked starts on to the linked activities; linking again from
+            // an unlocked project management start, which is its activities' earliest start, would
+            // add their lags a second time.
             Calculate();
-
-            foreach (Component component in this.AllComponents())
-            {
-                // Starting from each component's project management activity, propagate changes to
-                // every activity linked to it.
-                UpdateActivityLinks(component, component.Activity(SchedulingActivityCode.ProjManage));
-            }
         }
         private void UpdateActivityLinks(Component component, Activity activity)
         {

@@ -156,6 +156,61 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void AnUnchangedOkInTheCapexScheduleMovesNoActivity()
+        {
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            Place(project, ComponentType.SUBSEA);
+            project.CalculateAll();
+            // Project > Scheduling as mnuEditCapex_Click calculates and shows it, closed with OK.
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            System.Func<double> installation = () => schedule.AllComponents().Single().Activity(SchedulingActivityCode.Installation).Start.ToDouble();
+            double calculated = installation();
+            using (new ScheduleDisplay(schedule))
+            {
+                Assert.Equal(calculated, installation(), 6);
+            }
+            project.Scheduling = schedule;
+            // The investment profile calculates the project's schedule again.
+            new InvestmentProfile(project).Create();
+
+            Assert.True(calculated > 0);
+            Assert.Equal(calculated, installation(), 6);
+        }
+
+        [Fact]
+        public void ALinkedMoveShownInTheCapexScheduleStaysAfterOk()
+        {
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            QFieldDevComponent sink = Place(project, ComponentType.SINK);
+            project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
+            project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
+            project.CalculateAll();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            System.Func<double> second = () => schedule.AllComponents().Single(c => c.Name.EndsWith("2")).Activity(SchedulingActivityCode.Installation).Start.ToDouble();
+            double shown;
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                // The first subsea's start typed as month 18 on its row of the sheet.
+                var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+                int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.EndsWith("1")) + 1;
+                sheet.Cells[row, 1].Value = 18;
+                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
+                shown = second();
+            }
+            // OK, and Project > Scheduling opened again.
+            project.Scheduling = schedule;
+            schedule.Calculate();
+            using (new ScheduleDisplay(schedule))
+            {
+            }
+
+            Assert.True(shown > CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18));
+            Assert.Equal(shown, second(), 6);
+        }
+
+        [Fact]
         public void AProjectCostItemSpansItsMonthsInTheCapexScheduleOpenedTwice()
         {
             ProjectCostsDefaultsManager.Instance.Initialize();

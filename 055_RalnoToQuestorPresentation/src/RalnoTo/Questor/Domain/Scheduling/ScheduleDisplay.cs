@@ -139,8 +139,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             SetupBars(); // Don't change order
             DisplayTable();
             DrawBars();
-            // Reapplies every component's activity links once, so linked activities start out
-            // consistent. It then rescales the time axis to the latest end date.
+            // Rescales the time axis to the latest end date.
             this.VaildateComponentData();
             // Project cost bars are positioned against the start of the development phase. They
             // are aligned here, after the component bars are drawn.
@@ -770,18 +769,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
         }
 
         /// <summary>
-        /// Maintains the activity links and rescales the graph
+        /// Rescales the graph: the schedule comes calculated, its links already kept.
         /// </summary>
         private void VaildateComponentData()
         {
-            // Blank spacer bars have a null BarComponent and are skipped.
-            foreach (ComponentBar componentbar in _compBar)
-            {
-                if (componentbar.BarComponent != null)
-                {
-                    MaintainActivityLink(componentbar.PointIndex, false);
-                }
-            }
             ReScaleGraph();
         }
 
