@@ -348,6 +348,17 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     // target activity is kept.
                     void p_SetStart(double linkStart)
                     {
+                        // A project management start is its activities' earliest start: the
+                        // linked component's activities move with it, as ComponentLinkAdd moves them.
+                        if (link.To == linkedComponentProd)
+                        {
+                            double shift = linkStart - link.To.Start.ToDouble();
+                            foreach (Activity linkedActivity in linkedComponent.Activities)
+                            {
+                                linkedActivity.Start.Parse(linkedActivity.Start.ToDouble() + shift);
+                                linkedActivity.End.Parse(linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble());
+                            }
+                        }
                         link.To.Start.Parse(linkStart);
                         double newActivityEnd = link.To.Start.ToDouble() + link.To.Duration.ToDouble();
                         link.To.End.Parse(newActivityEnd);

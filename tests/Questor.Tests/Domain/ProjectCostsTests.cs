@@ -156,6 +156,29 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void FirstOilAndALinkedWellpadGroupFollowALockedFacilityStart()
+        {
+            Onshore();
+            QFieldDevComponent placed = Place(ComponentType.ONSHOREPRODFAC);
+            _project.CreateLink(Place(ComponentType.ONSHOREWELL), placed);
+            _project.CalculateAll();
+            var schedule = new Schedule(_project);
+            schedule.Calculate();
+            var facility = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.ONSHOREPRODFAC);
+            // Project > Scheduling: the facility's start typed as month 18 (locked as typed), then OK;
+            // the investment profile calculates the schedule again.
+            QValue start = facility.Activity(SchedulingActivityCode.ProjManage).Start;
+            start.IsLocked = true;
+            start.ForceParse(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18));
+            schedule.CalculateFully();
+
+            Assert.True(facility.Duration > 0);
+            // First oil is the facility's end, in whole days.
+            Assert.InRange(schedule.Properties["FirstOilDay"].ToDouble(), facility.End - 1, facility.End + 1);
+            Assert.True(schedule.AllComponents().Single(c => c.ComponentType == ComponentType.ONSHOREWELL).Start >= facility.End - 1);
+        }
+
+        [Fact]
         public void AnUnchangedOkInTheCapexScheduleMovesNoActivity()
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));

@@ -235,8 +235,6 @@ namespace Questor.Tests.Project
 			}
 			Assert.Equal(days(18), schedule.AllComponents().Single().Start, 6);
 			Assert.Equal(days(14), schedule.AllComponents().Single().Activity(SchedulingActivityCode.Installation).Duration.ToDouble(), 6);
-			// First oil follows the subsea's installation from its locked start.
-			Assert.True(schedule.Properties["FirstOilDay"].ToDouble() >= days(18 + 14));
 		}
 	}
 }

@@ -1722,6 +1722,12 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 SetLinkedActivity(component, (Activity)selectedActivity, showHighlightedBars);
                 SetLinkedComponentActivity(component, (Activity)selectedActivity, showHighlightedBars);
+                // Project management spans the activities, so the components linked from it
+                // follow an activity's change too, as the schedule's calculation has them follow.
+                if (!ReferenceEquals(selectedActivity, component.ProjectManagementBar.BarActivity))
+                {
+                    SetLinkedComponentActivity(component, (Activity)component.ProjectManagementBar.BarActivity, showHighlightedBars);
+                }
                 AddChangedComponent(component);
                 // The project management span is recomputed for each component changed by the link
                 // chain, including the one edited.
@@ -1881,7 +1887,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     {
                         foreach (ActivityBar actBar in findComponent.BarActivities)
                         {
-                            if (ReferenceEquals(link.To, actBar.BarActivity))
+                            // A project management target moves its whole component.
+                            if (ReferenceEquals(link.To, actBar.BarActivity) || link.To.ActivityType == Domain.Component.SchedulingActivityCode.ProjManage)
                             {
                                 ((ChartCore)cfxSchedule).IniValue[actBar.SeriesIndex, actBar.PointIndex] = ConvertToMonths(actBar.BarActivity.Start.ToDouble()) + OffsetStartMonths();
                                 ((ChartCore)cfxSchedule).Value[actBar.SeriesIndex, actBar.PointIndex] = ((ChartCore)cfxSchedule).IniValue[actBar.SeriesIndex, actBar.PointIndex] + ConvertToMonths(actBar.BarActivity.Duration.ToDouble());
@@ -1889,7 +1896,6 @@ namespace RalnoTo.Questor.Domain.Scheduling
                                 {
                                     ((ChartCore)cfxSchedule).Point[actBar.SeriesIndex, actBar.PointIndex] = SetSelectedPoint(actBar.PointIndex);
                                 }
-                                break;
                             }
                         }
                     }
