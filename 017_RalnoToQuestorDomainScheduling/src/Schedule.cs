@@ -115,6 +115,21 @@ namespace RalnoTo.Questor.Domain.Scheduling
             DeferPhases();
             DebugScheduling(this, "PostDefer");
 
+            foreach (Component component in this.AllComponents())
+            {
+                foreach (Activity activity in component.Activities)
+                {
+                    // A start or duration the user locked carries on to the activities linked to it,
+                    // in its component and in the components linked from them, as the schedule
+                    // display carries an edit, before the schedule's length and first oil are read.
+                    if (activity.Start.IsLocked || activity.Duration.IsLocked)
+                    {
+                        UpdateActivityLinks(component, activity);
+                        SetLinkedComponentActivity(component, activity);
+                    }
+                }
+            }
+
             // One day expressed in years; schedule positions are held in years.
             double day = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Years, 1);
             // Three days, used as the lowest allowed schedule duration.
@@ -171,14 +186,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
         public void CalculateFully()
         {
+            // Calculate carries the locked starts on to the linked activities; linking again from
+            // an unlocked project management start, which is its activities' earliest start, would
+            // add their lags a second time.
             Calculate();
-
-            foreach (Component component in this.AllComponents())
-            {
-                // Starting from each component's project management activity, propagate changes to
-                // every activity linked to it.
-                UpdateActivityLinks(component, component.Activity(SchedulingActivityCode.ProjManage));
-            }
         }
         private void UpdateActivityLinks(Component component, Activity activity)
         {
@@ -337,6 +348,17 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     // target activity is kept.
                     void p_SetStart(double linkStart)
                     {
+                        // A project management start is its activities' earliest start: the
+                        // linked component's activities move with it, as ComponentLinkAdd moves them.
+                        if (link.To == linkedComponentProd)
+                        {
+                            double shift = linkStart - link.To.Start.ToDouble();
+                            foreach (Activity linkedActivity in linkedComponent.Activities)
+                            {
+                                linkedActivity.Start.Parse(linkedActivity.Start.ToDouble() + shift);
+                                linkedActivity.End.Parse(linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble());
+                            }
+                        }
                         link.To.Start.Parse(linkStart);
                         double newActivityEnd = link.To.Start.ToDouble() + link.To.Duration.ToDouble();
                         link.To.End.Parse(newActivityEnd);
