@@ -1309,6 +1309,8 @@ UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE en
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'OthersFabMhRate';
 UPDATE CostData SET DataValue = 500000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DrillingOffshoreUnitRatePerItem';
 UPDATE CostData SET DataValue = 150000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DrillingOffshoreUnitRatePerDay';
+UPDATE CostData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3';
+UPDATE CostData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
 UPDATE CostData SET CostCentreID = 3;
 ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;

@@ -2392,6 +2392,14 @@ UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 27000, UnitID = 12020 WHE
 UPDATE TechnicalData SET DataValue = 250, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressureInOffshoreGasLine';
 UPDATE TechnicalData SET DataValue = 150, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_Liquid';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_NGL_LPG_LNG';
+UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1020 WHERE enumName = 'layAdditionalPipeSplitDiameter50';
+UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 1000, UnitID = 1020 WHERE enumName = 'layAdditionalPipeSplitDiameter300';
+UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 22000, UnitID = 6020 WHERE enumName = 'layAdditionalStingerPassesDiameter50';
+UPDATE TechnicalData SET DataValue = 6, UnitTypeID = 22000, UnitID = 6020 WHERE enumName = 'layAdditionalStingerPassesDiameter300';
+UPDATE TechnicalData SET DataValue = 25, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'TechnicalDataID.J5Reqd_DeckHeight';
+UPDATE TechnicalData SET DataValue = 5000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'TechnicalDataID.J5DWT';
+UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3';
+UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -1376,6 +1376,8 @@ UPDATE CostData SET DataValue = 20000, UnitTypeID = 22000, UnitID = 6030 WHERE e
 UPDATE CostData SET DataValue = 100000, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'WellpadGroupFlowlineUnitRate';
 UPDATE CostData SET DataValue = 500000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DrillingOffshoreUnitRatePerItem';
 UPDATE CostData SET DataValue = 150000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DrillingOffshoreUnitRatePerDay';
+UPDATE CostData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3';
+UPDATE CostData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_ChemicalInjectionAndStorage';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_ClosedDrains';
 UPDATE CostData SET DataValue = 10000 WHERE enumName = 'JetPCOSP_ProdFacUtilitiesJob_CoolingMedium';

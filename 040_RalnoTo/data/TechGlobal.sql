@@ -927,6 +927,11 @@ UPDATE TechnicalData SET DataValue = 10, UnitTypeID = 18000, UnitID = 9060 WHERE
 UPDATE TechnicalData SET DataValue = 250, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressureInOffshoreGasLine';
 UPDATE TechnicalData SET DataValue = 150, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_Liquid';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_NGL_LPG_LNG';
+UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'StorageConeDepthMetres';
+UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'StorageMaxTankHeightMetres';
+UPDATE TechnicalData SET DataValue = 20000, UnitTypeID = 19000, UnitID = 10020 WHERE enumName = 'DataIndices.TechGlobalParaId_PF_Allowable_Stress';
+UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3';
+UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'ReliefFlare_AtmosphericStoragePercent';
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'ClosedDrains_AtmosphericStoragePercent';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);

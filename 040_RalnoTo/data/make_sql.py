@@ -218,6 +218,18 @@ VALUES.update({'DrillingOnshoreUnitRatePerItem':(100000,'Dimensionless_Dimension
 VALUES.update({'DrillingOffshoreUnitRatePerItem':(500000,'Dimensionless_Dimensionless'),'DrillingOffshoreUnitRatePerDay':(150000,'Time_Days')})
 # the onshore product storage's times (ProductStorage.CalculateStorageTime): a day, where a plain 1 in the time category's unit is a second
 VALUES.update({k:(1,'Time_Days') for k in ('OnshoreTankTruckStorageTimeDays','OnshoreTankCarsStorageTimeDays','OnshoreTankerStorageTimeDays','OnshorePipelineStorageTimeDays')})
+# the lay vessels' extra stinger time per crossing, interpolated between two pipe diameters (LayVesselBase.GetPipelineLaying_days): the two
+# breakpoints (50 and 300 mm) and their times must differ, or the slope is 0/0
+VALUES.update({'layAdditionalPipeSplitDiameter50':(50,'Length_Millimetres'),'layAdditionalPipeSplitDiameter300':(300,'Length_Millimetres'),
+ 'layAdditionalStingerPassesDiameter50':(2,'Time_Hours'),'layAdditionalStingerPassesDiameter300':(6,'Time_Hours')})
+# the LNG storage tank's cone depth below its greatest height (LngStorage: the diameter of a tank at that height divides by their difference)
+VALUES.update({'StorageConeDepthMetres':(5,'Length_Metres'),'StorageMaxTankHeightMetres':(50,'Length_Metres')})
+# a jacket's decommissioning (DecommEngine): its deck's height above the water, which gives its frames, and a transport barge's deadweight
+VALUES.update({'TechnicalDataID.J5Reqd_DeckHeight':(25,'Length_Metres'),'TechnicalDataID.J5DWT':(5000,'Mass_Tonnes')})
+# the gas compressor scrubbers' allowable wall stress (GasCompGeneral.ScrubberSizeTe), carbon steel's: below the design pressure the wall is negative
+VALUES.update({'DataIndices.TechGlobalParaId_PF_Allowable_Stress':(20000,'Design_pressure_Pounds_per_square_inch_gauge')})
+# the production facility's closed drains and flare weigh a share of its stored oil (ProductionFacilityUtilities, tonnes a m3), as the terminal's below
+VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3','TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3')})
 # the terminal's flare and closed drains weigh a share of its atmospheric storage (TerminalUtilities, tonnes a m3): a plain 1 weighs a tonne a m3
 VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('ReliefFlare_AtmosphericStoragePercent','ClosedDrains_AtmosphericStoragePercent')})
 RATEITEMS={k for k in VALUES if re.search(r'UnitRate|FabMhRate',k)}  # the cost rates among the values above
