@@ -116,6 +116,22 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void AJacketInShallowWaterIsLiftedAndCarriedAway()
+        {
+            QFieldDevComponent jacket = Place(ComponentType.JACKET);
+            // Typed into the input sheet: 4 m of water, the deck above it.
+            QValue depth = ((IQTechnicalEngine)jacket).Properties["WaterDepth"];
+            depth.IsLocked = true;
+            depth.ForceParse(4.0, QUnitID.Length_Metres);
+            jacket.ApplyChanges();
+            _project.CalculateAllDecommissioning();
+
+            // Its frames are lifted off and the barges carry them to the disposal site.
+            Assert.True(((IQDecommTechnicalEngine)jacket).Properties["NumberLifts"].ToInt() > 0);
+            Assert.True(((IQDecommCostEngine)jacket).RootCostValue.ReturnQCostValue("DC_TransportSpread").Quantity > 0.0);
+        }
+
+        [Fact]
         public void TheTopsidesDecommissioningFollowsItsFabricationPercentageWhenNotDetailed()
         {
             QFieldDevComponent topside = Place(ComponentType.TOPSIDES);

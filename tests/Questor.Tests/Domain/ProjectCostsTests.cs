@@ -223,6 +223,9 @@ namespace Questor.Tests.Domain
 
             Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.Contains("Error converting units"));
             Assert.InRange(weight, 1000.0, 1000000.0);
+            // Its flash gas compressor's scrubbers: walls sized at the steel's allowable stress weigh something.
+            var flash = ((GasCompression)topsides.GetSubComponent(Topside.TopsidesSubComponent.GasCompression)).GetCompressionSystem(GasCompression.GasCompressionSubType.FlashGasCompressor);
+            Assert.True(((IQTechnicalEngine)flash).Properties["ScrubbersWeight"].ToDouble(QUnitID.Mass_Tonnes) > 0.0);
             // Typed into the input sheet: the value is locked as the user's own.
             QValue capacity = topsides.Properties["WICapacity"];
             capacity.IsLocked = true;

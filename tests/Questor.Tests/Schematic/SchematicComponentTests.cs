@@ -183,10 +183,16 @@ namespace Questor.Tests.Schematic
             var pipeline = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", topside, sink);
 
             Assert.True(Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres) > 0.0);
+            Assert.True(LayingDays(pipeline) > 0.0);
             // One to a landfall ends in a shore approach: no tie-in there, its materials from the shore approach table.
             var toShore = AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  2", topside, Place(ComponentType.LANDFALL));
             Assert.True(Changed(toShore, "Length", 20.0, QUnitID.Length_Kilometres) > 0.0);
+            Assert.True(LayingDays(toShore) > 0.0);
         }
+
+        /// <summary>The days the line's lay vessel (the global high specification vessel) lays it, on its installation sheet: its stinger time is interpolated between two pipe diameters.</summary>
+        private static double LayingDays(QFieldDevComponent pipeline) => ((IQTechnicalEngine)((Pipeline)pipeline).InstallationSubComponent
+            .GetVessel(PipelineOffshoreInstallationSubComponent.GlobalHighSpec)).Properties["PipelineLaying"].ToDouble(QUnitID.Time_Days);
 
         [Fact]
         public void OkOnATopsidesWaterInjectionLinesSheetAcceptsIt()
@@ -341,6 +347,7 @@ namespace Questor.Tests.Schematic
 
             Assert.True(shorter > 0.0, shorter + " / " + longer);
             Assert.True(longer > shorter, shorter + " / " + longer);
+            Assert.True(LayingDays(pipeline) > 0.0);
         }
 
         [Fact]
@@ -456,6 +463,10 @@ namespace Questor.Tests.Schematic
             double oil_m3 = facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageTime].ToDouble(QUnitID.Time_Days);
             Assert.True(oil_m3 > 0.0);
             Assert.Equal(oil_m3, storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageCapacity].ToDouble(QUnitID.Liquid_volume_Cubic_metre), 3);
+            // Its closed drains and flare weigh a share of a tonne for each m3 stored, as the terminal's do, not a tonne.
+            QProperties utilities = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities)).Properties;
+            Assert.InRange(utilities["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes), 0.0, oil_m3 / 2);
+            Assert.InRange(utilities["ReliefFlareWeight"].ToDouble(QUnitID.Mass_Tonnes), 0.0, oil_m3 / 2);
         }
 
         [Theory]
@@ -529,6 +540,9 @@ namespace Questor.Tests.Schematic
 
             Assert.True(small > 0.0);
             Assert.True(large > small, small + " / " + large);
+            // Its tanks stand no taller than the greatest height over their cone: a finite volume, and the civils' plot holds them.
+            Assert.InRange(((IQTechnicalEngine)regas.LngStorage).Properties[RalnoTo.Questor.Lng.LngStorage.PropertyName.TankVolume].ToDouble(QUnitID.Liquid_volume_Cubic_metre), 1.0, 1e7);
+            Assert.InRange(((IQTechnicalEngine)regas.Civils).Properties["TotalPlotArea"].ToDouble(QUnitID.Area_Square_metre), 1.0, 1e9);
         }
 
         [Fact]
