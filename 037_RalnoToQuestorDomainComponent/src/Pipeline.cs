@@ -781,10 +781,10 @@ namespace RalnoTo.Questor.Domain.Component
             AddTerminationLineItems(materials, TerminationLocation.ExportEnd, "ExportEnd", "Export end termination");
             AddTerminationLineItems(materials, TerminationLocation.ReceivingEnd, "ReceivingEnd", "Receiving end termination");
 
-            var plets = _qcvalRoot.AddLineItem("PletsTotal", "PLETs", QCostValue.QCostValueType.GroupTotal);
+            var plets = _qcvalRoot.AddLineItem("Equipment", "PLETs", QCostValue.QCostValueType.GroupTotal);
             plets.AddLineItem(PletsName, "PLETs", QCostValue.QCostValueType.QuantityAndCostOnlySubComponent, QUnitCategoryID.Dimensionless);
 
-            var installation = _qcvalRoot.AddLineItem("InstallationTotal", "Installation", QCostValue.QCostValueType.GroupTotal);
+            var installation = _qcvalRoot.AddLineItem("Installation", "Installation", QCostValue.QCostValueType.GroupTotal);
             installation.AddLineItem("ReelLayTotalDuration", "Reel lay vessel", rq, QUnitCategoryID.DurationDays);
             installation.AddLineItem("SLayWithoutDpTotalDuration", "S-lay vessel", rq, QUnitCategoryID.DurationDays);
             installation.AddLineItem("SLayWithDpTotalDuration", "S-lay vessel with DP", rq, QUnitCategoryID.DurationDays);
@@ -807,7 +807,7 @@ namespace RalnoTo.Questor.Domain.Component
             design.AddLineItem("ProjMan", "Project management", rq, QUnitCategoryID.ManHours);
 
             _qcvalRoot.AddLineItem("TotalExcludingIcCg", string.Empty, QCostValue.QCostValueType.CostOnlyInvisible);
-            var other = _qcvalRoot.AddLineItem("OtherCosts", "Fabrication, freight, insurance & certification", QCostValue.QCostValueType.GroupTotal);
+            var other = _qcvalRoot.AddLineItem("InsCert", "Fabrication, freight, insurance & certification", QCostValue.QCostValueType.GroupTotal);
             other.AddLineItem("OnshoreFabrication", "Onshore fabrication", QCostValue.QCostValueType.Percent).PercentageOf = "Materials";
             other.AddLineItem("Freight", "Freight", QCostValue.QCostValueType.Percent).PercentageOf = "Materials";
             other.AddLineItem("Cert", "Certification", QCostValue.QCostValueType.Percent).PercentageOf = "TotalExcludingIcCg";

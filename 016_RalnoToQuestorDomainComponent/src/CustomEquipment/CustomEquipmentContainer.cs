@@ -252,9 +252,12 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                         where item.Name == equipmentItem.ID
                         select item;
 
-                    // There should be only one.
+                    // There should be only one. Its weight is the item's unless the cost sheet locks another: the
+                    // cost calculation copies the item's quantity to the line only after the utilities have read it.
                     if (weightCostItems.Any())
-                        weight_te += weightCostItems.First().ToDoubleQuantity(QUnitID.Mass_Tonnes);
+                        weight_te += weightCostItems.First().LockQuantity
+                            ? weightCostItems.First().ToDoubleQuantity(QUnitID.Mass_Tonnes)
+                            : equipmentItem.Quantity.ToDouble(QUnitID.Mass_Tonnes);
                 }
             }
 

@@ -341,6 +341,11 @@ namespace Questor.Tests.Schematic
 
             Assert.True(shorter > 0.0, shorter + " / " + longer);
             Assert.True(longer > shorter, shorter + " / " + longer);
+            // The tree's row is the sheet's total: the summary's categories hold its vessels, PLETs, fabrication, freight, insurance and certification too.
+            var summary = ((IQCostEngine)pipeline).CapexCostSummary;
+            Assert.True(summary[SummaryCostType.InstallationConstruction].Cost >= 0.0 && summary[SummaryCostType.InsuranceAndCertification].Cost > 0.0);
+            Assert.Equal(longer, summary[SummaryCostType.Total].Cost, 6);
+            Assert.Equal(longer, summary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
         }
 
         [Fact]
@@ -473,6 +478,35 @@ namespace Questor.Tests.Schematic
             Assert.Equal(Total(facility), summary[SummaryCostType.Total].Cost, 6);
             // The tree's row adds up the categories.
             Assert.Equal(Total(facility), summary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
+        }
+
+        [Fact]
+        public void OkOnAFacilitysSheetAfterTheCustomEquipmentManagerKeepsTheSheetsTotal()
+        {
+            Onshore();
+            var facility = (ProductionFacility)Place(ComponentType.ONSHOREPRODFAC);
+            double placed = Total(facility);
+            // The input sheet's Custom equipment button: the manager's Add, the item editor's 50 te, then its OK
+            // (UserInput_UpdateCosts applies the facility and resets the open sheet).
+            var container = (RalnoTo.Questor.Domain.Component.CustomEquipment.CustomEquipmentContainer)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.CustomEquipmentContainer);
+            using (var manager = new RalnoTo.Questor.CoreUI.CustomEquipment.frmCustomEquipmentManager(container, facility))
+                manager.GetType().GetMethod("cmdAdd_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(manager, new object[] { null, System.EventArgs.Empty });
+            container.Single().Quantity.IsLocked = true;
+            container.Single().Quantity.ForceParse(50.0, QUnitID.Mass_Tonnes);
+            facility.ApplyChanges();
+            double shown = Total(facility);
+            // The sheet's OK recalculates the facility: the tree's row is what the sheet showed.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = new QCostSheet();
+                form.Controls.Add(sheet);
+                sheet.Closed += (component, cancel) => { };
+                sheet.Reset(facility, "Field");
+                Assert.True(sheet.Accept());
+            }
+
+            Assert.True(shown > placed, placed + " / " + shown);
+            Assert.Equal(shown, ((IQCostEngine)facility).CapexCostSummary[SummaryCostType.Total].Cost, 6);
         }
 
         [Fact]
