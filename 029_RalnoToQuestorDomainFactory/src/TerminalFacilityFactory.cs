@@ -265,9 +265,8 @@ namespace RalnoTo.Questor.Domain.Factory
 
                 if (hasLink)
                 {
-                    // The sum is stored with the unit cubic metre per day, so the flow value is
-                    // taken as already in that unit.
-                    Capacity.Parse(cumProductExport, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                    // The exporters' flows are in thousand barrels a day.
+                    Capacity.Parse(cumProductExport, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 }
             }
 
