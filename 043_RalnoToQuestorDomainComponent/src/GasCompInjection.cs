@@ -419,18 +419,18 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Inbound links are always rejected. An outbound link is allowed only while this component
-        /// has no inbound neighbours. A link to a component named "Injection gas compressor"
-        /// returns false, while any other name returns true.
+        /// Outbound links are always rejected: injection ends the chain. An inbound link is allowed
+        /// only while this component has no inbound neighbours. A link from a component named
+        /// "Injection gas compressor" returns false, while any other name returns true.
         /// </summary>
         protected override bool ValidateLink(QFieldDevComponent component, LinkDirection direction)
         {
             bool validateGasCompressor = true;
-            if (direction == LinkDirection.INPUT)
+            if (direction == LinkDirection.OUTPUT)
             {
                 throw new QInvalidLinkException("Invalid Link");
             }
-            else // OUT
+            else // IN
             {
                 if (this._inNeighbourComponents.Count == 0)
                 {
