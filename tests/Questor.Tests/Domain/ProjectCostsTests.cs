@@ -216,6 +216,10 @@ namespace Questor.Tests.Domain
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
             // ModifyNewTopside with the topsides menu as a new project has it: every function ticked.
             var topsides = (Topside)Place(project, ComponentType.TOPSIDES, c => { var t = (Topside)c; t.FunctionCompression = t.FunctionDrilling = t.FunctionProduction = t.FunctionQuarters = t.FunctionWellhead = true; });
+            // As placed, its injection compressor takes suction from the export compressor's discharge (34.5 to 299 bara at 3:1 a stage: 2 stages).
+            var injection = (IQTechnicalEngine)((GasCompression)topsides.GetSubComponent(Topside.TopsidesSubComponent.GasCompression)).InjectionGas();
+            Assert.InRange(injection.Properties["SuctionPressure"].ToDouble(QUnitID.Pressure_Bars_absolute), 1.0, 300.0);
+            Assert.Equal(2, injection.Properties["NumberOfCompressionStages"].ToInt());
             project.CreateLink(topsides, Place(project, ComponentType.JACKET));
             project.CalculateAll();
             double weight = topsides.DryWeight;
