@@ -1470,7 +1470,7 @@ INSERT INTO CostDatabaseLookupTableSubseaDistributionUnitConnectorScale VALUES
 CREATE TABLE CostJ5BargeSpreadStdMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CostJ5BargeSpreadStdMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(362, 'CostJ5BargeSpreadLong', 'CostJ5BargeSpreadLong', 22000, 6030, 3, 0, 'CostJ5BargeSpreadLong', 0, -1, -1),
+(362, 'CostJ5BargeSpreadLong', 'CostJ5BargeSpreadLong', 22000, 6030, 3, -1, 'CostJ5BargeSpreadLong', 0, -1, -1),
 (363, 'CostJ5BargeSpreadStd', 'CostJ5BargeSpreadStd', 13000, 4010, 3, 0, 'CostJ5BargeSpreadStd', 0, -1, -1);
 CREATE TABLE CostJ5BargeSpreadStd (LookUpRowID INT, [CostJ5BargeSpreadLong] DOUBLE, [CostJ5BargeSpreadStd] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostJ5BargeSpreadStd VALUES
@@ -1479,7 +1479,7 @@ INSERT INTO CostJ5BargeSpreadStd VALUES
 CREATE TABLE CostJ5BargeTransSpreadTowingMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO CostJ5BargeTransSpreadTowingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(366, 'CostJ5BargeTransSpreadTow', 'CostJ5BargeTransSpreadTow', 22000, 6030, 3, 0, 'CostJ5BargeTransSpreadTow', 0, -1, -1),
+(366, 'CostJ5BargeTransSpreadTow', 'CostJ5BargeTransSpreadTow', 22000, 6030, 3, -1, 'CostJ5BargeTransSpreadTow', 0, -1, -1),
 (367, 'CostJ5BargeTransSpreadTowing', 'CostJ5BargeTransSpreadTowing', 13000, 4010, 3, 0, 'CostJ5BargeTransSpreadTowing', 0, -1, -1);
 CREATE TABLE CostJ5BargeTransSpreadTowing (LookUpRowID INT, [CostJ5BargeTransSpreadTow] DOUBLE, [CostJ5BargeTransSpreadTowing] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostJ5BargeTransSpreadTowing VALUES
@@ -1489,7 +1489,7 @@ CREATE TABLE CostJ5RigCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, U
 INSERT INTO CostJ5RigCostMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (382, 'CostJ5RigCost', 'CostJ5RigCost', 13000, 4010, 3, 0, 'CostJ5RigCost', 0, -1, -1),
-(383, 'CostJ5RigCostRate', 'CostJ5RigCostRate', 22000, 6030, 3, 0, 'CostJ5RigCostRate', 0, -1, -1);
+(383, 'CostJ5RigCostRate', 'CostJ5RigCostRate', 22000, 6030, 3, -1, 'CostJ5RigCostRate', 0, -1, -1);
 CREATE TABLE CostJ5RigCost (LookUpRowID INT, [CostJ5RigCost] DOUBLE, [CostJ5RigCostRate] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO CostJ5RigCost VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -1498,13 +1498,13 @@ CREATE TABLE CostLngTank36NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT,
 INSERT INTO CostLngTank36NiMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
 (10001231, 'Column10001231', 'Column10001231', 9000, 16000, 3, -1, 'Column10001231', 0, -1, -1);
 CREATE TABLE CostLngTank36Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [Column10001231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
@@ -1515,13 +1515,13 @@ CREATE TABLE CostLngTank3GMembranePrestressedMeta (EnumValue INT, enumName TEXT,
 INSERT INTO CostLngTank3GMembranePrestressedMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
 (10001231, 'Column10001231', 'Column10001231', 9000, 16000, 3, -1, 'Column10001231', 0, -1, -1);
 CREATE TABLE CostLngTank3GMembranePrestressed (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [Column10001231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
@@ -1532,13 +1532,13 @@ CREATE TABLE CostLngTank3GMembraneSelfSupportingMeta (EnumValue INT, enumName TE
 INSERT INTO CostLngTank3GMembraneSelfSupportingMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
 (10001231, 'Column10001231', 'Column10001231', 9000, 16000, 3, -1, 'Column10001231', 0, -1, -1);
 CREATE TABLE CostLngTank3GMembraneSelfSupporting (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [Column10001231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
@@ -1549,13 +1549,13 @@ CREATE TABLE CostLngTank9NiMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, 
 INSERT INTO CostLngTank9NiMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100786, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank9Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100787, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank9Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100788, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank36Ni01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100789, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank36Ni31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100790, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100791, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (100792, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 9000, 16000, 3, 0, 'CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters', 0, -1, -1),
-(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, 0, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
+(100793, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, 0, 3, -1, 'CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters', 0, -1, -1),
 (10001201, 'minTotalVolume_10001201_Unitless', 'minTotalVolume_10001201_Unitless', 9000, 16000, 3, 0, 'minTotalVolume_10001201_Unitless', 0, -1, -1),
 (10001231, 'Column10001231', 'Column10001231', 9000, 16000, 3, -1, 'Column10001231', 0, -1, -1);
 CREATE TABLE CostLngTank9Ni (LookUpRowID INT, [CostLngTank9Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank9Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank36Ni31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembranePrestressed31_MaxTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting01_MinTotalVolumeCubicMeters] DOUBLE, [CostLngTank3GMembraneSelfSupporting31_MaxTotalVolumeCubicMeters] DOUBLE, [minTotalVolume_10001201_Unitless] DOUBLE, [Column10001231] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
@@ -1585,7 +1585,7 @@ INSERT INTO D_Power_generation_rate_per_l_powerMeta VALUES
 (101023, 'D_Power_generation_rate_per_l_power', 'D_Power_generation_rate_per_l_power', 15000, 7020, 3, 0, 'D_Power_generation_rate_per_l_power', 0, -1, -1),
 (101024, 'D_Power_generation_rate_per_l_area', 'D_Power_generation_rate_per_l_area', 6000, 2000, 3, 0, 'D_Power_generation_rate_per_l_area', 0, -1, -1),
 (101025, 'D_Power_generation_rate_per_l_weight', 'D_Power_generation_rate_per_l_weight', 13000, 4010, 3, 0, 'D_Power_generation_rate_per_l_weight', 0, -1, -1),
-(101026, 'D_Power_generation_rate_per_l_costs', 'D_Power_generation_rate_per_l_costs', 0, 0, 3, 0, 'D_Power_generation_rate_per_l_costs', 0, -1, -1);
+(101026, 'D_Power_generation_rate_per_l_costs', 'D_Power_generation_rate_per_l_costs', 0, 0, 3, -1, 'D_Power_generation_rate_per_l_costs', 0, -1, -1);
 CREATE TABLE D_Power_generation_rate_per_l_power (LookUpRowID INT, [D_Power_generation_rate_per_l_power] DOUBLE, [D_Power_generation_rate_per_l_area] DOUBLE, [D_Power_generation_rate_per_l_weight] DOUBLE, [D_Power_generation_rate_per_l_costs] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO D_Power_generation_rate_per_l_power VALUES
 (1, 0, 1, 1, 500000, 0, NULL, NULL, NULL),
@@ -1602,16 +1602,16 @@ CREATE TABLE DataItem5051Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, Un
 INSERT INTO DataItem5051Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, 'Column5071', 'Column5071', 35000, 17160, 3, 0, 'Column5071', 0, -1, -1),
-(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
-(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, -1, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, -1, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
-(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
-(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
-(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, -1, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, -1, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, -1, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, -1, '_UnitCost15000psig', 0, -1, -1),
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1),
-(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
-(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, -1, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, -1, '_UnitCostHighPColumn_9605971', 0, -1, -1);
 CREATE TABLE DataItem5051 (LookUpRowID INT, [Column5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem5051 VALUES
 (1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
@@ -1620,16 +1620,16 @@ CREATE TABLE DataItem511311Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, 
 INSERT INTO DataItem511311Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_5071', 0, -1, -1),
-(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
-(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, -1, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, -1, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
-(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
-(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
-(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, -1, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, -1, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, -1, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, -1, '_UnitCost15000psig', 0, -1, -1),
 (9605931, '_LiquidFlowRateColumn_9605931', '_LiquidFlowRateColumn_9605931', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_9605931', 0, -1, -1),
-(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
-(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, -1, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, -1, '_UnitCostHighPColumn_9605971', 0, -1, -1);
 CREATE TABLE DataItem511311 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [_LiquidFlowRateColumn_9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem511311 VALUES
 (1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
@@ -1669,16 +1669,16 @@ CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT,
 INSERT INTO DataItem9605901Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (5071, '_LiquidFlowRateColumn_5071', '_LiquidFlowRateColumn_5071', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_5071', 0, -1, -1),
-(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, 0, '_UnitCostLowPColumn_5081', 0, -1, -1),
-(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, 0, '_UnitCostHighPColumn_5091', 0, -1, -1),
+(5081, '_UnitCostLowPColumn_5081', '_UnitCostLowPColumn_5081', 0, 0, 3, -1, '_UnitCostLowPColumn_5081', 0, -1, -1),
+(5091, '_UnitCostHighPColumn_5091', '_UnitCostHighPColumn_5091', 0, 0, 3, -1, '_UnitCostHighPColumn_5091', 0, -1, -1),
 (511311, '_LiquidFlowRateColumn_511311', '_LiquidFlowRateColumn_511311', 35000, 17160, 3, 0, '_LiquidFlowRateColumn_511311', 0, -1, -1),
-(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, 0, '_UnitCost3000psig', 0, -1, -1),
-(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, 0, '_UnitCost5000psig', 0, -1, -1),
-(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, 0, '_UnitCost10000psig', 0, -1, -1),
-(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, 0, '_UnitCost15000psig', 0, -1, -1),
+(511321, '_UnitCost3000psig', '_UnitCost3000psig', 0, 0, 3, -1, '_UnitCost3000psig', 0, -1, -1),
+(511331, '_UnitCost5000psig', '_UnitCost5000psig', 0, 0, 3, -1, '_UnitCost5000psig', 0, -1, -1),
+(511341, '_UnitCost10000psig', '_UnitCost10000psig', 0, 0, 3, -1, '_UnitCost10000psig', 0, -1, -1),
+(511351, '_UnitCost15000psig', '_UnitCost15000psig', 0, 0, 3, -1, '_UnitCost15000psig', 0, -1, -1),
 (9605931, 'Column9605931', 'Column9605931', 35000, 17160, 3, 0, 'Column9605931', 0, -1, -1),
-(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, 0, '_UnitCostLowPColumn_9605951', 0, -1, -1),
-(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, 0, '_UnitCostHighPColumn_9605971', 0, -1, -1);
+(9605951, '_UnitCostLowPColumn_9605951', '_UnitCostLowPColumn_9605951', 0, 0, 3, -1, '_UnitCostLowPColumn_9605951', 0, -1, -1),
+(9605971, '_UnitCostHighPColumn_9605971', '_UnitCostHighPColumn_9605971', 0, 0, 3, -1, '_UnitCostHighPColumn_9605971', 0, -1, -1);
 CREATE TABLE DataItem9605901 (LookUpRowID INT, [_LiquidFlowRateColumn_5071] DOUBLE, [_UnitCostLowPColumn_5081] DOUBLE, [_UnitCostHighPColumn_5091] DOUBLE, [_LiquidFlowRateColumn_511311] DOUBLE, [_UnitCost3000psig] DOUBLE, [_UnitCost5000psig] DOUBLE, [_UnitCost10000psig] DOUBLE, [_UnitCost15000psig] DOUBLE, [Column9605931] DOUBLE, [_UnitCostLowPColumn_9605951] DOUBLE, [_UnitCostHighPColumn_9605971] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem9605901 VALUES
 (1, 0, 1, 1, 0, 1, 1, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
@@ -1690,7 +1690,7 @@ INSERT INTO FaultTolerantTurbineMeta VALUES
 (102404, 'Name', 'Name', 0, 0, 3, 0, 'Name', 0, -1, -1),
 (102405, 'Power', 'Power', 15000, 7020, 2, 0, 'Power', 0, -1, -1),
 (102427, 'GeneratorSetArea', 'GeneratorSetArea', 6000, 2000, 3, 0, 'GeneratorSetArea', 0, -1, -1),
-(102428, 'GeneratorSetCost', 'GeneratorSetCost', 0, 0, 3, 0, 'GeneratorSetCost', 0, -1, -1),
+(102428, 'GeneratorSetCost', 'GeneratorSetCost', 0, 0, 3, -1, 'GeneratorSetCost', 0, -1, -1),
 (102429, 'GeneratorSetWeight', 'GeneratorSetWeight', 13000, 4010, 3, 0, 'GeneratorSetWeight', 0, -1, -1);
 CREATE TABLE FaultTolerantTurbine (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [GeneratorSetArea] DOUBLE, [GeneratorSetCost] DOUBLE, [GeneratorSetWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO FaultTolerantTurbine VALUES
@@ -1703,10 +1703,10 @@ INSERT INTO FaultTolerantTurbineMechanicalDriveMeta VALUES
 (102416, 'Name', 'Name', 0, 0, 3, 0, 'Name', 0, -1, -1),
 (102417, 'Power', 'Power', 15000, 7020, 2, 0, 'Power', 0, -1, -1),
 (102418, 'TurbineArea', 'TurbineArea', 6000, 2000, 3, 0, 'TurbineArea', 0, -1, -1),
-(102419, 'TurbineCost', 'TurbineCost', 0, 0, 3, 0, 'TurbineCost', 0, -1, -1),
+(102419, 'TurbineCost', 'TurbineCost', 0, 0, 3, -1, 'TurbineCost', 0, -1, -1),
 (102420, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0, 'TurbineWeight', 0, -1, -1),
 (102421, 'CompressorSetArea', 'CompressorSetArea', 6000, 2000, 3, 0, 'CompressorSetArea', 0, -1, -1),
-(102422, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, 0, 'CompressorSetCost', 0, -1, -1),
+(102422, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, -1, 'CompressorSetCost', 0, -1, -1),
 (102423, 'CompressorSetWeight', 'CompressorSetWeight', 13000, 4010, 3, 0, 'CompressorSetWeight', 0, -1, -1);
 CREATE TABLE FaultTolerantTurbineMechanicalDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [TurbineArea] DOUBLE, [TurbineCost] DOUBLE, [TurbineWeight] DOUBLE, [CompressorSetArea] DOUBLE, [CompressorSetCost] DOUBLE, [CompressorSetWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO FaultTolerantTurbineMechanicalDrive VALUES
@@ -1775,7 +1775,7 @@ CREATE TABLE RiserSystemCostUnitRateCostVsRisersXMeta (EnumValue INT, enumName T
 INSERT INTO RiserSystemCostUnitRateCostVsRisersXMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (2071, 'RiserSystemCostUnitRateCostVsRisersY', 'RiserSystemCostUnitRateCostVsRisersY', 0, 0, 3, 0, 'RiserSystemCostUnitRateCostVsRisersY', 0, -1, -1),
-(2072, 'RiserSystemCostUnitRateCostVsRisersZ', 'RiserSystemCostUnitRateCostVsRisersZ', 0, 0, 3, 0, 'RiserSystemCostUnitRateCostVsRisersZ', 0, -1, -1);
+(2072, 'RiserSystemCostUnitRateCostVsRisersZ', 'RiserSystemCostUnitRateCostVsRisersZ', 0, 0, 3, -1, 'RiserSystemCostUnitRateCostVsRisersZ', 0, -1, -1);
 CREATE TABLE RiserSystemCostUnitRateCostVsRisersX (LookUpRowID INT, [RiserSystemCostUnitRateCostVsRisersY] DOUBLE, [RiserSystemCostUnitRateCostVsRisersZ] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO RiserSystemCostUnitRateCostVsRisersX VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -1809,10 +1809,10 @@ INSERT INTO TabMooringChainsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (122002, 'TableId_For_Diameter_Chain', 'TableId_For_Diameter_Chain', 1000, 1070, 3, 0, 'TableId_For_Diameter_Chain', 0, -1, -1),
 (123002, 'TableId_For_Diameter_Wire', 'TableId_For_Diameter_Wire', 1000, 1070, 3, 0, 'TableId_For_Diameter_Wire', 0, -1, -1),
-(124002, 'TableId_For_Cost_Chain', 'TableId_For_Cost_Chain', 2000, 1000, 3, 0, 'TableId_For_Cost_Chain', 0, -1, -1),
-(125002, 'TableId_For_Cost_Wire_Inc_Swivel', 'TableId_For_Cost_Wire_Inc_Swivel', 2000, 1000, 3, 0, 'TableId_For_Cost_Wire_Inc_Swivel', 0, -1, -1),
-(126002, 'TableId_For_Cost_Termination', 'TableId_For_Cost_Termination', 0, 0, 3, 0, 'TableId_For_Cost_Termination', 0, -1, -1),
-(127002, 'TableId_For_Cost_Wire_Exc_Swivel', 'TableId_For_Cost_Wire_Exc_Swivel', 2000, 1000, 3, 0, 'TableId_For_Cost_Wire_Exc_Swivel', 0, -1, -1);
+(124002, 'TableId_For_Cost_Chain', 'TableId_For_Cost_Chain', 2000, 1000, 3, -1, 'TableId_For_Cost_Chain', 0, -1, -1),
+(125002, 'TableId_For_Cost_Wire_Inc_Swivel', 'TableId_For_Cost_Wire_Inc_Swivel', 2000, 1000, 3, -1, 'TableId_For_Cost_Wire_Inc_Swivel', 0, -1, -1),
+(126002, 'TableId_For_Cost_Termination', 'TableId_For_Cost_Termination', 0, 0, 3, -1, 'TableId_For_Cost_Termination', 0, -1, -1),
+(127002, 'TableId_For_Cost_Wire_Exc_Swivel', 'TableId_For_Cost_Wire_Exc_Swivel', 2000, 1000, 3, -1, 'TableId_For_Cost_Wire_Exc_Swivel', 0, -1, -1);
 CREATE TABLE TabMooringChains (LookUpRowID INT, [TableId_For_Diameter_Chain] DOUBLE, [TableId_For_Diameter_Wire] DOUBLE, [TableId_For_Cost_Chain] DOUBLE, [TableId_For_Cost_Wire_Inc_Swivel] DOUBLE, [TableId_For_Cost_Termination] DOUBLE, [TableId_For_Cost_Wire_Exc_Swivel] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabMooringChains VALUES
 (1, 0, 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
@@ -1857,14 +1857,14 @@ INSERT INTO TabPLMaterialProperties VALUES
 CREATE TABLE TabPLSteelGradesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPLSteelGradesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102015, 'NameQuestor_ComponentMaterials_SuperDuplex', 'NameQuestor_ComponentMaterials_SuperDuplex', 13000, 4010, 3, 0, 'NameQuestor_ComponentMaterials_SuperDuplex', 0, -1, -1),
-(102016, 'NameQuestor_ComponentMaterials___28358', 'NameQuestor_ComponentMaterials___28358', 13000, 4010, 3, 0, 'NameQuestor_ComponentMaterials___28358', 0, -1, -1),
-(102017, 'NameQuestor_ComponentMaterials___6270', 'NameQuestor_ComponentMaterials___6270', 13000, 4010, 3, 0, 'NameQuestor_ComponentMaterials___6270', 0, -1, -1),
-(102018, 'NameQuestor_ComponentMaterials___6271', 'NameQuestor_ComponentMaterials___6271', 13000, 4010, 3, 0, 'NameQuestor_ComponentMaterials___6271', 0, -1, -1),
-(102019, 'NameQuestor_ComponentMaterials___6275', 'NameQuestor_ComponentMaterials___6275', 13000, 4010, 3, 0, 'NameQuestor_ComponentMaterials___6275', 0, -1, -1),
-(102020, 'NameQuestor_ComponentMaterials___6280', 'NameQuestor_ComponentMaterials___6280', 13000, 4010, 3, 0, 'NameQuestor_ComponentMaterials___6280', 0, -1, -1),
-(102021, 'NameQuestor_ComponentMaterials___6285', 'NameQuestor_ComponentMaterials___6285', 13000, 4010, 3, 0, 'NameQuestor_ComponentMaterials___6285', 0, -1, -1),
-(102022, 'NameQuestor_ComponentMaterials___6290', 'NameQuestor_ComponentMaterials___6290', 13000, 4010, 3, 0, 'NameQuestor_ComponentMaterials___6290', 0, -1, -1),
+(102015, 'NameQuestor_ComponentMaterials_SuperDuplex', 'NameQuestor_ComponentMaterials_SuperDuplex', 13000, 4010, 3, -1, 'NameQuestor_ComponentMaterials_SuperDuplex', 0, -1, -1),
+(102016, 'NameQuestor_ComponentMaterials___28358', 'NameQuestor_ComponentMaterials___28358', 13000, 4010, 3, -1, 'NameQuestor_ComponentMaterials___28358', 0, -1, -1),
+(102017, 'NameQuestor_ComponentMaterials___6270', 'NameQuestor_ComponentMaterials___6270', 13000, 4010, 3, -1, 'NameQuestor_ComponentMaterials___6270', 0, -1, -1),
+(102018, 'NameQuestor_ComponentMaterials___6271', 'NameQuestor_ComponentMaterials___6271', 13000, 4010, 3, -1, 'NameQuestor_ComponentMaterials___6271', 0, -1, -1),
+(102019, 'NameQuestor_ComponentMaterials___6275', 'NameQuestor_ComponentMaterials___6275', 13000, 4010, 3, -1, 'NameQuestor_ComponentMaterials___6275', 0, -1, -1),
+(102020, 'NameQuestor_ComponentMaterials___6280', 'NameQuestor_ComponentMaterials___6280', 13000, 4010, 3, -1, 'NameQuestor_ComponentMaterials___6280', 0, -1, -1),
+(102021, 'NameQuestor_ComponentMaterials___6285', 'NameQuestor_ComponentMaterials___6285', 13000, 4010, 3, -1, 'NameQuestor_ComponentMaterials___6285', 0, -1, -1),
+(102022, 'NameQuestor_ComponentMaterials___6290', 'NameQuestor_ComponentMaterials___6290', 13000, 4010, 3, -1, 'NameQuestor_ComponentMaterials___6290', 0, -1, -1),
 (102023, 'NominalDiameter_in_02_Up_X_42_inch', 'NominalDiameter_in_02_Up_X_42_inch', 1000, 1070, 3, 0, 'NominalDiameter_in_02_Up_X_42_inch', 0, -1, -1);
 CREATE TABLE TabPLSteelGrades (LookUpRowID INT, [NameQuestor_ComponentMaterials_SuperDuplex] DOUBLE, [NameQuestor_ComponentMaterials___28358] DOUBLE, [NameQuestor_ComponentMaterials___6270] DOUBLE, [NameQuestor_ComponentMaterials___6271] DOUBLE, [NameQuestor_ComponentMaterials___6275] DOUBLE, [NameQuestor_ComponentMaterials___6280] DOUBLE, [NameQuestor_ComponentMaterials___6285] DOUBLE, [NameQuestor_ComponentMaterials___6290] DOUBLE, [NominalDiameter_in_02_Up_X_42_inch] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPLSteelGrades VALUES
@@ -2028,7 +2028,7 @@ INSERT INTO TurbineGeneratorDriveMeta VALUES
 (102401, 'Name', 'Name', 0, 0, 3, 0, 'Name', 0, -1, -1),
 (102402, 'Power', 'Power', 15000, 7020, 2, 0, 'Power', 0, -1, -1),
 (102424, 'GeneratorSetArea', 'GeneratorSetArea', 6000, 2000, 3, 0, 'GeneratorSetArea', 0, -1, -1),
-(102425, 'GeneratorSetCost', 'GeneratorSetCost', 0, 0, 3, 0, 'GeneratorSetCost', 0, -1, -1),
+(102425, 'GeneratorSetCost', 'GeneratorSetCost', 0, 0, 3, -1, 'GeneratorSetCost', 0, -1, -1),
 (102426, 'GeneratorSetWeight', 'GeneratorSetWeight', 13000, 4010, 3, 0, 'GeneratorSetWeight', 0, -1, -1);
 CREATE TABLE TurbineGeneratorDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [GeneratorSetArea] DOUBLE, [GeneratorSetCost] DOUBLE, [GeneratorSetWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TurbineGeneratorDrive VALUES
@@ -2041,10 +2041,10 @@ INSERT INTO TurbineMechanicalDriveMeta VALUES
 (102407, 'Name', 'Name', 0, 0, 3, 0, 'Name', 0, -1, -1),
 (102408, 'Power', 'Power', 15000, 7020, 2, 0, 'Power', 0, -1, -1),
 (102409, 'TurbineArea', 'TurbineArea', 6000, 2000, 3, 0, 'TurbineArea', 0, -1, -1),
-(102410, 'TurbineCost', 'TurbineCost', 0, 0, 3, 0, 'TurbineCost', 0, -1, -1),
+(102410, 'TurbineCost', 'TurbineCost', 0, 0, 3, -1, 'TurbineCost', 0, -1, -1),
 (102411, 'TurbineWeight', 'TurbineWeight', 13000, 4000, 3, 0, 'TurbineWeight', 0, -1, -1),
 (102412, 'CompressorSetArea', 'CompressorSetArea', 6000, 2000, 3, 0, 'CompressorSetArea', 0, -1, -1),
-(102413, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, 0, 'CompressorSetCost', 0, -1, -1),
+(102413, 'CompressorSetCost', 'CompressorSetCost', 0, 0, 3, -1, 'CompressorSetCost', 0, -1, -1),
 (102414, 'CompressorSetWeight', 'CompressorSetWeight', 13000, 4010, 3, 0, 'CompressorSetWeight', 0, -1, -1);
 CREATE TABLE TurbineMechanicalDrive (LookUpRowID INT, [ID] DOUBLE, [Name] TEXT, [Power] DOUBLE, [TurbineArea] DOUBLE, [TurbineCost] DOUBLE, [TurbineWeight] DOUBLE, [CompressorSetArea] DOUBLE, [CompressorSetCost] DOUBLE, [CompressorSetWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TurbineMechanicalDrive VALUES
@@ -2054,7 +2054,7 @@ CREATE TABLE tabSEPurchaseCostMeta (EnumValue INT, enumName TEXT, ColumnName TEX
 INSERT INTO tabSEPurchaseCostMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (111001, 'dictTypeColumn', 'dictTypeColumn', 0, 0, 3, 0, 'dictTypeColumn', 0, -1, -1),
-(113001, 'purchaseCostColumn', 'purchaseCostColumn', 0, 0, 3, 0, 'purchaseCostColumn', 0, -1, -1);
+(113001, 'purchaseCostColumn', 'purchaseCostColumn', 0, 0, 3, -1, 'purchaseCostColumn', 0, -1, -1);
 CREATE TABLE tabSEPurchaseCost (LookUpRowID INT, [dictTypeColumn] DOUBLE, [purchaseCostColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tabSEPurchaseCost VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
@@ -2118,7 +2118,7 @@ INSERT INTO tblOnGasEnginesMeta VALUES
 (9605461, 'Mandatory_USD_1999_9605461', 'Mandatory_USD_1999_9605461', 0, 0, 3, 0, 'Mandatory_USD_1999_9605461', 0, -1, -1),
 (9605561, 'Power_9605561', 'Power_9605561', 15000, 7020, 3, 0, 'Power_9605561', 0, -1, -1),
 (9605661, 'Weight_9605661', 'Weight_9605661', 13000, 4000, 3, 0, 'Weight_9605661', 0, -1, -1),
-(9605761, 'Cost_9605761', 'Cost_9605761', 0, 0, 3, 0, 'Cost_9605761', 0, -1, -1),
+(9605761, 'Cost_9605761', 'Cost_9605761', 0, 0, 3, -1, 'Cost_9605761', 0, -1, -1),
 (9606061, 'Area__m2_9606061', 'Area__m2_9606061', 6000, 2000, 3, 0, 'Area__m2_9606061', 0, -1, -1);
 CREATE TABLE tblOnGasEngines (LookUpRowID INT, [MandatoryWeight__te_100749] DOUBLE, [Area__m2_100750] DOUBLE, [Mandatory_USD_1999_100751] DOUBLE, [Power__MW] DOUBLE, [MandatoryWeight__te_9605361] DOUBLE, [Mandatory_USD_1999_9605461] DOUBLE, [Power_9605561] DOUBLE, [Weight_9605661] DOUBLE, [Cost_9605761] DOUBLE, [Area__m2_9606061] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblOnGasEngines VALUES
@@ -2293,7 +2293,7 @@ INSERT INTO tblRtfOnLoadFlowLineMinMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100876, 'Material01_MinInchesDiameter', 'Material01_MinInchesDiameter', 1000, 1070, 3, 0, 'Material01_MinInchesDiameter', 0, -1, -1),
 (100877, 'Material31_MaxInchDiameter', 'Material31_MaxInchDiameter', 13000, 4010, 3, 0, 'Material31_MaxInchDiameter', 0, -1, -1),
-(100878, 'LengthCostRate16_CostPerMeter', 'LengthCostRate16_CostPerMeter', 1000, 1010, 3, 0, 'LengthCostRate16_CostPerMeter', 0, -1, -1);
+(100878, 'LengthCostRate16_CostPerMeter', 'LengthCostRate16_CostPerMeter', 1000, 1010, 3, -1, 'LengthCostRate16_CostPerMeter', 0, -1, -1);
 CREATE TABLE tblRtfOnLoadFlowLineMinMax (LookUpRowID INT, [Material01_MinInchesDiameter] DOUBLE, [Material31_MaxInchDiameter] DOUBLE, [LengthCostRate16_CostPerMeter] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblRtfOnLoadFlowLineMinMax VALUES
 (1, 0, 1, 1, 0, NULL, NULL, NULL),
@@ -2381,7 +2381,7 @@ INSERT INTO tblRtfOnUtilHM VALUES
 CREATE TABLE tblSSTXMPPDriveMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblSSTXMPPDriveMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(100970, 'DriveCost', 'DriveCost', 0, 0, 3, 0, 'DriveCost', 0, -1, -1),
+(100970, 'DriveCost', 'DriveCost', 0, 0, 3, -1, 'DriveCost', 0, -1, -1),
 (102294, 'PowerPerPump', 'PowerPerPump', 15000, 7020, 3, 0, 'PowerPerPump', 0, -1, -1);
 CREATE TABLE tblSSTXMPPDrive (LookUpRowID INT, [DriveCost] DOUBLE, [PowerPerPump] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblSSTXMPPDrive VALUES
@@ -2422,7 +2422,7 @@ INSERT INTO tblTXGasEnginesMeta VALUES
 (100751, 'Mandatory_USD_1999_100751', 'Mandatory_USD_1999_100751', 0, 0, 3, 0, 'Mandatory_USD_1999_100751', 0, -1, -1),
 (100753, 'Power__MW', 'Power__MW', 15000, 7020, 3, 0, 'Power__MW', 0, -1, -1),
 (100754, 'Power', 'Power', 15000, 7010, 3, 0, 'Power', 0, -1, -1),
-(100755, 'CostImp_US_per_kW', 'CostImp_US_per_kW', 0, 0, 3, 0, 'CostImp_US_per_kW', 0, -1, -1),
+(100755, 'CostImp_US_per_kW', 'CostImp_US_per_kW', 0, 0, 3, -1, 'CostImp_US_per_kW', 0, -1, -1),
 (100756, 'Weight', 'Weight', 13000, 4010, 3, 0, 'Weight', 0, -1, -1),
 (9605361, 'MandatoryWeight__te_9605361', 'MandatoryWeight__te_9605361', 0, 0, 3, 0, 'MandatoryWeight__te_9605361', 0, -1, -1),
 (9605461, 'Mandatory_USD_1999_9605461', 'Mandatory_USD_1999_9605461', 0, 0, 3, 0, 'Mandatory_USD_1999_9605461', 0, -1, -1),
@@ -2498,13 +2498,13 @@ INSERT INTO tblWEBLCMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (100897, 'Oil_wellpad_100897', 'Oil_wellpad_100897', 35000, 17160, 3, 0, 'Oil_wellpad_100897', 0, -1, -1),
 (100898, 'Gas_wellpad_100898', 'Gas_wellpad_100898', 37000, 20130, 3, 0, 'Gas_wellpad_100898', 0, -1, -1),
-(100899, 'Cost_100899', 'Cost_100899', 0, 0, 3, 0, 'Cost_100899', 0, -1, -1),
+(100899, 'Cost_100899', 'Cost_100899', 0, 0, 3, -1, 'Cost_100899', 0, -1, -1),
 (100900, 'Oil_wellpad_100900', 'Oil_wellpad_100900', 35000, 17160, 3, 0, 'Oil_wellpad_100900', 0, -1, -1),
 (100901, 'Gas_wellpad_100901', 'Gas_wellpad_100901', 37000, 20130, 3, 0, 'Gas_wellpad_100901', 0, -1, -1),
-(100902, 'Cost_100902', 'Cost_100902', 0, 0, 3, 0, 'Cost_100902', 0, -1, -1),
+(100902, 'Cost_100902', 'Cost_100902', 0, 0, 3, -1, 'Cost_100902', 0, -1, -1),
 (100903, 'Oil_wellpad_100903', 'Oil_wellpad_100903', 35000, 17160, 3, 0, 'Oil_wellpad_100903', 0, -1, -1),
 (100904, 'Gas_wellpad_100904', 'Gas_wellpad_100904', 37000, 20130, 3, 0, 'Gas_wellpad_100904', 0, -1, -1),
-(100905, 'Cost_100905', 'Cost_100905', 0, 0, 3, 0, 'Cost_100905', 0, -1, -1);
+(100905, 'Cost_100905', 'Cost_100905', 0, 0, 3, -1, 'Cost_100905', 0, -1, -1);
 CREATE TABLE tblWEBLC (LookUpRowID INT, [Oil_wellpad_100897] DOUBLE, [Gas_wellpad_100898] DOUBLE, [Cost_100899] DOUBLE, [Oil_wellpad_100900] DOUBLE, [Gas_wellpad_100901] DOUBLE, [Cost_100902] DOUBLE, [Oil_wellpad_100903] DOUBLE, [Gas_wellpad_100904] DOUBLE, [Cost_100905] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblWEBLC VALUES
 (1, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, NULL, NULL, NULL),

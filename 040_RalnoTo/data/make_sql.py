@@ -373,6 +373,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
         if mc: setcol(mc,'TEXT' if strmatch else 'DOUBLE',su or len(rest)>=3 and branch_unit(a[2],rest[0],mc,s,m.start() if pos is None else pos) or None)
         for c in rc: setcol(c,'TEXT' if name=='GetItemTextFromTable' else 'BIT' if name=='GetItemAsBooleanFromTable' else 'DOUBLE',ru)
         if name=='GetItemFromTable' and cd & {'offcost','oncost'} and (rr or s and in_rate(s,p)): t.setdefault('cur' if rr else 'curin',set()).update(c[2] for c in rc)  # a cost line's rate column (or a cost column read in its calculation): currency
+        if name=='GetItemFromTable' and cd & {'offcost','oncost'}: t.setdefault('costrd',set()).update(c[2] for c in rc)  # a column read from the cost data (a cost named so is currency wherever it is read: the wellpad's power generation costs)
         if not rc and mc and rest and mc[0]!='DataItem':  # a return column chosen at run time: any member of the match column's enum
             for cn,cid in enums[mc[0]].items():
                 if cid!=mc[2]: setcol((mc[0],cn,cid),'DOUBLE',ru)
@@ -585,6 +586,7 @@ for m in pat.finditer(s_):  # terrain factor tables, given by the construction a
 for c in ('LinePipeBuried','LinePipeSurface','LinePipeElevated'):  # civils rates read in the unit of the line's length (PipelineOnshoreSectionTerrain.CalculateCivilsCost: km)
     cid=enums['tblOnLPCivils'][c]; cn,typ,_=tables['tblOnLPCivils']['cols'][cid]; tables['tblOnLPCivils']['cols'][cid]=(cn,typ,unit('QUnitID.Length_Kilometres'))
 tables['D_Power_generation_rate_per_l_power']['vals']={di['QuestorCostData.Cost.D_Power_generation_rate_per_l_costs']:'500000'}  # a wellpad's power generation cost (Wellpad.CalculatePowerGenerationCost): a plain 1 $ rounds away
+tables['TabPLSteelGrades'].setdefault('cur',set()).update(c for c,(cn,typ,u) in tables['TabPLSteelGrades']['cols'].items() if cn.startswith('NameQuestor_ComponentMaterials'))  # the line pipe steels' prices a tonne (LinePipeUnitRate, a subsea flowline's materials): currency
 for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_For_Cost_Wire_Exc_Swivel'):  # mooring line rates, read in the unit the semisub hands MooringUnitRate: its mooring cost lines' (LengthMedium)
     cid=enums['TabMooringChainsMeta'][c]; cn,typ,_=tables['TabMooringChains']['cols'][cid]; tables['TabMooringChains']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
 for cid in (313361,314361):  # riser clamp and strake rates, read in the unit the pipeline's riser cost lines hand TerminationUnitRateCalculator (LengthMedium)
@@ -624,7 +626,7 @@ def main_table(tn,db,currency):
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
         # a column matched to read the key of a listed row (Turbine.SelectModel: the model id by power) is looked up next bigger (2), so the id read is a row's; the others interpolate (3)
         lk=lambda cid:2 if any((cid,k) in t.get('reads',()) for k in t.get('keys',())) else 3
-        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, %d, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),-1 if currency and (cid in t.get('cur',()) or cid in t.get('curin',()) and re.search(r'cost|rate|price',cn,re.I)) and (u or (0,))[0] not in MANTIME and not re.search(r'Markup|Factor|Percent',cn) else 0,q(cn)) for cid,(cn,typ,u) in cols])))
+        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, %d, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),-1 if currency and (cid in t.get('cur',()) or cid in t.get('curin',()) and re.search(r'cost|rate|price',cn,re.I) or cid in t.get('costrd',()) and re.search(r'cost|price(?!ing)',cn,re.I) and 'Factor' not in tname) and (u or (0,))[0] not in MANTIME and not re.search(r'Markup|Factor|Percent',cn) else 0,q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
         def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str(t.get('vals',{}).get(cid,RATES.get(tname,'1')))
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]

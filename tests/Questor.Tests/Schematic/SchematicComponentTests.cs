@@ -68,18 +68,21 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void AStrategyMadeAtExchangeRateTwoDoublesTheProductionFacilitysCost()
+        public void AStrategyMadeAtExchangeRateTwoDoublesTheProductionFacilitysAndTheWellpadGroupsCost()
         {
-            double[] totals = new[] { 1.0, 2.0 }.Select(rate =>
+            double[][] totals = new[] { 1.0, 2.0 }.Select(rate =>
             {
                 Onshore(NewOnshoreStrategy(rate));
                 QFieldDevComponent facility = Place(ComponentType.ONSHOREPRODFAC);
+                // The wellpad group's cost is its wellpad's power generation, read from the cost data's generation cost table.
+                QFieldDevComponent wellpads = Place(ComponentType.ONSHOREWELL);
                 _project.CalculateAll();
-                return Total(facility);
+                return new[] { Total(facility), Total(wellpads) };
             }).ToArray();
 
-            Assert.True(totals[0] > 0, string.Join(" ", totals));
-            Assert.Equal(2 * totals[0], totals[1], 6);
+            Assert.True(totals[0][0] > 0 && totals[0][1] > 0, string.Join(" ", totals[0]));
+            Assert.Equal(2 * totals[0][0], totals[1][0], 6);
+            Assert.Equal(2 * totals[0][1], totals[1][1], 6);
         }
 
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
