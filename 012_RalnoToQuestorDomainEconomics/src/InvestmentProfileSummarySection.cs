@@ -349,7 +349,7 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[TOP_START_ROW + 4, ColumnMapper.TopSectionColumn5_Value].StyleName = "TopSectionDataUpper";
 
             // BOE conversion factors
-            string UnitLiqAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.DensityLiquid).DefaultQUnit.Abbr;
+            string UnitLiqAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilVolume).DefaultQUnit.Abbr;
             string UnitGasAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardVolume).DefaultQUnit.Abbr;
             string CO2Abbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit.Abbr;
 
@@ -549,7 +549,7 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Rows[YEARLY_TABLE_START_ROW + 7].Height = 0;
 
             #region Converssion Formula related to BOE
-            QUnitCategory qUnitLiquidCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.DensityLiquid);
+            QUnitCategory qUnitLiquidCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilVolume);
             qUnitCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardVolume);
             QUnit SrcLiqUnit = qUnitLiquidCat.GetQUnit(QUnitID.Liquid_volume_Millions_of_barrels); //MMbbl
             QUnit DefLiqUnit = qUnitLiquidCat.DefaultQUnit; 
@@ -776,6 +776,10 @@ namespace RalnoTo.Questor.Domain.Economics
                     {
                         // Specified value not available in this section, or use default
                     }
+                    if (Col == SummaryColumn.PpOil || Col == SummaryColumn.PpCondensate || Col == SummaryColumn.PpGas)
+                    {
+                        SectionValue = ProductionInSummaryUnits(section, Col == SummaryColumn.PpGas, SectionValue);
+                    }
                     Value += SectionValue;
                 }
             }
@@ -798,6 +802,35 @@ namespace RalnoTo.Questor.Domain.Economics
                     cell.Value = Value;
                 }
             }
+        }
+        /// <summary>
+        /// A section holds its production in its own units, the ones its hidden row 15 reads as
+        /// MMbbl and Bscf (or MMscf for LNG regas): offshore in volumes, onshore in yearly flows, LNG
+        /// regas in daily flows. The summary's are the default oil volume and gas volume units.
+        /// </summary>
+        private static double ProductionInSummaryUnits(IInvestmentProfileSection Section, bool Gas, double Value)
+        {
+            QUnitCategoryID cat;
+            QUnitID sectionUnit;
+            QUnitID volumeUnit = Gas ? QUnitID.Gas_standard_volume_Billions_standard_cubic_feet : QUnitID.Liquid_volume_Millions_of_barrels;
+            if (Section is InvestmentProfileOffshoreSection)
+            {
+                cat = Gas ? QUnitCategoryID.GasStandardVolume : QUnitCategoryID.LiquidVolume;
+                sectionUnit = volumeUnit;
+            }
+            else if (Section is InvestmentProfileOnshoreSection)
+            {
+                cat = Gas ? QUnitCategoryID.GasWellPeakFlowYearly : QUnitCategoryID.OilWellPeakFlowYearly;
+                sectionUnit = Gas ? QUnitID.Gas_well_peak_flow_Billions_of_standard_cubic_feet_per_year : QUnitID.Oil_well_peak_flow_Millions_of_barrels_per_year;
+            }
+            else
+            {
+                cat = Gas ? QUnitCategoryID.GasStandardFlow : QUnitCategoryID.OilFlow;
+                sectionUnit = Gas ? QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day : QUnitID.Liquid_volume_flow_Million_barrels_per_day;
+                volumeUnit = Gas ? QUnitID.Gas_standard_volume_Millions_standard_cubic_feet : volumeUnit;
+            }
+            double value = CoreUnitDatabase.Convert(cat, CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(cat).DefaultQUnit.ID, sectionUnit, Value);
+            return CoreUnitDatabase.Convert(Gas ? QUnitCategoryID.GasStandardVolume : QUnitCategoryID.OilVolume, volumeUnit, value);
         }
         /// <summary>
         /// This maps each logical summary column to its sheet column. Any SummaryColumn without a

@@ -321,6 +321,39 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ACombinedInvestmentProfilesCapexAndBoeAreItsSectionsAddedUp()
+        {
+            // A new offshore project to which Project properties add the onshore databases, and an onshore terminal.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            DomainManager.Instance().SetOnshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            DomainManager.Instance().SetOnshoreCostDatabase(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+            profile.SetOnshoreAdded = true;
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.CalculationOn();
+            Place(project, ComponentType.ONSHORETERMFAC);
+            project.CalculateAll();
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            // A top panel figure: the capital cost on row 2, its Cost/BOE on row 3 (BOE = capital cost / Cost/BOE).
+            double Top(IInvestmentProfileSection section, int row, string label)
+            {
+                FarPoint.Win.Spread.SheetView sheet = ((InvestmentProfileSection)section).Worksheet;
+                int c = Enumerable.Range(0, sheet.ColumnCount).First(i => sheet.Cells[row, i].Text == label);
+                return System.Convert.ToDouble(sheet.Cells[row, c + sheet.Cells[row, c].ColumnSpan].Value);
+            }
+            IInvestmentProfileSection combined = ip.GetSection(InvestmentProfileSectionType.Summary);
+            double capex = Top(combined, 2, "Capital cost");
+            double sectionsCapex = ip.NonSummarySections.Sum(s => Top(s, 2, "Capital cost"));
+            double sectionsBoe = ip.NonSummarySections.Where(s => Top(s, 3, "Cost/BOE") > 0).Sum(s => Top(s, 2, "Capital cost") / Top(s, 3, "Cost/BOE"));
+
+            Assert.True(ip.NonSummarySections.All(s => Top(s, 2, "Capital cost") > 0));
+            // The combined sheet adds up the sections' yearly figures as they show (two decimals).
+            Assert.InRange(capex, 0.999 * sectionsCapex, 1.001 * sectionsCapex);
+            Assert.InRange(capex / Top(combined, 3, "Cost/BOE"), 0.999 * sectionsBoe, 1.001 * sectionsBoe);
+        }
+
+        [Fact]
         public void ADefaultTopsidesDryWeightAndCostFollowItsWaterInjectionCapacityWithNoUnitConversionMessage()
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
