@@ -337,7 +337,7 @@ namespace RalnoTo.Questor.Domain.Economics
             //
             string baseProdUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilFlow).DefaultQUnit.Abbr;
             string baseProdGasUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasStandardFlow).DefaultQUnit.Abbr;
-            string baseBOEUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilVolume).DefaultQUnit.Abbr;
+            string co2MassUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit.Abbr;
 
             // BOE/bbl Oil
             //
@@ -457,7 +457,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 // example, 10,000 STB/d over 350 days is 3.5 million bbl, which is then converted
                 // and rounded to two decimals.
                 double oilVol = oilRate * onstreamDays;
-                double oilVol_MSTBD = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, oilVol);
+                double oilVol_MSTBD = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, oilVol);
                 Worksheet.Cells[9, ColumnMapper.YearlyOilProfile].Value = p2DP.Round(oilVol_MSTBD).ToString(CultureInfo.InvariantCulture);
             }
             else
@@ -466,7 +466,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 gasRate = _Project.FieldDevProfile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
                 double condVol = condRate * onstreamDays;
-                double condVol_MSTBD = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, condVol);
+                double condVol_MSTBD = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, condVol);
                 SetSpreadFormula(Worksheet.Cells[9, ColumnMapper.YearlyCondProfile], p2DP.Round(condVol_MSTBD).ToString(CultureInfo.InvariantCulture));
             }
 
@@ -537,10 +537,10 @@ namespace RalnoTo.Questor.Domain.Economics
                                                QValueType.Real, 18,
                                                ColumnMapper.YearlyDecomm, _ProjectLifeIncDecomm, detailDescriptor);
             Worksheet.Cells[12, ColumnMapper.YearlyCO2Emissions].Text = "CO2 emitted";
-            Worksheet.Cells[13, ColumnMapper.YearlyCO2Emissions].Text = "000s " + baseBOEUnit + "/yr";
+            Worksheet.Cells[13, ColumnMapper.YearlyCO2Emissions].Text = "000s " + co2MassUnit + "/yr";
             OpexNode.CreateYearlyValueVertical(Worksheet, opexNode, "CO2 emitted", "CO2 emitted",
                  QValueType.Real, 18,
-                 ColumnMapper.YearlyCO2Emissions, _ProjectLifeIncDecomm, "000s " + baseBOEUnit + "/yr");
+                 ColumnMapper.YearlyCO2Emissions, _ProjectLifeIncDecomm, "000s " + co2MassUnit + "/yr");
             Worksheet.Cells[12, ColumnMapper.YearlyOilProfile].Text = "PRODUCTION";
             Worksheet.Cells[12, ColumnMapper.YearlyOilProfile].ColumnSpan = 3;
             OpexNode midNode = OpexNode.Create(opexNode, "Production", "Production");

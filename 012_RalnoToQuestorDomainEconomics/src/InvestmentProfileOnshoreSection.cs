@@ -330,7 +330,7 @@ namespace RalnoTo.Questor.Domain.Economics
             // Some variables
             string strLiquidVolUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly).DefaultQUnit.Abbr;
             string strGasVolUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasWellPeakFlowYearly).DefaultQUnit.Abbr;
-            string strEnergyUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.Energy).DefaultQUnit.Abbr;
+            string strMassUnitAbbr = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.MassLarge).DefaultQUnit.Abbr;
 
             // BOE for liquids and gas
             Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Label].ColumnSpan = 2;
@@ -438,7 +438,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 // converted and rounded to 2 decimals.
                 double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3h * onstreamDaysEconomics;
                 double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.OilWellPeakFlowYearly,
-                    QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_year, dblYearlyDesignLiquidVol_m3y);
+                    QUnitID.Oil_well_peak_flow_Millions_of_cubic_metres_per_year, dblYearlyDesignLiquidVol_m3y / 1e6);
 
                 tmpDoubleHoldingVariable = Precision2_Number.Round(dblYearlyDesignLiquidVol_Mbbly);
                 SetSpreadFormula(Worksheet.Cells[9, ColumnMapper.YearlyCondProfile], tmpDoubleHoldingVariable.ToString(CultureInfo.InvariantCulture));
@@ -450,7 +450,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
                 double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3h * onstreamDaysEconomics;
                 double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.OilWellPeakFlowYearly,
-                    QUnitID.Oil_well_peak_flow_Thousands_of_barrels_per_year, dblYearlyDesignLiquidVol_m3y);
+                    QUnitID.Oil_well_peak_flow_Millions_of_cubic_metres_per_year, dblYearlyDesignLiquidVol_m3y / 1e6);
     
                 tmpDoubleHoldingVariable = Precision2_Number.Round(dblYearlyDesignLiquidVol_Mbbly);
                 Worksheet.Cells[9, ColumnMapper.YearlyOilProfile].Value = tmpDoubleHoldingVariable.ToString(CultureInfo.InvariantCulture);
@@ -548,7 +548,7 @@ namespace RalnoTo.Questor.Domain.Economics
             Worksheet.Cells[12, ColumnMapper.YearlyCO2Emissions].Text = "CO2 emitted";
             // The CO2 column is scaled to thousands, which matches the division by 1000 in the
             // yearly values.
-            Worksheet.Cells[13, ColumnMapper.YearlyCO2Emissions].Text = "000s " + strEnergyUnitAbbr + "/yr";
+            Worksheet.Cells[13, ColumnMapper.YearlyCO2Emissions].Text = "000s " + strMassUnitAbbr + "/yr";
             OpexNode.CreateYearlyValueVertical(
                 Worksheet,
                 root,
@@ -557,7 +557,7 @@ namespace RalnoTo.Questor.Domain.Economics
                 QValueType.Real,
                 18,
                 ColumnMapper.YearlyCO2Emissions,
-                _ProjectLifeIncDecomm, "000s " + strEnergyUnitAbbr + "/yr");
+                _ProjectLifeIncDecomm, "000s " + strMassUnitAbbr + "/yr");
 
             Worksheet.Cells[12, ColumnMapper.YearlyOilProfile].Text = "PRODUCTION";
             Worksheet.Cells[12, ColumnMapper.YearlyOilProfile].ColumnSpan = 3;

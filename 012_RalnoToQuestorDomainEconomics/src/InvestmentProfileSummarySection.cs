@@ -581,7 +581,7 @@ namespace RalnoTo.Questor.Domain.Economics
             }
 
             // The gas conversion reuses SrcLiqUnit and DefLiqUnit, but here they hold gas units
-            // from the GasSpecific category.
+            // from the gas standard volume category.
             SrcLiqUnit = qUnitCat.GetQUnit(QUnitID.Gas_standard_volume_Billions_standard_cubic_feet); //Bscf
 
             DefLiqUnit = qUnitCat.DefaultQUnit;

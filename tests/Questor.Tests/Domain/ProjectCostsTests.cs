@@ -313,11 +313,16 @@ namespace Questor.Tests.Domain
             double costPerBoe = System.Convert.ToDouble(sheet.Cells[3, label + sheet.Cells[3, label].ColumnSpan].Value);
             // The lifecycle cost per BOE the project summary writes for the project viewer.
             string lifecycle = InvestmentProfile.GetSummaryXml(ip).SelectSingleNode("//Lifecycle/@CostPerBoe").Value;
+            // Its design row's liquid (the first filled cell): the design rate over the onstream days, in the row's unit (offshore m3, onshore MMm3/yr).
+            string rate = profile.Properties["MainProduct"].ToBoolean() ? "OilProductionDesignRate" : "AssociatedLiquidDesignRate";
+            double designed = profile.Properties[rate].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * profile.Properties["OnstreamDays"].ToInt() / (offshore ? 1 : 1e6);
+            double design = System.Convert.ToDouble(sheet.Cells[9, Enumerable.Range(0, sheet.ColumnCount).First(c => sheet.Cells[9, c].Value != null)].Value, CultureInfo.InvariantCulture);
 
             Assert.True(metrics > 0);
             // The profile rounds each year's costs and takes its BOE from the production profile, not the reserves.
             Assert.InRange(costPerBoe, 0.95 * metrics, 1.05 * metrics);
             Assert.True(double.Parse(lifecycle, CultureInfo.InvariantCulture) > costPerBoe / 2);
+            Assert.InRange(design, 0.95 * designed, 1.05 * designed);
         }
 
         [Fact]
