@@ -274,14 +274,13 @@ namespace RalnoTo.Questor.Presentation
 									bProcessed = true;
 								}
 								break;
+							// An offshore pipeline or power cable is no node: CreatePipelineOffshoreLink draws it on its link and gives it its cost row.
 							case ComponentType.SPARBUOY:
 							case ComponentType.TLP:
 							case ComponentType.SEMISUB:
 							case ComponentType.GBS:
 							case ComponentType.SubseaManifold:
-							case ComponentType.PIPELINE:
 							case ComponentType.JACKET:
-							case ComponentType.POWERCABLEOFFSHORE:
 							case ComponentType.TANKER:
 							case ComponentType.CYLINDRICALHULL:
 							case ComponentType.GasCompressor:

@@ -155,6 +155,12 @@ namespace Questor.Tests.Project
 			project.CalculateAll();
 			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
 
+			Assert.True(double.Parse(Assert.Single(CostRowsAfterOpen(dm, file)[ComponentType.ONSHOREPIPE])) > 0);
+		}
+
+		/// <summary>The cost tree's rows (each component's displayed cost) after File > Open of the saved project.</summary>
+		private static ILookup<ComponentType, string> CostRowsAfterOpen(DomainManager dm, string file)
+		{
 			string topLeft = string.Empty;
 			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
 			// File > Open shows the opened project on the main form (its images read as StartQuestor reads them) by SetupProject.
@@ -165,10 +171,35 @@ namespace Questor.Tests.Project
 				typeof(frmSchematic).GetField("_qproject", flags).SetValue(form, opened);
 				typeof(frmSchematic).GetMethod("SetupProject", flags).Invoke(form, null);
 				var root = (TreeListNode)typeof(frmSchematic).GetField("_CostSummaryRootNode", flags).GetValue(form);
-
-				TreeListNode row = Assert.Single(root.Nodes, node => ((QFieldDevComponent)node.Tag)?.ComponentType == ComponentType.ONSHOREPIPE);
-				Assert.True(double.Parse(row.GetDisplayText(1)) > 0);
+				return root.Nodes.Cast<TreeListNode>().Where(node => node.Tag != null).ToLookup(node => ((QFieldDevComponent)node.Tag).ComponentType, node => node.GetDisplayText(1));
 			}
+		}
+
+		[Fact]
+		public void AnOffshorePipelineAndPowerCableFromATopsideToASinkOpenWithOneCostRowEach()
+		{
+			DomainManager dm = DomainManager.Instance();
+			QFieldDevProject project = NewOffshoreProject(dm);
+			// Placed as schMain_AddNodeFinished places them (a topside on a jacket, a sink), a 20 km pipeline and power cable added on their link as frmPipeline adds them.
+			QFieldDevComponent topside = Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
+			Assert.True(project.CreateLink(topside, Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.JACKET)));
+			QFieldDevComponent sink = Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.SINK);
+			var types = new[] { ComponentType.PIPELINE, ComponentType.POWERCABLEOFFSHORE };
+			foreach (ComponentType type in types)
+			{
+				QFieldDevComponent line = dm.CreateComponent(type, project.NextComponentID(type), project, "");
+				line.CalculationOn();
+				project.AddComponent(line);
+				Assert.True(project.CreateLink(topside, line) && project.CreateLink(line, sink));
+				((IQTechnicalEngine)line).Properties["Length"].Parse(20.0, QUnitID.Length_Kilometres);
+			}
+			project.CalculateAll();
+			string file = Path.Combine(_dir, "Sea.qpr");
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+
+			ILookup<ComponentType, string> rows = CostRowsAfterOpen(dm, file);
+			foreach (ComponentType type in types)
+				Assert.True(double.Parse(Assert.Single(rows[type])) > 0, type.ToString());
 		}
 
 		/// <summary>A new offshore project with the North Sea databases.</summary>
