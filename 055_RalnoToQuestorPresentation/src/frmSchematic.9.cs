@@ -256,6 +256,7 @@ namespace RalnoTo.Questor.Presentation
 
 								break;
 							case ComponentType.SINK:
+							case ComponentType.LANDFALL:
 								guiBlock = new GUIBlock();
 								guiBlock.MainComponent = component;
 								sinkComponentList.Add( guiBlock );
@@ -285,6 +286,7 @@ namespace RalnoTo.Questor.Presentation
 							case ComponentType.CYLINDRICALHULL:
 							case ComponentType.GasCompressor:
 							case ComponentType.BRIDGELINK:
+							case ComponentType.WINDFARMOFFSHORE:
 
 
 								// select source or device components without any inbound links 

@@ -176,21 +176,23 @@ namespace Questor.Tests.Project
 		}
 
 		[Fact]
-		public void AnOffshorePipelineAndPowerCableFromATopsideToASinkOpenWithOneCostRowEach()
+		public void AnOffshorePipelineAndPowerCablesFromATopsideToASinkAndAWindFarmToALandfallOpenWithOneCostRowEach()
 		{
 			DomainManager dm = DomainManager.Instance();
 			QFieldDevProject project = NewOffshoreProject(dm);
-			// Placed as schMain_AddNodeFinished places them (a topside on a jacket, a sink), a 20 km pipeline and power cable added on their link as frmPipeline adds them.
+			// Placed as schMain_AddNodeFinished places them (a topside on a jacket, a sink, a wind farm, a landfall), 20 km lines added on their links as frmPipeline adds them.
 			QFieldDevComponent topside = Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
 			Assert.True(project.CreateLink(topside, Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.JACKET)));
 			QFieldDevComponent sink = Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.SINK);
-			var types = new[] { ComponentType.PIPELINE, ComponentType.POWERCABLEOFFSHORE };
-			foreach (ComponentType type in types)
+			QFieldDevComponent farm = Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.WINDFARMOFFSHORE);
+			QFieldDevComponent landfall = Questor.Tests.Domain.ProjectCostsTests.Place(project, ComponentType.LANDFALL);
+			var lines = new[] { (ComponentType.PIPELINE, topside, sink), (ComponentType.POWERCABLEOFFSHORE, topside, sink), (ComponentType.POWERCABLEOFFSHORE, farm, landfall) };
+			foreach ((ComponentType type, QFieldDevComponent start, QFieldDevComponent end) in lines)
 			{
 				QFieldDevComponent line = dm.CreateComponent(type, project.NextComponentID(type), project, "");
 				line.CalculationOn();
 				project.AddComponent(line);
-				Assert.True(project.CreateLink(topside, line) && project.CreateLink(line, sink));
+				Assert.True(project.CreateLink(start, line) && project.CreateLink(line, end));
 				((IQTechnicalEngine)line).Properties["Length"].Parse(20.0, QUnitID.Length_Kilometres);
 			}
 			project.CalculateAll();
@@ -198,8 +200,10 @@ namespace Questor.Tests.Project
 			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
 
 			ILookup<ComponentType, string> rows = CostRowsAfterOpen(dm, file);
-			foreach (ComponentType type in types)
-				Assert.True(double.Parse(Assert.Single(rows[type])) > 0, type.ToString());
+			Assert.Equal(2, rows[ComponentType.POWERCABLEOFFSHORE].Count());
+			Assert.All(rows[ComponentType.POWERCABLEOFFSHORE], row => Assert.True(double.Parse(row) > 0));
+			Assert.True(double.Parse(Assert.Single(rows[ComponentType.PIPELINE])) > 0);
+			Assert.True(double.Parse(Assert.Single(rows[ComponentType.WINDFARMOFFSHORE])) > 0);
 		}
 
 		/// <summary>A new offshore project with the North Sea databases.</summary>
