@@ -4,7 +4,7 @@ namespace RalnoTo.Questor.Domain.Component
 {
     /// <summary>
     /// An onshore component that no schedule data times (the onshore pipeline, the terminal, the wellpad
-    /// group): project management at day 0 anchors it in the schedule, which links the onshore components by it; its
+    /// group, the LNG regas terminal): project management at day 0 anchors it in the schedule, which links the onshore components by it; its
     /// procurement and construction follow, the construction carrying its cost sheet's Construction
     /// group and the procurement the rest of its cost (equipment, materials, utilities).
     /// </summary>

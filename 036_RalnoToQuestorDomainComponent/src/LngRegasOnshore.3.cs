@@ -23,7 +23,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// control and communications and liquid export adapters in LngRegasOnshore.2.cs.
     /// </summary>
     public partial class LngRegasOnshore
-        : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IQDecommDefaultCostEngine, IRecalculable,
+        : ProcurementAndConstructionComponent, IQTechnicalEngine, IQCostEngine, IQDecommDefaultCostEngine, IRecalculable,
           IContainerComponent, IOnshoreComponent, IPrefabricatedComponent, IComponentHasManHoursSubCostSheetsGeneral,
           IComponentLngRegasOnshore, ILicensedComponent, ISubComponentCostSheetHost
     {

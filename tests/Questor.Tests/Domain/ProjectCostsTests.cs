@@ -449,6 +449,27 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void AnLngRegasTerminalIsScheduledAndTheInvestmentProfilesRegasSectionHoldsItsCapexAndGas()
+        {
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc"));
+            QFieldDevComponent regas = Place(project, ComponentType.LNGREGASONSHORE);
+            project.CalculateAll();
+            double cost = System.Convert.ToDouble(((IQCostEngine)regas).RootCostValue.CostValue);
+            // What mnuEditCapex_Click calculates: the terminal is the main component, its activities carrying its cost.
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            // What mnuEditIProfile_Click builds: the Regas column in $ million, the gas from the first year.
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            var section = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.LngRegas);
+
+            Assert.Equal(regas.ID, schedule.MainProjectComponent().ID);
+            Assert.Equal(cost, schedule.MainProjectComponent().Activities.Sum(a => a.Cost), 0);
+            Assert.Equal(cost / 1e6, Enumerable.Range(0, 40).Sum(y => section.GetYearlyData(SummaryColumn.CxFacilities, y)), 1);
+            Assert.True(section.GetYearlyData(SummaryColumn.PpGas, 0) > 0);
+        }
+
+        [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
             ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
