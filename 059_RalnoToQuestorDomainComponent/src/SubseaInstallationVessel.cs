@@ -411,7 +411,9 @@ namespace RalnoTo.Questor.Domain.Component
 			// The OfType calls used further down skip such items instead.
 			foreach (RiserFlowlineDetailsIncLayVessel riserFlowlineDetails in Adapter.RiserFlowlineDetailsIncLayVesselCollection)
 			{
-				if (riserFlowlineDetails.LayVessel == layVessel)
+				// A termination with no lines (its diameter left 0, which only a millimetre unit set
+				// snaps to 2 in) adds no entry, as flowlines with no lines add none.
+				if (riserFlowlineDetails.LayVessel == layVessel && riserFlowlineDetails.NumberOfLines > 0)
 				{
 					var diameter = Convert.ToInt32(riserFlowlineDetails.LineDiameterIn);
 					// Riser lengths are held in metres and converted to km to match the flowline

@@ -52,10 +52,34 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// In Oilfield units the riser terminations that carry no line keep a 0 in diameter, which
+        /// no lay vessel's capacity table holds: the project calculates, its global high-spec lay
+        /// vessel's days as in Metric units.
+        /// </summary>
+        [Fact]
+        public void NewOffshoreProjectInOilfieldUnitsCalculatesItsLayVesselDays()
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Oilfield);
+            try
+            {
+                ProductionProfile profile = NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", unitSet: BuiltInUnitSet.Oilfield);
+                QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+                project.CalculationOn();
+                project.CalculateAll();
+                Subsea subsea = project.ComponentsSorted.OfType<Subsea>().First();
+                Assert.True(subsea.InstallationSubComponent.TotalLayVesselInstallationDuration_days(RalnoTo.Questor.Offshore.LinePipeLayVessel.Solitaire) > 0);
+            }
+            finally
+            {
+                CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            }
+        }
+
+        /// <summary>
         /// The databases and profile as the creation dialog sets them on OK, behind NewProject's
         /// licence line; the main product is oil offshore and gas onshore unless given.
         /// </summary>
-        internal static ProductionProfile NewProjectProfile(bool offshore, string region, string country, string basin, string tech, string cost, bool? oil = null)
+        internal static ProductionProfile NewProjectProfile(bool offshore, string region, string country, string basin, string tech, string cost, bool? oil = null, BuiltInUnitSet unitSet = BuiltInUnitSet.Metric)
         {
             string dir = System.AppDomain.CurrentDomain.BaseDirectory;
             DomainManager dm = DomainManager.Instance();
@@ -71,7 +95,7 @@ namespace Questor.Tests.Schematic
             }
 
             ProductionProfile profile = dm.CreateProductionProfile();
-            profile.Properties["UnitSet_BuiltIn"].Parse((int)BuiltInUnitSet.Metric);
+            profile.Properties["UnitSet_BuiltIn"].Parse((int)unitSet);
             profile.Properties["OffOn"].Parse(offshore);
             profile.Properties.Items("MainProduct").Parse(oil ?? offshore);
             profile.Properties.Items("ConceptCreated").Parse(false);
