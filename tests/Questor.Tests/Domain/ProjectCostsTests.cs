@@ -237,6 +237,46 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void AStartUnlockedInTheCapexScheduleGoesBackToItsCalculatedPlace()
+        {
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            QFieldDevComponent sink = Place(project, ComponentType.SINK);
+            project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
+            project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
+            project.CalculateAll();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            System.Func<double> second = () => schedule.AllComponents().Single(c => c.Name.EndsWith("2")).Activity(SchedulingActivityCode.Installation).Start.ToDouble();
+            double calculated = second();
+            double shown = 0;
+            // The first subsea's start typed as month 18, OK; Project > Scheduling opened again, Unlock all
+            // on the first subsea's name row, OK.
+            foreach (string handler in new[] { "fpSchedule_Change", "ctxUnlockAll_Click" })
+            {
+                using (var display = new ScheduleDisplay(schedule))
+                {
+                    var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+                    int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.EndsWith("1"));
+                    System.EventArgs e = System.EventArgs.Empty;
+                    sheet.SetActiveCell(row, 0);
+                    if (handler == "fpSchedule_Change")
+                    {
+                        sheet.Cells[row + 1, 1].Value = 18;
+                        e = new FarPoint.Win.Spread.ChangeEventArgs(null, row + 1, 1);
+                    }
+                    typeof(ScheduleDisplay).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, e });
+                    shown = second();
+                }
+                project.Scheduling = schedule;
+                schedule.Calculate();
+            }
+
+            Assert.True(calculated > 0);
+            Assert.Equal(calculated, shown, 6);
+            Assert.Equal(calculated, second(), 6);
+        }
+
+        [Fact]
         public void AProjectCostItemSpansItsMonthsInTheCapexScheduleOpenedTwice()
         {
             ProjectCostsDefaultsManager.Instance.Initialize();

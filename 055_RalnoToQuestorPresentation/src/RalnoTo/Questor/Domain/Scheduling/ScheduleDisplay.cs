@@ -1633,16 +1633,34 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
             if ((dataBar != null) && (dataBar.BarComponent != null))
             {
-                dataBar.ResetComponent();
+                // The schedule calculated with the locks left places the unlocked component and the
+                // components linked from it, as OK's calculation will; linking again from its reset
+                // project management start would add the links' lags once more.
+                Schedule calculated = new Schedule(_schedule.Project);
+                calculated.Calculate();
+                calculated.LockedValues = _schedule.LockedValues;
+                calculated.Calculate();
+                foreach (Component component in _components)
+                {
+                    foreach (Activity activity in component.Activities)
+                    {
+                        Activity calculatedActivity = calculated.AllComponents().First(c => c.ID == component.ID).Activity(activity.ActivityType);
+                        activity.Start.Parse(calculatedActivity.Start.ToDouble());
+                        activity.Duration.Parse(calculatedActivity.Duration.ToDouble());
+                        activity.End.Parse(calculatedActivity.End.ToDouble());
+                    }
+                }
                 this.DrawBars();
-                this.RefreshTableValues(dataBar);
-                // Redraws are held back while the links and first oil are updated. The chart and
-                // table are then refreshed once.
+                foreach (ComponentBar componentBar in _compBar.Where(c => c.BarComponent != null))
+                {
+                    this.RefreshTableValues(componentBar);
+                }
+                // Redraws are held back while first oil is updated. The chart and table are then
+                // refreshed once.
                 this._noRefresh = true;
-                // A collapsed component is drawn as a single bar, so links are driven from the
-                // group bar's point. An expanded one uses its project management activity's point.
+                // A collapsed component is drawn as a single bar. An expanded one uses its project
+                // management activity's point.
                 int pointIndex = (dataBar.Expanded) ? dataBar.ProjectManagementBar.PointIndex : dataBar.PointIndex;
-                this.MaintainActivityLink(pointIndex, false);
                 this.DisplayFirstOil(pointIndex);
                 this._noRefresh = false;
                 this.cfxSchedule.Refresh();
