@@ -107,22 +107,22 @@ INSERT INTO CostData VALUES
 (325, 'CostDatabaseManifoldConnectorsUmbilicalBundleMultiCableDownlineHydraulic', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseManifoldConnectorsUmbilicalBundleMultiCableDownlineHydraulic', 0, -1, 0, NULL, NULL, NULL),
 (326, 'CostDatabaseManifoldConnectorsUmbilicalBundleMultiCableDownlineMass', 1, 0, 0, NULL, 0, 0, 0, 'CostDatabaseManifoldConnectorsUmbilicalBundleMultiCableDownlineMass', 0, -1, 0, NULL, NULL, NULL),
 (327, 'CostDatabaseManifoldLabourRate', 1, 27000, 12020, NULL, -1, 0, 0, 'CostDatabaseManifoldLabourRate', 0, -1, 0, NULL, NULL, NULL),
-(328, 'CostDatabaseManifoldLegsFabricationRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseManifoldLegsFabricationRate', 0, -1, 0, NULL, NULL, NULL),
+(328, 'CostDatabaseManifoldLegsFabricationRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDatabaseManifoldLegsFabricationRate', 0, -1, 0, NULL, NULL, NULL),
 (329, 'CostDatabaseManifoldLegsStructureMaterialUnitRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseManifoldLegsStructureMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(330, 'CostDatabaseManifoldPilesFabricationRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseManifoldPilesFabricationRate', 0, -1, 0, NULL, NULL, NULL),
+(330, 'CostDatabaseManifoldPilesFabricationRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDatabaseManifoldPilesFabricationRate', 0, -1, 0, NULL, NULL, NULL),
 (331, 'CostDatabaseManifoldPilesMaterialUnitRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseManifoldPilesMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(332, 'CostDatabaseManifoldPipingAndValveFabricationRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseManifoldPipingAndValveFabricationRate', 0, -1, 0, NULL, NULL, NULL),
+(332, 'CostDatabaseManifoldPipingAndValveFabricationRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDatabaseManifoldPipingAndValveFabricationRate', 0, -1, 0, NULL, NULL, NULL),
 (333, 'CostDatabaseManifoldPipingAndValveMaterialUnitRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseManifoldPipingAndValveMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(334, 'CostDatabaseManifoldProtectionStructureFabricationRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseManifoldProtectionStructureFabricationRate', 0, -1, 0, NULL, NULL, NULL),
+(334, 'CostDatabaseManifoldProtectionStructureFabricationRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDatabaseManifoldProtectionStructureFabricationRate', 0, -1, 0, NULL, NULL, NULL),
 (335, 'CostDatabaseManifoldProtectionStructureMaterialUnitRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseManifoldProtectionStructureMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(336, 'CostDatabaseRetrievableModuleConfigurationBasicStructureFabricationRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationBasicStructureFabricationRate', 0, -1, 0, NULL, NULL, NULL),
+(336, 'CostDatabaseRetrievableModuleConfigurationBasicStructureFabricationRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDatabaseRetrievableModuleConfigurationBasicStructureFabricationRate', 0, -1, 0, NULL, NULL, NULL),
 (337, 'CostDatabaseRetrievableModuleConfigurationBasicStructureMaterialUnitRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationBasicStructureMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (338, 'CostDatabaseRetrievableModuleConfigurationLabourRate', 1, 27000, 12020, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationLabourRate', 0, -1, 0, NULL, NULL, NULL),
-(339, 'CostDatabaseRetrievableModuleConfigurationPilesFabricationRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationPilesFabricationRate', 0, -1, 0, NULL, NULL, NULL),
+(339, 'CostDatabaseRetrievableModuleConfigurationPilesFabricationRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDatabaseRetrievableModuleConfigurationPilesFabricationRate', 0, -1, 0, NULL, NULL, NULL),
 (340, 'CostDatabaseRetrievableModuleConfigurationPilesMaterialUnitRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationPilesMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(341, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveFabricationRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveFabricationRate', 0, -1, 0, NULL, NULL, NULL),
+(341, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveFabricationRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveFabricationRate', 0, -1, 0, NULL, NULL, NULL),
 (342, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveMaterialUnitRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationPipingAndValveMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
-(343, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureFabricationRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureFabricationRate', 0, -1, 0, NULL, NULL, NULL),
+(343, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureFabricationRate', 1, 13000, 4010, NULL, 0, 0, 0, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureFabricationRate', 0, -1, 0, NULL, NULL, NULL),
 (344, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate', 1, 13000, 4010, NULL, -1, 0, 0, 'CostDatabaseRetrievableModuleConfigurationProtectionStructureMaterialUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (345, 'CostDecommCsvDaily', 1, 24000, 6030, NULL, -1, 0, 0, 'CostDecommCsvDaily', 0, -1, 0, NULL, NULL, NULL),
 (346, 'CostDecommDsvDaily', 1, 24000, 6030, NULL, -1, 0, 0, 'CostDecommDsvDaily', 0, -1, 0, NULL, NULL, NULL),
@@ -1771,8 +1771,8 @@ INSERT INTO QColMeta VALUES
 (102331, 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 2000, 1000, 3, -1, 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 0, -1, -1);
 CREATE TABLE QCol (LookUpRowID INT, [CarbonSteelInnerDiameter] DOUBLE, [CarbonSteelUmbilicalUnitCost] DOUBLE, [CarbonSteelRiserUnitCost] DOUBLE, [DuplexInnerDiameter] DOUBLE, [DuplexUmbilicalUnitCost] DOUBLE, [DuplexRiserUnitCost] DOUBLE, [SuperDuplexInnerDiameter] DOUBLE, [SuperDuplexUmbilicalUnitCost] DOUBLE, [SuperDuplexRiserUnitCost] DOUBLE, [SmoothBoreBraidedThermoplasticPipeInnerDiameter] DOUBLE, [SmoothBoreBraidedThermoplasticPipeUmbilicalUnitCost] DOUBLE, [SmoothBoreBraidedThermoplasticPipeRiserUnitCost] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO QCol VALUES
-(1, 0, 1, 1, 0, 1, 1, 0, 1, 1, 0, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1, 1000000, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 15000, 1, 0, 15000, 1, 0, 15000, 1, 0, 15000, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 15000, 1, 1000000, 15000, 1, 1000000, 15000, 1, 1000000, 15000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE RiserSystemCostUnitRateCostVsRisersXMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO RiserSystemCostUnitRateCostVsRisersXMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1870,8 +1870,8 @@ INSERT INTO TabPLSteelGradesMeta VALUES
 (102023, 'NominalDiameter_in_02_Up_X_42_inch', 'NominalDiameter_in_02_Up_X_42_inch', 1000, 1070, 3, 0, 'NominalDiameter_in_02_Up_X_42_inch', 0, -1, -1);
 CREATE TABLE TabPLSteelGrades (LookUpRowID INT, [NameQuestor_ComponentMaterials_SuperDuplex] DOUBLE, [NameQuestor_ComponentMaterials___28358] DOUBLE, [NameQuestor_ComponentMaterials___6270] DOUBLE, [NameQuestor_ComponentMaterials___6271] DOUBLE, [NameQuestor_ComponentMaterials___6275] DOUBLE, [NameQuestor_ComponentMaterials___6280] DOUBLE, [NameQuestor_ComponentMaterials___6285] DOUBLE, [NameQuestor_ComponentMaterials___6290] DOUBLE, [NominalDiameter_in_02_Up_X_42_inch] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPLSteelGrades VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 1500, 1500, 1500, 1500, 1500, 1500, 1500, 1500, 0, 0, NULL, NULL, NULL),
+(2, 1500, 1500, 1500, 1500, 1500, 1500, 1500, 1500, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE TabPRControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPRControlCommPowerDemandMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -203,6 +203,7 @@ VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Tim
 RATES={'tblOnLPCivils':'100000',  # PipelineOnshoreSectionTerrain.CalculateCivilsCost: $ per km
  'D_Weight_coat_rates':'150',  # WeightCoatHandler.CalculateWeightCoatUnitRate (the offshore pipeline's weight coat line): $ per m
  'tblRtfOnLngUnloadingRate':'96000'}  # MarineInfrastructure.CalculateArmsPerBerth: m3 a day through one arm, else an arm for each
+RATES.update({'TabPLSteelGrades':'1500'})  # LinePipeUnitRate: the line pipe steels' prices, $ a tonne (a subsea link's flowline line pipe, some hundreds of tonnes a 30 km line, at a plain 1 $ rounded away)
 # the offshore pipeline's design hours of a PLET, an end's termination and an ESDV (Pipeline.CalculateCostQuantityDesign), beside its line's hours
 VALUES.update({'PipelineDesignMhsPlet':(400,'Man_time_Man_hours'),'PipelineDesignMhsTermination':(800,'Man_time_Man_hours'),'PipelineDesignMhsEsdv':(300,'Man_time_Man_hours')})
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
@@ -232,6 +233,9 @@ VALUES.update({'DataIndices.TechGlobalParaId_PF_Allowable_Stress':(20000,'Design
 VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3','TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3')})
 # the terminal's flare and closed drains weigh a share of its atmospheric storage (TerminalUtilities, tonnes a m3): a plain 1 weighs a tonne a m3
 VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('ReliefFlare_AtmosphericStoragePercent','ClosedDrains_AtmosphericStoragePercent')})
+# the offshore lines' erosional velocity constant (PipelineSizing.GetErosionalVelocityConstantInMetricUnit, whose own default is 100): at a plain 1
+# the least bore a subsea line's flow allows is ten times too wide, so its production and test lines are sized at the 60 in bound
+VALUES.update({'ErosionalVelocity_Ce2':(100,'Dimensionless_Dimensionless')})
 RATEITEMS={k for k in VALUES if re.search(r'UnitRate|FabMhRate',k)}  # the cost rates among the values above
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing
@@ -607,6 +611,9 @@ cn,typ,_=tables['DownloadLinePipeSize']['cols'][5030169]  # the minimum wall thi
 tables['DownloadLinePipeSize']['cols'][5030169]=(cn,typ,catdef['PipelineWalls'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
+tables['QCol']['vals']={cid:'15000' for cid,(cn,typ,u) in tables['QCol']['cols'].items() if cn.endswith('UmbilicalUnitCost')}  # an umbilical tube's rate, $ a km (TubeMaterialCost.GetUmbilicalUnitRate, a subsea link's umbilical lines): a plain 1 $ is rounded away
+for n in items:  # the subsea manifold's and item's fabrication man-hours a tonne, read per tonne beside the labour rate a man-hour (SubseaManifold.CalculateStructureSectionUnitRate, SubseaItem.StructureUnitRate): hours, not currency
+    if re.match(r'CostDatabase\w*FabricationRate$',n): items[n]['rate']=False
 MANTIME={c for n,(c,u) in catdef.items() if n.startswith('ManTimePer')}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
 def db_unit(e,db):  # an item's unit in one database: the unit of the read naming the fewest databases there, else its one unit

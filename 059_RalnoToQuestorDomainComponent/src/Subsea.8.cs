@@ -986,6 +986,7 @@ namespace RalnoTo.Questor.Domain.Component
             CalculateDefaultFlowlinePletSelection();
             CalculateLinkDimensions();
 
+            CalculateDefaultFlowlineFlowrates();
             CalculateFlowThroughComminglingManifolds();
             CalculateRiserPart1();
 

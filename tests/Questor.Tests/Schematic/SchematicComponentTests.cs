@@ -56,14 +56,17 @@ namespace Questor.Tests.Schematic
             return line;
         }
 
-        /// <summary>A procurement strategy as the new strategy dialog makes it at the given exchange rate: each onshore cost centre from the region, in dollars.</summary>
-        private static string NewOnshoreStrategy(double exchangeRate)
+        /// <summary>A procurement strategy as the new strategy dialog makes it at the given exchange rate: each onshore (or offshore) cost centre from the region, in dollars.</summary>
+        private static string NewStrategy(double exchangeRate, bool offshore = false)
         {
-            string region = "North America", strategy = Path.Combine(Path.GetTempPath(), "OnshoreTab" + System.Guid.NewGuid().ToString("N") + ".qns");
+            string region = offshore ? "North Sea" : "North America", tab = offshore ? "_OFF" : "_ON", strategy = Path.Combine(Path.GetTempPath(), "Tab" + System.Guid.NewGuid().ToString("N") + (offshore ? ".qcs" : ".qns"));
             object data = new ContractingStrategyData();
-            foreach (var field in typeof(ContractingStrategyData).GetFields().Where(f => f.Name.EndsWith("_ON")))
-                field.SetValue(data, field.FieldType == typeof(double) ? (object)1.0 : field.Name.EndsWith("Abbr_ON") ? "USD" : region);
-            ContractingStrategy.CreateOnshore(JetDBReader.ProjectDefaults, strategy, (ContractingStrategyData)data, exchangeRate, region, "US Dollar", "USD");
+            foreach (var field in typeof(ContractingStrategyData).GetFields().Where(f => f.Name.EndsWith(tab)))
+                field.SetValue(data, field.FieldType == typeof(double) ? (object)1.0 : field.Name.EndsWith("Abbr" + tab) ? "USD" : region);
+            if (offshore)
+                ContractingStrategy.CreateOffshore(JetDBReader.ProjectDefaults, strategy, (ContractingStrategyData)data, exchangeRate, region, "US Dollar", "USD");
+            else
+                ContractingStrategy.CreateOnshore(JetDBReader.ProjectDefaults, strategy, (ContractingStrategyData)data, exchangeRate, region, "US Dollar", "USD");
             return strategy;
         }
 
@@ -72,7 +75,7 @@ namespace Questor.Tests.Schematic
         {
             double[][] totals = new[] { 1.0, 2.0 }.Select(rate =>
             {
-                Onshore(NewOnshoreStrategy(rate));
+                Onshore(NewStrategy(rate));
                 QFieldDevComponent facility = Place(ComponentType.ONSHOREPRODFAC);
                 // The wellpad group's cost is its wellpad's power generation, read from the cost data's generation cost table.
                 QFieldDevComponent wellpads = Place(ComponentType.ONSHOREWELL);
@@ -83,6 +86,22 @@ namespace Questor.Tests.Schematic
             Assert.True(totals[0][0] > 0 && totals[0][1] > 0, string.Join(" ", totals[0]));
             Assert.Equal(2 * totals[0][0], totals[1][0], 6);
             Assert.Equal(2 * totals[0][1], totals[1][1], 6);
+        }
+
+        [Fact]
+        public void AnOffshoreStrategyMadeAtExchangeRateTwoDoublesASubseaManifoldsStructureRate()
+        {
+            double[] rates = new[] { 1.0, 2.0 }.Select(rate =>
+            {
+                JetDBReader.SetJetOffshoreCostDBReader(NewStrategy(rate, true));
+                var subsea = (Subsea)Place(ComponentType.SUBSEA);
+                _project.CalculateAll();
+                // Its material rate a tonne and its fabrication hours a tonne at the labour rate an hour: only the rates are currency.
+                return subsea.SubProject.SubComponents.OfType<SubseaManifold>().Select(m => ((IQCostEngine)m).RootCostValue.ReturnQCostValue("MainStructure").UnitRate).First();
+            }).ToArray();
+
+            Assert.True(rates[0] > 0.0);
+            Assert.Equal(2 * rates[0], rates[1], 6);
         }
 
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
@@ -359,7 +378,7 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void ALongerSubseaTieBackPricesMoreUmbilicalTube()
+        public void ALongerSubseaTieBackPricesMoreUmbilicalTubeAndItsLinePipeByItsFlow()
         {
             // An oil field's wells, their subsea production system and its host.
             _project.FieldDevProfile.Properties["MainProduct"].Parse(true);
@@ -381,6 +400,12 @@ namespace Questor.Tests.Schematic
 
             Assert.True(near > 0.0);
             Assert.True(far > near, near + " / " + far);
+            // Its production line is sized for the wells' flow: its 30 km of line pipe weigh hundreds of tonnes, priced by the tonne.
+            SubseaLink link = subsea.SubProject.SubComponents.OfType<SubseaLink>().Single();
+            SubseaFlowline production = link.GetFlowlineFromFluidType(FlowlineFluidType.Production);
+            Assert.Equal(20.0, production.TotalHCLiquidFlow_Mbbl_day, 6);
+            Assert.True(RalnoTo.Questor.Domain.Component.PipeSize.Weight.Calculate(production.OuterDiameterIn, production.WallThickness_in, 0.0, link.FlowlineLengthKm, false, production.FlowlineMaterial) > 300.0);
+            Assert.True((double)((IQCostEngine)link).RootCostValue.ReturnQCostValue("ProductionFlowlineLinePipe").CostValue > 100000.0);
         }
 
         /// <summary>The length of control tube the tie-back links' cost sheets price.</summary>
@@ -621,7 +646,7 @@ namespace Questor.Tests.Schematic
         public void EachComponentOfTheOnshoreTabCalculates(ComponentType type, SpecificType? terminal)
         {
             string region = "North America";
-            Onshore(NewOnshoreStrategy(1.0));
+            Onshore(NewStrategy(1.0));
             _project.FieldDevProfile.Properties["Region"].Parse(region);
             // As schMain_AddNodeFinished: a terminal takes the location picked on the toolbar's menu.
             var component = DomainManager.Instance().CreateComponent(type, _project.NextComponentID(type), _project, "");
