@@ -232,6 +232,13 @@ VALUES.update({'DataIndices.TechGlobalParaId_PF_Allowable_Stress':(20000,'Design
 VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3','TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3')})
 # the terminal's flare and closed drains weigh a share of its atmospheric storage (TerminalUtilities, tonnes a m3): a plain 1 weighs a tonne a m3
 VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('ReliefFlare_AtmosphericStoragePercent','ClosedDrains_AtmosphericStoragePercent')})
+# the offshore pipeline's installation vessels' day rates (DayRate: reel lay, S-lay, S-lay with DP, J-lay and the global high specification
+# vessel, then the trenching vessel beside each; the supply vessel and medium AHTS; Pipeline.4.cs: the DSV and CSV a day, and the testing and
+# commissioning equipment, dredge, rock installation and survey vessels per item a day): a plain 1 $ a day is rounded away on their cost lines
+VALUES.update({'DataItem%d' % n:(v,'Time_Days') for n,v in ((910000,180000),(910010,150000),(910020,220000),(910030,250000),(910040,300000),
+ (910100,100000),(910110,100000),(910120,100000),(910130,100000),(910140,100000),(910170,25000),(910210,40000))})
+VALUES.update({'DsvMobDemob':(70000,'Time_Days'),'CsvMobDemob':(60000,'Time_Days'),'TestingCommissioningEquipment':(10000,'Dimensionless_Dimensionless'),
+ 'DredgeMobDemob':(60000,'Dimensionless_Dimensionless'),'RockInstallVslMobDemob':(80000,'Dimensionless_Dimensionless'),'SurveyMobDemob':(30000,'Dimensionless_Dimensionless')})
 RATEITEMS={k for k in VALUES if re.search(r'UnitRate|FabMhRate',k)}  # the cost rates among the values above
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing

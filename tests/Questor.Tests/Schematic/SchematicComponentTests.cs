@@ -350,7 +350,7 @@ namespace Questor.Tests.Schematic
             Assert.True(LayingDays(pipeline) > 0.0);
             // The tree's row is the sheet's total: the summary's categories hold its vessels, PLETs, fabrication, freight, insurance and certification too.
             var summary = ((IQCostEngine)pipeline).CapexCostSummary;
-            Assert.True(summary[SummaryCostType.InstallationConstruction].Cost >= 0.0 && summary[SummaryCostType.InsuranceAndCertification].Cost > 0.0);
+            Assert.True(summary[SummaryCostType.InstallationConstruction].Cost > 0.0 && summary[SummaryCostType.InsuranceAndCertification].Cost > 0.0);
             Assert.Equal(longer, summary[SummaryCostType.Total].Cost, 6);
             Assert.Equal(longer, summary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
         }
