@@ -240,6 +240,7 @@ VALUES.update({'DataItem%d' % n:(v,'Time_Days') for n,v in ((910000,180000),(910
 VALUES.update({'DsvMobDemob':(70000,'Time_Days'),'CsvMobDemob':(60000,'Time_Days'),'TestingCommissioningEquipment':(10000,'Dimensionless_Dimensionless'),
  'DredgeMobDemob':(60000,'Dimensionless_Dimensionless'),'RockInstallVslMobDemob':(80000,'Dimensionless_Dimensionless'),'SurveyMobDemob':(30000,'Dimensionless_Dimensionless')})
 RATEITEMS={k for k in VALUES if re.search(r'UnitRate|FabMhRate',k)}  # the cost rates among the values above
+RATEITEMS|={'DataItem%d' % n for n in (910000,910010,910020,910030,910040,910100,910110,910120,910130,910140)}  # and the lay and trenching vessels' day rates, which a strategy's exchange rate scales as the other vessels'
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing
 ONRATES=lambda n:n in ('MaterialsCostSteelwork','MaterialsCostPiping','MaterialsCostElectrical','MaterialsCostInstruments','MaterialsCostOthers') or n.startswith(('JetPCOSP_ProdFacUtilitiesJob_','Terminal_'))
