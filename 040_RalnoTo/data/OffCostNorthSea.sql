@@ -1178,16 +1178,16 @@ INSERT INTO CostData VALUES
 (622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0, 0, 'PFControlAndCommunicationsTables.PowerDemand', 0, -1, 0, NULL, NULL, NULL),
 (900090, 'DataItem900090', NULL, 0, 0, 'DataItem900090', 0, 0, 0, 'DataItem900090', 0, -1, 0, NULL, NULL, NULL),
 (900120, 'DataItem900120', NULL, 0, 0, 'DataItem900120', 0, 0, 0, 'DataItem900120', 0, -1, 0, NULL, NULL, NULL),
-(910000, 'DataItem910000', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910000', 0, -1, 0, NULL, NULL, NULL),
-(910010, 'DataItem910010', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910010', 0, -1, 0, NULL, NULL, NULL),
-(910020, 'DataItem910020', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910020', 0, -1, 0, NULL, NULL, NULL),
-(910030, 'DataItem910030', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910030', 0, -1, 0, NULL, NULL, NULL),
-(910040, 'DataItem910040', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910040', 0, -1, 0, NULL, NULL, NULL),
-(910100, 'DataItem910100', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910100', 0, -1, 0, NULL, NULL, NULL),
-(910110, 'DataItem910110', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910110', 0, -1, 0, NULL, NULL, NULL),
-(910120, 'DataItem910120', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910120', 0, -1, 0, NULL, NULL, NULL),
-(910130, 'DataItem910130', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910130', 0, -1, 0, NULL, NULL, NULL),
-(910140, 'DataItem910140', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910140', 0, -1, 0, NULL, NULL, NULL),
+(910000, 'DataItem910000', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910000', 0, -1, 0, NULL, NULL, NULL),
+(910010, 'DataItem910010', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910010', 0, -1, 0, NULL, NULL, NULL),
+(910020, 'DataItem910020', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910020', 0, -1, 0, NULL, NULL, NULL),
+(910030, 'DataItem910030', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910030', 0, -1, 0, NULL, NULL, NULL),
+(910040, 'DataItem910040', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910040', 0, -1, 0, NULL, NULL, NULL),
+(910100, 'DataItem910100', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910100', 0, -1, 0, NULL, NULL, NULL),
+(910110, 'DataItem910110', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910110', 0, -1, 0, NULL, NULL, NULL),
+(910120, 'DataItem910120', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910120', 0, -1, 0, NULL, NULL, NULL),
+(910130, 'DataItem910130', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910130', 0, -1, 0, NULL, NULL, NULL),
+(910140, 'DataItem910140', 1, 22000, 6030, NULL, -1, 0, 0, 'DataItem910140', 0, -1, 0, NULL, NULL, NULL),
 (910150, 'DataItem910150', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910150', 0, -1, 0, NULL, NULL, NULL),
 (910160, 'DataItem910160', 1, 22000, 6030, NULL, 0, 0, 0, 'DataItem910160', 0, -1, 0, NULL, NULL, NULL),
 (910170, 'DataItem910170', 1, 24000, 6030, NULL, -1, 0, 0, 'DataItem910170', 0, -1, 0, NULL, NULL, NULL),
@@ -1311,6 +1311,24 @@ UPDATE CostData SET DataValue = 500000, UnitTypeID = 0, UnitID = 0 WHERE enumNam
 UPDATE CostData SET DataValue = 150000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DrillingOffshoreUnitRatePerDay';
 UPDATE CostData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3';
 UPDATE CostData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
+UPDATE CostData SET DataValue = 180000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910000';
+UPDATE CostData SET DataValue = 150000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910010';
+UPDATE CostData SET DataValue = 220000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910020';
+UPDATE CostData SET DataValue = 250000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910030';
+UPDATE CostData SET DataValue = 300000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910040';
+UPDATE CostData SET DataValue = 100000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910100';
+UPDATE CostData SET DataValue = 100000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910110';
+UPDATE CostData SET DataValue = 100000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910120';
+UPDATE CostData SET DataValue = 100000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910130';
+UPDATE CostData SET DataValue = 100000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910140';
+UPDATE CostData SET DataValue = 25000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910170';
+UPDATE CostData SET DataValue = 40000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910210';
+UPDATE CostData SET DataValue = 70000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DsvMobDemob';
+UPDATE CostData SET DataValue = 60000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'CsvMobDemob';
+UPDATE CostData SET DataValue = 10000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TestingCommissioningEquipment';
+UPDATE CostData SET DataValue = 60000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DredgeMobDemob';
+UPDATE CostData SET DataValue = 80000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'RockInstallVslMobDemob';
+UPDATE CostData SET DataValue = 30000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'SurveyMobDemob';
 UPDATE CostData SET CostCentreID = 3;
 ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;
