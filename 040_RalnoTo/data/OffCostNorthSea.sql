@@ -7,7 +7,7 @@ CREATE TABLE CostData (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, 
 INSERT INTO CostData VALUES
 (15, 'AdditionalPlatformControlsBasicUnitRate', 1, 0, 0, NULL, -1, 0, 0, 'AdditionalPlatformControlsBasicUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (20, 'ArmFlowRateMax', NULL, 0, 0, 'ArmFlowRateMax', 0, 0, 0, 'ArmFlowRateMax', 0, -1, 0, NULL, NULL, NULL),
-(21, 'AttachmentMaterialCost', 1, 0, 0, NULL, -1, 0, 0, 'AttachmentMaterialCost', 0, -1, 0, NULL, NULL, NULL),
+(21, 'AttachmentMaterialCost', 1, 13000, 4010, NULL, -1, 0, 0, 'AttachmentMaterialCost', 0, -1, 0, NULL, NULL, NULL),
 (22, 'AttachmentMaterialCostFabricationData', 1, 31000, 13010, NULL, 0, 0, 0, 'AttachmentMaterialCostFabricationData', 0, -1, 0, NULL, NULL, NULL),
 (23, 'AttachmentMaterialCostLabourData', 1, 27000, 12020, NULL, -1, 0, 0, 'AttachmentMaterialCostLabourData', 0, -1, 0, NULL, NULL, NULL),
 (166, 'BargeMaterialCost', 1, 13000, 4010, NULL, 0, 0, 0, 'BargeMaterialCost', 0, -1, 0, NULL, NULL, NULL),
@@ -489,10 +489,10 @@ INSERT INTO CostData VALUES
 (878, 'HUCRateOffshore', 1, 0, 0, NULL, 0, 0, 0, 'HUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (897, 'InsSSCV', NULL, 0, 0, 'tblInsSSCV', 0, 0, 0, 'InsSSCV', 0, -1, 0, NULL, NULL, NULL),
 (898, 'InsSSDV', 1, 24000, 6030, NULL, -1, 0, 0, 'InsSSDV', 0, -1, 0, NULL, NULL, NULL),
-(899, 'InstallMatCost_Div', 1, 0, 0, NULL, -1, 0, 0, 'InstallMatCost_Div', 0, -1, 0, NULL, NULL, NULL),
-(900, 'InstallMatCost_NoDiv', 1, 0, 0, NULL, -1, 0, 0, 'InstallMatCost_NoDiv', 0, -1, 0, NULL, NULL, NULL),
-(901, 'InstallationMaterialCost_Divers', 1, 0, 0, NULL, -1, 0, 0, 'InstallationMaterialCost_Divers', 0, -1, 0, NULL, NULL, NULL),
-(902, 'InstallationMaterialCost_NoDivers', 1, 0, 0, NULL, -1, 0, 0, 'InstallationMaterialCost_NoDivers', 0, -1, 0, NULL, NULL, NULL),
+(899, 'InstallMatCost_Div', 1, 13000, 4010, NULL, -1, 0, 0, 'InstallMatCost_Div', 0, -1, 0, NULL, NULL, NULL),
+(900, 'InstallMatCost_NoDiv', 1, 13000, 4010, NULL, -1, 0, 0, 'InstallMatCost_NoDiv', 0, -1, 0, NULL, NULL, NULL),
+(901, 'InstallationMaterialCost_Divers', 1, 13000, 4010, NULL, -1, 0, 0, 'InstallationMaterialCost_Divers', 0, -1, 0, NULL, NULL, NULL),
+(902, 'InstallationMaterialCost_NoDivers', 1, 13000, 4010, NULL, -1, 0, 0, 'InstallationMaterialCost_NoDivers', 0, -1, 0, NULL, NULL, NULL),
 (905, 'InstrumentsFabMhPerTon', 1, 31000, 13020, NULL, 0, 0, 0, 'InstrumentsFabMhPerTon', 0, -1, 0, NULL, NULL, NULL),
 (906, 'InstrumentsFabMhRate', 1, 27000, 12020, NULL, -1, 0, 0, 'InstrumentsFabMhRate', 0, -1, 0, NULL, NULL, NULL),
 (907, 'InstrumentsMaterial', 1, 13000, 4000, NULL, 0, 0, 0, 'InstrumentsMaterial', 0, -1, 0, NULL, NULL, NULL),
@@ -1172,8 +1172,8 @@ INSERT INTO CostData VALUES
 (511703, 'TabSSFlowTable5000psi.Diameter', NULL, 0, 0, NULL, 0, 0, 0, 'TabSSFlowTable5000psi.Diameter', 0, -1, 0, NULL, NULL, NULL),
 (511803, 'TabSSFlowTable10000psi.Diameter', NULL, 0, 0, NULL, 0, 0, 0, 'TabSSFlowTable10000psi.Diameter', 0, -1, 0, NULL, NULL, NULL),
 (511903, 'TabSSFlowTable15000psi.Diameter', NULL, 0, 0, NULL, 0, 0, 0, 'TabSSFlowTable15000psi.Diameter', 0, -1, 0, NULL, NULL, NULL),
-(521301, 'TabSSPletJumperFlex.LineDiam', 1, 0, 0, NULL, 0, 0, 0, 'TabSSPletJumperFlex.LineDiam', 0, -1, 0, NULL, NULL, NULL),
-(521401, 'TabSSPletJumperRigid.LineDiam', 1, 0, 0, NULL, 0, 0, 0, 'TabSSPletJumperRigid.LineDiam', 0, -1, 0, NULL, NULL, NULL),
+(521301, 'TabSSPletJumperFlex.LineDiam', NULL, 0, 0, 'TabSSPletJumperFlex', 0, 0, 0, 'TabSSPletJumperFlex.LineDiam', 0, -1, 0, NULL, NULL, NULL),
+(521401, 'TabSSPletJumperRigid.LineDiam', NULL, 0, 0, 'TabSSPletJumperRigid', 0, 0, 0, 'TabSSPletJumperRigid.LineDiam', 0, -1, 0, NULL, NULL, NULL),
 (614000, 'DataItem614000', NULL, 0, 0, 'TabTFControlCommPowerDemand', 0, 0, 0, 'DataItem614000', 0, -1, 0, NULL, NULL, NULL),
 (622420, 'PFControlAndCommunicationsTables.PowerDemand', NULL, 0, 0, 'TabPRControlCommPowerDemand', 0, 0, 0, 'PFControlAndCommunicationsTables.PowerDemand', 0, -1, 0, NULL, NULL, NULL),
 (900090, 'DataItem900090', NULL, 0, 0, 'DataItem900090', 0, 0, 0, 'DataItem900090', 0, -1, 0, NULL, NULL, NULL),
@@ -1797,14 +1797,14 @@ INSERT INTO RiserSystemCostUnitRateCostVsRisersX VALUES
 CREATE TABLE TabConnectorsCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabConnectorsCostMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102001, 'P150MaxOpPressure_102001', 'P150MaxOpPressure_102001', 0, 0, 3, 0, 'P150MaxOpPressure_102001', 0, -1, -1),
-(102002, 'P300MaxOpPressure_102002', 'P300MaxOpPressure_102002', 0, 0, 3, 0, 'P300MaxOpPressure_102002', 0, -1, -1),
-(102003, 'P600MaxOpPressure_102003', 'P600MaxOpPressure_102003', 0, 0, 3, 0, 'P600MaxOpPressure_102003', 0, -1, -1),
-(102004, 'P900MaxOpPressure_102004', 'P900MaxOpPressure_102004', 0, 0, 3, 0, 'P900MaxOpPressure_102004', 0, -1, -1),
-(102010, 'P150MaxOpPressure_102010', 'P150MaxOpPressure_102010', 0, 0, 3, 0, 'P150MaxOpPressure_102010', 0, -1, -1),
-(102011, 'P300MaxOpPressure_102011', 'P300MaxOpPressure_102011', 0, 0, 3, 0, 'P300MaxOpPressure_102011', 0, -1, -1),
-(102012, 'P600MaxOpPressure_102012', 'P600MaxOpPressure_102012', 0, 0, 3, 0, 'P600MaxOpPressure_102012', 0, -1, -1),
-(102013, 'P900MaxOpPressure_102013', 'P900MaxOpPressure_102013', 0, 0, 3, 0, 'P900MaxOpPressure_102013', 0, -1, -1),
+(102001, 'P150MaxOpPressure_102001', 'P150MaxOpPressure_102001', 0, 0, 3, -1, 'P150MaxOpPressure_102001', 0, -1, -1),
+(102002, 'P300MaxOpPressure_102002', 'P300MaxOpPressure_102002', 0, 0, 3, -1, 'P300MaxOpPressure_102002', 0, -1, -1),
+(102003, 'P600MaxOpPressure_102003', 'P600MaxOpPressure_102003', 0, 0, 3, -1, 'P600MaxOpPressure_102003', 0, -1, -1),
+(102004, 'P900MaxOpPressure_102004', 'P900MaxOpPressure_102004', 0, 0, 3, -1, 'P900MaxOpPressure_102004', 0, -1, -1),
+(102010, 'P150MaxOpPressure_102010', 'P150MaxOpPressure_102010', 0, 0, 3, -1, 'P150MaxOpPressure_102010', 0, -1, -1),
+(102011, 'P300MaxOpPressure_102011', 'P300MaxOpPressure_102011', 0, 0, 3, -1, 'P300MaxOpPressure_102011', 0, -1, -1),
+(102012, 'P600MaxOpPressure_102012', 'P600MaxOpPressure_102012', 0, 0, 3, -1, 'P600MaxOpPressure_102012', 0, -1, -1),
+(102013, 'P900MaxOpPressure_102013', 'P900MaxOpPressure_102013', 0, 0, 3, -1, 'P900MaxOpPressure_102013', 0, -1, -1),
 (521532, 'LineDiam', 'LineDiam', 1000, 1070, 3, 0, 'LineDiam', 0, -1, -1),
 (521562, 'ConnDiverless3000', 'ConnDiverless3000', 0, 0, 3, 0, 'ConnDiverless3000', 0, -1, -1),
 (521592, 'ConnDiverless5000', 'ConnDiverless5000', 0, 0, 3, 0, 'ConnDiverless5000', 0, -1, -1),
@@ -1852,14 +1852,14 @@ INSERT INTO TabMooringChains VALUES
 CREATE TABLE TabPLETValveCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPLETValveCostMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102001, 'P150MaxOpPressure_102001', 'P150MaxOpPressure_102001', 0, 0, 3, 0, 'P150MaxOpPressure_102001', 0, -1, -1),
-(102002, 'P300MaxOpPressure_102002', 'P300MaxOpPressure_102002', 0, 0, 3, 0, 'P300MaxOpPressure_102002', 0, -1, -1),
-(102003, 'P600MaxOpPressure_102003', 'P600MaxOpPressure_102003', 0, 0, 3, 0, 'P600MaxOpPressure_102003', 0, -1, -1),
-(102004, 'P900MaxOpPressure_102004', 'P900MaxOpPressure_102004', 0, 0, 3, 0, 'P900MaxOpPressure_102004', 0, -1, -1),
-(102010, 'P150MaxOpPressure_102010', 'P150MaxOpPressure_102010', 0, 0, 3, 0, 'P150MaxOpPressure_102010', 0, -1, -1),
-(102011, 'P300MaxOpPressure_102011', 'P300MaxOpPressure_102011', 0, 0, 3, 0, 'P300MaxOpPressure_102011', 0, -1, -1),
-(102012, 'P600MaxOpPressure_102012', 'P600MaxOpPressure_102012', 0, 0, 3, 0, 'P600MaxOpPressure_102012', 0, -1, -1),
-(102013, 'P900MaxOpPressure_102013', 'P900MaxOpPressure_102013', 0, 0, 3, 0, 'P900MaxOpPressure_102013', 0, -1, -1),
+(102001, 'P150MaxOpPressure_102001', 'P150MaxOpPressure_102001', 0, 0, 3, -1, 'P150MaxOpPressure_102001', 0, -1, -1),
+(102002, 'P300MaxOpPressure_102002', 'P300MaxOpPressure_102002', 0, 0, 3, -1, 'P300MaxOpPressure_102002', 0, -1, -1),
+(102003, 'P600MaxOpPressure_102003', 'P600MaxOpPressure_102003', 0, 0, 3, -1, 'P600MaxOpPressure_102003', 0, -1, -1),
+(102004, 'P900MaxOpPressure_102004', 'P900MaxOpPressure_102004', 0, 0, 3, -1, 'P900MaxOpPressure_102004', 0, -1, -1),
+(102010, 'P150MaxOpPressure_102010', 'P150MaxOpPressure_102010', 0, 0, 3, -1, 'P150MaxOpPressure_102010', 0, -1, -1),
+(102011, 'P300MaxOpPressure_102011', 'P300MaxOpPressure_102011', 0, 0, 3, -1, 'P300MaxOpPressure_102011', 0, -1, -1),
+(102012, 'P600MaxOpPressure_102012', 'P600MaxOpPressure_102012', 0, 0, 3, -1, 'P600MaxOpPressure_102012', 0, -1, -1),
+(102013, 'P900MaxOpPressure_102013', 'P900MaxOpPressure_102013', 0, 0, 3, -1, 'P900MaxOpPressure_102013', 0, -1, -1),
 (520032, 'PipelineSize', 'PipelineSize', 1000, 1070, 3, 0, 'PipelineSize', 0, -1, -1);
 CREATE TABLE TabPLETValveCost (LookUpRowID INT, [P150MaxOpPressure_102001] DOUBLE, [P300MaxOpPressure_102002] DOUBLE, [P600MaxOpPressure_102003] DOUBLE, [P900MaxOpPressure_102004] DOUBLE, [P150MaxOpPressure_102010] DOUBLE, [P300MaxOpPressure_102011] DOUBLE, [P600MaxOpPressure_102012] DOUBLE, [P900MaxOpPressure_102013] DOUBLE, [PipelineSize] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPLETValveCost VALUES
@@ -1965,6 +1965,38 @@ CREATE TABLE TabSSMPPPumpTransformer (LookUpRowID INT, [PowerPerPump] DOUBLE, [P
 INSERT INTO TabSSMPPPumpTransformer VALUES
 (1, 0, 1, 0, NULL, NULL, NULL),
 (2, 1000000, 1, 0, NULL, NULL, NULL);
+CREATE TABLE TabSSPletJumperFlexMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO TabSSPletJumperFlexMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(521301, 'LineDiam', 'LineDiam', 1000, 1070, 3, 0, 'LineDiam', 0, -1, -1),
+(521331, 'Jumper3000Cost_521331', 'Jumper3000Cost_521331', 2000, 1000, 3, -1, 'Jumper3000Cost_521331', 0, -1, -1),
+(521361, 'Jumper5000Cost_521361', 'Jumper5000Cost_521361', 2000, 1000, 3, -1, 'Jumper5000Cost_521361', 0, -1, -1),
+(521391, 'Jumper10000Cost_521391', 'Jumper10000Cost_521391', 2000, 1000, 3, -1, 'Jumper10000Cost_521391', 0, -1, -1),
+(521421, 'Jumper15000Cost_521421', 'Jumper15000Cost_521421', 2000, 1000, 3, -1, 'Jumper15000Cost_521421', 0, -1, -1),
+(521431, 'Jumper3000Cost_521431', 'Jumper3000Cost_521431', 0, 0, 3, -1, 'Jumper3000Cost_521431', 0, -1, -1),
+(521461, 'Jumper5000Cost_521461', 'Jumper5000Cost_521461', 0, 0, 3, -1, 'Jumper5000Cost_521461', 0, -1, -1),
+(521491, 'Jumper10000Cost_521491', 'Jumper10000Cost_521491', 0, 0, 3, -1, 'Jumper10000Cost_521491', 0, -1, -1),
+(521521, 'Jumper15000Cost_521521', 'Jumper15000Cost_521521', 0, 0, 3, -1, 'Jumper15000Cost_521521', 0, -1, -1);
+CREATE TABLE TabSSPletJumperFlex (LookUpRowID INT, [LineDiam] DOUBLE, [Jumper3000Cost_521331] DOUBLE, [Jumper5000Cost_521361] DOUBLE, [Jumper10000Cost_521391] DOUBLE, [Jumper15000Cost_521421] DOUBLE, [Jumper3000Cost_521431] DOUBLE, [Jumper5000Cost_521461] DOUBLE, [Jumper10000Cost_521491] DOUBLE, [Jumper15000Cost_521521] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO TabSSPletJumperFlex VALUES
+(1, 0, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+CREATE TABLE TabSSPletJumperRigidMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
+INSERT INTO TabSSPletJumperRigidMeta VALUES
+(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(521331, 'Jumper3000Cost_521331', 'Jumper3000Cost_521331', 0, 0, 3, -1, 'Jumper3000Cost_521331', 0, -1, -1),
+(521361, 'Jumper5000Cost_521361', 'Jumper5000Cost_521361', 0, 0, 3, -1, 'Jumper5000Cost_521361', 0, -1, -1),
+(521391, 'Jumper10000Cost_521391', 'Jumper10000Cost_521391', 0, 0, 3, -1, 'Jumper10000Cost_521391', 0, -1, -1),
+(521401, 'LineDiam', 'LineDiam', 1000, 1070, 3, 0, 'LineDiam', 0, -1, -1),
+(521421, 'Jumper15000Cost_521421', 'Jumper15000Cost_521421', 0, 0, 3, -1, 'Jumper15000Cost_521421', 0, -1, -1),
+(521431, 'Jumper3000Cost_521431', 'Jumper3000Cost_521431', 2000, 1000, 3, -1, 'Jumper3000Cost_521431', 0, -1, -1),
+(521461, 'Jumper5000Cost_521461', 'Jumper5000Cost_521461', 2000, 1000, 3, -1, 'Jumper5000Cost_521461', 0, -1, -1),
+(521491, 'Jumper10000Cost_521491', 'Jumper10000Cost_521491', 2000, 1000, 3, -1, 'Jumper10000Cost_521491', 0, -1, -1),
+(521521, 'Jumper15000Cost_521521', 'Jumper15000Cost_521521', 2000, 1000, 3, -1, 'Jumper15000Cost_521521', 0, -1, -1);
+CREATE TABLE TabSSPletJumperRigid (LookUpRowID INT, [Jumper3000Cost_521331] DOUBLE, [Jumper5000Cost_521361] DOUBLE, [Jumper10000Cost_521391] DOUBLE, [LineDiam] DOUBLE, [Jumper15000Cost_521421] DOUBLE, [Jumper3000Cost_521431] DOUBLE, [Jumper5000Cost_521461] DOUBLE, [Jumper10000Cost_521491] DOUBLE, [Jumper15000Cost_521521] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+INSERT INTO TabSSPletJumperRigid VALUES
+(1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 1, 1, 1, 1000000, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE TabTFControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

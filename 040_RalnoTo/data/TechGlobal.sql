@@ -743,7 +743,6 @@ INSERT INTO TechnicalData VALUES
 (100800, 'TabGEGlobal.Oil_Flowrate_Constants.E_Test_Separator_Sizing_ratio', 1, 0, 0, NULL, 0, 0, 0, 'TabGEGlobal.Oil_Flowrate_Constants.E_Test_Separator_Sizing_ratio', 0, -1, 0, NULL, NULL, NULL),
 (100801, 'TabGEGlobal.Power_Constants.E_Power_requirement_if_not_pumped', 1, 15000, 7010, NULL, 0, 0, 0, 'TabGEGlobal.Power_Constants.E_Power_requirement_if_not_pumped', 0, -1, 0, NULL, NULL, NULL),
 (100802, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', NULL, 0, 0, 'TabWEPowerDistribution', 0, 0, 0, 'TabGEGlobal.Wellpad_Power_Distribution.E_Power_requirements', 0, -1, 0, NULL, NULL, NULL),
-(100813, 'TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic', 1, 0, 0, NULL, 0, 0, 0, 'TabGEMechanical.Drilling_Matrix.MultipleWellpadLogic', 0, -1, 0, NULL, NULL, NULL),
 (100818, 'tblSEScheduleLinks.TableNumber', NULL, 0, 0, 'tblSEScheduleLinks', 0, 0, 0, 'tblSEScheduleLinks.TableNumber', 0, -1, 0, NULL, NULL, NULL),
 (100826, 'tblPL_Global.VehicularPercentOfFoundation', 1, 0, 0, NULL, 0, 0, 0, 'tblPL_Global.VehicularPercentOfFoundation', 0, -1, 0, NULL, NULL, NULL),
 (100827, 'tblPL_Global.VehicularFixedAreaM2', 1, 6000, 2000, NULL, 0, 0, 0, 'tblPL_Global.VehicularFixedAreaM2', 0, -1, 0, NULL, NULL, NULL),
@@ -1740,12 +1739,12 @@ INSERT INTO TabPRSafety VALUES
 CREATE TABLE TabPletWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPletWeightMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(102038, 'P150Mawp', 'P150Mawp', 0, 0, 3, 0, 'P150Mawp', 0, -1, -1),
-(102039, 'P300Mawp', 'P300Mawp', 0, 0, 3, 0, 'P300Mawp', 0, -1, -1),
-(102040, 'P600Mawp', 'P600Mawp', 0, 0, 3, 0, 'P600Mawp', 0, -1, -1),
-(102041, 'P900Mawp', 'P900Mawp', 0, 0, 3, 0, 'P900Mawp', 0, -1, -1),
+(102038, 'P150Mawp', 'P150Mawp', 13000, 4010, 3, 0, 'P150Mawp', 0, -1, -1),
+(102039, 'P300Mawp', 'P300Mawp', 13000, 4010, 3, 0, 'P300Mawp', 0, -1, -1),
+(102040, 'P600Mawp', 'P600Mawp', 13000, 4010, 3, 0, 'P600Mawp', 0, -1, -1),
+(102041, 'P900Mawp', 'P900Mawp', 13000, 4010, 3, 0, 'P900Mawp', 0, -1, -1),
 (5040101, 'PipelineInDiam', 'PipelineInDiam', 1000, 1070, 3, 0, 'PipelineInDiam', 0, -1, -1),
-(5040102, 'PletStructureWeight', 'PletStructureWeight', 0, 0, 3, 0, 'PletStructureWeight', 0, -1, -1);
+(5040102, 'PletStructureWeight', 'PletStructureWeight', 13000, 4010, 3, 0, 'PletStructureWeight', 0, -1, -1);
 CREATE TABLE TabPletWeight (LookUpRowID INT, [P150Mawp] DOUBLE, [P300Mawp] DOUBLE, [P600Mawp] DOUBLE, [P900Mawp] DOUBLE, [PipelineInDiam] DOUBLE, [PletStructureWeight] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabPletWeight VALUES
 (1, 1, 1, 1, 1, 0, 1, 0, NULL, NULL, NULL),

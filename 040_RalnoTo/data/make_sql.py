@@ -268,26 +268,27 @@ def qv_unit(a,s):  # the unit of a value the file makes in a unit category (x = 
     m=re.match(r'^(\w+)\.ID$',a)  # or the unit a value of the file is given in (q = _X.QUnit): the first unit of X's category in its definition
     m=m and re.search(r'\b%s\s*=\s*_?(\w+)\.QUnit\s*;' % m.group(1),s)
     return (qvcat[m.group(1)],firstunit[qvcat[m.group(1)]]) if m and qvcat.get(m.group(1)) in firstunit else None
-def req_unit(a,s,pos):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
+def req_unit(a,s,pos,depth=0):  # a unit rate read in the unit its cost value's quantity is given in (x.RequiredUnit)
     hd=heads(s,pos)
     hd=[h for h in hd if [a] in [re.findall(r'(\w+)\s*$',x.strip()) for x in h.group(2).split(',')]][-1:] or hd  # a parameter of the method around a local function: that method's
     ps=[re.findall(r'(\w+)\s*$',x.strip()) for x in hd[-1].group(2).split(',')] if hd and re.match(r'^\w+$',a) else []
-    if [a] in ps:  # a parameter of a wrapper: the unit its callers pass
+    if [a] in ps and depth<3:  # a parameter of a wrapper: the unit its callers pass (x.RequiredUnit, or a parameter of theirs: Plet.GetPletWeight(unit) -> GetWeightValve(unit))
         for w in re.finditer(r'\b%s\s*\(' % hd[-1].group(1),s):
             ca=args_at(s,w.end())
-            if len(ca)==len(ps) and re.match(r'^\w+\.RequiredUnit$',ca[ps.index([a])]) and req_unit(ca[ps.index([a])],s,w.start()): return req_unit(ca[ps.index([a])],s,w.start())
+            if len(ca)==len(ps) and re.match(r'^\w+(?:\.RequiredUnit)?$',ca[ps.index([a])]) and req_unit(ca[ps.index([a])],s,w.start(),depth+1): return req_unit(ca[ps.index([a])],s,w.start(),depth+1)
     if not re.match(r'^\w+\.RequiredUnit$',a): return None
     cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,[^\n]*$',s[:pos])  # the cost value: registered on this line,
     dv=re.findall(r'\b(\w+)\s*=\s*\w+\s*=>[^\n]*$',s[:pos])  # or through the delegate variable set on this line
     if not cv and dv: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*%s\s*\)' % dv[-1],s)
     sp='\n'.join(partials(s))  # the file and the other files of its partial class
-    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?)\s*,\s*[^\n]*\b%s\b' % hd[-1].group(1),sp)  # or with this method (on this line or the next)
-    if not cv and hd: cv=re.findall(r'AddCostQuantityCalculations\(\s*("?[\w\.]+"?)\s*,\s*%s\s*\)' % hd[-1].group(1),sp)  # or the quantity of a cost value, read in it by this method
+    if not cv and hd: cv=re.findall(r'AddCostUnitRateCalculations\(\s*("?[\w\.]+"?|\w+\([\w\.]+\))\s*,\s*[^\n]*\b%s\b' % hd[-1].group(1),sp)  # or with this method (on this line or the next)
+    if not cv and hd: cv=re.findall(r'AddCostQuantityCalculations\(\s*("?[\w\.]+"?|\w+\([\w\.]+\))\s*,\s*%s\s*\)' % hd[-1].group(1),sp)  # or the quantity of a cost value, read in it by this method
     us=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,[^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit' % re.escape(cv[-1]),s) if cv else []
     qm=re.findall(r'AddCostQuantityCalculations\(\s*%s\s*,\s*(\w+)\s*\)' % re.escape(cv[-1]),s) if cv else [hd[-1].group(1)] if hd else []
     if not us: us=[u for x in srcs.values() for n in qm for u in re.findall(r'new CostCalculationArgs\(\s*QUnitID\.(\w+)[^;]*?\.%s\(' % n,x)]  # a quantity (its method) whose callers give its unit
     us=us or re.findall(r'AddCostQuantityCalculations\([^\n]*?QUnitID\.(\w+)\s*,\s*\w+\.RequiredUnit',s)  # else the one most quantities are given in
-    ln=cv and re.search(r'AddLineItem\(\s*%s\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % re.escape(cv[-1]),sp)  # else its cost line's unit category
+    cs=cv and re.sub(r'\b\w+\.(\w+)\b',lambda m:(re.findall(r'\bconst string %s\s*=\s*("[^"]*")' % m.group(1),sp) or [m.group(0)])[0],cv[-1])  # (a name made by a call on a string constant, GetCostValueName(CostValue.X): on that string)
+    ln=cv and re.search(r'AddLineItem\(\s*(?:%s|%s)\s*,[^;]*QUnitCategoryID\.(\w+)\s*\)' % (re.escape(cv[-1]),re.escape(cs)),sp)  # else its cost line's unit category
     return unit('QUnitID.'+collections.Counter(us).most_common(1)[0][0]) if us else catdef.get(ln.group(1)) if ln else None
 def var_unit(a,s,depth=0):  # a value read into a local holding a property (QValue x = _qPropTE["Name"]): that property's unit; or a local holding a unit (QUnitID x = QUnitID.U)
     m=s and re.match(r'^\w+$',a) and re.search(r'\b(?:QValue|QUnitID)\s+%s\s*=\s*([^;]+);' % a,s)
@@ -541,7 +542,7 @@ def items_at(x,s,pos):  # the data items an item argument names
         hd=heads(s,pos)
         for body in (s[hd[-1].start():pos] if hd else '',s):
             its=[y for y in re.findall(r'\b%s\s*=\s*DataItem\.(\w+)\s*;' % x,body) if y in di]
-            its+=[num_item(y) for y in re.findall(r'\b%s\s*=\s*\(DataItem\)\s*(\d+)\s*;' % x,body)]
+            its+=[item_of(y) for y in re.findall(r'\b%s\s*=\s*(\(DataItem\)\s*[\w\.]+)\s*;' % x,body)]  # (a number, or a column id: var table = (DataItem)TabSSPletJumperFlex.LineDiam;)
             its+=[y for c in re.findall(r'\b%s\s*=[^;]*?\bswitch\s*\{([^}]*)\}' % x,body) for y in re.findall(r'DataItem\.(\w+)',c) if y in di]  # the items of a switch expression (x = v switch { ... => DataItem.A })
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=[^;=?]*\?\s*([\w\.]+)\s*:\s*([\w\.]+)\s*;' % x,body) for y in c]  # one of two items (c ? A : B)
             its+=[item_of(y) for c in re.findall(r'\b%s\s*=\s*[\w\.]+\((.*?)\);' % x,body,re.S) for y in re.findall(r'\breturn\s+([\w\.]+)\s*;',c)]  # the items the delegates of a choice return (x = T.Choose(delegate { return A; }, delegate { return B; }))

@@ -212,6 +212,25 @@ namespace Questor.Tests.Schematic
             Assert.True(LayingDays(toShore) > 0.0);
         }
 
+        [Fact]
+        public void ATopsidesExportPipelineWithDiverlessConnectionsAtItsEndsCostsItsPlets()
+        {
+            var topside = Place(ComponentType.TOPSIDES);
+            Assert.True(_project.CreateLink(topside, Place(ComponentType.JACKET)));
+            var pipeline = (Pipeline)AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", topside, Place(ComponentType.SINK));
+            // Ticked on its input sheet at both ends: a PLET at each end its termination allows, on its sheet's PLETs line.
+            foreach (string end in new[] { "ExportEnd", "ReceivingEnd" })
+            {
+                QValue diverless = ((IQTechnicalEngine)pipeline).Properties[end + "TerminationDiverlessConnections"];
+                diverless.IsLocked = true;
+                diverless.ForceParse(true);
+            }
+            pipeline.ApplyChanges();
+
+            Assert.True(pipeline.Plets.PletCount > 0);
+            Assert.True((double)((IQCostEngine)pipeline).RootCostValue.ReturnQCostValue("Plets").CostValue > 0.0);
+        }
+
         /// <summary>The days the line's lay vessel (the global high specification vessel) lays it, on its installation sheet: its stinger time is interpolated between two pipe diameters.</summary>
         private static double LayingDays(QFieldDevComponent pipeline) => ((IQTechnicalEngine)((Pipeline)pipeline).InstallationSubComponent
             .GetVessel(PipelineOffshoreInstallationSubComponent.GlobalHighSpec)).Properties["PipelineLaying"].ToDouble(QUnitID.Time_Days);
