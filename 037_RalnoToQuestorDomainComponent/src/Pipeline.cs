@@ -930,6 +930,10 @@ namespace RalnoTo.Questor.Domain.Component
             if (topsides == null)
                 return;
 
+            // Only its flow type's flow is taken: one left from a flow type the line had before stays out of its sizing.
+            ParseUnlocked("GasFlow", 0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            ParseUnlocked("WaterFlow", 0, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            ParseUnlocked("HCLiquidFlow", 0, QUnitID.Liquid_volume_flow_Barrels_per_day);
             switch (Flow)
             {
                 case FlowType.Gas:

@@ -247,6 +247,9 @@ namespace Questor.Tests.Schematic
             ((IComponentPipeline)line).SetFlowType((int)RalnoTo.Questor.Domain.Component.PipeSize.FlowType.WaterInjection);
             line.ApplyChanges();
             Assert.Equal(((IComponentSuperstructure)topside).WaterInjectionDeliveryPressureBara(), ((IQTechnicalEngine)line).Properties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute), 6);
+            // It carries the water alone: the gas it took as a new (gas) line stays out of its sizing.
+            Assert.True(((IQTechnicalEngine)line).Properties["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) > 0);
+            Assert.Equal(0.0, ((IQTechnicalEngine)line).Properties["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
             // ShowCostSheet's lines after its licence line, then OK: the riser's termination lines stand in the materials group.
             using (var form = new System.Windows.Forms.Form())
             {
