@@ -254,9 +254,10 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
 
                     // There should be only one. Its weight is the item's unless the cost sheet locks another: the
                     // cost calculation copies the item's quantity to the line only after the utilities have read it.
-                    if (weightCostItems.Any())
-                        weight_te += weightCostItems.First().LockQuantity
-                            ? weightCostItems.First().ToDoubleQuantity(QUnitID.Mass_Tonnes)
+                    QCostValue weightCostItem = weightCostItems.FirstOrDefault();
+                    if (weightCostItem != null)
+                        weight_te += weightCostItem.LockQuantity
+                            ? weightCostItem.ToDoubleQuantity(QUnitID.Mass_Tonnes)
                             : equipmentItem.Quantity.ToDouble(QUnitID.Mass_Tonnes);
                 }
             }

@@ -1642,9 +1642,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 calculated.Calculate();
                 foreach (Component component in _components)
                 {
+                    Component calculatedComponent = calculated.AllComponents().First(c => c.ID == component.ID);
                     foreach (Activity activity in component.Activities)
                     {
-                        Activity calculatedActivity = calculated.AllComponents().First(c => c.ID == component.ID).Activity(activity.ActivityType);
+                        Activity calculatedActivity = calculatedComponent.Activity(activity.ActivityType);
                         activity.Start.Parse(calculatedActivity.Start.ToDouble());
                         activity.Duration.Parse(calculatedActivity.Duration.ToDouble());
                         activity.End.Parse(calculatedActivity.End.ToDouble());
