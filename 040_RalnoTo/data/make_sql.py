@@ -239,12 +239,14 @@ VALUES.update({'ErosionalVelocity_Ce2':(100,'Dimensionless_Dimensionless')})
 # the offshore pipeline's installation vessels' day rates (DayRate: reel lay, S-lay, S-lay with DP, J-lay and the global high specification
 # vessel, then the trenching vessel beside each; the supply vessel and medium AHTS; Pipeline.4.cs: the DSV and CSV a day, and the testing and
 # commissioning equipment, dredge, rock installation and survey vessels per item a day): a plain 1 $ a day is rounded away on their cost lines
-VALUES.update({'DataItem%d' % n:(v,'Time_Days') for n,v in ((910000,180000),(910010,150000),(910020,220000),(910030,250000),(910040,300000),
- (910100,100000),(910110,100000),(910120,100000),(910130,100000),(910140,100000),(910170,25000),(910210,40000))})
+LAYTRENCH={'DataItem%d' % n:(v,'Time_Days') for n,v in ((910000,180000),(910010,150000),(910020,220000),(910030,250000),(910040,300000),
+ (910100,100000),(910110,100000),(910120,100000),(910130,100000),(910140,100000))}
+VALUES.update(LAYTRENCH)
+VALUES.update({'DataItem%d' % n:(v,'Time_Days') for n,v in ((910170,25000),(910210,40000))})
 VALUES.update({'DsvMobDemob':(70000,'Time_Days'),'CsvMobDemob':(60000,'Time_Days'),'TestingCommissioningEquipment':(10000,'Dimensionless_Dimensionless'),
  'DredgeMobDemob':(60000,'Dimensionless_Dimensionless'),'RockInstallVslMobDemob':(80000,'Dimensionless_Dimensionless'),'SurveyMobDemob':(30000,'Dimensionless_Dimensionless')})
 RATEITEMS={k for k in VALUES if re.search(r'UnitRate|FabMhRate',k)}  # the cost rates among the values above
-RATEITEMS|={'DataItem%d' % n for n in (910000,910010,910020,910030,910040,910100,910110,910120,910130,910140)}  # and the lay and trenching vessels' day rates, which a strategy's exchange rate scales as the other vessels'
+RATEITEMS|=set(LAYTRENCH)  # and the lay and trenching vessels' day rates, which a strategy's exchange rate scales as the other vessels'
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing
 ONRATES=lambda n:n in ('MaterialsCostSteelwork','MaterialsCostPiping','MaterialsCostElectrical','MaterialsCostInstruments','MaterialsCostOthers') or n.startswith(('JetPCOSP_ProdFacUtilitiesJob_','Terminal_'))
