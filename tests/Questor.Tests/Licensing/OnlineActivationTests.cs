@@ -1,11 +1,15 @@
 using System;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Windows.Input;
 using EMSClient;
 using EMSClient.EMS_WSDL;
 using EmsService;
 using LicenseClient;
 using OnlineActivation.EMS;
 using OnlineActivation.Model.Activate;
+using OnlineActivation.ViewModel;
 using Xunit;
 
 namespace Questor.Tests.Licensing
@@ -64,6 +68,36 @@ namespace Questor.Tests.Licensing
 
                 Assert.Throws<EmsResponseParserException>(() => parser.ParseAndValidateGroupActivation(reply));
             }
+        }
+
+        /// <summary>
+        /// The activation screen binds its boxes and grids to the view models' members and gives each command a
+        /// button (the view models can't run under Mono: their message box signatures need WPF).
+        /// </summary>
+        [Fact]
+        public void TheActivationScreenBindsEachCommandOfItsViewModels()
+        {
+            string markup;
+            using (var stream = typeof(OnlineActivationTests).Assembly.GetManifestResourceStream("ActivationControl.xaml"))
+            using (var reader = new System.IO.StreamReader(stream))
+                markup = reader.ReadToEnd();
+            var bound = Regex.Matches(markup, @"(\w+(?:\.\w+)?)=""\{Binding (\w+(?:\.\w+)*)}""").Cast<Match>()
+                .Select(m => (Target: m.Groups[1].Value, Path: m.Groups[2].Value)).ToList();
+
+            Assert.Equal(new[] { "Text", "PasswordBoxBinding.BoundPassword", "Text", "ItemsSource", "ItemsSource" },
+                bound.Where(b => b.Target != "Command").Select(b => b.Target));
+            foreach (var (target, path) in bound)
+            {
+                var type = typeof(ActivationViewModel);
+                foreach (var name in path.Split('.'))
+                    type = type.GetProperty(name)?.PropertyType;
+                Assert.True(type != null, path);
+                if (target == "Command") Assert.Equal(typeof(ICommand), type);
+            }
+            var commands = new[] { typeof(ActivationViewModel), typeof(EmsConnectionViewModel), typeof(RevocationViewModel) }
+                .SelectMany(t => t.GetProperties().Where(p => p.PropertyType == typeof(ICommand)).Select(p => p.Name));
+            Assert.Equal(commands.OrderBy(n => n),
+                bound.Where(b => b.Target == "Command").Select(b => b.Path.Split('.').Last()).OrderBy(n => n));
         }
     }
 }
