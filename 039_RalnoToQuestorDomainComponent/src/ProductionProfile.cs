@@ -2914,20 +2914,20 @@ namespace RalnoTo.Questor.Domain.Component
       double condensateBbl = 0;
       if ( MainProduct() )
       {
-        // Reserves in 10^6 bbl × 1000 give thousands of barrels. The final /1e6 sets the result's
-        // scale.
-        oilBbl = 1000 * _qProp["ActualOilReserves"].ToDouble( QUnitID.Liquid_volume_Millions_of_barrels );
+        // Reserves in MMbbl and gas in Bscf: with the factors per bbl and per Mscf (as Project
+        // metrics reads them) the result is in MMBOE.
+        oilBbl = _qProp["ActualOilReserves"].ToDouble( QUnitID.Liquid_volume_Millions_of_barrels );
       }
       else
       {
-        condensateBbl = 1000 * _qProp["ActualOilReserves"].ToDouble( QUnitID.Liquid_volume_Millions_of_barrels );
+        condensateBbl = _qProp["ActualOilReserves"].ToDouble( QUnitID.Liquid_volume_Millions_of_barrels );
       }
       double gas = _qProp["ActualGasReserves"].ToDouble( QUnitID.Gas_standard_volume_Billions_standard_cubic_feet );
       double salesGasFactor = SalesGasFactor.Calculate( this );
 
       return ( oilBbl * _qProp["BoeOilEquivalent"].ToDouble( QUnitID.Dimensionless_Dimensionless )
         + condensateBbl * _qProp["BoeCondensateEquivalent"].ToDouble( QUnitID.Dimensionless_Dimensionless )
-        + salesGasFactor * gas * _qProp["BoeGasEquivalent"].ToDouble( QUnitID.Dimensionless_Dimensionless ) ) / 1e6;
+        + salesGasFactor * gas * _qProp["BoeGasEquivalent"].ToDouble( QUnitID.Dimensionless_Dimensionless ) );
     }
 
     [XmlIgnore]

@@ -95,6 +95,9 @@ namespace Questor.Tests.Domain
 
             Assert.Equal(30.0, Number(after, duration, 4), 6);
             Assert.True(Number(after, RowOf(after, "Total emissions"), 4) > total);
+            // The intensity's production in MMBOE: the reserves Project metrics counts, less the gas that isn't sold.
+            double boe = MetricsReportCreator.CalculateBoeEstimatedReserves(_project) / 1e6;
+            Assert.InRange(Number(after, RowOf(after, "Total BOE equivalent production"), 4), 0.98 * boe, boe);
         }
 
         [Fact]
