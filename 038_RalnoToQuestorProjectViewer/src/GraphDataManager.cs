@@ -353,12 +353,17 @@ namespace RalnoTo.Questor.ProjectViewer
 					.SelectMany(i => i[category].Keys)
 					.Distinct();
 
-				// Production values are volumes, so they skip currency conversion and the millions
-				// division.
-				bool isProduction = category == "Production";
+				// Production and CO2 emitted values are quantities, so they skip currency conversion
+				// and the millions division and are taken in the default units, as the viewer's sheets
+				// show them (the unit of the first project that has the value).
+				bool isProduction = category == "Production" || category == "CO2 emitted";
 
 				foreach (string name in keys)
 				{
+					string unit = _summaries.Select(s => s.InvestmentProfile)
+						.Where(i => isProduction && i != null && i.ContainsKey(category) && i[category].ContainsKey(name))
+						.Select(i => ((InvestmentProfileProductionValue)i[category][name]).DefaultUnit)
+						.FirstOrDefault() ?? string.Empty;
 					GraphData gd =
 						new GraphData()
 						{
@@ -367,7 +372,7 @@ namespace RalnoTo.Questor.ProjectViewer
 							Name = name,
 							Units =
 								Enumerable.Range(0, _summaries.Count)
-								.Select(i => string.Empty)
+								.Select(i => unit)
 								.ToArray(),
 							Values =
 								new double?[_summaries.Count]
@@ -380,7 +385,8 @@ namespace RalnoTo.Questor.ProjectViewer
 							&& _summaries[i].InvestmentProfile.ContainsKey(category)
 							&& _summaries[i].InvestmentProfile[category].ContainsKey(name))
 						{
-							gd.Values[i] = _summaries[i].InvestmentProfile[category][name].Total;
+							InvestmentProfileValue value = _summaries[i].InvestmentProfile[category][name];
+							gd.Values[i] = isProduction ? ((InvestmentProfileProductionValue)value).DefaultUnitTotal : value.Total;
 
 							if (!isProduction)
 								gd.Values[i] = (gd.Values[i] / _summaries[i].CurrencyExchangeRate / _millionsRatio);

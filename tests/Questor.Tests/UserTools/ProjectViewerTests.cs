@@ -34,10 +34,11 @@ namespace Questor.Tests.UserTools
         }
 
         /// <summary>
-        /// Saves an offshore oil field with the main program's save and returns the project file.
+        /// Saves an offshore oil field with the main program's save, in the given units, and returns the project file.
         /// </summary>
-        private string SaveProject()
+        private string SaveProject(BuiltInUnitSet units = BuiltInUnitSet.Metric)
         {
+            CoreUnitDatabase.LoadUnitSet(units);
             DomainManager domainManager = DomainManager.Instance();
             domainManager.ResetDatabases();
             // An offshore oil field made behind File > New's licence line, its water depth typed in,
@@ -56,7 +57,7 @@ namespace Questor.Tests.UserTools
             project.DecommissioningDefaultsOffshore.SetDefaults(LicenceType.Offshore);
             project.CalculationOn();
             project.CalculateAll();
-            string file = Path.Combine(_folder, "Field A.qpr");
+            string file = Path.Combine(_folder, "Field A " + units + ".qpr");
             domainManager.SaveProject(project, null, null, null, file, string.Empty, out _);
             return file;
         }
@@ -104,6 +105,24 @@ namespace Questor.Tests.UserTools
             GraphDataList values = new GraphDataManager(new[] { summary }).AvailableGraphDataList;
             Assert.NotEmpty(sets);
             Assert.All(sets, set => Assert.True(values.Contains(set), set.NameX + " / " + string.Join(", ", set.NamesY)));
+        }
+
+        [Fact]
+        public void TheGraphTakesTheProductionInTheDefaultUnitsAndTheCo2AsAQuantity()
+        {
+            // One project saved in Metric and in Oilfield units, both opened in the viewer.
+            ProjectSummary metric = ProjectSummaryManager.Instance.AddProject(SaveProject(BuiltInUnitSet.Metric));
+            ProjectSummary oilfield = ProjectSummaryManager.Instance.AddProject(SaveProject(BuiltInUnitSet.Oilfield));
+
+            GraphDataList values = new GraphDataManager(new[] { metric, oilfield }).AvailableGraphDataList;
+
+            GraphData oil = values.Single(v => v.DisplayName == "Investment profile - Oil");
+            GraphData co2 = values.Single(v => v.DisplayName == "Investment profile - CO2 emitted");
+            Assert.True(oil.Values[0] > 0);
+            Assert.Equal(oil.Values[0].Value, oil.Values[1].Value, 6);
+            Assert.Equal(((InvestmentProfileProductionValue)metric.InvestmentProfile["Production"]["Oil"]).DefaultUnit, oil.Units[1]);
+            Assert.False(co2.IsCurrency);
+            Assert.Equal(((InvestmentProfileProductionValue)metric.InvestmentProfile["CO2 emitted"]["CO2 emitted"]).DefaultUnit, co2.Units[0]);
         }
     }
 }
