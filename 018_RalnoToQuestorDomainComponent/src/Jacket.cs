@@ -14,7 +14,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// carries and its leg count; piles, conductors, anodes and installation aids follow from it.
     /// Detailed decommissioning is worked out by <see cref="JacketDecommEngine"/> from this cost sheet.
     /// </summary>
-    public class Jacket : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IRecalculable, IQDecommTechnicalEngine, IQDecommCostEngine, IComponentSubstructure, IScheduleComponent
+    public class Jacket : QFieldDevComponent, IQTechnicalEngine, IQCostEngine, IRecalculable, IQDecommTechnicalEngine, IQDecommCostEngine, IQDecommDefaultCostEngine, IComponentSubstructure, IScheduleComponent
     {
         #region Enumerations and names
 
@@ -148,8 +148,6 @@ namespace RalnoTo.Questor.Domain.Component
         {
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
             InitDecomPropertiesFromAttributes(typeof(DecommPropertyName));
-            // The jacket has only the detailed decommissioning engine (JacketDecommEngine).
-            UseDetailedDecommissioning = true;
             SpecificJacketType = REED_36;
 
             _costValueHandler.ResetQCostValues(this, CreateCostValues);
@@ -403,7 +401,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         private JacketDecommEngine Decomm => _decommEngine ?? (_decommEngine = new JacketDecommEngine(this));
 
-        void IQDecommTechnicalEngine.Calculate() => Decomm.TechnicalEngineCalculate();
+        void IQDecommTechnicalEngine.Calculate()
+        {
+            // Detailed or simple decommissioning, as Options > Offshore decommissioning sets it for jackets.
+            UseDetailedDecommissioning = DecommAdapter.ComponentTypeDetailedDecommissioning;
+            Decomm.TechnicalEngineCalculate();
+        }
 
         QProperties IQDecommTechnicalEngine.Properties
         {
@@ -417,6 +420,25 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get => _decommRoot;
             set => _decommRoot = value;
+        }
+
+        private Decommission _defaultDecommEngine;
+
+        /// <summary>The simple decommissioning: the options' percentages of the jacket's cost groups, and its steel if scrapped.</summary>
+        void IQDecommDefaultCostEngine.Calculate()
+        {
+            if (_defaultDecommEngine == null)
+            {
+                _defaultDecommEngine = new Decommission(Name, false, true, false, true, true, false, false);
+            }
+            _defaultDecommEngine.Adapter = DecommAdapter;
+            _defaultDecommEngine.CostEngineCalculate();
+        }
+
+        QCostValue IQDecommDefaultCostEngine.RootCostValue
+        {
+            get => _defaultDecommEngine?.DecommCosts;
+            set => _defaultDecommEngine.DecommCosts = value;
         }
 
         #endregion
