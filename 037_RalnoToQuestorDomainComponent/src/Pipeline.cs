@@ -1300,6 +1300,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             [QValueDefinition(nameof(Length), "Length", QValueType.Real, QUnitCategoryID.LengthLong)]
             public const string Length = nameof(Length);
+            [QValueDefinition(nameof(DefaultLength), "Default length", QValueType.Real, QUnitCategoryID.LengthLong)]
+            public const string DefaultLength = nameof(DefaultLength);
             [QValueDefinition(nameof(WaterDepth), "Water depth", QValueType.Real, QUnitCategoryID.LengthMarine)]
             public const string WaterDepth = nameof(WaterDepth);
             [QValueDefinition(nameof(From), "Export component", QValueType.Text)]
