@@ -69,12 +69,14 @@ CREATE TABLE OilConceptSelection (ConceptNumber INT, NumberOfWellsLower INT, Num
 INSERT INTO OilConceptSelection VALUES (1, 0, 1000, 0, 5000, 0, 10000);
 CREATE TABLE GasConceptSelection (ConceptNumber INT, NumberOfWellsLower INT, NumberOfWellsUpper INT, WaterDepthLower DOUBLE, WaterDepthUpper DOUBLE, DistanceToInfrastructureLower DOUBLE, DistanceToInfrastructureUpper DOUBLE);
 INSERT INTO GasConceptSelection VALUES (1, 0, 1000, 0, 5000, 0, 10000);
+-- Offshore concepts (OffshoreSelector): a jacket is built only under a topsides (OtherTopsides or
+-- WellheadPlatforms); concept 1's production topsides (PQ) stands on its jacket, its subsea wells tied back to it.
 CREATE TABLE OilConcept (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, Drilling INT, GBS INT, GBSType TEXT, Jacket INT, ExportMethod INT, DisposalMethod INT,
   OtherTopsides INT, OtherTopsidesType TEXT, SemiSub INT, SparBuoy INT, Subsea INT, Tanker INT, CylindricalHull INT, TLP INT, WellheadPlatforms INT, WellheadPlatformType TEXT);
-INSERT INTO OilConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 0, '', 0, 0, 1, 0, 0, 0, 0, '');
+INSERT INTO OilConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 1, 'PQ', 0, 0, 1, 0, 0, 0, 0, '');
 CREATE TABLE GasConcept (ConceptNumber INT, ConceptName TEXT, ConceptDescription TEXT, Drilling INT, GBS INT, GBSType TEXT, Jacket INT, ExportMethod INT, DisposalMethod INT,
   OtherTopsides INT, OtherTopsidesType TEXT, SemiSub INT, SparBuoy INT, Subsea INT, Tanker INT, CylindricalHull INT, TLP INT, WellheadPlatforms INT, WellheadPlatformType TEXT);
-INSERT INTO GasConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 0, '', 0, 0, 1, 0, 0, 0, 0, '');
+INSERT INTO GasConcept VALUES (1, 'Jacket', 'Fixed steel jacket with subsea wells', 1, 0, '', 1, 1, 0, 1, 'PQ', 0, 0, 1, 0, 0, 0, 0, '');
 -- Offshore export and disposal methods (OffshoreDetails.GetExportMethods): one row per member of
 -- OffshoreOilExportMethod, OffshoreGasExportMethod, OffshoreGasDisposal and OffshoreCondensateDisposal;
 -- a null Distance takes the distance to the delivery point.
