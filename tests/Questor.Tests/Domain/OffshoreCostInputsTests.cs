@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
@@ -126,26 +127,33 @@ namespace Questor.Tests.Domain
             jacket.ApplyChanges();
             _project.CalculateAllDecommissioning();
 
-            // Its frames are lifted off and the barges carry them to the disposal site.
+            // Its frames are lifted off, a lift fits on a barge and the barges make trips to the disposal site.
+            object decomm = typeof(Jacket).GetField("_decommEngine", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(jacket);
+            System.Func<string, double> engine = name => (double)decomm.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(decomm, null);
             Assert.True(((IQDecommTechnicalEngine)jacket).Properties["NumberLifts"].ToInt() > 0);
-            Assert.True(((IQDecommCostEngine)jacket).RootCostValue.ReturnQCostValue("DC_TransportSpread").Quantity > 0.0);
+            Assert.True(engine("NumberOfLiftsPerBarge") >= 1.0);
+            Assert.True(engine("NumberOfTrips") > 0.0);
         }
 
-        [Fact]
-        public void TheTopsidesDecommissioningFollowsItsFabricationPercentageWhenNotDetailed()
+        [Theory]
+        [InlineData(ComponentType.TOPSIDES)]
+        // The jacket follows the options as the topsides does.
+        [InlineData(ComponentType.JACKET)]
+        public void TheTopsidesDecommissioningFollowsItsFabricationPercentageWhenNotDetailed(ComponentType type)
         {
-            QFieldDevComponent topside = Place(ComponentType.TOPSIDES);
-            // What frmDecomOptions' OK leaves: the topsides unticked from detailed decommissioning.
-            _project.DecommissioningDefaultsOffshore.SetValue("TOPSIDES", "Detailed", 0);
+            QFieldDevComponent component = Place(type);
+            // What frmDecomOptions' OK leaves: the component unticked from detailed decommissioning.
+            _project.DecommissioningDefaultsOffshore.SetValue(type.ToString(), "Detailed", 0);
             _project.CalculateAllDecommissioning();
             double low = _project.GetTotalDecommCosts();
-            _project.DecommissioningDefaultsOffshore.SetValue("TOPSIDES", "Fabrication", 0.5);
+            _project.DecommissioningDefaultsOffshore.SetValue(type.ToString(), "Fabrication", 0.5);
             _project.CalculateAllDecommissioning();
 
+            Assert.False(component.UseDetailedDecommissioning);
             Assert.True(_project.GetTotalDecommCosts() > low);
-            // Reports > Decomm cost summary offshore: the topside's row holds its total.
+            // Reports > Decomm cost summary offshore: the component's row holds its total.
             SheetView summary = new RalnoTo.Questor.Presentation.CustomControl.QCostSheet().CreateCostSummaryWorksheet(_project, RalnoTo.Questor.Presentation.CostSheet.SummaryReport.ReportTemplateType.OffshoreDecommissioningSummary);
-            Assert.True(Number(summary, RowOf(summary, topside.Name), 2) > 0);
+            Assert.True(Number(summary, RowOf(summary, component.Name), 2) > 0);
         }
 
         [Fact]

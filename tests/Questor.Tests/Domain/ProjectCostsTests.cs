@@ -175,6 +175,7 @@ namespace Questor.Tests.Domain
             start.ForceParse(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18));
             schedule.CalculateFully();
 
+            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18), facility.Start, 6);
             Assert.True(facility.Duration > 0);
             // First oil is the facility's end, in whole days.
             Assert.InRange(schedule.Properties["FirstOilDay"].ToDouble(), facility.End - 1, facility.End + 1);
@@ -204,8 +205,11 @@ namespace Questor.Tests.Domain
             Assert.Equal(calculated, installation(), 6);
         }
 
-        [Fact]
-        public void ALinkedMoveShownInTheCapexScheduleStaysAfterOk()
+        /// <summary>
+        /// A new offshore project with two subsea developments tied back to a sink, calculated; its schedule as
+        /// mnuEditCapex_Click calculates it, and the second subsea's installation start.
+        /// </summary>
+        private static (QFieldDevProject, Schedule, System.Func<double>) TwoSubseaDevelopmentsScheduled()
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
             QFieldDevComponent sink = Place(project, ComponentType.SINK);
@@ -214,7 +218,13 @@ namespace Questor.Tests.Domain
             project.CalculateAll();
             var schedule = new Schedule(project);
             schedule.Calculate();
-            System.Func<double> second = () => schedule.AllComponents().Single(c => c.Name.EndsWith("2")).Activity(SchedulingActivityCode.Installation).Start.ToDouble();
+            return (project, schedule, () => schedule.AllComponents().Single(c => c.Name.EndsWith("2")).Activity(SchedulingActivityCode.Installation).Start.ToDouble());
+        }
+
+        [Fact]
+        public void ALinkedMoveShownInTheCapexScheduleStaysAfterOk()
+        {
+            var (project, schedule, second) = TwoSubseaDevelopmentsScheduled();
             double shown;
             using (var display = new ScheduleDisplay(schedule))
             {
@@ -239,14 +249,7 @@ namespace Questor.Tests.Domain
         [Fact]
         public void AStartUnlockedInTheCapexScheduleGoesBackToItsCalculatedPlace()
         {
-            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
-            QFieldDevComponent sink = Place(project, ComponentType.SINK);
-            project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
-            project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
-            project.CalculateAll();
-            var schedule = new Schedule(project);
-            schedule.Calculate();
-            System.Func<double> second = () => schedule.AllComponents().Single(c => c.Name.EndsWith("2")).Activity(SchedulingActivityCode.Installation).Start.ToDouble();
+            var (project, schedule, second) = TwoSubseaDevelopmentsScheduled();
             double calculated = second();
             double shown = 0;
             // The first subsea's start typed as month 18, OK; Project > Scheduling opened again, Unlock all

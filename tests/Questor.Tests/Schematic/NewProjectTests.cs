@@ -22,7 +22,7 @@ namespace Questor.Tests.Schematic
         [Theory]
         [InlineData(true, true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
         [InlineData(false, false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
-        // A gas field offshore (the dialog offers the main product of the user's last project): its subsea wells tie back to the gas line.
+        // A gas field offshore (the dialog offers the main product of the user's last project): its topsides exports to the gas line.
         [InlineData(true, false, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
         public void NewProjectHasItsDefaultConceptsComponents(bool offshore, bool oil, string region, string country, string basin, string tech, string cost)
         {
@@ -47,8 +47,40 @@ namespace Questor.Tests.Schematic
             // Each wellpad group's drilling carries the field's production to the facility.
             foreach (IQTechnicalEngine facility in project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.ONSHOREPRODFAC))
                 Assert.Equal(profile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), facility.Properties["WellStreamGas"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 3);
+            // Offshore, concept 1 "Fixed steel jacket with subsea wells": a topsides on its jacket, the subsea wells tied back to it.
+            if (offshore)
+            {
+                QFieldDevComponent topsides = project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES);
+                Assert.Same(topsides, project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.JACKET).GetSuperStructure());
+                Assert.All(project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.SUBSEA), s => Assert.Contains(topsides, s.OutboundLinks.Cast<QFieldDevComponent>()));
+            }
             // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
             new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
+        }
+
+        /// <summary>
+        /// Project > Concept selector, onshore: "Production facility, several wellpad groups" (ML_4c) taken
+        /// with OK. Each group's drilling takes half the field's wells (the first the odd one) and half its rates.
+        /// </summary>
+        [Fact]
+        public void AnOnshoreConceptWithTwoWellpadGroupsSharesTheWellsAndRatesAmongTheirDrillings()
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            ProductionProfile profile = NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
+            OnshoreDetails concept = OnshoreDetails.GetConcepts(profile, false).Single(c => c.Number == (int)OnshoreSelector.OnshoreConcept.ML_4c);
+            concept.CalculateDetails(profile);
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(concept, profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            var drillings = project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.ONSHOREDRILL).Cast<IQTechnicalEngine>().ToList();
+            int wells = profile.Properties["NumberProducingWells"].ToInt();
+            double gas = profile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+
+            Assert.Equal(2, drillings.Count);
+            Assert.Equal(wells / 2 + wells % 2, drillings[0].Properties["ProductionWells"].ToInt());
+            Assert.Equal(wells / 2, drillings[1].Properties["ProductionWells"].ToInt());
+            Assert.True(gas > 0);
+            Assert.All(drillings, d => Assert.Equal(gas / 2, d.Properties["GasProductionFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 3));
         }
 
         /// <summary>
