@@ -71,6 +71,8 @@ namespace RalnoTo.Questor.Domain.Component
             public const string AllWells = "AllWells";
             [QValueDefinition("Tranches", "Tranches", QValueType.Integer)]
             public const string Tranches = "Tranches";
+            [QValueDefinition("MainProduct", "Main product is oil", QValueType.Boolean)]
+            public const string MainProduct = "MainProduct";
             [QValueDefinition("ProductionFlow", "Oil production", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow)]
             public const string ProductionFlow = "ProductionFlow";
             [QValueDefinition("GasProductionFlow", "Gas production", QValueType.Real, QUnitCategoryID.GasStandardFlow)]
@@ -340,6 +342,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private void SetFlowRates()
         {
+            _qPropTE[PropertyName.MainProduct].Parse(IsOilField);
             if (IsExplorationType)
             {
                 SetProductionWellsAndFlowQValuesToNull();
