@@ -20,14 +20,15 @@ namespace Questor.Tests.Reports
     [Collection("Unit database")]
     public class OnshoreReportsTests
     {
+        private readonly QFieldDevProject _project;
         private readonly ProductionFacility _facility;
 
         public OnshoreReportsTests()
         {
-            QFieldDevProject project = NewPermianProject();
-            project.CalculationOn();
-            project.CalculateAll();
-            _facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            _project = NewPermianProject();
+            _project.CalculationOn();
+            _project.CalculateAll();
+            _facility = _project.ComponentsSorted.OfType<ProductionFacility>().Single();
         }
 
         /// <summary>A new gas project in the Permian, as NewProject makes it behind its licence line (see NewProjectTests).</summary>
@@ -52,6 +53,19 @@ namespace Questor.Tests.Reports
             double steelwork = ((IQCostEngine)_facility).RootCostValue.ReturnQCostValue("MatSteelwork").Quantity;
             Assert.True(steelwork > 0);
             Assert.True(Holds(workbook.Sheets.Cast<SheetView>().Single(s => s.SheetName.EndsWith(" costs")), steelwork));
+        }
+
+        [Fact]
+        public void TheOnshoreDrillingsInputSheetReportShowsItsReservoirDepth()
+        {
+            // Onshore drilling 1's component report, Input data: its print failed on a missing
+            // template; the other onshore components that had none print theirs too.
+            DrillingOnshore drilling = _project.ComponentsSorted.OfType<DrillingOnshore>().First();
+            double depth = ((IQTechnicalEngine)drilling).Properties["ReservoirDepth"].ToDouble(new QPrecision(QPrecisionType.SignificantFigures, 4));
+            Assert.True(depth > 0);
+            Assert.True(Holds(ReportsTests.InputSheetReport(drilling), depth));
+            foreach (ComponentType type in new[] { ComponentType.ONSHOREINFRA, ComponentType.LNGREGASONSHORE, ComponentType.ONSHORESINK, ComponentType.ONSHORESOURCE })
+                ReportsTests.AssertInputSheetReportShowsAlias(Domain.ProjectCostsTests.Place(_project, type));
         }
 
         [Fact]

@@ -96,6 +96,33 @@ namespace Questor.Tests.Reports
             Assert.True(Holds(spread.ActiveSheet, ((IQTechnicalEngine)subsea).Properties["WaterDepth"].ToDouble(new QPrecision(QPrecisionType.SignificantFigures, 4))));
         }
 
+        /// <summary>
+        /// The sheet the component report's Input data prints (InputSheetReportSection): the
+        /// component's own template, named in full under the test host, filled from the component.
+        /// </summary>
+        internal static SheetView InputSheetReport(QFieldDevComponent component)
+        {
+            typeof(ReportTools).GetField("_decommissioning", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            return ((FpSpread)typeof(ReportTools).GetMethod("GenerateSpreadsheetFromTemplate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new[] { typeof(QFieldDevComponent), typeof(string), typeof(float) }, null)
+                .Invoke(null, new object[] { component, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportTemplates", component.GetType().Name + ".xml"), 7f })).ActiveSheet;
+        }
+
+        /// <summary>The printed sheet names the component: its alias (or name) is filled in.</summary>
+        internal static void AssertInputSheetReportShowsAlias(QFieldDevComponent component)
+        {
+            SheetView sheet = InputSheetReport(component);
+            Assert.True(Enumerable.Range(0, sheet.RowCount).Any(r => Enumerable.Range(0, sheet.ColumnCount).Any(c => sheet.Cells[r, c].Text == component.Alias)), component.Alias);
+        }
+
+        [Fact]
+        public void TheOffshoreComponentsWithoutATemplateBeforePrintTheirInputSheet()
+        {
+            // Their print failed on a missing template ("Failed to initialise document for printing").
+            foreach (ComponentType type in new[] { ComponentType.LANDFALL, ComponentType.POWERCABLEOFFSHORE, ComponentType.WINDFARMOFFSHORE, ComponentType.BARGE, ComponentType.BRIDGELINK,
+                ComponentType.CYLINDRICALHULL, ComponentType.GBS, ComponentType.OFFSHORELOADING, ComponentType.SEMISUB, ComponentType.SPARBUOY, ComponentType.TLP, ComponentType.TANKER })
+                AssertInputSheetReportShowsAlias(Place(type));
+        }
+
         [Fact]
         public void TheWorkbookHoldsTheCostSummary()
         {
