@@ -239,6 +239,8 @@ namespace RalnoTo.Questor.Lng
           subProject.AddComponent(deethaniser);
 
           subProject.CreateLink(demethaniser, deethaniser);
+          // Its calculation sets the Enabled that the stabiliser test below reads.
+          ((IQTechnicalEngine)deethaniser).Calculate();
         }
       }
 

@@ -624,6 +624,10 @@ namespace Questor.Tests.Schematic
             // Placed with its default inputs it costs millions, not 1e18 $ (a recondenser sized in scf a day,
             // an in-tank pump for each barrel a day, a berth for each cubic metre of tanker).
             Assert.InRange(Total(regas), 1e6, 1e9);
+            // The figure at placement is the one it keeps: a full calculation with nothing changed (its stabiliser was added uncalculated).
+            double placed = Total(regas);
+            _project.CalculateAll();
+            Assert.Equal(placed, Total(regas));
             // Its export gas compressor reads the metering's extra pressure in bara.
             Assert.DoesNotContain(new QMessageList(_project).Cast<QMessageDetails>(), m => m.Text.StartsWith("Error converting units"));
             double small = Changed(regas, "InletCapacityLng", 40000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
