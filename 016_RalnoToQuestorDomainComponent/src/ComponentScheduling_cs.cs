@@ -446,8 +446,8 @@ namespace RalnoTo.Questor.Domain.Component
 		}
 
 		/// <summary>
-		/// Project management at day 0, then the given activities, each starting when the one
-		/// before it ends.
+		/// Project management at day 0, then the given activities: the first from the start of the
+		/// project management (its end is its activities' end), each other when the one before it ends.
 		/// </summary>
 		/// <param name="component">The component the activities belong to.</param>
 		/// <param name="activityCodes">The activities in their order.</param>
@@ -462,7 +462,7 @@ namespace RalnoTo.Questor.Domain.Component
 				activities.Add(code, new ScheduleActivity(component, code)
 				{
 					Duration = duration(code),
-					LinkedToActivity = new ScheduleActivityLink(activities.GetItem(previous), previous, ScheduleActivityLinkType.EndToStart, 0.0)
+					LinkedToActivity = new ScheduleActivityLink(activities.GetItem(previous), previous, previous == SchedulingActivityCode.ProjManage ? ScheduleActivityLinkType.StartToStart : ScheduleActivityLinkType.EndToStart, 0.0)
 				});
 				previous = code;
 			}

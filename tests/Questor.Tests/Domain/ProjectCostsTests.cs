@@ -164,16 +164,24 @@ namespace Questor.Tests.Domain
             Onshore();
             QFieldDevComponent placed = Place(ComponentType.ONSHOREPRODFAC);
             _project.CreateLink(Place(ComponentType.ONSHOREWELL), placed);
+            Place(ComponentType.ONSHORETERMFAC);
             _project.CalculateAll();
             var schedule = new Schedule(_project);
             schedule.Calculate();
             var facility = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.ONSHOREPRODFAC);
-            // Project > Scheduling: the facility's start typed as month 18 (locked as typed), then OK;
+            var terminal = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.ONSHORETERMFAC);
+            // Project > Scheduling: the facility's start typed as month 18 and the terminal's as 30 (locked as typed), then OK;
             // the investment profile calculates the schedule again.
             QValue start = facility.Activity(SchedulingActivityCode.ProjManage).Start;
             start.IsLocked = true;
             start.ForceParse(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18));
+            QValue terminalStart = terminal.Activity(SchedulingActivityCode.ProjManage).Start;
+            terminalStart.IsLocked = true;
+            terminalStart.ForceParse(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 30));
             schedule.CalculateFully();
+
+            // The terminal's procurement, which carries its cost, starts at its typed start.
+            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 30), terminal.Activity(SchedulingActivityCode.Procurement).Start.ToDouble(), 6);
 
             Assert.True(facility.Duration > 0);
             // First oil is the facility's end, in whole days.
