@@ -13,7 +13,8 @@ namespace RalnoTo.Questor.Domain.Concept
 	/// water disposal methods go to the field level properties; the project gets the wellpad groups
 	/// that OnshoreDetails.CalculateDetails counted (NumberWellpadGroups), each fed by its onshore
 	/// drilling and feeding the production facility where the concept needs one
-	/// (ProductionFacilityRequired), and a terminal facility where the oil goes to an inland (1000)
+	/// (ProductionFacilityRequired), and a terminal facility, fed from the facility by an onshore
+	/// pipeline of the concept's distance to it, where the oil goes to an inland (1000)
 	/// or coastal (2000) terminal.
 	/// </summary>
 	public class OnshoreSelector : ConceptSelector
@@ -195,7 +196,13 @@ namespace RalnoTo.Questor.Domain.Concept
 			}
 			if (productionFacility != null && terminal != null)
 			{
-				CreateLink(productionFacility, terminal);
+				// Joined as the link's pipeline dialog joins them: the facility, an onshore pipeline of the concept's distance to the terminal, the terminal.
+				QFieldDevComponent pipeline = CreateComponent(ComponentType.ONSHOREPIPE, 1);
+				QValue distance = _fieldLevelProperties[oilExportMethod == OIL_EXPORT_INLAND_TERMINAL ? "DistanceToTerminalInland" : "DistanceToTerminalCoastal"];
+				((IQTechnicalEngine)pipeline).Properties["Length"].Assign(distance);
+				((IQTechnicalEngine)pipeline).Properties["DefaultLength"].Assign(distance);
+				CreateLink(productionFacility, pipeline);
+				CreateLink(pipeline, terminal);
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// cost is the line pipe, its laying and the station equipment.
     /// </summary>
     public class PipelineOnshore : ProcurementAndConstructionComponent, IQTechnicalEngine, IQCostEngine, IContainerComponent, IRecalculable,
-                                   IComponentPipeline, IQDecommDefaultCostEngine
+                                   IComponentPipeline, IComponentExport, IQDecommDefaultCostEngine
     {
         #region Constants and names
 
@@ -770,6 +770,25 @@ namespace RalnoTo.Questor.Domain.Component
         QFieldDevComponent IComponentPipeline.ComponentIn() => InBoundComponent;
 
         QFieldDevComponent IComponentPipeline.ComponentOut() => OutBoundComponent;
+
+        #endregion
+
+        #region IComponentExport Members
+
+        /// <summary>The line hands on what the component upstream exports of its own flow type, as the offshore line takes its flow type's flow.</summary>
+        private T Carried<T>(Func<IComponentExport, T> stream, params FlowType[] flowTypes) =>
+            InBoundComponent is IComponentExport upstream && flowTypes.Contains(Flow) ? stream(upstream) : default(T);
+
+        QLiquidExportStream IComponentExport.LiquidExportStreamHCLiquid() => Carried(e => e.LiquidExportStreamHCLiquid(), FlowType.Oil, FlowType.OilAndWater);
+        QLiquidExportStream IComponentExport.LiquidExportStreamLPG() => Carried(e => e.LiquidExportStreamLPG(), FlowType.LPG);
+        QLiquidExportStream IComponentExport.LiquidExportStreamNGL() => Carried(e => e.LiquidExportStreamNGL(), FlowType.NGL);
+        QLiquidExportStream IComponentExport.LiquidExportStreamGasoline() => Carried(e => e.LiquidExportStreamGasoline(), FlowType.Gasoline);
+        QLiquidExportStream IComponentExport.LiquidExportStreamWater() => Carried(e => e.LiquidExportStreamWater(), FlowType.Water, FlowType.OilAndWater);
+        QLiquidExportStream IComponentExport.LiquidExportStreamWaterInjection() => Carried(e => e.LiquidExportStreamWaterInjection(), FlowType.WaterInjection);
+        QGasExportStream IComponentExport.GasExportStream() => Carried(e => e.GasExportStream(), FlowType.Gas);
+        QGasExportStream IComponentExport.GasInjectionExportStream() => Carried(e => e.GasInjectionExportStream(), FlowType.GasInjection);
+        QGasExportStream IComponentExport.GasLiftExportStream() => Carried(e => e.GasLiftExportStream(), FlowType.GasLift);
+        QLiquidExportStream IComponentExport.LiquidImportWater() => new QLiquidExportStream();
 
         #endregion
 
