@@ -52,6 +52,38 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// An onshore oil project's facility feeds its terminal through an onshore pipeline, as the
+        /// link's pipeline dialog joins them: NewProject's SetupProject draws the link with its line,
+        /// and the terminal takes the facility's oil once.
+        /// </summary>
+        [Fact]
+        public void NewOnshoreOilProjectDrawsItsFacilityToTerminalLinkWithItsPipeline()
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            ProductionProfile profile = NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            var facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            var terminal = project.ComponentsSorted.OfType<Terminal>().Single();
+            var pipeline = Assert.Single(facility.OutboundLinks.OfType<PipelineOnshore>());
+            Assert.Same(terminal, Assert.Single(pipeline.OutboundLinks));
+            Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day), ((IQTechnicalEngine)terminal).Properties[Terminal.PropertyName.Liquid_CapacityOil].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day), 3);
+
+            using (var form = new RalnoTo.Questor.Presentation.frmSchematic())
+            {
+                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
+                typeof(RalnoTo.Questor.Presentation.frmSchematic).GetMethod("ReadSchematicImageInfo", flags).Invoke(form, new[] { typeof(RalnoTo.Questor.Presentation.frmSchematic).GetField("_cFIELD_DEVELOPMENT_SCHEMATIC_IMAGE_FILE", flags).GetValue(null) });
+                typeof(RalnoTo.Questor.Presentation.frmSchematic).GetField("_qproject", flags).SetValue(form, project);
+                typeof(RalnoTo.Questor.Presentation.frmSchematic).GetMethod("SetupProject", flags).Invoke(form, null);
+                var schematic = (RalnoTo.Questor.Presentation.Schematic)typeof(RalnoTo.Questor.Presentation.frmSchematic).GetField("schMain", flags).GetValue(form);
+                RalnoTo.Questor.Presentation.Node Node(QFieldDevComponent c) => schematic.Nodes.Cast<RalnoTo.Questor.Presentation.Node>().Single(n => n.Tag == (object)c);
+                var link = schematic.LinkExists(Node(facility), Node(terminal));
+                Assert.Contains(pipeline, ((RalnoTo.Questor.Presentation.OnshoreLinkContent)link.Tag).Pipeline.Components.Cast<PipelineOnshore>());
+            }
+        }
+
+        /// <summary>
         /// In Oilfield units the riser terminations that carry no line keep a 0 in diameter, which
         /// no lay vessel's capacity table holds: the project calculates, its global high-spec lay
         /// vessel's days as in Metric units.

@@ -510,8 +510,7 @@ namespace Questor.Tests.Schematic
             Onshore();
             var facility = (ProductionFacility)Place(ComponentType.ONSHOREPRODFAC);
             var terminal = Place(ComponentType.ONSHORETERMFAC);
-            // The link drawn on the schematic, then the line added on it.
-            Assert.True(_project.CreateLink(facility, terminal));
+            // The line added on the link drawn on the schematic (which makes no project link of its own).
             AddedOnLink(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", facility, terminal);
             facility.ApplyChanges();
 
@@ -523,7 +522,7 @@ namespace Questor.Tests.Schematic
             // Its product export pumps the same flow, not a thousand times it per hour.
             QProperties export = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductExport)).Properties;
             Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), export["Oil_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
-            // The terminal takes in that flow (handed on in thousand barrels a day).
+            // The terminal takes in that flow through the line (handed on in thousand barrels a day).
             Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), ((IQTechnicalEngine)terminal).Properties[Terminal.PropertyName.Liquid_CapacityOil].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
             // Its closed drains and flare weigh a share of a tonne for each m3 stored, as the terminal's do, not a tonne.
             QProperties utilities = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities)).Properties;
