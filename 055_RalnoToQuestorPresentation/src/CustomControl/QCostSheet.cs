@@ -1884,7 +1884,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 								_subTotalFormula = "+" + _subTotalFormula;
 							}
 
-							var itemTitleForCost = css.ItemTitles[I].ToString().ToLower();
+							var itemTitleForCost = itemTitle;
 							// Certification items add no "+" joiner, so the
 							// certification/contingency base formula only gains terms from
 							// non-certification rows.
@@ -2040,6 +2040,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					CostSheet.Cells[nextRow, 1].ColumnSpan = 4;
 
 					SpreadHelper.SetFormula(CostSheet.Cells[nextRow, 8], strFormula);
+					// A later percentage of this group is charged on its total.
+					_invisibleSubTotalFormulas[css.SectionName] = GetCellReference(CostSheet, nextRow, (int)QColumn.LineTotal);
 					if (CAlreadyHide)
 					{
 						CostSheet.Cells[nextRow - 1, 5].ParentStyleName = "Hidden";

@@ -106,6 +106,19 @@ namespace Questor.Tests.Schematic
 
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
 
+        /// <summary>The TOTAL of the component's cost sheet as ShowCostSheet resets it after its licence line.</summary>
+        internal static double SheetTotal(QFieldDevComponent component)
+        {
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = new QCostSheet();
+                form.Controls.Add(sheet);
+                sheet.Reset(component, "Field");
+                var spread = (FarPoint.Win.Spread.FpSpread)typeof(QCostSheet).GetField("fpCost", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sheet);
+                return System.Convert.ToDouble(spread.ActiveSheet.Cells[4, 7].Value);
+            }
+        }
+
         private static double Changed(QFieldDevComponent component, string input, double value, QUnitID unit)
         {
             // As the input sheet's box: the value is locked as the user's, then parsed.
@@ -397,6 +410,8 @@ namespace Questor.Tests.Schematic
             Assert.True(summary[SummaryCostType.InstallationConstruction].Cost > 0.0 && summary[SummaryCostType.InsuranceAndCertification].Cost > 0.0);
             Assert.Equal(longer, summary[SummaryCostType.Total].Cost, 6);
             Assert.Equal(longer, summary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
+            // Its cost sheet's TOTAL too: its freight and onshore fabrication are charged on its materials group.
+            Assert.Equal(longer, SheetTotal(pipeline), 6);
         }
 
         [Fact]
