@@ -89,20 +89,28 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 case DrillingRigSpecificType.AdaptedJackup:
                 case DrillingRigSpecificType.Land:
                 case DrillingRigSpecificType.Subsea:
+                case DrillingRigSpecificType.FixedPlatformTSV:
                     // The combo index is cast from the private Rig enum, so these assignments rely
-                    // on cboRig's items being in enum order: JackUp 0, Platform 1, Floater 2. Any
-                    // rig type not listed leaves the combo at its previous index.
+                    // on cboRig's items being in enum order: JackUp 0, Platform 1, Floater 2. The
+                    // rig types of this program not named by the other version's cases take the
+                    // rig class their wells are drilled with (Drilling.SetRigType).
                     cboRig.SelectedIndex = (int)Rig.Platform;
                     break;
                 case DrillingRigSpecificType.FixedPlatform:
                 case DrillingRigSpecificType.WellHeadPlatform:
                 case DrillingRigSpecificType.ConcreteGravityBased:
                 case DrillingRigSpecificType.MobileOffshorePlatform:
+                case DrillingRigSpecificType.FixedPlatformJU:
+                case DrillingRigSpecificType.SubseaWellsJU:
+                case DrillingRigSpecificType.ExplorationJU:
+                case DrillingRigSpecificType.AppraisalJU:
                     cboRig.SelectedIndex = (int)Rig.JackUp;
                     break;
                 case DrillingRigSpecificType.SemiSubmersible:
                 case DrillingRigSpecificType.DrillShip:
                 case DrillingRigSpecificType.TensionLegPlatform:
+                case DrillingRigSpecificType.ExplorationFloater:
+                case DrillingRigSpecificType.AppraisalFloater:
                     cboRig.SelectedIndex = (int)Rig.Floater;
                     break;
             }

@@ -312,6 +312,40 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void AnOffshoreDrillingsProfilesAndCurvesButtonsShowItsWellsDepthsAndItsCurve()
+        {
+            _project.FieldDevProfile.Properties["NumberProducingWells"].Parse(20);
+            var drilling = (Drilling)Place(ComponentType.DRILLING);
+            // Its input sheet as ShowCostSheet builds it after its licence line; each button's dialog, once open, is read and cancelled.
+            var shown = new System.Collections.Generic.List<double>();
+            System.EventHandler answer = (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && (f is frmDrillingProfiles || f is frmDrillingCurves));
+                if (dialog == null || dialog.DialogResult == System.Windows.Forms.DialogResult.Cancel) return;
+                var grid = (FarPoint.Win.Spread.FpSpread)dialog.GetType().GetField(dialog is frmDrillingProfiles ? "fpDrill" : "fpCurve", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                // The first well's measured depth (row 3, column 9); the curve's first point (row 1, column 1).
+                shown.Add(System.Convert.ToDouble(dialog is frmDrillingProfiles ? grid.ActiveSheet.Cells[3, 9].Value : grid.ActiveSheet.Cells[1, 1].Value));
+                dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            };
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
+                form.Controls.Add(sheet);
+                System.Windows.Forms.Application.Idle += answer;
+                try
+                {
+                    foreach (var button in new[] { "cmpcmdDrillingProfiles", "cmpcmdDrillingCurves" })
+                        typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(sheet.Controls.Find(button, true).Single(), new object[] { System.EventArgs.Empty });
+                }
+                finally { System.Windows.Forms.Application.Idle -= answer; }
+            }
+
+            var firstWell = (IQTechnicalEngine)drilling.AllWells.First();
+            Assert.Equal(new[] { firstWell.Properties["MeasuredDepth"].ToDouble(QUnitID.Length_Metres), ((double[])drilling.CurveArrayQValue(DrillingCurveType.JackUpDeviatedDrilling).ToArray())[0] }, shown);
+        }
+
+        [Fact]
         public void AUserDefinedComponentTakesAPipelineToASinkAndASubseaTieback()
         {
             var userDefined = Place(ComponentType.USERDEFINED);
