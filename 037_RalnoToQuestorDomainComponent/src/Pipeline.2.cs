@@ -622,6 +622,8 @@ namespace RalnoTo.Questor.Domain.Component
 
       // Always written, so a change of termination or flow type clears an earlier true value.
       _qPropTE["ExportEndRiserESDValve"].Parse(isRiserExportEndAnSUT);
+      // No diverless connections unless the user ticks them (the tick locks the value).
+      _qPropTE["ExportEndTerminationDiverlessConnections"].Parse(false);
     }
 
     private void CalculateReceivingEndTerminationSubseaEmergencyShutdownValveSelection()
@@ -641,6 +643,8 @@ namespace RalnoTo.Questor.Domain.Component
 
       // Mirrors the export end. It is always written, so a stale true value is cleared.
       _qPropTE["ReceivingEndRiserESDValve"].Parse(isRiserReceivingEndAnSUT);
+      // No diverless connections unless the user ticks them (the tick locks the value).
+      _qPropTE["ReceivingEndTerminationDiverlessConnections"].Parse(false);
     }
 
     #endregion Calculation Methods

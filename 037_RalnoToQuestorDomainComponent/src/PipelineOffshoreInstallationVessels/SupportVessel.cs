@@ -154,12 +154,16 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.PipeEndMetallicSealHub:
                 case TerminationTypeSpecific.PipeEndFlexibleSealHub:
                 case TerminationTypeSpecific.PipeEndFraming:
+                case TerminationTypeSpecific.SubseaTieInConnectorHub:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndHubFlangedMetallicSealMin;
                 case TerminationTypeSpecific.PipelineTieInManifoldPullIn:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndSubseaManifoldMin;
                 case TerminationTypeSpecific.UmbilicalEndMetallicSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFlexibleSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFullMetallicEncirclement:
+                case TerminationTypeSpecific.PipelineTieInHotTap:
+                case TerminationTypeSpecific.PipelineTieInToYPiece:
+                case TerminationTypeSpecific.PipelineTieInLayAwayConnection:
                     return DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationPipeToPipeMin;
                 case TerminationTypeSpecific.SpoolPipeEndMetallicSealHub:
                 case TerminationTypeSpecific.SpoolPipeEndFlexibleSealHub:                
@@ -183,6 +187,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.PipeEndMetallicSealHub:
                 case TerminationTypeSpecific.PipeEndFlexibleSealHub:
                 case TerminationTypeSpecific.PipeEndFraming:
+                case TerminationTypeSpecific.SubseaTieInConnectorHub:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeReceivingEndHubFlangedMetallicSealMin;
                 case TerminationTypeSpecific.PipelineTieInManifoldPullIn:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndSubseaManifoldMin;
@@ -199,6 +204,9 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.UmbilicalEndMetallicSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFlexibleSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFullMetallicEncirclement:
+                case TerminationTypeSpecific.PipelineTieInHotTap:
+                case TerminationTypeSpecific.PipelineTieInToYPiece:
+                case TerminationTypeSpecific.PipelineTieInLayAwayConnection:
                     return DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationPipeToPipeMin;
                 default:
                     throw new ArgumentOutOfRangeException(receivingEndTerminationTypeSpecific.ToString(), "Unhandled receiving end riser type in SupportVessel.GetMinimumTieInReceivingEndDataItem()");
@@ -219,12 +227,16 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.PipeEndMetallicSealHub:
                 case TerminationTypeSpecific.PipeEndFlexibleSealHub:
                 case TerminationTypeSpecific.PipeEndFraming:
+                case TerminationTypeSpecific.SubseaTieInConnectorHub:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndHubFlangedMetallicSealMax;
                 case TerminationTypeSpecific.PipelineTieInManifoldPullIn:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndSubseaManifoldMax;
                 case TerminationTypeSpecific.UmbilicalEndMetallicSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFlexibleSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFullMetallicEncirclement:
+                case TerminationTypeSpecific.PipelineTieInHotTap:
+                case TerminationTypeSpecific.PipelineTieInToYPiece:
+                case TerminationTypeSpecific.PipelineTieInLayAwayConnection:
                     return DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationPipeToPipeMax;
                 case TerminationTypeSpecific.SpoolPipeEndMetallicSealHub:
                 case TerminationTypeSpecific.SpoolPipeEndFlexibleSealHub:
@@ -246,6 +258,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.PipeEndMetallicSealHub:
                 case TerminationTypeSpecific.PipeEndFlexibleSealHub:
                 case TerminationTypeSpecific.PipeEndFraming:
+                case TerminationTypeSpecific.SubseaTieInConnectorHub:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeReceivingEndHubFlangedMetallicSealMax;
                 case TerminationTypeSpecific.PipelineTieInManifoldPullIn:
                     return DataItem.PipelineTieInInstallationSupportVesselTimeExportEndSubseaManifoldMax;
@@ -262,6 +275,9 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
                 case TerminationTypeSpecific.UmbilicalEndMetallicSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFlexibleSealHub:
                 case TerminationTypeSpecific.UmbilicalEndFullMetallicEncirclement:
+                case TerminationTypeSpecific.PipelineTieInHotTap:
+                case TerminationTypeSpecific.PipelineTieInToYPiece:
+                case TerminationTypeSpecific.PipelineTieInLayAwayConnection:
                     return DataItem.IntelligentDeviceTransitVesselTimePipelineTieInInstallationPipeToPipeMax;
                 default:
                     throw new ArgumentOutOfRangeException(receivingEndTerminationTypeSpecific.ToString(), "Unhandled exporting end termination specific type in SupportVessel.GetMaximumTieInReceivingEndDataItem()");

@@ -6,6 +6,7 @@ using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Presentation;
 using RalnoTo.Questor.Presentation.CustomControl;
 using Xunit;
@@ -111,7 +112,7 @@ namespace Questor.Tests.Schematic
             // As the input sheet's box: the value is locked as the user's, then parsed.
             QValue qv = ((IQTechnicalEngine)component).Properties[input];
             qv.IsLocked = true;
-            if (qv.IsInteger) qv.ForceParse((int)value); else qv.ForceParse(value, unit);
+            if (qv.IsInteger || qv.IsEnum) qv.ForceParse((int)value); else qv.ForceParse(value, unit);
             component.ApplyChanges();
             return Total(component);
         }
@@ -218,10 +219,11 @@ namespace Questor.Tests.Schematic
             var topside = Place(ComponentType.TOPSIDES);
             Assert.True(_project.CreateLink(topside, Place(ComponentType.JACKET)));
             var pipeline = (Pipeline)AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", topside, Place(ComponentType.SINK));
-            // Ticked on its input sheet at both ends: a PLET at each end its termination allows, on its sheet's PLETs line.
+            // Ticked on its input sheet at both ends (its box is enabled: unticked, not empty): a PLET at each end its termination allows, on its sheet's PLETs line.
             foreach (string end in new[] { "ExportEnd", "ReceivingEnd" })
             {
                 QValue diverless = ((IQTechnicalEngine)pipeline).Properties[end + "TerminationDiverlessConnections"];
+                Assert.False(diverless.IsNull || diverless.ToBoolean(), end);
                 diverless.IsLocked = true;
                 diverless.ForceParse(true);
             }
@@ -229,6 +231,25 @@ namespace Questor.Tests.Schematic
 
             Assert.True(pipeline.Plets.PletCount > 0);
             Assert.True((double)((IQCostEngine)pipeline).RootCostValue.ReturnQCostValue("Plets").CostValue > 0.0);
+        }
+
+        [Fact]
+        public void EachPipelineOrSubseaTieInAnEndOffersTakesItsTieInDays()
+        {
+            var pipeline = (Pipeline)AddedOnLink(ComponentType.PIPELINE, "Offshore pipeline  1", Place(ComponentType.SOURCE), Place(ComponentType.SINK));
+            // Picked on its input sheet: the end's Termination type, then each sub-type its list offers there.
+            foreach (var (end, general, specific) in new[] {
+                ("ExportEnd", TerminationTypeGeneral.PipelineTieIn, TerminationTypeSpecific.PipelineTieInHotTap),
+                ("ExportEnd", TerminationTypeGeneral.PipelineTieIn, TerminationTypeSpecific.PipelineTieInLayAwayConnection),
+                ("ExportEnd", TerminationTypeGeneral.SubseaTieIn, TerminationTypeSpecific.SubseaTieInConnectorHub),
+                ("ReceivingEnd", TerminationTypeGeneral.PipelineTieIn, TerminationTypeSpecific.PipelineTieInToYPiece),
+                ("ReceivingEnd", TerminationTypeGeneral.SubseaTieIn, TerminationTypeSpecific.SubseaTieInConnectorHub) })
+            {
+                Changed(pipeline, end + "TerminationTypeGeneral", (int)general, QUnitID.Dimensionless_Dimensionless);
+                Assert.True(Changed(pipeline, end + "TerminationTypeSpecific", (int)specific, QUnitID.Dimensionless_Dimensionless) > 0.0, specific.ToString());
+                Assert.True(((IQTechnicalEngine)pipeline.InstallationSubComponent.GetVessel(PipelineOffshoreInstallationSubComponent.DSV))
+                    .Properties["PipelineTieIns"].ToDouble(QUnitID.Time_Days) > 0.0, specific.ToString());
+            }
         }
 
         /// <summary>The days the line's lay vessel (the global high specification vessel) lays it, on its installation sheet: its stinger time is interpolated between two pipe diameters.</summary>
