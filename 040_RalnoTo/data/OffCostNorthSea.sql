@@ -1518,14 +1518,14 @@ INSERT INTO Cost_pivRiserDiameterSizeFactorTableMeta VALUES
 (307167, 'Column307167', 'Column307167', 0, 0, 3, 0, 'Column307167', 0, -1, -1),
 (307197, 'Column307197', 'Column307197', 0, 0, 3, 0, 'Column307197', 0, -1, -1),
 (307227, 'costDataItemTablePhrase_307227', 'costDataItemTablePhrase_307227', 0, 0, 3, -1, 'costDataItemTablePhrase_307227', 0, -1, -1),
-(307257, 'costDataItemTablePhrase_307257', 'costDataItemTablePhrase_307257', 0, 0, 3, 0, 'costDataItemTablePhrase_307257', 0, -1, -1),
+(307257, 'costDataItemTablePhrase_307257', 'costDataItemTablePhrase_307257', 0, 0, 3, -1, 'costDataItemTablePhrase_307257', 0, -1, -1),
 (307287, 'Column307287', 'Column307287', 0, 0, 3, 0, 'Column307287', 0, -1, -1),
 (307317, 'Column307317', 'Column307317', 0, 0, 3, 0, 'Column307317', 0, -1, -1),
 (311961, 'Column311961', 'Column311961', 1000, 1070, 3, 0, 'Column311961', 0, -1, -1);
 CREATE TABLE Cost_pivRiserDiameterSizeFactorTable (LookUpRowID INT, [Column307137] DOUBLE, [Column307167] DOUBLE, [Column307197] DOUBLE, [costDataItemTablePhrase_307227] DOUBLE, [costDataItemTablePhrase_307257] DOUBLE, [Column307287] DOUBLE, [Column307317] DOUBLE, [Column311961] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO Cost_pivRiserDiameterSizeFactorTable VALUES
-(1, 1, 1, 1, 1, 1, 1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1, 1, 1, 1, 1, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 1, 1, 1, 250000, 400000, 1, 1, 0, 0, NULL, NULL, NULL),
+(2, 1, 1, 1, 250000, 400000, 1, 1, 1000000, 0, NULL, NULL, NULL);
 CREATE TABLE Cost_pivSpoolsFlangesAndFittingsDiameterTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO Cost_pivSpoolsFlangesAndFittingsDiameterTableMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -623,6 +623,8 @@ tables['DownloadLinePipeSize']['cols'][5030169]=(cn,typ,catdef['PipelineWalls'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 tables['QCol']['vals']={cid:'15000' for cid,(cn,typ,u) in tables['QCol']['cols'].items() if cn.endswith('UmbilicalUnitCost')}  # an umbilical tube's rate, $ a km (TubeMaterialCost.GetUmbilicalUnitRate, a subsea link's umbilical lines): a plain 1 $ is rounded away
+tables['Cost_pivRiserDiameterSizeFactorTable']['vals']={307227:'250000',307257:'400000'}  # a hot tap's materials, $ a tie-in, ANSI 900 and high pressure ANSI 1500 (TerminationUnitRateCalculator.CalculatePipelineTieInUnitRate, a pipeline tie-in end's line): a plain 1 $ is rounded away
+tables['Cost_pivRiserDiameterSizeFactorTable'].setdefault('cur',set()).update((307227,307257))  # both currency (the high pressure column is picked by a reassigned local)
 for n in items:  # the subsea manifold's and item's fabrication man-hours a tonne, read per tonne beside the labour rate a man-hour (SubseaManifold.CalculateStructureSectionUnitRate, SubseaItem.StructureUnitRate): hours, not currency
     if re.match(r'CostDatabase\w*FabricationRate$',n): items[n]['rate']=False
 MANTIME={c for n,(c,u) in catdef.items() if n.startswith('ManTimePer')}
