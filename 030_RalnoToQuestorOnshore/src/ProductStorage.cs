@@ -407,7 +407,7 @@ namespace RalnoTo.Questor.Onshore
 				storageAtmosphericTankDiameter = ConditionalRound(storageAtmosphericTankDiameter);
 													
 				// Final output conversion calculations  
-				TankDiameter.Parse(storageAtmosphericTankDiameter,QUnitID.Length_Millimetres);
+				TankDiameter.Parse(storageAtmosphericTankDiameter,QUnitID.Length_Metres);
 			}
 
 			return new QValueList(TankDiameter);
@@ -427,7 +427,7 @@ namespace RalnoTo.Questor.Onshore
 				//74 Conversion Calculations
 				
 				double storageAtmosphericTankVolume = TankVolume.ToDouble(QUnitID.Liquid_volume_Cubic_metre);
-				double storageAtmosphericTankDiameter = TankDiameter.ToDouble(QUnitID.Length_Millimetres);
+				double storageAtmosphericTankDiameter = TankDiameter.ToDouble(QUnitID.Length_Metres);
 														
 				//2. Assume freeboard 
 				double freeBoard = 0.5;
@@ -446,7 +446,7 @@ namespace RalnoTo.Questor.Onshore
 				storageAtmosphericTankHeight = ConditionalRound(storageAtmosphericTankHeight);
 															
 				//4. Check that Height /Diameter ratio is satisfied. 
-				double tankHeightDiameterRatio = TechnicalGlobalDatabase.GetItem(DataItem.OnshoreTankHeightDiameterRatioMaxValue, QUnitID.Dimensionless_Dimensionless);
+				double tankHeightDiameterRatio = TechnicalGlobalDatabase.GetItem(DataItem.OnshoreTankHeightDiameterRatioMaxValue, QUnitID.Length_Metres);
 				//If not then increase the diameter to get correct ratio and recalculate the tank height.
 				if(storageAtmosphericTankHeight > tankHeightDiameterRatio)
 				{
@@ -455,7 +455,7 @@ namespace RalnoTo.Questor.Onshore
 					// less the freeboard, then rounded up to a whole unit. This writes back into
 					// TankDiameter and overrides the value set by the diameter step.
 					double newTankDiameter = Maths.RoundUp(System.Math.Pow((storageAtmosphericTankVolume / (tankHeightDiameterRatio - freeBoard)) * 4 / System.Math.PI,0.5));
-					TankDiameter.Parse(newTankDiameter, QUnitID.Length_Millimetres);
+					TankDiameter.Parse(newTankDiameter, QUnitID.Length_Metres);
 
 					double calcedTankCrossSectionalArea = (System.Math.PI * System.Math.Pow(newTankDiameter,2))/4.0;
 					double roundedUpheightForVolume = (storageAtmosphericTankVolume / calcedTankCrossSectionalArea) + freeBoard;
@@ -464,7 +464,7 @@ namespace RalnoTo.Questor.Onshore
 					storageAtmosphericTankHeight = Maths.RoundUp(roundedUpheightForVolume * 2) / 2.0;
 										
 				}
-				TankHeight.Parse(storageAtmosphericTankHeight, QUnitID.Length_Millimetres);
+				TankHeight.Parse(storageAtmosphericTankHeight, QUnitID.Length_Metres);
 
 			}
 
@@ -731,7 +731,7 @@ namespace RalnoTo.Questor.Onshore
 				
 				}
 
-				VesselDiameter.Parse(pressurisedVesselDiameter,QUnitID.Length_Millimetres);
+				VesselDiameter.Parse(pressurisedVesselDiameter,QUnitID.Length_Metres);
 			}
 			return new QValueList(VesselDiameter);
 		}
@@ -765,9 +765,9 @@ namespace RalnoTo.Questor.Onshore
 					double designCapacityPerVessel_m3 = DesignCapacityPerVessel.ToDouble(QUnitID.Liquid_volume_Cubic_metre) * 100 / (100 - vapourSpace);
 					double vesselLDRatio = CalculateStoragePressurisedVesselLDRatio(designCapacityPerVessel_m3);
 				
-					pressurisedVesselLength = VesselDiameter.ToDouble(QUnitID.Length_Millimetres) * vesselLDRatio;
+					pressurisedVesselLength = VesselDiameter.ToDouble(QUnitID.Length_Metres) * vesselLDRatio;
 
-					VesselLength.Parse(pressurisedVesselLength,QUnitID.Length_Millimetres);
+					VesselLength.Parse(pressurisedVesselLength,QUnitID.Length_Metres);
 				}
 				else
 				{

@@ -219,6 +219,9 @@ VALUES.update({'DrillingOnshoreUnitRatePerItem':(100000,'Dimensionless_Dimension
 VALUES.update({'DrillingOffshoreUnitRatePerItem':(500000,'Dimensionless_Dimensionless'),'DrillingOffshoreUnitRatePerDay':(150000,'Time_Days')})
 # the onshore product storage's times (ProductStorage.CalculateStorageTime): a day, where a plain 1 in the time category's unit is a second
 VALUES.update({k:(1,'Time_Days') for k in ('OnshoreTankTruckStorageTimeDays','OnshoreTankCarsStorageTimeDays','OnshoreTankerStorageTimeDays','OnshorePipelineStorageTimeDays')})
+# the onshore product storage's tallest atmospheric tank (ProductStorage.CalculateStorageAtmosphericTankHeight compares the tank's height with it,
+# and widens a taller tank to it): at a plain 1 m every tank is widened to a 1 m high disc
+VALUES.update({'OnshoreTankHeightDiameterRatioMaxValue':(20,'Length_Metres')})
 # the lay vessels' extra stinger time per crossing, interpolated between two pipe diameters (LayVesselBase.GetPipelineLaying_days): the two
 # breakpoints (50 and 300 mm) and their times must differ, or the slope is 0/0
 VALUES.update({'layAdditionalPipeSplitDiameter50':(50,'Length_Millimetres'),'layAdditionalPipeSplitDiameter300':(300,'Length_Millimetres'),

@@ -520,6 +520,9 @@ namespace Questor.Tests.Schematic
             double oil_m3 = facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageTime].ToDouble(QUnitID.Time_Days);
             Assert.True(oil_m3 > 0.0);
             Assert.Equal(oil_m3, storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageCapacity].ToDouble(QUnitID.Liquid_volume_Cubic_metre), 3);
+            // Each tank, sized in metres, holds its share below a 0.5 m freeboard.
+            double tank_m3 = storage["OilTankVolume"].ToDouble(QUnitID.Liquid_volume_Cubic_metre), diameter_m = storage["OilTankDiameter"].ToDouble(QUnitID.Length_Metres);
+            Assert.InRange(System.Math.PI / 4 * diameter_m * diameter_m * (storage["OilTankHeight"].ToDouble(QUnitID.Length_Metres) - 0.5), tank_m3, 2 * tank_m3);
             // Its product export pumps the same flow, not a thousand times it per hour.
             QProperties export = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductExport)).Properties;
             Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), export["Oil_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
