@@ -990,6 +990,7 @@ INSERT INTO CostData VALUES
 (2649, 'WellpadGroupFlowlineUnitRate', 1, 0, 0, NULL, -1, 0, 0, 'WellpadGroupFlowlineUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (2655, 'DrillingOffshoreUnitRatePerItem', 1, 0, 0, NULL, -1, 0, 0, 'DrillingOffshoreUnitRatePerItem', 0, -1, 0, NULL, NULL, NULL),
 (2656, 'DrillingOffshoreUnitRatePerDay', 1, 0, 0, NULL, -1, 0, 0, 'DrillingOffshoreUnitRatePerDay', 0, -1, 0, NULL, NULL, NULL),
+(2657, 'PipelineOnshoreLayingUnitRate', 1, 0, 0, NULL, -1, 0, 0, 'PipelineOnshoreLayingUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (5041, 'DataItem5041', 1, 19000, 10020, NULL, 0, 0, 0, 'DataItem5041', 0, -1, 0, NULL, NULL, NULL),
 (5051, 'DataItem5051', NULL, 0, 0, 'DataItem5051', 0, 0, 0, 'DataItem5051', 0, -1, 0, NULL, NULL, NULL),
 (9695, 'DataItem9695', 1, 13000, 4010, NULL, 0, 0, 0, 'DataItem9695', 0, -1, 0, NULL, NULL, NULL),
@@ -1375,6 +1376,7 @@ UPDATE CostData SET DataValue = 20000, UnitTypeID = 22000, UnitID = 6030 WHERE e
 UPDATE CostData SET DataValue = 100000, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'WellpadGroupFlowlineUnitRate';
 UPDATE CostData SET DataValue = 500000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DrillingOffshoreUnitRatePerItem';
 UPDATE CostData SET DataValue = 150000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DrillingOffshoreUnitRatePerDay';
+UPDATE CostData SET DataValue = 200000, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'PipelineOnshoreLayingUnitRate';
 UPDATE CostData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3';
 UPDATE CostData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
 UPDATE CostData SET DataValue = 180000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'DataItem910000';

@@ -217,6 +217,8 @@ VALUES.update({'DrillingOnshoreUnitRatePerItem':(100000,'Dimensionless_Dimension
  'DrillingOnshoreUnitRatePerDay':(20000,'Time_Days'),'WellpadGroupFlowlineUnitRate':(100000,'Length_Kilometres')})
 # the offshore drilling's unit rates (per item of equipment or service, per rig day): a plain 1 $ is rounded away on its cost lines
 VALUES.update({'DrillingOffshoreUnitRatePerItem':(500000,'Dimensionless_Dimensionless'),'DrillingOffshoreUnitRatePerDay':(150000,'Time_Days')})
+# the onshore pipeline's pipe laying rate per km (PipelineOnshore's cost sheet; its line pipe is priced a tonne from TabPLSteelGrades): a plain 1 $ is rounded away
+VALUES.update({'PipelineOnshoreLayingUnitRate':(200000,'Length_Kilometres')})
 # the onshore product storage's times (ProductStorage.CalculateStorageTime): a day, where a plain 1 in the time category's unit is a second
 VALUES.update({k:(1,'Time_Days') for k in ('OnshoreTankTruckStorageTimeDays','OnshoreTankCarsStorageTimeDays','OnshoreTankerStorageTimeDays','OnshorePipelineStorageTimeDays')})
 # the onshore product storage's tallest atmospheric tank (ProductStorage.CalculateStorageAtmosphericTankHeight compares the tank's height with it,
@@ -391,11 +393,11 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
             if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2]); t.setdefault('keys',set()).add(cols[0][1][2])  # keys differ from row to row
             return
         strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED
-        # positions: (item, value, match, [srcUnit], return, [retUnit])
+        # positions: (item, value, match, [srcUnit], return, [retUnit]); a return column a wrapper holds in a local (LinePipeUnitRate's materialColumn, called from another file): the columns the wrapper's file gives it
         mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]
         su=None; ru=None; rr=0; p=m.start() if pos is None else pos
-        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s); rr,ru=next(((r,x) for r,f in ((0,lambda:unit(rest[2])),(1,lambda:req_unit(rest[2],s,p)),(0,lambda:qv_unit(rest[2],s)),(1,lambda:in_case_unit(rest[2],s,p))) for x in [f()] if x),(0,None))
+        if len(rest)>=3: su=unit(rest[0]); rc=cols_of(rest[1],s) or sc and cols_of(rest[1],sc) or []; rr,ru=next(((r,x) for r,f in ((0,lambda:unit(rest[2])),(1,lambda:req_unit(rest[2],s,p)),(0,lambda:qv_unit(rest[2],s)),(1,lambda:in_case_unit(rest[2],s,p))) for x in [f()] if x),(0,None))
         elif len(rest)==2: rc=cols_of(rest[0],s); ru=unit(rest[1]) if not col(rest[1]) else None
         else: rc=cols_of(rest[0],s) if rest else []
         ce=pos is None and re.search(r'\((\w+)\)\s*$',s[:m.start()])  # a value cast to an enum of the sources that has no member 1: its first member

@@ -613,8 +613,8 @@ namespace RalnoTo.Questor.Domain.Component
         #region IQCostEngine Members
 
         /// <summary>
-        /// The stations are costed first; the line pipe is weighed, its laying measured, the
-        /// civils of its terrains costed, and the contingency charged on them.
+        /// The stations are costed first; the line pipe is weighed and priced a tonne, its laying
+        /// measured and priced a km, the civils of its terrains costed, and the contingency charged on them.
         /// </summary>
         void IQCostEngine.Calculate()
         {
@@ -628,6 +628,11 @@ namespace RalnoTo.Questor.Domain.Component
 
             SetQuantity("MatLinePipe", GetSections().Sum(LinePipeWeight_te), QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes);
             SetQuantity("ConLaying", LengthKm(), QUnitCategoryID.LengthLong, QUnitID.Length_Kilometres);
+            QCostValue linePipe = _qcvalRoot.ReturnQCostValue("MatLinePipe");
+            linePipe.UnitRate = CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Mass, QUnitID.Mass_Tonnes, linePipe.QuantityUnit.ID, Offshore.LinePipeUnitRate.GetSteelUnitRate_PerTe(
+                CostOnshoreDatabase, (Material)_qPropTE[PropertyName.Material].ToInt(), _qPropTE[PropertyName.Diameter].ToDouble(QUnitID.Length_Inches)));
+            QCostValue laying = _qcvalRoot.ReturnQCostValue("ConLaying");
+            laying.UnitRate = CostOnshoreDatabase.GetItem(DataItem.PipelineOnshoreLayingUnitRate, laying.QuantityUnit.ID);
             QUnit lengthUnit = _qPropTE[PropertyName.Length].QUnit;
             _qcvalRoot.ReturnQCostValue("ConCivils").CostValue = GetSections().SelectMany(s => s.GetTerrains()).Sum(t => t.CalculateCivilsCost(lengthUnit));
             CalculateContingency(CostOnshoreDatabase);

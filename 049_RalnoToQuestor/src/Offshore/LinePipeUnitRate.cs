@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Offshore
         /// <summary>
         /// Picks the price column for the pipe material.
         /// </summary>
-        private static double GetSteelUnitRate_PerTe(DBReader costDatabase, PipeSize.Material material, double nominalDiameter_in)
+        internal static double GetSteelUnitRate_PerTe(DBReader costDatabase, PipeSize.Material material, double nominalDiameter_in)
         {
 
             TabPLSteelGrades materialColumn;

@@ -356,6 +356,9 @@ namespace Questor.Tests.Schematic
 
             Assert.True(shorter > 0.0, shorter + " / " + longer);
             Assert.True(longer > shorter, shorter + " / " + longer);
+            // A narrower line (less oil) costs less: its line pipe is priced a tonne, its laying a km.
+            double narrower = Changed(pipeline, "HCLiquidFlow", 5.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            Assert.True(narrower < longer, narrower + " / " + longer);
             // The sheet's inlet pressure refuses a value below atmospheric (a choked line).
             QValue pressureIn = ((IQTechnicalEngine)pipeline).Properties["PressureIn"];
             pressureIn.Parse(0.5, QUnitID.Pressure_Bars_absolute);

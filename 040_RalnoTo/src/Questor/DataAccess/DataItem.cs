@@ -2611,5 +2611,7 @@ namespace RalnoTo.Questor.DataAccess
         // Offshore drilling's unit rates (033 Drilling cost sheet): per item (equipment and services), per rig day
         DrillingOffshoreUnitRatePerItem = 2655,
         DrillingOffshoreUnitRatePerDay = 2656,
+        // Onshore pipeline's pipe laying unit rate (051 PipelineOnshore cost sheet), per length
+        PipelineOnshoreLayingUnitRate = 2657,
     }
 }
