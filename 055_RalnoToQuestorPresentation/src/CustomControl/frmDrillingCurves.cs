@@ -92,8 +92,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 case DrillingRigSpecificType.FixedPlatformTSV:
                     // The combo index is cast from the private Rig enum, so these assignments rely
                     // on cboRig's items being in enum order: JackUp 0, Platform 1, Floater 2. The
-                    // rig types of this program not named by the other version's cases take the
-                    // rig class their wells are drilled with (Drilling.SetRigType).
+                    // rig types below take the rig class their wells are drilled with
+                    // (Drilling.SetRigType).
                     cboRig.SelectedIndex = (int)Rig.Platform;
                     break;
                 case DrillingRigSpecificType.FixedPlatform:
