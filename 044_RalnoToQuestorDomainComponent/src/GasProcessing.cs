@@ -2836,7 +2836,7 @@ namespace RalnoTo.Questor.Domain.Component
                 EquipmentItem item = subSystem.CreateEquipmentItem();
                 item.AddData(EquipmentListColumn.Description, description);
                 item.AddData(EquipmentListColumn.ItemCount, itemCount);
-                item.AddData(EquipmentListColumn.Capacity, capacityPerItem);
+                item.AddData(EquipmentListColumn.CapacityPerItem_pct, capacityPerItem);
                 return item;
             }
 

@@ -1,12 +1,16 @@
 using System.IO;
 using System.Linq;
+using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Component.EquipmentList;
 using RalnoTo.Questor.Domain.Component.Licensing;
 using RalnoTo.Questor.Domain.Concept;
+using RalnoTo.Questor.Domain.Emissions;
 using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.Presentation;
 using Xunit;
 
 namespace Questor.Tests.Schematic
@@ -53,6 +57,15 @@ namespace Questor.Tests.Schematic
                 QFieldDevComponent topsides = project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES);
                 Assert.Same(topsides, project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.JACKET).GetSuperStructure());
                 Assert.All(project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.SUBSEA), s => Assert.Contains(topsides, s.OutboundLinks.Cast<QFieldDevComponent>()));
+                // Project > GHG emissions and the topsides' equipment list (the Excel export's "GHG emissions" and
+                // "Topsides 1 equipment"): the oil default's acid gas removal vents methane and lists its contactor.
+                SheetView ghg = new GhgEmissions(project).GetReportWorksheet();
+                int agr = Enumerable.Range(0, ghg.RowCount).SingleOrDefault(r => ghg.Cells[r, 1].Text.Trim() == "Acid gas removal");
+                Assert.True(!oil || (double)ghg.Cells[agr + 1, 4].Value > 0);
+                var section = new EquipmentListReportSection((IEquipmentList)topsides);
+                section.BeginSection();
+                SheetView list = ((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet;
+                Assert.Equal(oil, Enumerable.Range(0, list.RowCount).Any(r => Enumerable.Range(0, list.ColumnCount).Any(c => list.Cells[r, c].Text == "Acid gas removal contactor")));
             }
             // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
             new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();

@@ -377,7 +377,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             }
 
             var stream3Properties = gasProcessing.GetStream3.Properties;
-            var flow_kmol_h = stream3Properties["Flow"].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+            var flow_kmol_h = stream3Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             var co2_pct = stream3Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
             var h2s_pct = stream3Properties["H2S"].ToDouble(QUnitID.Gas_concentration_Percentage);
 
@@ -385,7 +385,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             var co2_fracMo = co2_pct / 100.0;
             var h2S_fracMo = h2s_pct / 100.0;
 
-            // The kmol/h flow is scaled to mol/h. H2S is taken out of the CO2 share, and the clamp
+            // The MMscf/d flow is scaled to Mscf/d. H2S is taken out of the CO2 share, and the clamp
             // stops a stream with more H2S than CO2 from giving negative venting.
             var ventingCO2_te = Math.Max(
                 GhgEmissionsConversions.CO2EmissionsConversion_te(
@@ -450,7 +450,7 @@ namespace RalnoTo.Questor.Domain.Emissions
         {
             var process = "Dehydration";
             var stream4Properties = gasProcessing.GetStream4.Properties;
-            var flow_kmol_h = stream4Properties["Flow"].ToDouble(QUnitID.Molar_flow_Kilogram_moles_per_hour);
+            var flow_kmol_h = stream4Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             var co2_pct = stream4Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
 
             // The stored integer is cast to the enum. Values with no factor name make
@@ -466,7 +466,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                 $"{Math.Max(flow_kmol_h, 0.0).ToString(CultureInfo.InvariantCulture)}*" +
                 $"{dehydrationEmissionProperty}/1e6";
             // The CO2 part scales the flow by 1/16 and by the CO2 fraction times 44.01, e.g. 160
-            // kmol/h at 10 % CO2 gives 160/16*0.1*44.01 = 44.01 before the factor.
+            // MMscf/d at 10 % CO2 gives 160/16*0.1*44.01 = 44.01 before the factor.
             var ventingCO2 =
                 $"{Math.Max(flow_kmol_h / 16.0 * (co2_pct / 100.0) * 44.01, 0.0).ToString(CultureInfo.InvariantCulture)}*" +
                 $"{dehydrationEmissionProperty}/1e6";
