@@ -3560,7 +3560,7 @@ namespace RalnoTo.Questor.Domain.Component
                     item.AddData(EquipmentListColumn.DryWeight, props["MeteringWeight"]);
                     QStream input = gaspro.GasMeteringInputStream();
 
-                    item.AddCapacityData(QUnitCategoryID.MassFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, input.GasEquivalentFlowMMScfperDay);
+                    item.AddCapacityData(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, input.GasEquivalentFlowMMScfperDay);
                     system.AddEquipmentSubSystem(subSystem);
                 }
             }
