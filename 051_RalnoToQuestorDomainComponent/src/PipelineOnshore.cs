@@ -784,13 +784,13 @@ namespace RalnoTo.Questor.Domain.Component
         private T Carried<T>(Func<IComponentExport, T> stream, params FlowType[] flowTypes) =>
             InBoundComponent is IComponentExport upstream && flowTypes.Contains(Flow) ? stream(upstream) : default(T);
 
-        QLiquidExportStream IComponentExport.LiquidExportStreamHCLiquid() => Carried(e => e.LiquidExportStreamHCLiquid(), FlowType.Oil, FlowType.OilAndWater);
+        QLiquidExportStream IComponentExport.LiquidExportStreamHCLiquid() => Carried(e => e.LiquidExportStreamHCLiquid(), FlowType.Oil, FlowType.OilAndWater, FlowType.TwoPhase);
         QLiquidExportStream IComponentExport.LiquidExportStreamLPG() => Carried(e => e.LiquidExportStreamLPG(), FlowType.LPG);
         QLiquidExportStream IComponentExport.LiquidExportStreamNGL() => Carried(e => e.LiquidExportStreamNGL(), FlowType.NGL);
         QLiquidExportStream IComponentExport.LiquidExportStreamGasoline() => Carried(e => e.LiquidExportStreamGasoline(), FlowType.Gasoline);
         QLiquidExportStream IComponentExport.LiquidExportStreamWater() => Carried(e => e.LiquidExportStreamWater(), FlowType.Water, FlowType.OilAndWater);
         QLiquidExportStream IComponentExport.LiquidExportStreamWaterInjection() => Carried(e => e.LiquidExportStreamWaterInjection(), FlowType.WaterInjection);
-        QGasExportStream IComponentExport.GasExportStream() => Carried(e => e.GasExportStream(), FlowType.Gas);
+        QGasExportStream IComponentExport.GasExportStream() => Carried(e => e.GasExportStream(), FlowType.Gas, FlowType.TwoPhase);
         QGasExportStream IComponentExport.GasInjectionExportStream() => Carried(e => e.GasInjectionExportStream(), FlowType.GasInjection);
         QGasExportStream IComponentExport.GasLiftExportStream() => Carried(e => e.GasLiftExportStream(), FlowType.GasLift);
         QLiquidExportStream IComponentExport.LiquidImportWater() => new QLiquidExportStream();

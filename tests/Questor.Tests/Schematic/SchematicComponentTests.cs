@@ -584,7 +584,7 @@ namespace Questor.Tests.Schematic
             var facility = (ProductionFacility)Place(ComponentType.ONSHOREPRODFAC);
             var terminal = Place(ComponentType.ONSHORETERMFAC);
             // The line added on the link drawn on the schematic (which makes no project link of its own).
-            AddedOnLink(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", facility, terminal);
+            var line = AddedOnLink(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", facility, terminal);
             facility.ApplyChanges();
 
             // Its storage holds the oil flow (handed on in thousand barrels a day) for the storage time, not a thousand times it.
@@ -599,6 +599,10 @@ namespace Questor.Tests.Schematic
             QProperties export = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductExport)).Properties;
             Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), export["Oil_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
             // The terminal takes in that flow through the line (handed on in thousand barrels a day).
+            Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), ((IQTechnicalEngine)terminal).Properties[Terminal.PropertyName.Liquid_CapacityOil].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
+            // A two-phase line (oil and gas) hands on the oil too.
+            Changed(line, PipelineOnshore.PropertyName.FlowType, (int)RalnoTo.Questor.Domain.Component.PipeSize.FlowType.TwoPhase, QUnitID.Dimensionless_Dimensionless);
+            terminal.ApplyChanges();
             Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), ((IQTechnicalEngine)terminal).Properties[Terminal.PropertyName.Liquid_CapacityOil].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
             // Its closed drains and flare weigh a share of a tonne for each m3 stored, as the terminal's do, not a tonne.
             QProperties utilities = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities)).Properties;
