@@ -2502,6 +2502,11 @@ UPDATE TechnicalData SET DataValue = 1, UnitTypeID = 22000, UnitID = 6030 WHERE 
 UPDATE TechnicalData SET DataValue = 1, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreTankCarsStorageTimeDays';
 UPDATE TechnicalData SET DataValue = 1, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreTankerStorageTimeDays';
 UPDATE TechnicalData SET DataValue = 1, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshorePipelineStorageTimeDays';
+UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'OnshoreDistanceProCtoInfrastructure';
+UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'DataItems.KdetOnshore.DistanceToTerminalInland';
+UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToInlandTerminal';
+UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'DataItems.KdetOnshore.DistanceToTerminalCoastal';
+UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToCoastalTerminal';
 UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1020 WHERE enumName = 'layAdditionalPipeSplitDiameter50';
 UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 1000, UnitID = 1020 WHERE enumName = 'layAdditionalPipeSplitDiameter300';
 UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 22000, UnitID = 6020 WHERE enumName = 'layAdditionalStingerPassesDiameter50';

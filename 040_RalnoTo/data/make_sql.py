@@ -224,6 +224,12 @@ VALUES.update({k:(1,'Time_Days') for k in ('OnshoreTankTruckStorageTimeDays','On
 # the onshore product storage's tallest atmospheric tank (ProductStorage.CalculateStorageAtmosphericTankHeight compares the tank's height with it,
 # and widens a taller tank to it): at a plain 1 m every tank is widened to a 1 m high disc
 VALUES.update({'OnshoreTankHeightDiameterRatioMaxValue':(20,'Length_Metres')})
+# the onshore field's distances to its delivery point (ProductionProfile: DistanceToInfrastructure, which PrimaryDistanceToDP and the link's new
+# pipeline (frmPipelineOnshore) take; 100 km, the profile's own value without an onshore database) and to its terminal (OnshoreDetails,
+# FrmConceptOnshore: the concept's facility-to-terminal pipeline, OnshoreSelector): a plain 1 m laid every such line 1 m long
+VALUES.update({'OnshoreDistanceProCtoInfrastructure':(100,'Length_Kilometres')})
+VALUES.update({k:(v,'Length_Kilometres') for ks,v in ((('DataItems.KdetOnshore.DistanceToTerminalInland','ANewOnshoreConceptDistanceToInlandTerminal'),50),
+ (('DataItems.KdetOnshore.DistanceToTerminalCoastal','ANewOnshoreConceptDistanceToCoastalTerminal'),100)) for k in ks})
 # the lay vessels' extra stinger time per crossing, interpolated between two pipe diameters (LayVesselBase.GetPipelineLaying_days): the two
 # breakpoints (50 and 300 mm) and their times must differ, or the slope is 0/0
 VALUES.update({'layAdditionalPipeSplitDiameter50':(50,'Length_Millimetres'),'layAdditionalPipeSplitDiameter300':(300,'Length_Millimetres'),
