@@ -1329,6 +1329,9 @@ UPDATE CostData SET DataValue = 10000, UnitTypeID = 0, UnitID = 0 WHERE enumName
 UPDATE CostData SET DataValue = 60000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DredgeMobDemob';
 UPDATE CostData SET DataValue = 80000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'RockInstallVslMobDemob';
 UPDATE CostData SET DataValue = 30000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'SurveyMobDemob';
+UPDATE CostData SET DataValue = 2000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.MaterialUnitRateStructure';
+UPDATE CostData SET DataValue = 40, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeStructure';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.LabourRateFabricationAll';
 UPDATE CostData SET CostCentreID = 3;
 ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;
@@ -1625,13 +1628,13 @@ CREATE TABLE DataItem900090Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, 
 INSERT INTO DataItem900090Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (900095, 'massColumn_900095', 'massColumn_900095', 13000, 4010, 3, 0, 'massColumn_900095', 0, -1, -1),
-(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0, 'dayRateColumn_900096', 0, -1, -1),
+(900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, -1, 'dayRateColumn_900096', 0, -1, -1),
 (900125, 'massColumn_900125', 'massColumn_900125', 13000, 4010, 3, 0, 'massColumn_900125', 0, -1, -1),
 (900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0, 'dayRateColumn_900126', 0, -1, -1);
 CREATE TABLE DataItem900090 (LookUpRowID INT, [massColumn_900095] DOUBLE, [dayRateColumn_900096] DOUBLE, [massColumn_900125] DOUBLE, [dayRateColumn_900126] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem900090 VALUES
-(1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 400000, 0, 1, 0, NULL, NULL, NULL),
+(2, 1000000, 400000, 1000000, 1, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem900120Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem900120Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
