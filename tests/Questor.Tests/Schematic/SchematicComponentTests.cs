@@ -172,12 +172,18 @@ namespace Questor.Tests.Schematic
         public void AJacketInDeeperWaterCostsMore()
         {
             var jacket = Place(ComponentType.JACKET);
+            // Under a topside, whose heavy lift vessel's day rate is its installation spread's.
+            Assert.True(_project.CreateLink(Place(ComponentType.TOPSIDES), jacket));
+            double[] Groups() => new[] { "Materials", "Fabrication", "Installation" }.Select(g => (double)((IQCostEngine)jacket).RootCostValue.ReturnQCostValue(g).CostValue).ToArray();
 
             double shallow = Changed(jacket, "WaterDepth", 80.0, QUnitID.Length_Metres);
+            double[] lighter = Groups();
             double deep = Changed(jacket, "WaterDepth", 160.0, QUnitID.Length_Metres);
 
             Assert.True(shallow > 0.0);
             Assert.True(deep > shallow, shallow + " / " + deep);
+            // Its steel's materials, fabrication and installation each cost, and more for the heavier jacket.
+            Assert.All(Groups().Zip(lighter, (heavy, light) => (heavy, light)), g => Assert.True(g.light > 0.0 && g.heavy > g.light, g.ToString()));
         }
 
         [Fact]
