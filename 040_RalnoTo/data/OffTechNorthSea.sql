@@ -2392,6 +2392,7 @@ UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 27000, UnitID = 12020 WHE
 UPDATE TechnicalData SET DataValue = 250, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressureInOffshoreGasLine';
 UPDATE TechnicalData SET DataValue = 150, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_Liquid';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_NGL_LPG_LNG';
+UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'OffshoreDistanceProCtoInfrastructure';
 UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1020 WHERE enumName = 'layAdditionalPipeSplitDiameter50';
 UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 1000, UnitID = 1020 WHERE enumName = 'layAdditionalPipeSplitDiameter300';
 UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 22000, UnitID = 6020 WHERE enumName = 'layAdditionalStingerPassesDiameter50';

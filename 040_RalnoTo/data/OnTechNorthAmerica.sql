@@ -2507,6 +2507,16 @@ UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1010 WHERE 
 UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToInlandTerminal';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'DataItems.KdetOnshore.DistanceToTerminalCoastal';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToCoastalTerminal';
+UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'DataItems.KdetOnshore.DistanceToGasExport';
+UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToGasExportSite';
+UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'DataItems.KdetOnshore.DistanceToWaterExport';
+UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToLiquidExportLocation';
+UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'DataItems.KdetOnshore.DistanceToWaterDispsoal';
+UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToWaterInjectionSite';
+UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'DataItems.KdetOnshore.DistanceToWaterSource';
+UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToWaterImportSite';
+UPDATE TechnicalData SET DataValue = 20, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'DataItems.KdetOnshore.DistanceToExistingBooster';
+UPDATE TechnicalData SET DataValue = 20, UnitTypeID = 1000, UnitID = 1010 WHERE enumName = 'ANewOnshoreConceptDistanceToMainOnshoreProductionFacility';
 UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1020 WHERE enumName = 'layAdditionalPipeSplitDiameter50';
 UPDATE TechnicalData SET DataValue = 300, UnitTypeID = 1000, UnitID = 1020 WHERE enumName = 'layAdditionalPipeSplitDiameter300';
 UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 22000, UnitID = 6020 WHERE enumName = 'layAdditionalStingerPassesDiameter50';

@@ -230,6 +230,16 @@ VALUES.update({'OnshoreTankHeightDiameterRatioMaxValue':(20,'Length_Metres')})
 VALUES.update({'OnshoreDistanceProCtoInfrastructure':(100,'Length_Kilometres')})
 VALUES.update({k:(v,'Length_Kilometres') for ks,v in ((('DataItems.KdetOnshore.DistanceToTerminalInland','ANewOnshoreConceptDistanceToInlandTerminal'),50),
  (('DataItems.KdetOnshore.DistanceToTerminalCoastal','ANewOnshoreConceptDistanceToCoastalTerminal'),100)) for k in ks})
+# the onshore concept's other distances (OnshoreDetails reads the KdetOnshore items into the profile, FrmConceptOnshore the creation dialog's items
+# into the same values): to gas export (the production facility's gas compression's export line, GasCompression) and to the pipeline tie-in
+# 100 km like the delivery point, to water disposal and source 5 km, to an existing production station (booster) 20 km; and the offshore
+# field's distance to its delivery point (ProductionProfile: DistanceToInfrastructure, the default concept's export line; 120 km, the
+# profile's own value without an offshore database): a plain 1 m laid each such line 1 m long
+VALUES.update({k:(v,'Length_Kilometres') for ks,v in ((('DataItems.KdetOnshore.DistanceToGasExport','ANewOnshoreConceptDistanceToGasExportSite'),100),
+ (('DataItems.KdetOnshore.DistanceToWaterExport','ANewOnshoreConceptDistanceToLiquidExportLocation'),100),
+ (('DataItems.KdetOnshore.DistanceToWaterDispsoal','ANewOnshoreConceptDistanceToWaterInjectionSite'),5),
+ (('DataItems.KdetOnshore.DistanceToWaterSource','ANewOnshoreConceptDistanceToWaterImportSite'),5),
+ (('DataItems.KdetOnshore.DistanceToExistingBooster','ANewOnshoreConceptDistanceToMainOnshoreProductionFacility'),20),(('OffshoreDistanceProCtoInfrastructure',),120)) for k in ks})
 # the lay vessels' extra stinger time per crossing, interpolated between two pipe diameters (LayVesselBase.GetPipelineLaying_days): the two
 # breakpoints (50 and 300 mm) and their times must differ, or the slope is 0/0
 VALUES.update({'layAdditionalPipeSplitDiameter50':(50,'Length_Millimetres'),'layAdditionalPipeSplitDiameter300':(300,'Length_Millimetres'),

@@ -57,6 +57,10 @@ namespace Questor.Tests.Schematic
                 QFieldDevComponent topsides = project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES);
                 Assert.Same(topsides, project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.JACKET).GetSuperStructure());
                 Assert.All(project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.SUBSEA), s => Assert.Contains(topsides, s.OutboundLinks.Cast<QFieldDevComponent>()));
+                // Its export line (to the sink, or to the gas line) runs the field's distance to infrastructure, kilometres long.
+                double export = ((IQTechnicalEngine)project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.PIPELINE)).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
+                Assert.True(export > 1);
+                Assert.Equal(profile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.Length_Kilometres), export, 6);
                 // Project > GHG emissions and the topsides' equipment list (the Excel export's "GHG emissions" and
                 // "Topsides 1 equipment"): the oil default's acid gas removal vents methane and lists its contactor.
                 SheetView ghg = new GhgEmissions(project).GetReportWorksheet();
