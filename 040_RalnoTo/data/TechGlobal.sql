@@ -920,6 +920,7 @@ UPDATE TechnicalData SET DataValue = 160000, UnitTypeID = 9000, UnitID = 16000 W
 UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'ProductionDefaultTopOfRiserOilCasePressure';
 UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'ProductionDefaultTopOfRiserGasCasePressure';
 UPDATE TechnicalData SET DataValue = 70, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'GasPressureAtPlant';
+UPDATE TechnicalData SET DataValue = 70, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'Pipeline_exit_press';
 UPDATE TechnicalData SET DataValue = 10, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'LiquidPressureAtPlant';
 UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'LiquidPressureAtPlantAlternative5';
 UPDATE TechnicalData SET DataValue = 10, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'LiquidPressureAtPlantAlternative10';

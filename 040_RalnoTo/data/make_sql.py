@@ -208,9 +208,10 @@ RATES.update({'TabPLSteelGrades':'1500'})  # LinePipeUnitRate: the line pipe ste
 VALUES.update({'PipelineDesignMhsPlet':(400,'Man_time_Man_hours'),'PipelineDesignMhsTermination':(800,'Man_time_Man_hours'),'PipelineDesignMhsEsdv':(300,'Man_time_Man_hours')})
 # the topside's fabrication rates (man-hours per tonne, cost per man-hour): its cost lines are rounded to thousands, where plain 1s cost nothing
 # absolute pressures, where a plain 1 bara lies below one atmosphere (the subsea's production arrival pressures,
-# the pipelines' delivery pressures at the plant and the highest inlet pressures their sizing accepts)
+# the pipelines' delivery pressures at the plant, an onshore gas export line's exit pressure, and the highest inlet
+# pressures their sizing accepts)
 VALUES.update({k:(v,'Pressure_Bars_absolute') for k,v in (('ProductionDefaultTopOfRiserOilCasePressure',35),('ProductionDefaultTopOfRiserGasCasePressure',80),
- ('GasPressureAtPlant',70),('LiquidPressureAtPlant',10),('LiquidPressureAtPlantAlternative5',5),('LiquidPressureAtPlantAlternative10',10),('MaxPressureInOffshoreGasLine',250),('MaxPressure_Liquid',150),('MaxPressure_NGL_LPG_LNG',100))})
+ ('GasPressureAtPlant',70),('Pipeline_exit_press',70),('LiquidPressureAtPlant',10),('LiquidPressureAtPlantAlternative5',5),('LiquidPressureAtPlantAlternative10',10),('MaxPressureInOffshoreGasLine',250),('MaxPressure_Liquid',150),('MaxPressure_NGL_LPG_LNG',100))})
 VALUES.update({k+f:(100,u) for k in ('PrimarySteel','SecondarySteel','Equipment','Piping','Electrical','Instruments','Others') for f,u in (('FabMhPerTon','Man_time_per_mass_Man_hours_per_tonne'),('FabMhRate','Man_time_Man_hours'))})
 # the onshore drilling's unit rates (per item, per metre, per rig day) and the wellpad group's flowline rate (per km): whole thousands of $ on their cost lines
 VALUES.update({'DrillingOnshoreUnitRatePerItem':(100000,'Dimensionless_Dimensionless'),'DrillingOnshoreUnitRatePerLength':(100,'Length_Metres'),
