@@ -439,6 +439,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvaltxtGIFlow.Margin1 = 15;
             this.qvaltxtGIFlow.Margin2 = 78;
             this.qvaltxtGIFlow.Name = "qvaltxtGIFlow";
+            this.qvaltxtGIFlow.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtGIFlow.Size = new System.Drawing.Size(145, 24);
             this.qvaltxtGIFlow.TabIndex = 10;
             this.qvaltxtGIFlow.LockStatusChanged += new LockStatusChangedEventHandler(this.GeneralLockChanged);
@@ -477,6 +478,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvaltxtProdFlow.Margin1 = 15;
             this.qvaltxtProdFlow.Margin2 = 78;
             this.qvaltxtProdFlow.Name = "qvaltxtProdFlow";
+            this.qvaltxtProdFlow.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtProdFlow.Size = new System.Drawing.Size(145, 22);
             this.qvaltxtProdFlow.TabIndex = 4;
             this.qvaltxtProdFlow.ValueChanged += new ValueChangedEventHandler(this.ProductionFlowChanged);
@@ -573,6 +575,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             this.qvaltxtWIFlow.Margin1 = 15;
             this.qvaltxtWIFlow.Margin2 = 78;
             this.qvaltxtWIFlow.Name = "qvaltxtWIFlow";
+            this.qvaltxtWIFlow.Precision = new Precision(QPrecisionType.DecimalPlaces, 1);
             this.qvaltxtWIFlow.Size = new System.Drawing.Size(145, 22);
             this.qvaltxtWIFlow.TabIndex = 7;
             this.qvaltxtWIFlow.LockStatusChanged += new LockStatusChangedEventHandler(this.GeneralLockChanged);

@@ -90,6 +90,21 @@ namespace Questor.Tests.Components
         }
 
         [Fact]
+        public void ItsInputSheetShowsItsOilProductionFlowRounded()
+        {
+            DrillingOnshore drilling = ProjectWithDrillingLinked().ComponentsSorted.OfType<DrillingOnshore>().Single();
+            QValue flow = ((IQTechnicalEngine)drilling).Properties["ProductionFlow"];
+            // Its input sheet as ShowCostSheet builds it after its licence line.
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = RalnoTo.Questor.Presentation.ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
+                form.Controls.Add(sheet);
+                var box = sheet.Controls.Find("qvaltxtProdFlow", true).Single().Controls.OfType<System.Windows.Forms.TextBox>().Single();
+                Assert.Equal(System.Math.Round(flow.ToDouble(flow.QUnit.ID), 1).ToString(), box.Text);
+            }
+        }
+
+        [Fact]
         public void TheWellpadGroupWithItsDrillingLinkedTakesItsWellsAndFlowsAtTheFlowingWellheadPressure()
         {
             QFieldDevProject project = ProjectWithDrillingLinked();
