@@ -539,7 +539,7 @@ INSERT INTO CostData VALUES
 (1024, 'LNGVaporizerSubmergedCombustionFootprintRatio', 1, 95000, 63010, NULL, 0, 0, 0, 'LNGVaporizerSubmergedCombustionFootprintRatio', 0, -1, 0, NULL, NULL, NULL),
 (1025, 'LNGVaporizerWeights', NULL, 0, 0, 'TabTFLNGVAPORIZERWEIGHTS', 0, 0, 0, 'LNGVaporizerWeights', 0, -1, 0, NULL, NULL, NULL),
 (1033, 'LabourData_Cost', 1, 27000, 12020, NULL, -1, 0, 0, 'LabourData_Cost', 0, -1, 0, NULL, NULL, NULL),
-(1035, 'LargeAhtsVesselUnitRate', 1, 22000, 6030, NULL, 0, 0, 0, 'LargeAhtsVesselUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(1035, 'LargeAhtsVesselUnitRate', 1, 22000, 6030, NULL, -1, 0, 0, 'LargeAhtsVesselUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1079, 'LngMarineInfrastructureLngMeteringParameters', NULL, 0, 0, 'tblRtfOnMetering', 0, 0, 0, 'LngMarineInfrastructureLngMeteringParameters', 0, -1, 0, NULL, NULL, NULL),
 (1100, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTableAverageSoilConditionFrameRootPilesWeightColumn', 0, -1, 0, NULL, NULL, NULL),
 (1101, 'LookupTableFrameTrawlPilesWeightColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTableFrameTrawlPilesWeightColumn', 0, -1, 0, NULL, NULL, NULL),
@@ -574,7 +574,7 @@ INSERT INTO CostData VALUES
 (1157, 'MaterialsCostPipingCryogenic', 1, 13000, 4010, NULL, -1, 0, 0, 'MaterialsCostPipingCryogenic', 0, -1, 0, NULL, NULL, NULL),
 (1158, 'MaterialsCostSlipway', 1, 2000, 1000, NULL, -1, 0, 0, 'MaterialsCostSlipway', 0, -1, 0, NULL, NULL, NULL),
 (1159, 'MaterialsCostSteelwork', 1, 13000, 4010, NULL, -1, 0, 0, 'MaterialsCostSteelwork', 0, -1, 0, NULL, NULL, NULL),
-(1172, 'MediumAhtsUnitRate', 1, 22000, 6030, NULL, 0, 0, 0, 'MediumAhtsUnitRate', 0, -1, 0, NULL, NULL, NULL),
+(1172, 'MediumAhtsUnitRate', 1, 22000, 6030, NULL, -1, 0, 0, 'MediumAhtsUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1173, 'MediumAhtsVesselCostUnitRate', 1, 24000, 6030, NULL, -1, 0, 0, 'MediumAhtsVesselCostUnitRate', 0, -1, 0, NULL, NULL, NULL),
 (1192, 'Name_TurbineGeneratorDrive', NULL, 0, 0, 'TurbineGeneratorDrive', 0, 0, 0, 'Name_TurbineGeneratorDrive', 0, -1, 0, NULL, NULL, NULL),
 (1193, 'Name_TurbineMechanicalDrive', NULL, 0, 0, 'TurbineMechanicalDrive', 0, 0, 0, 'Name_TurbineMechanicalDrive', 0, -1, 0, NULL, NULL, NULL),
@@ -1329,6 +1329,9 @@ UPDATE CostData SET DataValue = 10000, UnitTypeID = 0, UnitID = 0 WHERE enumName
 UPDATE CostData SET DataValue = 60000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'DredgeMobDemob';
 UPDATE CostData SET DataValue = 80000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'RockInstallVslMobDemob';
 UPDATE CostData SET DataValue = 30000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'SurveyMobDemob';
+UPDATE CostData SET DataValue = 80000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'LargeAhtsVesselUnitRate';
+UPDATE CostData SET DataValue = 40000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'MediumAhtsUnitRate';
+UPDATE CostData SET DataValue = 50000, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'TopsideCostSettings.CostTransportDayRate';
 UPDATE CostData SET DataValue = 2000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.MaterialUnitRateStructure';
 UPDATE CostData SET DataValue = 40, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeStructure';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.LabourRateFabricationAll';
@@ -1641,11 +1644,11 @@ INSERT INTO DataItem900120Meta VALUES
 (900095, 'massColumn_900095', 'massColumn_900095', 13000, 4010, 3, 0, 'massColumn_900095', 0, -1, -1),
 (900096, 'dayRateColumn_900096', 'dayRateColumn_900096', 22000, 6030, 3, 0, 'dayRateColumn_900096', 0, -1, -1),
 (900125, 'massColumn_900125', 'massColumn_900125', 13000, 4010, 3, 0, 'massColumn_900125', 0, -1, -1),
-(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, 0, 'dayRateColumn_900126', 0, -1, -1);
+(900126, 'dayRateColumn_900126', 'dayRateColumn_900126', 22000, 6030, 3, -1, 'dayRateColumn_900126', 0, -1, -1);
 CREATE TABLE DataItem900120 (LookUpRowID INT, [massColumn_900095] DOUBLE, [dayRateColumn_900096] DOUBLE, [massColumn_900125] DOUBLE, [dayRateColumn_900126] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem900120 VALUES
-(1, 0, 1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 0, 30000, 0, NULL, NULL, NULL),
+(2, 1000000, 1, 1000000, 30000, 0, NULL, NULL, NULL);
 CREATE TABLE DataItem9605901Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem9605901Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -267,6 +267,9 @@ VALUES.update(LAYTRENCH)
 VALUES.update({'DataItem%d' % n:(v,'Time_Days') for n,v in ((910170,25000),(910210,40000))})
 VALUES.update({'DsvMobDemob':(70000,'Time_Days'),'CsvMobDemob':(60000,'Time_Days'),'TestingCommissioningEquipment':(10000,'Dimensionless_Dimensionless'),
  'DredgeMobDemob':(60000,'Dimensionless_Dimensionless'),'RockInstallVslMobDemob':(80000,'Dimensionless_Dimensionless'),'SurveyMobDemob':(30000,'Dimensionless_Dimensionless')})
+# a topsides' installation vessels' day rates (InstallationHUC.CalcInstallationUnitRates: the large and medium AHTS, apart from the pipeline's
+# medium AHTS above; Topside.Calculations: the transport from the fabrication yard): a plain 1 $ a day is rounded away on their lines
+VALUES.update({'LargeAhtsVesselUnitRate':(80000,'Time_Days'),'MediumAhtsUnitRate':(40000,'Time_Days'),'TopsideCostSettings.CostTransportDayRate':(50000,'Time_Days')})
 # structural steel, $ a tonne, and its fabrication, man-hours a tonne at $ a man-hour (read per tonne, StructureFabricationRate): a jacket's,
 # a hull's or a buoy's materials and fabrication lines (Jacket, Semisub, GBS ...), at plain 1s some thousands of $ under a 1,000 M$ topsides
 VALUES.update({'CostDataItems.MaterialUnitRateStructure':(2000,'Mass_Tonnes'),'CostDataItems.ManTimeStructure':(40,'Man_time_per_mass_Man_hours_per_tonne'),'CostDataItems.LabourRateFabricationAll':(100,'Mass_Tonnes')})
@@ -652,6 +655,8 @@ tables['Cost_pivRiserDiameterSizeFactorTable']['vals']={307227:'250000',307257:'
 tables['Cost_pivRiserDiameterSizeFactorTable'].setdefault('cur',set()).update((307227,307257))  # both currency (the high pressure column is picked by a reassigned local)
 tables['DataItem900090']['vals']={900096:'400000'}  # the heavy lift vessel's (SSCV) day rate at a lift's mass (DayRate.CalculateMassDependent: a topsides' and its jacket's installation spread): a plain 1 $ a day is rounded away
 tables['DataItem900090'].setdefault('cur',set()).add(900096)  # currency, as the other vessels' day rates
+tables['DataItem900120']['vals']={900126:'30000'}  # the cargo barge's day rate at a lift's mass (DayRate.CalculateMassDependent: a topsides' and its jacket's installation spread): a plain 1 $ a day is rounded away
+tables['DataItem900120'].setdefault('cur',set()).add(900126)  # currency, as the other vessels' day rates
 for n in items:  # the subsea manifold's and item's fabrication man-hours a tonne, read per tonne beside the labour rate a man-hour (SubseaManifold.CalculateStructureSectionUnitRate, SubseaItem.StructureUnitRate): hours, not currency
     if re.match(r'CostDatabase\w*FabricationRate$',n): items[n]['rate']=False
 MANTIME={c for n,(c,u) in catdef.items() if n.startswith('ManTimePer')}
