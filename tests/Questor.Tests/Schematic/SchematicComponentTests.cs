@@ -205,10 +205,14 @@ namespace Questor.Tests.Schematic
             production.Parse(true);
             topside.Recalculate(production);
 
-            double small = Changed(topside, "OilProcCapacity", 5000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
-            double large = Changed(topside, "OilProcCapacity", 20000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double Line(string name) => (double)((IQCostEngine)topside).RootCostValue.ReturnQCostValue(name).CostValue;
+            // Less its installation, which may cost less: the larger topside's lighter deck of fewer modules goes on fewer barges.
+            double small = Changed(topside, "OilProcCapacity", 5000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day) - Line("Installation");
+            double large = Changed(topside, "OilProcCapacity", 20000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day) - Line("Installation");
 
             Assert.True(large > small, small + " / " + large);
+            // Its barge and large AHTS lines are costed at their day rates.
+            Assert.True(Line("InstallBargeActivityDays") > 0.0 && Line("InstallLargeAhtsActivityDays") > 0.0);
         }
 
         [Fact]
