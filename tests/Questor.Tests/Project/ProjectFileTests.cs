@@ -163,16 +163,23 @@ namespace Questor.Tests.Project
 		{
 			string topLeft = string.Empty;
 			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
-			// File > Open shows the opened project on the main form (its images read as StartQuestor reads them) by SetupProject.
-			using (var form = new frmSchematic())
+			using (var form = ShownOnMainForm(opened))
 			{
-				const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-				typeof(frmSchematic).GetMethod("ReadSchematicImageInfo", flags).Invoke(form, new[] { typeof(frmSchematic).GetField("_cFIELD_DEVELOPMENT_SCHEMATIC_IMAGE_FILE", flags).GetValue(null) });
-				typeof(frmSchematic).GetField("_qproject", flags).SetValue(form, opened);
-				typeof(frmSchematic).GetMethod("SetupProject", flags).Invoke(form, null);
-				var root = (TreeListNode)typeof(frmSchematic).GetField("_CostSummaryRootNode", flags).GetValue(form);
+				var root = (TreeListNode)typeof(frmSchematic).GetField("_CostSummaryRootNode", MainFormMembers).GetValue(form);
 				return root.Nodes.Cast<TreeListNode>().Where(node => node.Tag != null).ToLookup(node => ((QFieldDevComponent)node.Tag).ComponentType, node => node.GetDisplayText(1));
 			}
+		}
+
+		internal const BindingFlags MainFormMembers = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+		/// <summary>The project shown on the main form as File > New and File > Open show it (its images read as StartQuestor reads them) by SetupProject.</summary>
+		internal static frmSchematic ShownOnMainForm(QFieldDevProject project)
+		{
+			var form = new frmSchematic();
+			typeof(frmSchematic).GetMethod("ReadSchematicImageInfo", MainFormMembers).Invoke(form, new[] { typeof(frmSchematic).GetField("_cFIELD_DEVELOPMENT_SCHEMATIC_IMAGE_FILE", MainFormMembers).GetValue(null) });
+			typeof(frmSchematic).GetField("_qproject", MainFormMembers).SetValue(form, project);
+			typeof(frmSchematic).GetMethod("SetupProject", MainFormMembers).Invoke(form, null);
+			return form;
 		}
 
 		[Fact]

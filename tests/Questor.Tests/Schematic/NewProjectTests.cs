@@ -119,13 +119,9 @@ namespace Questor.Tests.Schematic
             Assert.Same(terminal, Assert.Single(pipeline.OutboundLinks));
             Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day), ((IQTechnicalEngine)terminal).Properties[Terminal.PropertyName.Liquid_CapacityOil].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day), 3);
 
-            using (var form = new RalnoTo.Questor.Presentation.frmSchematic())
+            using (var form = Questor.Tests.Project.ProjectFileTests.ShownOnMainForm(project))
             {
-                const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
-                typeof(RalnoTo.Questor.Presentation.frmSchematic).GetMethod("ReadSchematicImageInfo", flags).Invoke(form, new[] { typeof(RalnoTo.Questor.Presentation.frmSchematic).GetField("_cFIELD_DEVELOPMENT_SCHEMATIC_IMAGE_FILE", flags).GetValue(null) });
-                typeof(RalnoTo.Questor.Presentation.frmSchematic).GetField("_qproject", flags).SetValue(form, project);
-                typeof(RalnoTo.Questor.Presentation.frmSchematic).GetMethod("SetupProject", flags).Invoke(form, null);
-                var schematic = (RalnoTo.Questor.Presentation.Schematic)typeof(RalnoTo.Questor.Presentation.frmSchematic).GetField("schMain", flags).GetValue(form);
+                var schematic = (RalnoTo.Questor.Presentation.Schematic)typeof(RalnoTo.Questor.Presentation.frmSchematic).GetField("schMain", Questor.Tests.Project.ProjectFileTests.MainFormMembers).GetValue(form);
                 RalnoTo.Questor.Presentation.Node Node(QFieldDevComponent c) => schematic.Nodes.Cast<RalnoTo.Questor.Presentation.Node>().Single(n => n.Tag == (object)c);
                 var link = schematic.LinkExists(Node(facility), Node(terminal));
                 Assert.Contains(pipeline, ((RalnoTo.Questor.Presentation.OnshoreLinkContent)link.Tag).Pipeline.Components.Cast<PipelineOnshore>());

@@ -320,15 +320,8 @@ namespace Questor.Tests.Schematic
             // The length the link's dialog gives, then its cost sheet as ShowCostSheet resets it after its licence line: the sheet's
             // total is its cost (its design and project management charged on the invisible sub total of materials and installation).
             double cost = Changed(cable, "Length", 45.0, QUnitID.Length_Kilometres);
-            using (var form = new System.Windows.Forms.Form())
-            {
-                var sheet = new QCostSheet();
-                form.Controls.Add(sheet);
-                sheet.Reset(cable, "Field");
-                var spread = (FarPoint.Win.Spread.FpSpread)typeof(QCostSheet).GetField("fpCost", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sheet);
 
-                Assert.Equal(cost, System.Convert.ToDouble(spread.ActiveSheet.Cells[4, 7].Value), 6);
-            }
+            Assert.Equal(cost, SheetTotal(cable), 6);
         }
 
         [Fact]
