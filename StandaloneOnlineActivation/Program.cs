@@ -16,7 +16,15 @@ namespace StandaloneOnlineActivation
         public static void Main()
         {
             var licenseClient = new LicenseClient.LicenseClient();
-            licenseClient.InitializeLicensingByApplication("QUESTOR", true); // throws while no licence service answers
+            try
+            {
+                licenseClient.InitializeLicensingByApplication("QUESTOR", true);
+            }
+            catch (LicenseClientException)
+            {
+                // No licence service answers: the window opens unconnected, as the main program stays (LicenceEngine),
+                // and activating or revoking needs a connected licence client.
+            }
             var viewModel = new ActivationViewModel(new LicenseClientFacade(licenseClient), new DefaultMessageBox(),
                 new EmsAdapter(), new string[0]);                             // an empty feature list offers every feature
             var window = new Window { Title = "Activate standalone license", Content = new ActivationControl { DataContext = viewModel } };

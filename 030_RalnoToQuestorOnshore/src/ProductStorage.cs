@@ -446,7 +446,7 @@ namespace RalnoTo.Questor.Onshore
 				storageAtmosphericTankHeight = ConditionalRound(storageAtmosphericTankHeight);
 															
 				//4. Check that Height /Diameter ratio is satisfied. 
-				double tankHeightDiameterRatio = TechnicalGlobalDatabase.GetItem(DataItem.OnshoreTankHeightDiameterRatioMaxValue, QUnitID.Length_Metres);
+				double tankHeightDiameterRatio = TechnicalGlobalDatabase.GetItem(DataItem.OnshoreTankHeightDiameterRatioMaxValue, QUnitID.Dimensionless_Dimensionless);
 				//If not then increase the diameter to get correct ratio and recalculate the tank height.
 				if(storageAtmosphericTankHeight > tankHeightDiameterRatio)
 				{

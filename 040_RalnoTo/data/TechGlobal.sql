@@ -327,7 +327,7 @@ INSERT INTO TechnicalData VALUES
 (1313, 'OnshoreLeanGasMolecularWeightForOilCases', 1, 0, 0, NULL, 0, 0, 0, 'OnshoreLeanGasMolecularWeightForOilCases', 0, -1, 0, NULL, NULL, NULL),
 (1315, 'OnshoreMercuryConcentration', 1, 104000, 72000, NULL, 0, 0, 0, 'OnshoreMercuryConcentration', 0, -1, 0, NULL, NULL, NULL),
 (1317, 'OnshoreOnstreamDays', 1, 24000, 6000, NULL, 0, 0, 0, 'OnshoreOnstreamDays', 0, -1, 0, NULL, NULL, NULL),
-(1325, 'OnshoreTankHeightDiameterRatioMaxValue', 1, 1000, 1000, NULL, 0, 0, 0, 'OnshoreTankHeightDiameterRatioMaxValue', 0, -1, 0, NULL, NULL, NULL),
+(1325, 'OnshoreTankHeightDiameterRatioMaxValue', 1, 0, 0, NULL, 0, 0, 0, 'OnshoreTankHeightDiameterRatioMaxValue', 0, -1, 0, NULL, NULL, NULL),
 (1347, 'OpenDrainsWeightFactor', 1, 0, 0, NULL, 0, 0, 0, 'OpenDrainsWeightFactor', 0, -1, 0, NULL, NULL, NULL),
 (1348, 'OpenDrains_CoefficientTables', 1, 0, 0, NULL, 0, 0, 0, 'OpenDrains_CoefficientTables', 0, -1, 0, NULL, NULL, NULL),
 (1349, 'Open_Factor_UOpenD_UOpen', 1, 0, 0, NULL, 0, 0, 0, 'Open_Factor_UOpenD_UOpen', 0, -1, 0, NULL, NULL, NULL),
@@ -927,7 +927,7 @@ UPDATE TechnicalData SET DataValue = 10, UnitTypeID = 18000, UnitID = 9060 WHERE
 UPDATE TechnicalData SET DataValue = 250, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressureInOffshoreGasLine';
 UPDATE TechnicalData SET DataValue = 150, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_Liquid';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'MaxPressure_NGL_LPG_LNG';
-UPDATE TechnicalData SET DataValue = 20, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'OnshoreTankHeightDiameterRatioMaxValue';
+UPDATE TechnicalData SET DataValue = 20, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'OnshoreTankHeightDiameterRatioMaxValue';
 UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'StorageConeDepthMetres';
 UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'StorageMaxTankHeightMetres';
 UPDATE TechnicalData SET DataValue = 20000, UnitTypeID = 19000, UnitID = 10020 WHERE enumName = 'DataIndices.TechGlobalParaId_PF_Allowable_Stress';

@@ -224,7 +224,7 @@ VALUES.update({'PipelineOnshoreLayingUnitRate':(200000,'Length_Kilometres')})
 VALUES.update({k:(1,'Time_Days') for k in ('OnshoreTankTruckStorageTimeDays','OnshoreTankCarsStorageTimeDays','OnshoreTankerStorageTimeDays','OnshorePipelineStorageTimeDays')})
 # the onshore product storage's tallest atmospheric tank (ProductStorage.CalculateStorageAtmosphericTankHeight compares the tank's height with it,
 # and widens a taller tank to it): at a plain 1 m every tank is widened to a 1 m high disc
-VALUES.update({'OnshoreTankHeightDiameterRatioMaxValue':(20,'Length_Metres')})
+VALUES.update({'OnshoreTankHeightDiameterRatioMaxValue':(20,'Dimensionless_Dimensionless')})
 # the onshore field's distances to its delivery point (ProductionProfile: DistanceToInfrastructure, which PrimaryDistanceToDP and the link's new
 # pipeline (frmPipelineOnshore) take; 100 km, the profile's own value without an onshore database) and to its terminal (OnshoreDetails,
 # FrmConceptOnshore: the concept's facility-to-terminal pipeline, OnshoreSelector): a plain 1 m laid every such line 1 m long

@@ -9,6 +9,7 @@ using EmsService;
 using LicenseClient;
 using OnlineActivation.EMS;
 using OnlineActivation.Model.Activate;
+using OnlineActivation.Model.Revoke;
 using OnlineActivation.ViewModel;
 using Xunit;
 
@@ -50,6 +51,11 @@ namespace Questor.Tests.Licensing
                 Assert.False(model.CanActivate);
                 Assert.Empty(model.GetEntitlementLineItemsAsync(CancellationToken.None).Result);
                 Assert.Empty(model.Activate(LineItem(licenseClient), 1));
+                // The licence client StandaloneOnlineActivation opens without a licence service can't revoke either.
+                var revokeModel = new RevokeModel(new LicenseClientFacade(licenseClient), adapter,
+                    LicenseClientFactory.CreatePrivateVendorInfoParser(), new string[0]);
+                Assert.False(revokeModel.CanRevoke);
+                Assert.Empty(revokeModel.GetRevokeProductsAsync(CancellationToken.None).Result);
             }
         }
 
@@ -71,8 +77,8 @@ namespace Questor.Tests.Licensing
         }
 
         /// <summary>
-        /// The activation screen binds its boxes and grids to the view models' members and gives each command a
-        /// button (the view models can't run under Mono: their message box signatures need WPF).
+        /// The activation screen binds its boxes, sign-in choice, messages and grids to the view models' members and
+        /// gives each command a button (the view models can't run under Mono: their message box signatures need WPF).
         /// </summary>
         [Fact]
         public void TheActivationScreenBindsEachCommandOfItsViewModels()
@@ -84,8 +90,12 @@ namespace Questor.Tests.Licensing
             var bound = Regex.Matches(markup, @"(\w+(?:\.\w+)?)=""\{Binding (\w+(?:\.\w+)*)}""").Cast<Match>()
                 .Select(m => (Target: m.Groups[1].Value, Path: m.Groups[2].Value)).ToList();
 
-            Assert.Equal(new[] { "Text", "PasswordBoxBinding.BoundPassword", "Text", "ItemsSource", "ItemsSource" },
-                bound.Where(b => b.Target != "Command").Select(b => b.Target));
+            // The sign-in choice offers each connection type, and each view model's messages are shown.
+            Assert.Contains(bound, b => b.Path == "ConnectionViewModel.ConnectionType");
+            Assert.Equal(Enum.GetNames(typeof(ConnectionType)),
+                Regex.Matches(markup, @"<\w+:ConnectionType>(\w+)</").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Contains(bound, b => b.Path == "Messages.Message");
+            Assert.Contains(bound, b => b.Path == "RevocationViewModel.Messages.Message");
             foreach (var (target, path) in bound)
             {
                 var type = typeof(ActivationViewModel);
