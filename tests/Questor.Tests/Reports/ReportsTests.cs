@@ -97,14 +97,18 @@ namespace Questor.Tests.Reports
         }
 
         /// <summary>
-        /// The sheet the component report's Input data prints (InputSheetReportSection): the
-        /// component's own template, named in full under the test host, filled from the component.
+        /// The sheet the component report's Input data (or Decommissioning input) prints
+        /// (InputSheetReportSection): the component's own template, named in full under the test
+        /// host, filled from the component.
         /// </summary>
-        internal static SheetView InputSheetReport(QFieldDevComponent component)
+        internal static SheetView InputSheetReport(QFieldDevComponent component, bool decommissioning = false)
         {
-            typeof(ReportTools).GetField("_decommissioning", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
-            return ((FpSpread)typeof(ReportTools).GetMethod("GenerateSpreadsheetFromTemplate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new[] { typeof(QFieldDevComponent), typeof(string), typeof(float) }, null)
-                .Invoke(null, new object[] { component, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportTemplates", component.GetType().Name + ".xml"), 7f })).ActiveSheet;
+            System.Reflection.FieldInfo flag = typeof(ReportTools).GetField("_decommissioning", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            flag.SetValue(null, decommissioning);
+            SheetView sheet = ((FpSpread)typeof(ReportTools).GetMethod("GenerateSpreadsheetFromTemplate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new[] { typeof(QFieldDevComponent), typeof(string), typeof(float) }, null)
+                .Invoke(null, new object[] { component, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportTemplates", component.GetType().Name + (decommissioning ? "Decommissioning.xml" : ".xml")), 7f })).ActiveSheet;
+            flag.SetValue(null, false);
+            return sheet;
         }
 
         /// <summary>The printed sheet names the component: its alias (or name) is filled in.</summary>
@@ -121,6 +125,29 @@ namespace Questor.Tests.Reports
             foreach (ComponentType type in new[] { ComponentType.LANDFALL, ComponentType.POWERCABLEOFFSHORE, ComponentType.WINDFARMOFFSHORE, ComponentType.BARGE, ComponentType.BRIDGELINK,
                 ComponentType.CYLINDRICALHULL, ComponentType.GBS, ComponentType.OFFSHORELOADING, ComponentType.SEMISUB, ComponentType.SPARBUOY, ComponentType.TLP, ComponentType.TANKER })
                 AssertInputSheetReportShowsAlias(Place(type));
+        }
+
+        [Fact]
+        public void TheCompleteOffshoreReportPrintsEachDecommissioningInput()
+        {
+            // File > Print preview (Complete) of a new offshore project, behind NewProject's licence line: the
+            // wizard ticks each detailed decommissioning's input; each prints from its <Type>Decommissioning.xml.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(RalnoTo.Questor.Domain.Concept.ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.DecommissioningDefaultsOffshore.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.Offshore);
+            project.CalculationOn();
+            project.CalculateAll();
+            QFieldDevComponent[] ticked = project.Components.Where(c => c is IQCostEngine && new ComponentReportItem(c.Alias, c).DecommInputSheetSelected).ToArray();
+            Assert.Equal(new[] { ComponentType.JACKET, ComponentType.PIPELINE, ComponentType.TOPSIDES }, ticked.Select(c => c.ComponentType).OrderBy(t => t).ToArray());
+            foreach (QFieldDevComponent component in ticked)
+            {
+                // Its page: the alias, then its inputs; each figure finite, the first (its distance to disposal) above 0.
+                SheetView sheet = InputSheetReport(component, true);
+                Assert.Equal(component.Alias + " decommissioning", sheet.Cells[1, 0].Text);
+                double[] figures = Enumerable.Range(3, sheet.RowCount - 3).Select(r => sheet.Cells[r, 2].Value).OfType<double>().ToArray();
+                Assert.True(figures.Length > 0 && figures[0] > 0, component.Alias);
+                Assert.All(figures, f => Assert.True(!double.IsNaN(f) && !double.IsInfinity(f), component.Alias));
+            }
         }
 
         [Fact]
