@@ -293,9 +293,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			{
 				result = 0;
 			}
-			else if(duration == 0)			 // if no duration, we can't do the calcs, just return the cost
+			else if(duration == 0)			 // if no duration, its whole cost falls on its day, a period's end day being the next period's
 			{
-				result = this.Cost;
+				result = (actStart < endDay) ? this.Cost : 0;
 			}
 			else
 			{

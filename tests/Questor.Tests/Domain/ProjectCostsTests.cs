@@ -481,6 +481,14 @@ namespace Questor.Tests.Domain
             Place(project, ComponentType.ONSHOREWELL);
             QFieldDevComponent pipeline = Place(project, ComponentType.ONSHOREPIPE);
             QValue length = ((IQTechnicalEngine)pipeline).Properties["Length"];
+            project.CalculateAll();
+            // Project > Scheduling: the pipeline's start typed as month 24, the third year's first day (locked as typed), then OK.
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            QValue start = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.ONSHOREPIPE).Activity(SchedulingActivityCode.ProjManage).Start;
+            start.IsLocked = true;
+            start.ForceParse(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 24));
+            project.Scheduling = schedule;
             System.Func<double[]> capex = () =>
             {
                 project.CalculateAll();
@@ -488,7 +496,7 @@ namespace Questor.Tests.Domain
                 var ip = new InvestmentProfile(project);
                 ip.Create();
                 var onshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Onshore);
-                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => onshore.GetYearlyData(SummaryColumn.CxFacilities, y) + onshore.GetYearlyData(SummaryColumn.CxPipelines, y)) };
+                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => onshore.GetYearlyData(SummaryColumn.CxFacilities, y) + onshore.GetYearlyData(SummaryColumn.CxPipelines, y)), onshore.GetYearlyData(SummaryColumn.CxPipelines, 2) };
             };
             double[] before = capex();
             // Typed into the input sheet: the value is locked as the user's own.
@@ -498,6 +506,9 @@ namespace Questor.Tests.Domain
             double[] after = capex();
 
             Assert.True(after[0] > 2 * before[0]);
+            // The pipeline's capex falls in the third year, once.
+            Assert.True(before[2] > 0);
+            Assert.True(after[2] > before[2]);
             // Each year's figure is rounded to two decimals of $ million.
             Assert.Equal(before[0], before[1], 1);
             Assert.Equal(after[0], after[1], 1);
