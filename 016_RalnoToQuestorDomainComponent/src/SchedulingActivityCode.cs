@@ -27,7 +27,11 @@ namespace RalnoTo.Questor.Domain.Component
         /// A project cost item scheduled beside the components; it is no component activity.
         /// </summary>
         ProjectCost = 75000,
-        MobilizeToSite,
+        /// <summary>
+        /// This and the activities below take codes under project management's, 43000 to 43005, as every
+        /// component activity does: the capex schedule follows an activity's links in code order up to it.
+        /// </summary>
+        MobilizeToSite = 43000,
         ReadyForOperation,
         Positioning,
         Jacking,

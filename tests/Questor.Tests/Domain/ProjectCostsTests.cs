@@ -213,12 +213,14 @@ namespace Questor.Tests.Domain
         }
 
         /// <summary>
-        /// A new offshore project with two subsea developments tied back to a sink, calculated; its schedule as
-        /// mnuEditCapex_Click calculates it, and the second subsea's installation start.
+        /// A new offshore project with two subsea developments tied back to a sink (and the other components
+        /// given), calculated; its schedule as mnuEditCapex_Click calculates it, and the second subsea's installation start.
         /// </summary>
-        private static (QFieldDevProject, Schedule, System.Func<double>) TwoSubseaDevelopmentsScheduled()
+        private static (QFieldDevProject, Schedule, System.Func<double>) TwoSubseaDevelopmentsScheduled(params ComponentType[] others)
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            foreach (ComponentType other in others)
+                Place(project, other);
             QFieldDevComponent sink = Place(project, ComponentType.SINK);
             project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
             project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
@@ -231,15 +233,18 @@ namespace Questor.Tests.Domain
         [Fact]
         public void ALinkedMoveShownInTheCapexScheduleStaysAfterOk()
         {
-            var (project, schedule, second) = TwoSubseaDevelopmentsScheduled();
+            var (project, schedule, second) = TwoSubseaDevelopmentsScheduled(ComponentType.TOPSIDES);
             double shown;
             using (var display = new ScheduleDisplay(schedule))
             {
-                // The first subsea's start typed as month 18 on its row of the sheet.
+                // The first subsea's start typed as month 18 on its row of the sheet, and the topsides' too.
                 var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
-                int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.EndsWith("1")) + 1;
-                sheet.Cells[row, 1].Value = 18;
-                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
+                foreach (string name in new[] { "Subsea", "Topsides" })
+                {
+                    int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith(name) && sheet.Cells[r, 0].Text.EndsWith("1")) + 1;
+                    sheet.Cells[row, 1].Value = 18;
+                    typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
+                }
                 shown = second();
             }
             // OK, and Project > Scheduling opened again.
@@ -248,9 +253,14 @@ namespace Questor.Tests.Domain
             using (new ScheduleDisplay(schedule))
             {
             }
+            double month18 = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18);
+            var topsides = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES);
 
-            Assert.True(shown > CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18));
+            Assert.True(shown > month18);
             Assert.Equal(shown, second(), 6);
+            // Every activity of the topsides, its mobilization to site too, starts at its typed start or after it.
+            Assert.Equal(month18, topsides.Start, 6);
+            Assert.True(topsides.Activities.All(a => a.Start.ToDouble() >= month18));
         }
 
         [Fact]
