@@ -213,12 +213,14 @@ namespace Questor.Tests.Domain
         }
 
         /// <summary>
-        /// A new offshore project with two subsea developments tied back to a sink, calculated; its schedule as
-        /// mnuEditCapex_Click calculates it, and the second subsea's installation start.
+        /// A new offshore project with two subsea developments tied back to a sink (and the other components
+        /// given), calculated; its schedule as mnuEditCapex_Click calculates it, and the second subsea's installation start.
         /// </summary>
-        private static (QFieldDevProject, Schedule, System.Func<double>) TwoSubseaDevelopmentsScheduled()
+        private static (QFieldDevProject, Schedule, System.Func<double>) TwoSubseaDevelopmentsScheduled(params ComponentType[] others)
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            foreach (ComponentType other in others)
+                Place(project, other);
             QFieldDevComponent sink = Place(project, ComponentType.SINK);
             project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
             project.CreateLink(Place(project, ComponentType.SUBSEA), sink);
@@ -231,15 +233,18 @@ namespace Questor.Tests.Domain
         [Fact]
         public void ALinkedMoveShownInTheCapexScheduleStaysAfterOk()
         {
-            var (project, schedule, second) = TwoSubseaDevelopmentsScheduled();
+            var (project, schedule, second) = TwoSubseaDevelopmentsScheduled(ComponentType.TOPSIDES);
             double shown;
             using (var display = new ScheduleDisplay(schedule))
             {
-                // The first subsea's start typed as month 18 on its row of the sheet.
+                // The first subsea's start typed as month 18 on its row of the sheet, and the topsides' too.
                 var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
-                int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.EndsWith("1")) + 1;
-                sheet.Cells[row, 1].Value = 18;
-                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
+                foreach (string name in new[] { "Subsea", "Topsides" })
+                {
+                    int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith(name) && sheet.Cells[r, 0].Text.EndsWith("1")) + 1;
+                    sheet.Cells[row, 1].Value = 18;
+                    typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
+                }
                 shown = second();
             }
             // OK, and Project > Scheduling opened again.
@@ -248,9 +253,14 @@ namespace Questor.Tests.Domain
             using (new ScheduleDisplay(schedule))
             {
             }
+            double month18 = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18);
+            var topsides = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES);
 
-            Assert.True(shown > CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18));
+            Assert.True(shown > month18);
             Assert.Equal(shown, second(), 6);
+            // Every activity of the topsides, its mobilization to site too, starts at its typed start or after it.
+            Assert.Equal(month18, topsides.Start, 6);
+            Assert.True(topsides.Activities.All(a => a.Start.ToDouble() >= month18));
         }
 
         [Fact]
@@ -481,6 +491,14 @@ namespace Questor.Tests.Domain
             Place(project, ComponentType.ONSHOREWELL);
             QFieldDevComponent pipeline = Place(project, ComponentType.ONSHOREPIPE);
             QValue length = ((IQTechnicalEngine)pipeline).Properties["Length"];
+            project.CalculateAll();
+            // Project > Scheduling: the pipeline's start typed as month 24, the third year's first day (locked as typed), then OK.
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            QValue start = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.ONSHOREPIPE).Activity(SchedulingActivityCode.ProjManage).Start;
+            start.IsLocked = true;
+            start.ForceParse(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 24));
+            project.Scheduling = schedule;
             System.Func<double[]> capex = () =>
             {
                 project.CalculateAll();
@@ -488,7 +506,7 @@ namespace Questor.Tests.Domain
                 var ip = new InvestmentProfile(project);
                 ip.Create();
                 var onshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Onshore);
-                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => onshore.GetYearlyData(SummaryColumn.CxFacilities, y) + onshore.GetYearlyData(SummaryColumn.CxPipelines, y)) };
+                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => onshore.GetYearlyData(SummaryColumn.CxFacilities, y) + onshore.GetYearlyData(SummaryColumn.CxPipelines, y)), onshore.GetYearlyData(SummaryColumn.CxPipelines, 2) };
             };
             double[] before = capex();
             // Typed into the input sheet: the value is locked as the user's own.
@@ -498,6 +516,9 @@ namespace Questor.Tests.Domain
             double[] after = capex();
 
             Assert.True(after[0] > 2 * before[0]);
+            // The pipeline's capex falls in the third year, once.
+            Assert.True(before[2] > 0);
+            Assert.True(after[2] > before[2]);
             // Each year's figure is rounded to two decimals of $ million.
             Assert.Equal(before[0], before[1], 1);
             Assert.Equal(after[0], after[1], 1);
