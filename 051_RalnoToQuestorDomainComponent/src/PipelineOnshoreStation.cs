@@ -155,6 +155,9 @@ namespace RalnoTo.Questor.Domain.Component
             set { _Adapter = value; }
         }
 
+        /// <summary>A station is a part of its onshore pipeline: its sheets read the onshore procurement strategy.</summary>
+        public override ComponentLocationType ComponentLocation => ComponentLocationType.LocationTypeOnshore;
+
         public bool HasFunctionBooster => HasFunction(PropertyName.FunctionBooster);
         public bool HasFunctionReducer => HasFunction(PropertyName.FunctionReducer);
         public bool HasFunctionMetering => HasFunction(PropertyName.FunctionMetering);

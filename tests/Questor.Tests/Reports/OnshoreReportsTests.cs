@@ -13,8 +13,9 @@ using Xunit;
 namespace Questor.Tests.Reports
 {
     /// <summary>
-    /// The production facility of a new onshore project: the Excel export of its cost sheet and its
-    /// equipment list report carry its figures. Each begins behind the licence check (the
+    /// The production facility of a new onshore project: the Excel export of its cost sheet (and of
+    /// an onshore pipeline's sheets) and its equipment list report carry
+    /// their figures. Each begins behind the licence check (the
     /// onshore tab) and the printer check (the report).
     /// </summary>
     [Collection("Unit database")]
@@ -47,12 +48,20 @@ namespace Questor.Tests.Reports
         [Fact]
         public void TheWorkbookHoldsTheFacilitysCostSheet()
         {
-            // ExportSelectionToExcel with the facility's sheets chosen in the wizard.
-            FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { new ComponentReportItem(_facility.Alias, _facility) { InputSheetSelected = false } }, out string[] failures);
+            // ExportSelectionToExcel with the facility's and an onshore pipeline's sheets chosen in
+            // the wizard: the pipeline's stations' and decommissioning sheets follow its own (a
+            // station's sheet failed on its location, and the pipeline's later sheets were dropped).
+            var pipeline = Domain.ProjectCostsTests.Place(_project, ComponentType.ONSHOREPIPE);
+            FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { new ComponentReportItem(_facility.Alias, _facility) { InputSheetSelected = false },
+                new ComponentReportItem(pipeline.Alias, pipeline) { InputSheetSelected = false } }, out string[] failures);
             Assert.Empty(failures);
             double steelwork = ((IQCostEngine)_facility).RootCostValue.ReturnQCostValue("MatSteelwork").Quantity;
             Assert.True(steelwork > 0);
-            Assert.True(Holds(workbook.Sheets.Cast<SheetView>().Single(s => s.SheetName.EndsWith(" costs")), steelwork));
+            Assert.True(Holds(workbook.Sheets.Cast<SheetView>().Single(s => s.SheetName.StartsWith("Production facility") && s.SheetName.EndsWith(" costs")), steelwork));
+            Assert.Equal(new[] { "Onshore pipeline 1 - 1 costs", "Onshore pipeline 1 - 2 costs" }, workbook.Sheets.Cast<SheetView>().Select(s => s.SheetName).Where(n => n.StartsWith("Onshore pipeline 1 - ")));
+            double materials = ((IQCostEngine)pipeline).CapexCostSummary[SummaryCostType.Materials].Cost;
+            Assert.True(materials > 0);
+            Assert.True(Holds(workbook.Sheets.Cast<SheetView>().Single(s => s.SheetName == "Onshore pipeline 1 decomm costs"), materials));
         }
 
         [Fact]
