@@ -498,9 +498,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			switch (_qfdc.ComponentLocation)
 			{
 				case ComponentLocationType.LocationTypeOffshore:
-					_cs = JetDBReader.Cost.CSInfo;
-					_currencyName = JetDBReader.Cost.GetCurrencyName();
-					_currencySymbol = JetDBReader.Cost.GetCurrencySymbol();
+					// An onshore project opens no offshore strategy: the LNG regas terminal's
+					// utilities, which report an offshore location, are costed from the onshore
+					// one (DataReader.Cost), as the project cost form reads it.
+					_cs = (JetDBReader.Cost ?? JetDBReader.CostOnshore).CSInfo;
+					_currencyName = (JetDBReader.Cost ?? JetDBReader.CostOnshore).GetCurrencyName();
+					_currencySymbol = (JetDBReader.Cost ?? JetDBReader.CostOnshore).GetCurrencySymbol();
 					break;
 				case ComponentLocationType.LocationTypeOnshore:
 					_cs = JetDBReader.CostOnshore.CSInfo;

@@ -14,7 +14,7 @@ namespace Questor.Tests.Reports
 {
     /// <summary>
     /// The production facility of a new onshore project: the Excel export of its cost sheet (and of
-    /// an onshore pipeline's sheets) and its equipment list report carry
+    /// an onshore pipeline's and an LNG regas terminal's sheets) and its equipment list report carry
     /// their figures. Each begins behind the licence check (the
     /// onshore tab) and the printer check (the report).
     /// </summary>
@@ -36,6 +36,8 @@ namespace Questor.Tests.Reports
         internal static QFieldDevProject NewPermianProject()
         {
             DomainManager dm = DomainManager.Instance();
+            // The creation dialog begins by unloading the databases: the project has its onshore ones only.
+            dm.ResetDatabases();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
             return dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
@@ -62,6 +64,20 @@ namespace Questor.Tests.Reports
             double materials = ((IQCostEngine)pipeline).CapexCostSummary[SummaryCostType.Materials].Cost;
             Assert.True(materials > 0);
             Assert.True(Holds(workbook.Sheets.Cast<SheetView>().Single(s => s.SheetName == "Onshore pipeline 1 decomm costs"), materials));
+        }
+
+        [Fact]
+        public void TheWorkbookHoldsTheLngRegasTerminalsUtilitiesSheet()
+        {
+            // ExportSelectionToExcel (as the terminal's print preview and the report's LNG regas
+            // item) in the onshore project, which opens no offshore procurement strategy: the
+            // process utilities' sheet, whose location is offshore, failed on its strategy.
+            var regas = (LngRegasOnshore)Domain.ProjectCostsTests.Place(_project, ComponentType.LNGREGASONSHORE);
+            FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { new ComponentReportItem(regas.Alias, regas) { InputSheetSelected = false } }, out string[] failures);
+            Assert.Empty(failures);
+            double flare = regas.Utilities.GetCostValueQuantity("FlareAndVent", QUnitID.Mass_Tonnes);
+            Assert.True(flare > 0);
+            Assert.True(Holds(workbook.Sheets.Cast<SheetView>().Single(s => s.SheetName == "LNG regasification onshore 1 - "), flare));
         }
 
         [Fact]
