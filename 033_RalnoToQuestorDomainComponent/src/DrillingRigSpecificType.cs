@@ -31,14 +31,13 @@ namespace RalnoTo.Questor.Domain.Component
         AppraisalJU = 9,
 
         // Other names of the same rigs.
-        FixedPlatform = FixedPlatformFull,
         Floater = SubseaWellsFloat,
         Semisub = SubseaWellsFloat,
         SemiSubmersible = SubseaWellsFloat,
         Jackup = SubseaWellsJU,
-        TensionLegPlatform = TLPSparPlatform,
 
-        // Rigs of other versions with no code here.
+        // Rigs of other versions with no code here (their fixed platform's curves are a jack-up's,
+        // their tension leg platform's a floater's; this program's platforms drill on the platform).
         Deepwater = AppraisalJU + 1,
         UltraDeepwater,
         MonoCono,
@@ -48,7 +47,9 @@ namespace RalnoTo.Questor.Domain.Component
         WellHeadPlatform,
         ConcreteGravityBased,
         MobileOffshorePlatform,
-        DrillShip
+        DrillShip,
+        FixedPlatform,
+        TensionLegPlatform
     }
 
     /// <summary>

@@ -89,11 +89,15 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 case DrillingRigSpecificType.AdaptedJackup:
                 case DrillingRigSpecificType.Land:
                 case DrillingRigSpecificType.Subsea:
+                case DrillingRigSpecificType.FixedPlatformFull:
                 case DrillingRigSpecificType.FixedPlatformTSV:
+                case DrillingRigSpecificType.TLPSparPlatform:
                     // The combo index is cast from the private Rig enum, so these assignments rely
-                    // on cboRig's items being in enum order: JackUp 0, Platform 1, Floater 2. The
-                    // rig types below take the rig class their wells are drilled with
-                    // (Drilling.SetRigType).
+                    // on cboRig's items being in enum order: JackUp 0, Platform 1, Floater 2. Any
+                    // rig type not listed leaves the combo at its previous index. The cases after
+                    // each group's other-version types are this program's rig codes (its subsea
+                    // wells floater is SemiSubmersible), which take the rig class their wells are
+                    // drilled with (Drilling.SetRigType).
                     cboRig.SelectedIndex = (int)Rig.Platform;
                     break;
                 case DrillingRigSpecificType.FixedPlatform:

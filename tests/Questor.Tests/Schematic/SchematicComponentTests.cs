@@ -335,6 +335,34 @@ namespace Questor.Tests.Schematic
             Assert.Equal(Total(drilling), ((IQCostEngine)drilling).CapexCostSummary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
         }
 
+        /// <summary>The input sheet's buttons clicked in turn; each one's dialog, once open, is read and cancelled.</summary>
+        private static void ClickedAndCancelled(System.Windows.Forms.Control sheet, System.Action<System.Windows.Forms.Form> read, params string[] buttons)
+        {
+            System.EventHandler answer = (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && (f is frmDrillingProfiles || f is frmDrillingCurves));
+                if (dialog == null || dialog.DialogResult == System.Windows.Forms.DialogResult.Cancel) return;
+                read(dialog);
+                dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            };
+            System.Windows.Forms.Application.Idle += answer;
+            try
+            {
+                foreach (var button in buttons)
+                    typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(sheet.Controls.Find(button, true).Single(), new object[] { System.EventArgs.Empty });
+            }
+            finally { System.Windows.Forms.Application.Idle -= answer; }
+        }
+
+        /// <summary>The input sheet's combo box of the given name set to an item, as the user picks it.</summary>
+        private static void Picked(System.Windows.Forms.Control sheet, string combo, string item)
+        {
+            var box = (System.Windows.Forms.ComboBox)typeof(RalnoTo.Questor.Presentation.QValueControls.QValueComboBox).GetField("cboValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(sheet.Controls.Find(combo, true).Single());
+            box.SelectedIndex = box.FindStringExact(item);
+        }
+
         [Fact]
         public void AnOffshoreDrillingsProfilesAndCurvesButtonsShowItsWellsDepthsAndItsCurve()
         {
@@ -342,31 +370,30 @@ namespace Questor.Tests.Schematic
             var drilling = (Drilling)Place(ComponentType.DRILLING);
             // Its input sheet as ShowCostSheet builds it after its licence line; each button's dialog, once open, is read and cancelled.
             var shown = new System.Collections.Generic.List<double>();
-            System.EventHandler answer = (sender, e) =>
+            var rigs = new System.Collections.Generic.List<string>();
+            System.Action<System.Windows.Forms.Form> read = dialog =>
             {
-                var dialog = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && (f is frmDrillingProfiles || f is frmDrillingCurves));
-                if (dialog == null || dialog.DialogResult == System.Windows.Forms.DialogResult.Cancel) return;
                 var grid = (FarPoint.Win.Spread.FpSpread)dialog.GetType().GetField(dialog is frmDrillingProfiles ? "fpDrill" : "fpCurve", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
-                // The first well's measured depth (row 3, column 9); the curve's first point (row 1, column 1).
+                // The first well's measured depth (row 3, column 9); the curve's first point (row 1, column 1) and its rig.
                 shown.Add(System.Convert.ToDouble(dialog is frmDrillingProfiles ? grid.ActiveSheet.Cells[3, 9].Value : grid.ActiveSheet.Cells[1, 1].Value));
-                dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                if (dialog is frmDrillingCurves) rigs.Add(dialog.Controls.Find("cboRig", true).Single().Text);
             };
             using (var form = new System.Windows.Forms.Form())
             {
                 var sheet = ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
                 form.Controls.Add(sheet);
-                System.Windows.Forms.Application.Idle += answer;
-                try
-                {
-                    foreach (var button in new[] { "cmpcmdDrillingProfiles", "cmpcmdDrillingCurves" })
-                        typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(sheet.Controls.Find(button, true).Single(), new object[] { System.EventArgs.Empty });
-                }
-                finally { System.Windows.Forms.Application.Idle -= answer; }
+                // Rig "Fixed platform (full)": its wells drill and complete on the platform, and so the curves dialog opens on it;
+                // then "TLP / spar platform", whose wells do too.
+                Picked(sheet, "qvalcboDrillingRig", "Fixed platform (full)");
+                ClickedAndCancelled(sheet, read, "cmpcmdDrillingProfiles", "cmpcmdDrillingCurves");
+                Picked(sheet, "qvalcboDrillingRig", "TLP / spar platform");
+                ClickedAndCancelled(sheet, read, "cmpcmdDrillingCurves");
             }
 
             var firstWell = (IQTechnicalEngine)drilling.AllWells.First();
-            Assert.Equal(new[] { firstWell.Properties["MeasuredDepth"].ToDouble(QUnitID.Length_Metres), ((double[])drilling.CurveArrayQValue(DrillingCurveType.JackUpDeviatedDrilling).ToArray())[0] }, shown);
+            double platformCurve = ((double[])drilling.CurveArrayQValue(DrillingCurveType.PlatformDeviatedDrilling).ToArray())[0];
+            Assert.Equal(new[] { firstWell.Properties["MeasuredDepth"].ToDouble(QUnitID.Length_Metres), platformCurve, platformCurve }, shown);
+            Assert.Equal(new[] { "Platform", "Platform" }, rigs);
         }
 
         [Fact]
