@@ -363,6 +363,17 @@ namespace Questor.Tests.Schematic
             box.SelectedIndex = box.FindStringExact(item);
         }
 
+        /// <summary>The component's input sheet as ShowCostSheet adds it after its licence line (AddInputPanel): its Apply applies the component.</summary>
+        private static QValueInputSheetBase InputSheet(QFieldDevComponent component)
+        {
+            var sheet = ComponentUIFactory.GetComponentDetail(component).InputSheet;
+            sheet.UpdateCost += applied => applied.ApplyChanges();
+            return sheet;
+        }
+
+        private static void Applied(System.Windows.Forms.Control sheet) =>
+            typeof(QValueInputSheetBase).GetMethod("cmdApply_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheet, new object[] { null, System.EventArgs.Empty });
+
         [Fact]
         public void AnOffshoreDrillingsProfilesAndCurvesButtonsShowItsWellsDepthsAndItsCurve()
         {
@@ -394,6 +405,33 @@ namespace Questor.Tests.Schematic
             double platformCurve = ((double[])drilling.CurveArrayQValue(DrillingCurveType.PlatformDeviatedDrilling).ToArray())[0];
             Assert.Equal(new[] { firstWell.Properties["MeasuredDepth"].ToDouble(QUnitID.Length_Metres), platformCurve, platformCurve }, shown);
             Assert.Equal(new[] { "Platform", "Platform" }, rigs);
+        }
+
+        [Fact]
+        public void CancelOnAnOffshoreDrillingsSheetAfterItsCurvesDialogRestoresItsCost()
+        {
+            _project.FieldDevProfile.Properties["NumberProducingWells"].Parse(20);
+            var drilling = Place(ComponentType.DRILLING);
+            double placed = Total(drilling);
+            // ShowCostSheet's lines after its licence line: the drilling cloned, its input sheet built; rig "Appraisal (jack-up)"
+            // (no appraisal wells: no cost), Apply, then the curves dialog opened and cancelled.
+            DomainManager.Instance().CloneComponent(drilling);
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = InputSheet(drilling);
+                form.Controls.Add(sheet);
+                Picked(sheet, "qvalcboDrillingRig", "Appraisal (jack-up)");
+                Applied(sheet);
+                Assert.Equal(0.0, Total(drilling));
+                ClickedAndCancelled(sheet, dialog => { }, "cmpcmdDrillingCurves");
+            }
+            // The cost sheet's Cancel (CostSheetClosed): the drilling as the sheet found it, recalculated.
+            var original = DomainManager.Instance().UndoChanges(drilling, _project);
+            original.CalculateMeOnly();
+            original.ApplyChanges();
+
+            Assert.True(placed > 0.0);
+            Assert.Equal(placed, Total(original), 6);
         }
 
         [Fact]
@@ -473,7 +511,7 @@ namespace Questor.Tests.Schematic
             QValue wall = ((IQTechnicalEngine)pipeline).Properties["WallThickness"];
             wall.IsLocked = true;
             wall.ForceParse(25.0, QUnitID.Length_Millimetres);
-            typeof(QValueInputSheetBase).GetMethod("cmdApply_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheet, new object[] { null, System.EventArgs.Empty });
+            Applied(sheet);
 
             Assert.Equal(25.0, wall.ToDouble(QUnitID.Length_Millimetres), 6);
         }

@@ -76,8 +76,8 @@ namespace RalnoTo.Questor.Domain
 
 		private static DomainManager _instance;
 
-		private QFieldDevComponent _clonedComponent;
-		private QfdcPersisterProxy _lastClone;
+		private readonly Stack<KeyValuePair<QFieldDevComponent, QfdcPersisterProxy>> _clones =
+			new Stack<KeyValuePair<QFieldDevComponent, QfdcPersisterProxy>>();
 		private IDictionary _profileClone;
 		private List<KeyValuePair<QProperties, IDictionary>> _scheduleClone;
 
@@ -375,12 +375,12 @@ namespace RalnoTo.Questor.Domain
 
 		/// <summary>
 		/// Keeps a snapshot of the component before an edit; ResetLastClone drops it, the Undo
-		/// methods put it back.
+		/// methods put it back. A dialog's snapshot taken while a sheet's is held goes on top of
+		/// it, so the sheet's Cancel still finds its own once the dialog has closed.
 		/// </summary>
 		public void CloneComponent(QFieldDevComponent component)
 		{
-			_clonedComponent = component;
-			_lastClone = Snapshot(component);
+			_clones.Push(new KeyValuePair<QFieldDevComponent, QfdcPersisterProxy>(component, Snapshot(component)));
 		}
 
 		public void CloneProfile(ProductionProfile profile)
@@ -409,12 +409,12 @@ namespace RalnoTo.Questor.Domain
 		}
 
 		/// <summary>
-		/// Drops every snapshot: the edit is kept.
+		/// Drops the last component snapshot and the profile and schedule snapshots: the edit is kept.
 		/// </summary>
 		public void ResetLastClone()
 		{
-			_clonedComponent = null;
-			_lastClone = null;
+			if (_clones.Count > 0)
+				_clones.Pop();
 			_profileClone = null;
 			_scheduleClone = null;
 		}
@@ -528,12 +528,9 @@ namespace RalnoTo.Questor.Domain
 		/// </summary>
 		private QfdcPersisterProxy TakeClone(QFieldDevComponent component)
 		{
-			if (_lastClone == null || !ReferenceEquals(_clonedComponent, component))
+			if (_clones.Count == 0 || !ReferenceEquals(_clones.Peek().Key, component))
 				return null;
-			QfdcPersisterProxy clone = _lastClone;
-			_lastClone = null;
-			_clonedComponent = null;
-			return clone;
+			return _clones.Pop().Value;
 		}
 
 		#endregion
