@@ -123,6 +123,9 @@ namespace RalnoTo.Questor.Domain.Component
             PropertyName.API, PropertyName.GasMW, PropertyName.PipelineTemperature, PropertyName.InsulationSpecificType
         };
 
+        /// <summary>The sizes the sheet shows for a pipeline of one section.</summary>
+        private static readonly string[] _OnlySectionSizes = { PropertyName.Diameter, PropertyName.WallThickness };
+
         #endregion
 
         #region Fields
@@ -498,7 +501,24 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                 }
 
+                // The only section takes the sheet's diameter and wall thickness (the pipeline's own):
+                // a typed (locked) value sizes it, an unlocked one shows what it was sized with.
+                string[] sizes = sections.Count == 1 ? _OnlySectionSizes : new string[0];
+                foreach (string size in sizes)
+                {
+                    properties[size].IsLocked = false;
+                    if (_qPropTE[size].IsLocked)
+                    {
+                        CopyValue(_qPropTE[size], properties[size]);
+                    }
+                    properties[size].IsLocked = _qPropTE[size].IsLocked;
+                }
+
                 section.Resize();
+                foreach (string size in sizes)
+                {
+                    CopyValue(properties[size], _qPropTE[size]);
+                }
                 previous = section;
             }
 

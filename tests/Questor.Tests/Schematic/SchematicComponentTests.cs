@@ -505,15 +505,26 @@ namespace Questor.Tests.Schematic
         public void AnOnshorePipelinesSheetAppliesAWallThicknessTypedIn()
         {
             var pipeline = OnshorePipeline();
-            // ShowCostSheet's lines after its licence line build the input sheet; a wall thickness typed in is locked, then Apply
-            // checks it against the line pipe table's minimum for the diameter.
-            var sheet = ComponentUIFactory.GetComponentDetail(pipeline).InputSheet;
-            QValue wall = ((IQTechnicalEngine)pipeline).Properties["WallThickness"];
+            // A 20 km line of less oil than at first: its section is sized narrower.
+            Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres);
+            double cost = Changed(pipeline, "HCLiquidFlow", 5.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            // ShowCostSheet's lines after its licence line build the input sheet: a line of one section shows the diameter and
+            // wall thickness its section was sized with.
+            var sheet = InputSheet(pipeline);
+            QProperties section = ((IQTechnicalEngine)pipeline.GetSections().Single()).Properties;
+            QValue wall = ((IQTechnicalEngine)pipeline).Properties["WallThickness"], diameter = ((IQTechnicalEngine)pipeline).Properties["Diameter"];
+            Assert.True(wall.ToDouble(QUnitID.Length_Millimetres) > 0.0);
+            Assert.Equal(section["WallThickness"].ToDouble(QUnitID.Length_Millimetres), wall.ToDouble(QUnitID.Length_Millimetres), 6);
+            Assert.Equal(section["Diameter"].ToDouble(QUnitID.Length_Millimetres), diameter.ToDouble(QUnitID.Length_Millimetres), 6);
+            // A wall thickness typed in is locked, then Apply checks it against the line pipe table's minimum for the diameter
+            // and sizes the section with it: its line pipe is heavier.
             wall.IsLocked = true;
             wall.ForceParse(25.0, QUnitID.Length_Millimetres);
             Applied(sheet);
 
             Assert.Equal(25.0, wall.ToDouble(QUnitID.Length_Millimetres), 6);
+            Assert.Equal(25.0, section["WallThickness"].ToDouble(QUnitID.Length_Millimetres), 6);
+            Assert.True(Total(pipeline) > cost, cost + " / " + Total(pipeline));
         }
 
         [Fact]
