@@ -335,6 +335,45 @@ namespace Questor.Tests.Schematic
             Assert.Equal(Total(drilling), ((IQCostEngine)drilling).CapexCostSummary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
         }
 
+        /// <summary>The input sheet's buttons clicked in turn; each one's dialog, once open, is read and cancelled.</summary>
+        private static void ClickedAndCancelled(System.Windows.Forms.Control sheet, System.Action<System.Windows.Forms.Form> read, params string[] buttons)
+        {
+            System.EventHandler answer = (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && (f is frmDrillingProfiles || f is frmDrillingCurves));
+                if (dialog == null || dialog.DialogResult == System.Windows.Forms.DialogResult.Cancel) return;
+                read(dialog);
+                dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            };
+            System.Windows.Forms.Application.Idle += answer;
+            try
+            {
+                foreach (var button in buttons)
+                    typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(sheet.Controls.Find(button, true).Single(), new object[] { System.EventArgs.Empty });
+            }
+            finally { System.Windows.Forms.Application.Idle -= answer; }
+        }
+
+        /// <summary>The input sheet's combo box of the given name set to an item, as the user picks it.</summary>
+        private static void Picked(System.Windows.Forms.Control sheet, string combo, string item)
+        {
+            var box = (System.Windows.Forms.ComboBox)typeof(RalnoTo.Questor.Presentation.QValueControls.QValueComboBox).GetField("cboValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(sheet.Controls.Find(combo, true).Single());
+            box.SelectedIndex = box.FindStringExact(item);
+        }
+
+        /// <summary>The component's input sheet as ShowCostSheet adds it after its licence line (AddInputPanel): its Apply applies the component.</summary>
+        private static QValueInputSheetBase InputSheet(QFieldDevComponent component)
+        {
+            var sheet = ComponentUIFactory.GetComponentDetail(component).InputSheet;
+            sheet.UpdateCost += applied => applied.ApplyChanges();
+            return sheet;
+        }
+
+        private static void Applied(System.Windows.Forms.Control sheet) =>
+            typeof(QValueInputSheetBase).GetMethod("cmdApply_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheet, new object[] { null, System.EventArgs.Empty });
+
         [Fact]
         public void AnOffshoreDrillingsProfilesAndCurvesButtonsShowItsWellsDepthsAndItsCurve()
         {
@@ -342,31 +381,57 @@ namespace Questor.Tests.Schematic
             var drilling = (Drilling)Place(ComponentType.DRILLING);
             // Its input sheet as ShowCostSheet builds it after its licence line; each button's dialog, once open, is read and cancelled.
             var shown = new System.Collections.Generic.List<double>();
-            System.EventHandler answer = (sender, e) =>
+            var rigs = new System.Collections.Generic.List<string>();
+            System.Action<System.Windows.Forms.Form> read = dialog =>
             {
-                var dialog = System.Windows.Forms.Application.OpenForms.OfType<System.Windows.Forms.Form>().FirstOrDefault(f => f.Visible && (f is frmDrillingProfiles || f is frmDrillingCurves));
-                if (dialog == null || dialog.DialogResult == System.Windows.Forms.DialogResult.Cancel) return;
                 var grid = (FarPoint.Win.Spread.FpSpread)dialog.GetType().GetField(dialog is frmDrillingProfiles ? "fpDrill" : "fpCurve", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
-                // The first well's measured depth (row 3, column 9); the curve's first point (row 1, column 1).
+                // The first well's measured depth (row 3, column 9); the curve's first point (row 1, column 1) and its rig.
                 shown.Add(System.Convert.ToDouble(dialog is frmDrillingProfiles ? grid.ActiveSheet.Cells[3, 9].Value : grid.ActiveSheet.Cells[1, 1].Value));
-                dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                if (dialog is frmDrillingCurves) rigs.Add(dialog.Controls.Find("cboRig", true).Single().Text);
             };
             using (var form = new System.Windows.Forms.Form())
             {
                 var sheet = ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
                 form.Controls.Add(sheet);
-                System.Windows.Forms.Application.Idle += answer;
-                try
-                {
-                    foreach (var button in new[] { "cmpcmdDrillingProfiles", "cmpcmdDrillingCurves" })
-                        typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(sheet.Controls.Find(button, true).Single(), new object[] { System.EventArgs.Empty });
-                }
-                finally { System.Windows.Forms.Application.Idle -= answer; }
+                // Rig "Fixed platform (full)": its wells drill and complete on the platform, and so the curves dialog opens on it;
+                // then "TLP / spar platform", whose wells do too.
+                Picked(sheet, "qvalcboDrillingRig", "Fixed platform (full)");
+                ClickedAndCancelled(sheet, read, "cmpcmdDrillingProfiles", "cmpcmdDrillingCurves");
+                Picked(sheet, "qvalcboDrillingRig", "TLP / spar platform");
+                ClickedAndCancelled(sheet, read, "cmpcmdDrillingCurves");
             }
 
             var firstWell = (IQTechnicalEngine)drilling.AllWells.First();
-            Assert.Equal(new[] { firstWell.Properties["MeasuredDepth"].ToDouble(QUnitID.Length_Metres), ((double[])drilling.CurveArrayQValue(DrillingCurveType.JackUpDeviatedDrilling).ToArray())[0] }, shown);
+            double platformCurve = ((double[])drilling.CurveArrayQValue(DrillingCurveType.PlatformDeviatedDrilling).ToArray())[0];
+            Assert.Equal(new[] { firstWell.Properties["MeasuredDepth"].ToDouble(QUnitID.Length_Metres), platformCurve, platformCurve }, shown);
+            Assert.Equal(new[] { "Platform", "Platform" }, rigs);
+        }
+
+        [Fact]
+        public void CancelOnAnOffshoreDrillingsSheetAfterItsCurvesDialogRestoresItsCost()
+        {
+            _project.FieldDevProfile.Properties["NumberProducingWells"].Parse(20);
+            var drilling = Place(ComponentType.DRILLING);
+            double placed = Total(drilling);
+            // ShowCostSheet's lines after its licence line: the drilling cloned, its input sheet built; rig "Appraisal (jack-up)"
+            // (no appraisal wells: no cost), Apply, then the curves dialog opened and cancelled.
+            DomainManager.Instance().CloneComponent(drilling);
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = InputSheet(drilling);
+                form.Controls.Add(sheet);
+                Picked(sheet, "qvalcboDrillingRig", "Appraisal (jack-up)");
+                Applied(sheet);
+                Assert.Equal(0.0, Total(drilling));
+                ClickedAndCancelled(sheet, dialog => { }, "cmpcmdDrillingCurves");
+            }
+            // The cost sheet's Cancel (CostSheetClosed): the drilling as the sheet found it, recalculated.
+            var original = DomainManager.Instance().UndoChanges(drilling, _project);
+            original.CalculateMeOnly();
+            original.ApplyChanges();
+
+            Assert.True(placed > 0.0);
+            Assert.Equal(placed, Total(original), 6);
         }
 
         [Fact]
@@ -440,15 +505,26 @@ namespace Questor.Tests.Schematic
         public void AnOnshorePipelinesSheetAppliesAWallThicknessTypedIn()
         {
             var pipeline = OnshorePipeline();
-            // ShowCostSheet's lines after its licence line build the input sheet; a wall thickness typed in is locked, then Apply
-            // checks it against the line pipe table's minimum for the diameter.
-            var sheet = ComponentUIFactory.GetComponentDetail(pipeline).InputSheet;
-            QValue wall = ((IQTechnicalEngine)pipeline).Properties["WallThickness"];
+            // A 20 km line of less oil than at first: its section is sized narrower.
+            Changed(pipeline, "Length", 20.0, QUnitID.Length_Kilometres);
+            double cost = Changed(pipeline, "HCLiquidFlow", 5.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            // ShowCostSheet's lines after its licence line build the input sheet: a line of one section shows the diameter and
+            // wall thickness its section was sized with.
+            var sheet = InputSheet(pipeline);
+            QProperties section = ((IQTechnicalEngine)pipeline.GetSections().Single()).Properties;
+            QValue wall = ((IQTechnicalEngine)pipeline).Properties["WallThickness"], diameter = ((IQTechnicalEngine)pipeline).Properties["Diameter"];
+            Assert.True(wall.ToDouble(QUnitID.Length_Millimetres) > 0.0);
+            Assert.Equal(section["WallThickness"].ToDouble(QUnitID.Length_Millimetres), wall.ToDouble(QUnitID.Length_Millimetres), 6);
+            Assert.Equal(section["Diameter"].ToDouble(QUnitID.Length_Millimetres), diameter.ToDouble(QUnitID.Length_Millimetres), 6);
+            // A wall thickness typed in is locked, then Apply checks it against the line pipe table's minimum for the diameter
+            // and sizes the section with it: its line pipe is heavier.
             wall.IsLocked = true;
             wall.ForceParse(25.0, QUnitID.Length_Millimetres);
-            typeof(QValueInputSheetBase).GetMethod("cmdApply_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheet, new object[] { null, System.EventArgs.Empty });
+            Applied(sheet);
 
             Assert.Equal(25.0, wall.ToDouble(QUnitID.Length_Millimetres), 6);
+            Assert.Equal(25.0, section["WallThickness"].ToDouble(QUnitID.Length_Millimetres), 6);
+            Assert.True(Total(pipeline) > cost, cost + " / " + Total(pipeline));
         }
 
         [Fact]
