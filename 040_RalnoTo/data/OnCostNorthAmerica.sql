@@ -2155,9 +2155,9 @@ CREATE TABLE tblOnLPCivilsMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, U
 INSERT INTO tblOnLPCivilsMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (7100701, 'LinePipeDiam', 'LinePipeDiam', 1000, 1070, 3, 0, 'LinePipeDiam', 0, -1, -1),
-(7100731, 'LinePipeBuried', 'LinePipeBuried', 1000, 1010, 3, 0, 'LinePipeBuried', 0, -1, -1),
-(7100761, 'LinePipeSurface', 'LinePipeSurface', 1000, 1010, 3, 0, 'LinePipeSurface', 0, -1, -1),
-(7100791, 'LinePipeElevated', 'LinePipeElevated', 1000, 1010, 3, 0, 'LinePipeElevated', 0, -1, -1);
+(7100731, 'LinePipeBuried', 'LinePipeBuried', 1000, 1010, 3, -1, 'LinePipeBuried', 0, -1, -1),
+(7100761, 'LinePipeSurface', 'LinePipeSurface', 1000, 1010, 3, -1, 'LinePipeSurface', 0, -1, -1),
+(7100791, 'LinePipeElevated', 'LinePipeElevated', 1000, 1010, 3, -1, 'LinePipeElevated', 0, -1, -1);
 CREATE TABLE tblOnLPCivils (LookUpRowID INT, [LinePipeDiam] DOUBLE, [LinePipeBuried] DOUBLE, [LinePipeSurface] DOUBLE, [LinePipeElevated] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblOnLPCivils VALUES
 (1, 0, 100000, 100000, 100000, 0, NULL, NULL, NULL),

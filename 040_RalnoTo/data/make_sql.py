@@ -638,8 +638,8 @@ for m in pat.finditer(s_):  # terrain factor tables, given by the construction a
     ar=read(SRC+'/030_RalnoToQuestorOnshore/src/%s.cs' % re.findall(r'(\w+TerrainFactorArgs) args = new',s_[:m.start()])[-1])
     d={k:dict(re.findall(r'\{TerrainType\.(\w+), (?:DataItem\.)?(\w+)\}',re.search(r'\b%ss = new[^;]*' % k,ar).group(0))) for k in ('TerrainTableDataItem','TerrainSizeEnum','TerrainFactorEnum')}
     for t_,it in d['TerrainTableDataItem'].items(): one_call(it,[it,a[1],d['TerrainSizeEnum'][t_]]+a[3:4]+[d['TerrainFactorEnum'][t_]]+a[5:],m.group(2),m,s_)
-for c in ('LinePipeBuried','LinePipeSurface','LinePipeElevated'):  # civils rates read in the unit of the line's length (PipelineOnshoreSectionTerrain.CalculateCivilsCost: km)
-    cid=enums['tblOnLPCivils'][c]; cn,typ,_=tables['tblOnLPCivils']['cols'][cid]; tables['tblOnLPCivils']['cols'][cid]=(cn,typ,unit('QUnitID.Length_Kilometres'))
+for c in ('LinePipeBuried','LinePipeSurface','LinePipeElevated'):  # civils rates, $ a km of the line's length (PipelineOnshoreSectionTerrain.CalculateCivilsCost): currency, so read as a rate per length and scaled by a strategy's exchange rate
+    cid=enums['tblOnLPCivils'][c]; cn,typ,_=tables['tblOnLPCivils']['cols'][cid]; tables['tblOnLPCivils']['cols'][cid]=(cn,typ,unit('QUnitID.Length_Kilometres')); tables['tblOnLPCivils'].setdefault('cur',set()).add(cid)
 tables['D_Power_generation_rate_per_l_power']['vals']={di['QuestorCostData.Cost.D_Power_generation_rate_per_l_costs']:'500000'}  # a wellpad's power generation cost (Wellpad.CalculatePowerGenerationCost): a plain 1 $ rounds away
 tables['TabPLSteelGrades'].setdefault('cur',set()).update(c for c,(cn,typ,u) in tables['TabPLSteelGrades']['cols'].items() if cn.startswith('NameQuestor_ComponentMaterials'))  # the line pipe steels' prices a tonne (LinePipeUnitRate, a subsea flowline's materials): currency
 for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_For_Cost_Wire_Exc_Swivel'):  # mooring line rates, read in the unit the semisub hands MooringUnitRate: its mooring cost lines' (LengthMedium)

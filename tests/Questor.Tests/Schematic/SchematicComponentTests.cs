@@ -72,21 +72,33 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void AStrategyMadeAtExchangeRateTwoDoublesTheProductionFacilitysAndTheWellpadGroupsCost()
+        public void AStrategyMadeAtExchangeRateTwoDoublesTheProductionFacilitysTheWellpadGroupsAndTheOnshorePipelinesCivilsCost()
         {
-            double[][] totals = new[] { 1.0, 2.0 }.Select(rate =>
+            // At rate 1 and 2 in Metric units, and at rate 1 in Oilfield units.
+            double[][] totals = new[] { (1.0, BuiltInUnitSet.Metric), (2.0, BuiltInUnitSet.Metric), (1.0, BuiltInUnitSet.Oilfield) }.Select(c =>
             {
-                Onshore(NewStrategy(rate));
-                QFieldDevComponent facility = Place(ComponentType.ONSHOREPRODFAC);
-                // The wellpad group's cost is its wellpad's power generation, read from the cost data's generation cost table.
-                QFieldDevComponent wellpads = Place(ComponentType.ONSHOREWELL);
-                _project.CalculateAll();
-                return new[] { Total(facility), Total(wellpads) };
+                CoreUnitDatabase.LoadUnitSet(c.Item2);
+                try
+                {
+                    _project = new QFieldDevProject("Field", new ProductionProfileFactory().Create());
+                    // The pipeline's civils line: a rate a km of its terrains' length.
+                    QFieldDevComponent pipeline = OnshorePipeline(NewStrategy(c.Item1));
+                    QFieldDevComponent facility = Place(ComponentType.ONSHOREPRODFAC);
+                    // The wellpad group's cost is its wellpad's power generation, read from the cost data's generation cost table.
+                    QFieldDevComponent wellpads = Place(ComponentType.ONSHOREWELL);
+                    _project.CalculateAll();
+                    return new[] { Total(facility), Total(wellpads), (double)((IQCostEngine)pipeline).RootCostValue.ReturnQCostValue("ConCivils").CostValue };
+                }
+                finally
+                {
+                    CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+                }
             }).ToArray();
 
-            Assert.True(totals[0][0] > 0 && totals[0][1] > 0, string.Join(" ", totals[0]));
-            Assert.Equal(2 * totals[0][0], totals[1][0], 6);
-            Assert.Equal(2 * totals[0][1], totals[1][1], 6);
+            Assert.True(totals[0].All(t => t > 0), string.Join(" ", totals[0]));
+            Assert.All(Enumerable.Range(0, 3), i => Assert.Equal(2 * totals[0][i], totals[1][i], 6));
+            // The civils' rate a km read as a rate a mile, over the length in miles (as the sheet shows it).
+            Assert.InRange(totals[2][2], 0.999 * totals[0][2], 1.001 * totals[0][2]);
         }
 
         [Fact]
@@ -406,10 +418,10 @@ namespace Questor.Tests.Schematic
             Assert.True(ten > one, one + " / " + ten);
         }
 
-        /// <summary>An onshore pipeline as the link's pipeline dialog adds it: forward, calculation on, then into the project.</summary>
-        private PipelineOnshore OnshorePipeline()
+        /// <summary>An onshore pipeline as the link's pipeline dialog adds it (on the given cost data, else North America's): forward, calculation on, then into the project.</summary>
+        private PipelineOnshore OnshorePipeline(string costDatabase = null)
         {
-            Onshore();
+            Onshore(costDatabase);
             var pipeline = (PipelineOnshore)DomainManager.Instance().CreateComponent(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", _project, "");
             pipeline.FlowDirection = "Forward";
             pipeline.CalculationOn();
