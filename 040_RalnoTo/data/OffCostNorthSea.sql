@@ -482,11 +482,11 @@ INSERT INTO CostData VALUES
 (850, 'GasInjectionPackageCostFactor', 1, 0, 0, NULL, 0, 0, 0, 'GasInjectionPackageCostFactor', 0, -1, 0, NULL, NULL, NULL),
 (851, 'GasMeteringWeights', NULL, 0, 0, 'TabTFMETERINGWEIGHTS', 0, 0, 0, 'GasMeteringWeights', 0, -1, 0, NULL, NULL, NULL),
 (856, 'Gas_Processing', NULL, 0, 0, 'tblMeteringWeights', 0, 0, 0, 'Gas_Processing', 0, -1, 0, NULL, NULL, NULL),
-(874, 'HUCRateAtShore', 1, 0, 0, NULL, 0, 0, 0, 'HUCRateAtShore', 0, -1, 0, NULL, NULL, NULL),
+(874, 'HUCRateAtShore', 1, 0, 0, NULL, -1, 0, 0, 'HUCRateAtShore', 0, -1, 0, NULL, NULL, NULL),
 (875, 'HUCRateByModules', NULL, 0, 0, NULL, 0, 0, 0, 'HUCRateByModules', 0, -1, 0, NULL, NULL, NULL),
-(876, 'HUCRateFlotel', 1, 0, 0, NULL, 0, 0, 0, 'HUCRateFlotel', 0, -1, 0, NULL, NULL, NULL),
-(877, 'HUCRateInShore', 1, 0, 0, NULL, 0, 0, 0, 'HUCRateInShore', 0, -1, 0, NULL, NULL, NULL),
-(878, 'HUCRateOffshore', 1, 0, 0, NULL, 0, 0, 0, 'HUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
+(876, 'HUCRateFlotel', 1, 0, 0, NULL, -1, 0, 0, 'HUCRateFlotel', 0, -1, 0, NULL, NULL, NULL),
+(877, 'HUCRateInShore', 1, 0, 0, NULL, -1, 0, 0, 'HUCRateInShore', 0, -1, 0, NULL, NULL, NULL),
+(878, 'HUCRateOffshore', 1, 0, 0, NULL, -1, 0, 0, 'HUCRateOffshore', 0, -1, 0, NULL, NULL, NULL),
 (897, 'InsSSCV', NULL, 0, 0, 'tblInsSSCV', 0, 0, 0, 'InsSSCV', 0, -1, 0, NULL, NULL, NULL),
 (898, 'InsSSDV', 1, 24000, 6030, NULL, -1, 0, 0, 'InsSSDV', 0, -1, 0, NULL, NULL, NULL),
 (899, 'InstallMatCost_Div', 1, 13000, 4010, NULL, -1, 0, 0, 'InstallMatCost_Div', 0, -1, 0, NULL, NULL, NULL),
@@ -547,8 +547,8 @@ INSERT INTO CostData VALUES
 (1104, 'LookupTableNumberOfTerminationsColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTableNumberOfTerminationsColumn', 0, -1, 0, NULL, NULL, NULL),
 (1105, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTablePoorSoilConditionFrameRootPilesWeightColumn', 0, -1, 0, NULL, NULL, NULL),
 (1106, 'LookupTableWeightColumn', 1, 0, 0, NULL, 0, 0, 0, 'LookupTableWeightColumn', 0, -1, 0, NULL, NULL, NULL),
-(1117, 'ManHrRateDesign', 1, 27000, 12020, NULL, 0, 0, 0, 'ManHrRateDesign', 0, -1, 0, NULL, NULL, NULL),
-(1118, 'ManHrRateProjMgmt', 1, 27000, 12020, NULL, 0, 0, 0, 'ManHrRateProjMgmt', 0, -1, 0, NULL, NULL, NULL),
+(1117, 'ManHrRateDesign', 1, 27000, 12020, NULL, -1, 0, 0, 'ManHrRateDesign', 0, -1, 0, NULL, NULL, NULL),
+(1118, 'ManHrRateProjMgmt', 1, 27000, 12020, NULL, -1, 0, 0, 'ManHrRateProjMgmt', 0, -1, 0, NULL, NULL, NULL),
 (1121, 'ManifoldLumpSumOfBothCostItemsTotalCostElectroHydraulicCommsBase', 1, 0, 0, NULL, 0, 0, 0, 'ManifoldLumpSumOfBothCostItemsTotalCostElectroHydraulicCommsBase', 0, -1, 0, NULL, NULL, NULL),
 (1122, 'ManifoldLumpSumOfBothCostItemsTotalCostElectroHydraulicCommsPerUmbilicalBundle', 1, 0, 0, NULL, 0, 0, 0, 'ManifoldLumpSumOfBothCostItemsTotalCostElectroHydraulicCommsPerUmbilicalBundle', 0, -1, 0, NULL, NULL, NULL),
 (1123, 'ManifoldLumpSumOfBothCostItemsTotalCostHydraulicCommsBase', 1, 0, 0, NULL, 0, 0, 0, 'ManifoldLumpSumOfBothCostItemsTotalCostHydraulicCommsBase', 0, -1, 0, NULL, NULL, NULL),
@@ -1335,6 +1335,14 @@ UPDATE CostData SET DataValue = 50000, UnitTypeID = 22000, UnitID = 6030 WHERE e
 UPDATE CostData SET DataValue = 2000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.MaterialUnitRateStructure';
 UPDATE CostData SET DataValue = 40, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeStructure';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.LabourRateFabricationAll';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'ManHrRateDesign';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'ManHrRateProjMgmt';
+UPDATE CostData SET DataValue = 80, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'HUCRateAtShore';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'HUCRateInShore';
+UPDATE CostData SET DataValue = 150, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'HUCRateOffshore';
+UPDATE CostData SET DataValue = 40000, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'HUCRateFlotel';
+UPDATE CostData SET DataValue = 100 WHERE DataID = 1001;
+UPDATE CostData SET DataValue = 100 WHERE DataID = 1011;
 UPDATE CostData SET CostCentreID = 3;
 ALTER TABLE CostData ADD COLUMN VersionIn INT DEFAULT 0;
 ALTER TABLE CostData ADD COLUMN VersionOut INT DEFAULT 0;
@@ -1789,8 +1797,8 @@ INSERT INTO QColMeta VALUES
 (102331, 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 2000, 1000, 3, -1, 'SmoothBoreBraidedThermoplasticPipeRiserUnitCost', 0, -1, -1);
 CREATE TABLE QCol (LookUpRowID INT, [CarbonSteelInnerDiameter] DOUBLE, [CarbonSteelUmbilicalUnitCost] DOUBLE, [CarbonSteelRiserUnitCost] DOUBLE, [DuplexInnerDiameter] DOUBLE, [DuplexUmbilicalUnitCost] DOUBLE, [DuplexRiserUnitCost] DOUBLE, [SuperDuplexInnerDiameter] DOUBLE, [SuperDuplexUmbilicalUnitCost] DOUBLE, [SuperDuplexRiserUnitCost] DOUBLE, [SmoothBoreBraidedThermoplasticPipeInnerDiameter] DOUBLE, [SmoothBoreBraidedThermoplasticPipeUmbilicalUnitCost] DOUBLE, [SmoothBoreBraidedThermoplasticPipeRiserUnitCost] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO QCol VALUES
-(1, 0, 15000, 1, 0, 15000, 1, 0, 15000, 1, 0, 15000, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 15000, 1, 1000000, 15000, 1, 1000000, 15000, 1, 1000000, 15000, 1, 0, NULL, NULL, NULL);
+(1, 0, 15000, 50, 0, 15000, 50, 0, 15000, 50, 0, 15000, 50, 0, NULL, NULL, NULL),
+(2, 1000000, 15000, 50, 1000000, 15000, 50, 1000000, 15000, 50, 1000000, 15000, 50, 0, NULL, NULL, NULL);
 CREATE TABLE RiserSystemCostUnitRateCostVsRisersXMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO RiserSystemCostUnitRateCostVsRisersXMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -275,6 +275,15 @@ VALUES.update({'LargeAhtsVesselUnitRate':(80000,'Time_Days'),'MediumAhtsUnitRate
 VALUES.update({'CostDataItems.MaterialUnitRateStructure':(2000,'Mass_Tonnes'),'CostDataItems.ManTimeStructure':(40,'Man_time_per_mass_Man_hours_per_tonne'),'CostDataItems.LabourRateFabricationAll':(100,'Mass_Tonnes')})
 RATEITEMS={k for k in VALUES if re.search(r'UnitRate|FabMhRate',k)}  # the cost rates among the values above
 RATEITEMS|=set(LAYTRENCH)  # and the lay and trenching vessels' day rates, which a strategy's exchange rate scales as the other vessels'
+# the topsides' design and project management rates, $ a man-hour (Topside.Calculations; DecommEngine, read first in man-hours, hid the cost
+# lines' read, so they were no currency), and its hook-up and commissioning rates, $ a man-hour at shore, inshore and offshore and the flotel's
+# $ a day (InstallationHUC, into dimensionless values): cost rates a strategy's exchange rate scales, and at a plain 1 $ its half rounds back to 1 $
+HOURRATES={'ManHrRateDesign':(100,'Man_time_Man_hours'),'ManHrRateProjMgmt':(100,'Man_time_Man_hours')}
+HOURRATES.update({k:(v,'Dimensionless_Dimensionless') for k,v in (('HUCRateAtShore',80),('HUCRateInShore',100),('HUCRateOffshore',150),('HUCRateFlotel',40000))})
+VALUES.update(HOURRATES); RATEITEMS|=set(HOURRATES)
+# the offshore pipeline's design and project management rates, $ a man-hour (Pipeline.CalculateCostUnitRateDesign reads items 1001 and 1011 by
+# number, which the onshore cost data holds as other items): at a plain 1 $ a strategy's half rounds back to 1 $ on its cost lines
+OFFVALUES={1001:'100',1011:'100'}
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing
 ONRATES=lambda n:n in ('MaterialsCostSteelwork','MaterialsCostPiping','MaterialsCostElectrical','MaterialsCostInstruments','MaterialsCostOthers') or n.startswith(('JetPCOSP_ProdFacUtilitiesJob_','Terminal_'))
@@ -651,6 +660,7 @@ tables['DownloadLinePipeSize']['cols'][5030169]=(cn,typ,catdef['PipelineWalls'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
     t['cols']={cid:('%s_%d' % (cn,cid) if cn.upper()=='INDEX' else cn,typ,u) for cid,(cn,typ,u) in t['cols'].items()}
 tables['QCol']['vals']={cid:'15000' for cid,(cn,typ,u) in tables['QCol']['cols'].items() if cn.endswith('UmbilicalUnitCost')}  # an umbilical tube's rate, $ a km (TubeMaterialCost.GetUmbilicalUnitRate, a subsea link's umbilical lines): a plain 1 $ is rounded away
+tables['QCol']['vals'].update({cid:'50' for cid,(cn,typ,u) in tables['QCol']['cols'].items() if cn.endswith('RiserUnitCost')})  # a riser tube's rate, $ a m (TubeMaterialCost.GetRiserUnitRate, the subsea riser's tube lines): at a plain 1 $ a strategy's half rounds back to 1 $
 tables['Cost_pivRiserDiameterSizeFactorTable']['vals']={307227:'250000',307257:'400000'}  # a hot tap's materials, $ a tie-in, ANSI 900 and high pressure ANSI 1500 (TerminationUnitRateCalculator.CalculatePipelineTieInUnitRate, a pipeline tie-in end's line): a plain 1 $ is rounded away
 tables['Cost_pivRiserDiameterSizeFactorTable'].setdefault('cur',set()).update((307227,307257))  # both currency (the high pressure column is picked by a reassigned local)
 tables['DataItem900090']['vals']={900096:'400000'}  # the heavy lift vessel's (SSCV) day rate at a lift's mass (DayRate.CalculateMassDependent: a topsides' and its jacket's installation spread): a plain 1 $ a day is rounded away
@@ -678,6 +688,7 @@ def main_table(tn,db,currency):
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     out+=['UPDATE %s SET UnitTypeID = 0, UnitID = 0 WHERE DataID = %d;' % (tn,di[n]) for n,e in sorted(items.items()) if db in e.get('byname',())]
     out+=['UPDATE %s SET DataValue = %s, UnitTypeID = %d, UnitID = %d WHERE enumName = %s;' % ((tn,v)+unit('QUnitID.'+u)+(q(n),)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
+    out+=['UPDATE %s SET DataValue = %s WHERE DataID = %d;' % (tn,v,i) for i,v in sorted(OFFVALUES.items()) if db=='offcost']
     out+=['UPDATE %s SET DataValue = 10000 WHERE enumName = %s;' % (tn,q(n)) for n,e in sorted(items.items()) if db=='oncost' and db in e['dbs'] and ONRATES(n) and (db_unit(e,db) or (0,))[0]==13000]
     # a new procurement strategy copies its regions' cost data by cost centre, these columns (040 ContractingStrategy.BuildSqlToUpdateCurrencyValueInMainTable);
     # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)

@@ -4,6 +4,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Offshore;
@@ -102,19 +103,31 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void AnOffshoreStrategyMadeAtExchangeRateTwoDoublesASubseaManifoldsStructureRate()
+        public void AnOffshoreStrategyMadeAtEveryRateTwoHalvesTheNewProjectsRatesAndTheirLines()
         {
-            double[] rates = new[] { 1.0, 2.0 }.Select(rate =>
+            // Each cost centre's rate 2 in the new strategy dialog: its cost data at half.
+            double[][] figures = new[] { 1.0, 0.5 }.Select(rate =>
             {
-                JetDBReader.SetJetOffshoreCostDBReader(NewStrategy(rate, true));
-                var subsea = (Subsea)Place(ComponentType.SUBSEA);
-                _project.CalculateAll();
-                // Its material rate a tonne and its fabrication hours a tonne at the labour rate an hour: only the rates are currency.
-                return subsea.SubProject.SubComponents.OfType<SubseaManifold>().Select(m => ((IQCostEngine)m).RootCostValue.ReturnQCostValue("MainStructure").UnitRate).First();
+                // A new offshore project (File > New behind its licence line) on the strategy.
+                ProductionProfile profile = NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+                DomainManager.Instance().SetOffshoreCostDatabase(NewStrategy(rate, true));
+                QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+                project.CalculationOn();
+                project.CalculateAll();
+                var subsea = project.ComponentsSorted.OfType<Subsea>().First();
+                double Line(object component, string name) => (double)((IQCostEngine)component).RootCostValue.ReturnQCostValue(name).CostValue;
+                object pipeline = project.ComponentsSorted.OfType<Pipeline>().First(), topsides = project.ComponentsSorted.OfType<Topside>().First(), riser = subsea.SubProject.SubComponents.OfType<SubseaRiser>().First();
+                return new[] {
+                    // The manifold's material rate a tonne and its fabrication hours a tonne at the labour rate an hour: only the rates are currency.
+                    subsea.SubProject.SubComponents.OfType<SubseaManifold>().Select(m => ((IQCostEngine)m).RootCostValue.ReturnQCostValue("MainStructure").UnitRate).First(),
+                    // Man-hours and tube lengths at their rates.
+                    Line(pipeline, "Design"), Line(pipeline, "ProjMan"), Line(topsides, "Design"), Line(topsides, "ProjMan"), Line(topsides, "AtShoreHUC"), Line(riser, "RiserControlTubes") };
             }).ToArray();
 
-            Assert.True(rates[0] > 0.0);
-            Assert.Equal(2 * rates[0], rates[1], 6);
+            Assert.True(figures[0].All(f => f > 0.0), string.Join(" ", figures[0]));
+            Assert.Equal(figures[0][0] / 2, figures[1][0], 6);
+            // The lines are rounded to thousands.
+            Assert.All(Enumerable.Range(1, 6), i => Assert.InRange(figures[1][i], figures[0][i] / 2 - 1000, figures[0][i] / 2 + 1000));
         }
 
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
