@@ -4,6 +4,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Offshore;
@@ -72,37 +73,61 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
-        public void AStrategyMadeAtExchangeRateTwoDoublesTheProductionFacilitysAndTheWellpadGroupsCost()
+        public void AStrategyMadeAtExchangeRateTwoDoublesTheProductionFacilitysTheWellpadGroupsAndTheOnshorePipelinesCivilsCost()
         {
-            double[][] totals = new[] { 1.0, 2.0 }.Select(rate =>
+            // At rate 1 and 2 in Metric units, and at rate 1 in Oilfield units.
+            double[][] totals = new[] { (1.0, BuiltInUnitSet.Metric), (2.0, BuiltInUnitSet.Metric), (1.0, BuiltInUnitSet.Oilfield) }.Select(c =>
             {
-                Onshore(NewStrategy(rate));
-                QFieldDevComponent facility = Place(ComponentType.ONSHOREPRODFAC);
-                // The wellpad group's cost is its wellpad's power generation, read from the cost data's generation cost table.
-                QFieldDevComponent wellpads = Place(ComponentType.ONSHOREWELL);
-                _project.CalculateAll();
-                return new[] { Total(facility), Total(wellpads) };
+                CoreUnitDatabase.LoadUnitSet(c.Item2);
+                try
+                {
+                    _project = new QFieldDevProject("Field", new ProductionProfileFactory().Create());
+                    // The pipeline's civils line: a rate a km of its terrains' length.
+                    QFieldDevComponent pipeline = OnshorePipeline(NewStrategy(c.Item1));
+                    QFieldDevComponent facility = Place(ComponentType.ONSHOREPRODFAC);
+                    // The wellpad group's cost is its wellpad's power generation, read from the cost data's generation cost table.
+                    QFieldDevComponent wellpads = Place(ComponentType.ONSHOREWELL);
+                    _project.CalculateAll();
+                    return new[] { Total(facility), Total(wellpads), (double)((IQCostEngine)pipeline).RootCostValue.ReturnQCostValue("ConCivils").CostValue };
+                }
+                finally
+                {
+                    CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+                }
             }).ToArray();
 
-            Assert.True(totals[0][0] > 0 && totals[0][1] > 0, string.Join(" ", totals[0]));
-            Assert.Equal(2 * totals[0][0], totals[1][0], 6);
-            Assert.Equal(2 * totals[0][1], totals[1][1], 6);
+            Assert.True(totals[0].All(t => t > 0), string.Join(" ", totals[0]));
+            Assert.All(Enumerable.Range(0, 3), i => Assert.Equal(2 * totals[0][i], totals[1][i], 6));
+            // The civils' rate a km read as a rate a mile, over the length in miles (as the sheet shows it).
+            Assert.InRange(totals[2][2], 0.999 * totals[0][2], 1.001 * totals[0][2]);
         }
 
         [Fact]
-        public void AnOffshoreStrategyMadeAtExchangeRateTwoDoublesASubseaManifoldsStructureRate()
+        public void AnOffshoreStrategyMadeAtEveryRateTwoHalvesTheNewProjectsRatesAndTheirLines()
         {
-            double[] rates = new[] { 1.0, 2.0 }.Select(rate =>
+            // Each cost centre's rate 2 in the new strategy dialog: its cost data at half.
+            double[][] figures = new[] { 1.0, 0.5 }.Select(rate =>
             {
-                JetDBReader.SetJetOffshoreCostDBReader(NewStrategy(rate, true));
-                var subsea = (Subsea)Place(ComponentType.SUBSEA);
-                _project.CalculateAll();
-                // Its material rate a tonne and its fabrication hours a tonne at the labour rate an hour: only the rates are currency.
-                return subsea.SubProject.SubComponents.OfType<SubseaManifold>().Select(m => ((IQCostEngine)m).RootCostValue.ReturnQCostValue("MainStructure").UnitRate).First();
+                // A new offshore project (File > New behind its licence line) on the strategy.
+                ProductionProfile profile = NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+                DomainManager.Instance().SetOffshoreCostDatabase(NewStrategy(rate, true));
+                QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+                project.CalculationOn();
+                project.CalculateAll();
+                var subsea = project.ComponentsSorted.OfType<Subsea>().First();
+                double Line(object component, string name) => (double)((IQCostEngine)component).RootCostValue.ReturnQCostValue(name).CostValue;
+                object pipeline = project.ComponentsSorted.OfType<Pipeline>().First(), topsides = project.ComponentsSorted.OfType<Topside>().First(), riser = subsea.SubProject.SubComponents.OfType<SubseaRiser>().First();
+                return new[] {
+                    // The manifold's material rate a tonne and its fabrication hours a tonne at the labour rate an hour: only the rates are currency.
+                    subsea.SubProject.SubComponents.OfType<SubseaManifold>().Select(m => ((IQCostEngine)m).RootCostValue.ReturnQCostValue("MainStructure").UnitRate).First(),
+                    // Man-hours and tube lengths at their rates.
+                    Line(pipeline, "Design"), Line(pipeline, "ProjMan"), Line(topsides, "Design"), Line(topsides, "ProjMan"), Line(topsides, "AtShoreHUC"), Line(riser, "RiserControlTubes") };
             }).ToArray();
 
-            Assert.True(rates[0] > 0.0);
-            Assert.Equal(2 * rates[0], rates[1], 6);
+            Assert.True(figures[0].All(f => f > 0.0), string.Join(" ", figures[0]));
+            Assert.Equal(figures[0][0] / 2, figures[1][0], 6);
+            // The lines are rounded to thousands.
+            Assert.All(Enumerable.Range(1, 6), i => Assert.InRange(figures[1][i], figures[0][i] / 2 - 1000, figures[0][i] / 2 + 1000));
         }
 
         private static double Total(QFieldDevComponent component) => (double)((IQCostEngine)component).RootCostValue.CostValue;
@@ -471,10 +496,10 @@ namespace Questor.Tests.Schematic
             Assert.True(ten > one, one + " / " + ten);
         }
 
-        /// <summary>An onshore pipeline as the link's pipeline dialog adds it: forward, calculation on, then into the project.</summary>
-        private PipelineOnshore OnshorePipeline()
+        /// <summary>An onshore pipeline as the link's pipeline dialog adds it (on the given cost data, else North America's): forward, calculation on, then into the project.</summary>
+        private PipelineOnshore OnshorePipeline(string costDatabase = null)
         {
-            Onshore();
+            Onshore(costDatabase);
             var pipeline = (PipelineOnshore)DomainManager.Instance().CreateComponent(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", _project, "");
             pipeline.FlowDirection = "Forward";
             pipeline.CalculationOn();
