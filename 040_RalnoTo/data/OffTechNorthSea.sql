@@ -296,7 +296,7 @@ INSERT INTO TechnicalData VALUES
 (856, 'Gas_Processing', NULL, 0, 0, 'tblMeteringWeights', 0, 0, 0, 'Gas_Processing', 0, -1, 0, NULL, NULL, NULL),
 (868, 'GwpFromOffshoreCH4', 1, 0, 0, NULL, 0, 0, 0, 'GwpFromOffshoreCH4', 0, -1, 0, NULL, NULL, NULL),
 (869, 'GwpFromOffshoreCO2', 1, 0, 0, NULL, 0, 0, 0, 'GwpFromOffshoreCO2', 0, -1, 0, NULL, NULL, NULL),
-(872, 'HLVMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'HLVMobDemob', 0, -1, 0, NULL, NULL, NULL),
+(872, 'HLVMobDemob', 1, 22000, 6030, NULL, 0, 0, 0, 'HLVMobDemob', 0, -1, 0, NULL, NULL, NULL),
 (873, 'HLVTransportTime', 1, 22000, 6030, NULL, 0, 0, 0, 'HLVTransportTime', 0, -1, 0, NULL, NULL, NULL),
 (882, 'HelicopterFuelConsumption', 1, 32000, 15050, NULL, 0, 0, 0, 'HelicopterFuelConsumption', 0, -1, 0, NULL, NULL, NULL),
 (883, 'HelicopterSmallFuelConsumption', 1, 32000, 15050, NULL, 0, 0, 0, 'HelicopterSmallFuelConsumption', 0, -1, 0, NULL, NULL, NULL),

@@ -310,7 +310,7 @@ INSERT INTO TechnicalData VALUES
 (856, 'Gas_Processing', NULL, 0, 0, 'tblMeteringWeights', 0, 0, 0, 'Gas_Processing', 0, -1, 0, NULL, NULL, NULL),
 (870, 'GwpFromOnshoreCH4', 1, 0, 0, NULL, 0, 0, 0, 'GwpFromOnshoreCH4', 0, -1, 0, NULL, NULL, NULL),
 (871, 'GwpFromOnshoreCO2', 1, 0, 0, NULL, 0, 0, 0, 'GwpFromOnshoreCO2', 0, -1, 0, NULL, NULL, NULL),
-(872, 'HLVMobDemob', 1, 0, 0, NULL, 0, 0, 0, 'HLVMobDemob', 0, -1, 0, NULL, NULL, NULL),
+(872, 'HLVMobDemob', 1, 22000, 6030, NULL, 0, 0, 0, 'HLVMobDemob', 0, -1, 0, NULL, NULL, NULL),
 (873, 'HLVTransportTime', 1, 22000, 6030, NULL, 0, 0, 0, 'HLVTransportTime', 0, -1, 0, NULL, NULL, NULL),
 (884, 'HippsMinimumFlowlineLength', 1, 1000, 1010, NULL, 0, 0, 0, 'HippsMinimumFlowlineLength', 0, -1, 0, NULL, NULL, NULL),
 (893, 'InletSc_AtmosphericFactor_Item', 1, 0, 0, NULL, 0, 0, 0, 'InletSc_AtmosphericFactor_Item', 0, -1, 0, NULL, NULL, NULL),

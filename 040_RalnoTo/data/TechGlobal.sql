@@ -935,6 +935,9 @@ UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enum
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'ReliefFlare_AtmosphericStoragePercent';
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'ClosedDrains_AtmosphericStoragePercent';
+UPDATE TechnicalData SET DataValue = 13, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'GlobalMaterial_LinearMassPerSize_Chain';
+UPDATE TechnicalData SET DataValue = 3, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'GlobalMaterial_LinearMassPerSize_Wire';
+UPDATE TechnicalData SET DataValue = 0.5, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'GlobalMaterial_LinearMassPerSize_PET';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -990,26 +993,26 @@ INSERT INTO DataGroup VALUES
 CREATE TABLE DataItem123400Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem123400Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(100713, 'DesignDuration_100713', 'DesignDuration_100713', 0, 0, 3, 0, 'DesignDuration_100713', 0, -1, -1),
-(100714, 'EquipmentDuration_100714', 'EquipmentDuration_100714', 0, 0, 3, 0, 'EquipmentDuration_100714', 0, -1, -1),
-(100715, 'MaterialsDuration_100715', 'MaterialsDuration_100715', 0, 0, 3, 0, 'MaterialsDuration_100715', 0, -1, -1),
-(100716, 'FabricationDuration_100716', 'FabricationDuration_100716', 0, 0, 3, 0, 'FabricationDuration_100716', 0, -1, -1),
-(100717, 'MobDemobInstall', 'MobDemobInstall', 0, 0, 3, 0, 'MobDemobInstall', 0, -1, -1),
-(100718, 'DesignLag_100718', 'DesignLag_100718', 0, 0, 3, 0, 'DesignLag_100718', 0, -1, -1),
-(100719, 'EquipmentLag_100719', 'EquipmentLag_100719', 0, 0, 3, 0, 'EquipmentLag_100719', 0, -1, -1),
-(100720, 'MaterialsLag_100720', 'MaterialsLag_100720', 0, 0, 3, 0, 'MaterialsLag_100720', 0, -1, -1),
-(100721, 'FabricationLag_100721', 'FabricationLag_100721', 0, 0, 3, 0, 'FabricationLag_100721', 0, -1, -1),
-(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 0, 0, 3, 0, 'MobDemobInstallLag', 0, -1, -1),
-(100723, 'DesignDuration_100723', 'DesignDuration_100723', 0, 0, 3, 0, 'DesignDuration_100723', 0, -1, -1),
-(100724, 'EquipmentDuration_100724', 'EquipmentDuration_100724', 0, 0, 3, 0, 'EquipmentDuration_100724', 0, -1, -1),
-(100725, 'MaterialsDuration_100725', 'MaterialsDuration_100725', 0, 0, 3, 0, 'MaterialsDuration_100725', 0, -1, -1),
-(100726, 'FabricationDuration_100726', 'FabricationDuration_100726', 0, 0, 3, 0, 'FabricationDuration_100726', 0, -1, -1),
-(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 0, 0, 3, 0, 'FirstConversionMobDemobInstall', 0, -1, -1),
-(100728, 'DesignLag_100728', 'DesignLag_100728', 0, 0, 3, 0, 'DesignLag_100728', 0, -1, -1),
-(100729, 'EquipmentLag_100729', 'EquipmentLag_100729', 0, 0, 3, 0, 'EquipmentLag_100729', 0, -1, -1),
-(100730, 'MaterialsLag_100730', 'MaterialsLag_100730', 0, 0, 3, 0, 'MaterialsLag_100730', 0, -1, -1),
-(100731, 'FabricationLag_100731', 'FabricationLag_100731', 0, 0, 3, 0, 'FabricationLag_100731', 0, -1, -1),
-(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 0, 0, 3, 0, 'FirstConversionMobDemobInstallLag', 0, -1, -1),
+(100713, 'DesignDuration_100713', 'DesignDuration_100713', 22000, 6010, 3, 0, 'DesignDuration_100713', 0, -1, -1),
+(100714, 'EquipmentDuration_100714', 'EquipmentDuration_100714', 22000, 6010, 3, 0, 'EquipmentDuration_100714', 0, -1, -1),
+(100715, 'MaterialsDuration_100715', 'MaterialsDuration_100715', 22000, 6010, 3, 0, 'MaterialsDuration_100715', 0, -1, -1),
+(100716, 'FabricationDuration_100716', 'FabricationDuration_100716', 22000, 6010, 3, 0, 'FabricationDuration_100716', 0, -1, -1),
+(100717, 'MobDemobInstall', 'MobDemobInstall', 22000, 6010, 3, 0, 'MobDemobInstall', 0, -1, -1),
+(100718, 'DesignLag_100718', 'DesignLag_100718', 22000, 6010, 3, 0, 'DesignLag_100718', 0, -1, -1),
+(100719, 'EquipmentLag_100719', 'EquipmentLag_100719', 22000, 6010, 3, 0, 'EquipmentLag_100719', 0, -1, -1),
+(100720, 'MaterialsLag_100720', 'MaterialsLag_100720', 22000, 6010, 3, 0, 'MaterialsLag_100720', 0, -1, -1),
+(100721, 'FabricationLag_100721', 'FabricationLag_100721', 22000, 6010, 3, 0, 'FabricationLag_100721', 0, -1, -1),
+(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 22000, 6010, 3, 0, 'MobDemobInstallLag', 0, -1, -1),
+(100723, 'DesignDuration_100723', 'DesignDuration_100723', 22000, 6010, 3, 0, 'DesignDuration_100723', 0, -1, -1),
+(100724, 'EquipmentDuration_100724', 'EquipmentDuration_100724', 22000, 6010, 3, 0, 'EquipmentDuration_100724', 0, -1, -1),
+(100725, 'MaterialsDuration_100725', 'MaterialsDuration_100725', 22000, 6010, 3, 0, 'MaterialsDuration_100725', 0, -1, -1),
+(100726, 'FabricationDuration_100726', 'FabricationDuration_100726', 22000, 6010, 3, 0, 'FabricationDuration_100726', 0, -1, -1),
+(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 22000, 6010, 3, 0, 'FirstConversionMobDemobInstall', 0, -1, -1),
+(100728, 'DesignLag_100728', 'DesignLag_100728', 22000, 6010, 3, 0, 'DesignLag_100728', 0, -1, -1),
+(100729, 'EquipmentLag_100729', 'EquipmentLag_100729', 22000, 6010, 3, 0, 'EquipmentLag_100729', 0, -1, -1),
+(100730, 'MaterialsLag_100730', 'MaterialsLag_100730', 22000, 6010, 3, 0, 'MaterialsLag_100730', 0, -1, -1),
+(100731, 'FabricationLag_100731', 'FabricationLag_100731', 22000, 6010, 3, 0, 'FabricationLag_100731', 0, -1, -1),
+(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 22000, 6010, 3, 0, 'FirstConversionMobDemobInstallLag', 0, -1, -1),
 (123400, 'Column123400', 'Column123400', 13000, 4010, 3, 0, 'Column123400', 0, -1, -1);
 CREATE TABLE DataItem123400 (LookUpRowID INT, [DesignDuration_100713] DOUBLE, [EquipmentDuration_100714] DOUBLE, [MaterialsDuration_100715] DOUBLE, [FabricationDuration_100716] DOUBLE, [MobDemobInstall] DOUBLE, [DesignLag_100718] DOUBLE, [EquipmentLag_100719] DOUBLE, [MaterialsLag_100720] DOUBLE, [FabricationLag_100721] DOUBLE, [MobDemobInstallLag] DOUBLE, [DesignDuration_100723] DOUBLE, [EquipmentDuration_100724] DOUBLE, [MaterialsDuration_100725] DOUBLE, [FabricationDuration_100726] DOUBLE, [FirstConversionMobDemobInstall] DOUBLE, [DesignLag_100728] DOUBLE, [EquipmentLag_100729] DOUBLE, [MaterialsLag_100730] DOUBLE, [FabricationLag_100731] DOUBLE, [FirstConversionMobDemobInstallLag] DOUBLE, [Column123400] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem123400 VALUES
@@ -1018,26 +1021,26 @@ INSERT INTO DataItem123400 VALUES
 CREATE TABLE DataItem123600Meta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataItem123600Meta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
-(100713, 'DesignDuration_100713', 'DesignDuration_100713', 0, 0, 3, 0, 'DesignDuration_100713', 0, -1, -1),
-(100714, 'EquipmentDuration_100714', 'EquipmentDuration_100714', 0, 0, 3, 0, 'EquipmentDuration_100714', 0, -1, -1),
-(100715, 'MaterialsDuration_100715', 'MaterialsDuration_100715', 0, 0, 3, 0, 'MaterialsDuration_100715', 0, -1, -1),
-(100716, 'FabricationDuration_100716', 'FabricationDuration_100716', 0, 0, 3, 0, 'FabricationDuration_100716', 0, -1, -1),
-(100717, 'MobDemobInstall', 'MobDemobInstall', 0, 0, 3, 0, 'MobDemobInstall', 0, -1, -1),
-(100718, 'DesignLag_100718', 'DesignLag_100718', 0, 0, 3, 0, 'DesignLag_100718', 0, -1, -1),
-(100719, 'EquipmentLag_100719', 'EquipmentLag_100719', 0, 0, 3, 0, 'EquipmentLag_100719', 0, -1, -1),
-(100720, 'MaterialsLag_100720', 'MaterialsLag_100720', 0, 0, 3, 0, 'MaterialsLag_100720', 0, -1, -1),
-(100721, 'FabricationLag_100721', 'FabricationLag_100721', 0, 0, 3, 0, 'FabricationLag_100721', 0, -1, -1),
-(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 0, 0, 3, 0, 'MobDemobInstallLag', 0, -1, -1),
-(100723, 'DesignDuration_100723', 'DesignDuration_100723', 0, 0, 3, 0, 'DesignDuration_100723', 0, -1, -1),
-(100724, 'EquipmentDuration_100724', 'EquipmentDuration_100724', 0, 0, 3, 0, 'EquipmentDuration_100724', 0, -1, -1),
-(100725, 'MaterialsDuration_100725', 'MaterialsDuration_100725', 0, 0, 3, 0, 'MaterialsDuration_100725', 0, -1, -1),
-(100726, 'FabricationDuration_100726', 'FabricationDuration_100726', 0, 0, 3, 0, 'FabricationDuration_100726', 0, -1, -1),
-(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 0, 0, 3, 0, 'FirstConversionMobDemobInstall', 0, -1, -1),
-(100728, 'DesignLag_100728', 'DesignLag_100728', 0, 0, 3, 0, 'DesignLag_100728', 0, -1, -1),
-(100729, 'EquipmentLag_100729', 'EquipmentLag_100729', 0, 0, 3, 0, 'EquipmentLag_100729', 0, -1, -1),
-(100730, 'MaterialsLag_100730', 'MaterialsLag_100730', 0, 0, 3, 0, 'MaterialsLag_100730', 0, -1, -1),
-(100731, 'FabricationLag_100731', 'FabricationLag_100731', 0, 0, 3, 0, 'FabricationLag_100731', 0, -1, -1),
-(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 0, 0, 3, 0, 'FirstConversionMobDemobInstallLag', 0, -1, -1),
+(100713, 'DesignDuration_100713', 'DesignDuration_100713', 22000, 6010, 3, 0, 'DesignDuration_100713', 0, -1, -1),
+(100714, 'EquipmentDuration_100714', 'EquipmentDuration_100714', 22000, 6010, 3, 0, 'EquipmentDuration_100714', 0, -1, -1),
+(100715, 'MaterialsDuration_100715', 'MaterialsDuration_100715', 22000, 6010, 3, 0, 'MaterialsDuration_100715', 0, -1, -1),
+(100716, 'FabricationDuration_100716', 'FabricationDuration_100716', 22000, 6010, 3, 0, 'FabricationDuration_100716', 0, -1, -1),
+(100717, 'MobDemobInstall', 'MobDemobInstall', 22000, 6010, 3, 0, 'MobDemobInstall', 0, -1, -1),
+(100718, 'DesignLag_100718', 'DesignLag_100718', 22000, 6010, 3, 0, 'DesignLag_100718', 0, -1, -1),
+(100719, 'EquipmentLag_100719', 'EquipmentLag_100719', 22000, 6010, 3, 0, 'EquipmentLag_100719', 0, -1, -1),
+(100720, 'MaterialsLag_100720', 'MaterialsLag_100720', 22000, 6010, 3, 0, 'MaterialsLag_100720', 0, -1, -1),
+(100721, 'FabricationLag_100721', 'FabricationLag_100721', 22000, 6010, 3, 0, 'FabricationLag_100721', 0, -1, -1),
+(100722, 'MobDemobInstallLag', 'MobDemobInstallLag', 22000, 6010, 3, 0, 'MobDemobInstallLag', 0, -1, -1),
+(100723, 'DesignDuration_100723', 'DesignDuration_100723', 22000, 6010, 3, 0, 'DesignDuration_100723', 0, -1, -1),
+(100724, 'EquipmentDuration_100724', 'EquipmentDuration_100724', 22000, 6010, 3, 0, 'EquipmentDuration_100724', 0, -1, -1),
+(100725, 'MaterialsDuration_100725', 'MaterialsDuration_100725', 22000, 6010, 3, 0, 'MaterialsDuration_100725', 0, -1, -1),
+(100726, 'FabricationDuration_100726', 'FabricationDuration_100726', 22000, 6010, 3, 0, 'FabricationDuration_100726', 0, -1, -1),
+(100727, 'FirstConversionMobDemobInstall', 'FirstConversionMobDemobInstall', 22000, 6010, 3, 0, 'FirstConversionMobDemobInstall', 0, -1, -1),
+(100728, 'DesignLag_100728', 'DesignLag_100728', 22000, 6010, 3, 0, 'DesignLag_100728', 0, -1, -1),
+(100729, 'EquipmentLag_100729', 'EquipmentLag_100729', 22000, 6010, 3, 0, 'EquipmentLag_100729', 0, -1, -1),
+(100730, 'MaterialsLag_100730', 'MaterialsLag_100730', 22000, 6010, 3, 0, 'MaterialsLag_100730', 0, -1, -1),
+(100731, 'FabricationLag_100731', 'FabricationLag_100731', 22000, 6010, 3, 0, 'FabricationLag_100731', 0, -1, -1),
+(100732, 'FirstConversionMobDemobInstallLag', 'FirstConversionMobDemobInstallLag', 22000, 6010, 3, 0, 'FirstConversionMobDemobInstallLag', 0, -1, -1),
 (123600, 'Column123600', 'Column123600', 0, 0, 3, 0, 'Column123600', 0, -1, -1);
 CREATE TABLE DataItem123600 (LookUpRowID INT, [DesignDuration_100713] DOUBLE, [EquipmentDuration_100714] DOUBLE, [MaterialsDuration_100715] DOUBLE, [FabricationDuration_100716] DOUBLE, [MobDemobInstall] DOUBLE, [DesignLag_100718] DOUBLE, [EquipmentLag_100719] DOUBLE, [MaterialsLag_100720] DOUBLE, [FabricationLag_100721] DOUBLE, [MobDemobInstallLag] DOUBLE, [DesignDuration_100723] DOUBLE, [EquipmentDuration_100724] DOUBLE, [MaterialsDuration_100725] DOUBLE, [FabricationDuration_100726] DOUBLE, [FirstConversionMobDemobInstall] DOUBLE, [DesignLag_100728] DOUBLE, [EquipmentLag_100729] DOUBLE, [MaterialsLag_100730] DOUBLE, [FabricationLag_100731] DOUBLE, [FirstConversionMobDemobInstallLag] DOUBLE, [Column123600] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem123600 VALUES
@@ -1667,10 +1670,11 @@ INSERT INTO TabMooringSoilConditionMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (102007, 'Soft', 'Soft', 0, 0, 3, 0, 'Soft', 0, -1, -1),
 (5000000, 'MOOR_SoilCondition', 'MOOR_SoilCondition', 0, 0, 3, 0, 'MOOR_SoilCondition', 0, -1, -1);
-CREATE TABLE TabMooringSoilCondition (LookUpRowID INT, [Soft] DOUBLE, [MOOR_SoilCondition] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
+CREATE TABLE TabMooringSoilCondition (LookUpRowID INT, [Soft] DOUBLE, [MOOR_SoilCondition] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabMooringSoilCondition VALUES
-(1, 1, 0, 0, NULL, NULL, NULL),
-(2, 1, 1000000, 0, NULL, NULL, NULL);
+(1, 0.8, 'Good', 0, NULL, NULL, NULL),
+(2, 1.0, 'Average', 0, NULL, NULL, NULL),
+(3, 1.25, 'Poor', 0, NULL, NULL, NULL);
 CREATE TABLE TabPLMaterialPropertiesMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPLMaterialPropertiesMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1758,8 +1762,8 @@ INSERT INTO TabSENewBuildExtremeSeaExtraWeightMeta VALUES
 (5056141, 'extraWeightColumn', 'extraWeightColumn', 13000, 4010, 3, 0, 'extraWeightColumn', 0, -1, -1);
 CREATE TABLE TabSENewBuildExtremeSeaExtraWeight (LookUpRowID INT, [topsidesWeightColumn] DOUBLE, [extraWeightColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabSENewBuildExtremeSeaExtraWeight VALUES
-(1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 100000, 0, NULL, NULL, NULL);
 CREATE TABLE TabSENewBuildHullWeightMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabSENewBuildHullWeightMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1767,8 +1771,8 @@ INSERT INTO TabSENewBuildHullWeightMeta VALUES
 (5056121, 'basicWeightColumn', 'basicWeightColumn', 13000, 4010, 3, 0, 'basicWeightColumn', 0, -1, -1);
 CREATE TABLE TabSENewBuildHullWeight (LookUpRowID INT, [supportedLoadColumn] DOUBLE, [basicWeightColumn] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabSENewBuildHullWeight VALUES
-(1, 0, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 0, NULL, NULL, NULL),
+(2, 1000000, 800000, 0, NULL, NULL, NULL);
 CREATE TABLE TabTFControlCommPowerDemandMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabTFControlCommPowerDemandMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

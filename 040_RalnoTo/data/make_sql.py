@@ -99,6 +99,7 @@ def unit(expr):
     if m and int(m.group(1)) in cat: return (cat[int(m.group(1))],int(m.group(1)))
     m=re.match(r'^\w+\.(\w+)$',expr.strip())  # a unit constant of a class (Units.x, const QUnitID x = QUnitID.Y)
     if m and m.group(1) in qconst: return unit('QUnitID.'+qconst[m.group(1)])
+    if expr.strip() in globals().get('qconst',()): return unit('QUnitID.'+qconst[expr.strip()])  # or named in its own class (Semisub: ScheduleInputUnit, its schedule tables' times in minutes)
     m=re.match(r'^(\w+)\.(\w+)$',expr.strip())  # a member named through an alias of QUnitID (using UNIT = RalnoTo.Questor.Core.QUnitID;)
     if m and m.group(1) in globals().get('qalias',()): return unit('QUnitID.'+m.group(2))
     if expr.strip() in globals().get('qfield',()): return unit('QUnitID.'+qfield[expr.strip()])  # a unit field of the class or its base (GasCompExport: _PowerCalculationUnit)
@@ -190,6 +191,8 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
  ('Carbon steel X52',7850,3,52000),('Carbon steel X60',7850,3,60000),('Carbon steel X65',7850,3,65000),('Carbon steel X70',7850,3,70000),
  ('Carbon steel X80',7850,3,80000),('Clad 316 stainless',7850,0,65000),('Clad 825 alloy',7850,0,65000),('Duplex',7800,0,65000),('CRA',7800,0,65000),
  ('Flexible',7850,0,65000),('GRP',1900,0,20000),('HDPE',950,0,3000)]}
+FIXED['TabMooringSoilCondition']=[  # MooringCalc: an anchor's weight factor by the soil condition's name (Soil.ConditionTypeStringEn), in column id order (factor, name): with no row of its name the anchors weigh 0
+ (0.8,'Good'),(1.0,'Average'),(1.25,'Poor')]
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days; subsea line testing
 # and pipeline trenching interpolate between two diameters): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),
@@ -273,6 +276,15 @@ VALUES.update({'LargeAhtsVesselUnitRate':(80000,'Time_Days'),'MediumAhtsUnitRate
 # structural steel, $ a tonne, and its fabrication, man-hours a tonne at $ a man-hour (read per tonne, StructureFabricationRate): a jacket's,
 # a hull's or a buoy's materials and fabrication lines (Jacket, Semisub, GBS ...), at plain 1s some thousands of $ under a 1,000 M$ topsides
 VALUES.update({'CostDataItems.MaterialUnitRateStructure':(2000,'Mass_Tonnes'),'CostDataItems.ManTimeStructure':(40,'Man_time_per_mass_Man_hours_per_tonne'),'CostDataItems.LabourRateFabricationAll':(100,'Mass_Tonnes')})
+# a semi-sub hull's outfitting, $ a tonne and man-hours a tonne, its welders' rate a man-hour (read per tonne as the labour rate above), and a
+# conversion's strip-out, upgrades and buoyancy man-hours a tonne (Semisub.CalculateFabricationUnitRate): at plain 1s its outfitting and fabrication cost nothing
+VALUES.update({'CostDataItems.MatUnitRateOutfitting':(4000,'Mass_Tonnes'),'CostDataItems.ManTimeOutfitting':(80,'Man_time_per_mass_Man_hours_per_tonne'),'CostDataItems.LabourRateWelderSemisubs':(100,'Mass_Tonnes')})
+VALUES.update({'CostDataItems.'+k:(v,'Man_time_per_mass_Man_hours_per_tonne') for k,v in (('ManTimeFabrSemisubStripout',20),('ManTimeFabrSemisubGenUpgrade',60),('ManTimeFabrSemisubMarUpgrade',60),('ManTimeFabrSemisubDrillUpgrade',60),('ManTimeSemisubBuoyancy',40))})
+# a floater's anchors, $ a kg of suction pile and of drag anchor (MooringUnitRate.Anchor, the anchors line in kg), and its mooring lines' mass a metre
+# a square inch of chain or wire (or an inch^1.935 of polyester rope), in kg (MooringCalc: t = k x d^2 x 0.001 x length; a 2.5 in chain 80 kg a metre):
+# at plain 1s the anchors cost 1 $ a kg and a 1,500 m chain weighs 9 t
+VALUES.update({'JetDBReader.Costs.TabMooringAnchorAndPileMeta.TableId_For_Anchor_Suction_Pile':(6,'Mass_Kilograms'),'JetDBReader.Costs.TabMooringAnchorAndPileMeta.TableId_For_Anchor_Drag_Embedded':(8,'Mass_Kilograms')})
+VALUES.update({'GlobalMaterial_LinearMassPerSize_Chain':(13,'Length_Metres'),'GlobalMaterial_LinearMassPerSize_Wire':(3,'Length_Metres'),'GlobalMaterial_LinearMassPerSize_PET':(0.5,'Length_Metres')})
 RATEITEMS={k for k in VALUES if re.search(r'UnitRate|FabMhRate',k)}  # the cost rates among the values above
 RATEITEMS|=set(LAYTRENCH)  # and the lay and trenching vessels' day rates, which a strategy's exchange rate scales as the other vessels'
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
@@ -646,6 +658,9 @@ for c in ('TableId_For_Cost_Chain','TableId_For_Cost_Wire_Inc_Swivel','TableId_F
     cid=enums['TabMooringChainsMeta'][c]; cn,typ,_=tables['TabMooringChains']['cols'][cid]; tables['TabMooringChains']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
 for cid in (313361,314361):  # riser clamp and strake rates, read in the unit the pipeline's riser cost lines hand TerminationUnitRateCalculator (LengthMedium)
     cn,typ,_=tables['Cost_pivRiserDiameter']['cols'][cid]; tables['Cost_pivRiserDiameter']['cols'][cid]=(cn,typ,catdef['LengthMedium'])
+tables['TabSENewBuildHullWeight']['vals']={5056121:(0,800000)}  # a new semi-sub's hull, 0.8 t a tonne of the load it supports (Semisub.CalculateCostQuantityMaterialStructure): a plain 1 t hull weighs 1 t under any topsides
+tables['TabSENewBuildExtremeSeaExtraWeight']['vals']={5056141:(0,100000)}  # and its extreme sea design's extra weight, a tenth of its topsides' weight
+tables['TabMooringChains']['vals']={124002:500,125002:150,127002:120,126002:25000}  # a floater's mooring chain and wire, $ a metre (with and without a swivel), and a termination, $ a piece (MooringUnitRate): a plain 1 $ is rounded away
 cn,typ,_=tables['DownloadLinePipeSize']['cols'][5030169]  # the minimum wall thickness, read in the unit of the wall thickness checked (PipelineSizing.CheckMinimumWallThickness)
 tables['DownloadLinePipeSize']['cols'][5030169]=(cn,typ,catdef['PipelineWalls'])
 for t in tables.values():  # a column SQL reserves gets its id added (the strategy copy names the columns unquoted)
@@ -692,7 +707,7 @@ def main_table(tn,db,currency):
         lk=lambda cid:2 if any((cid,k) in t.get('reads',()) for k in t.get('keys',())) else 3
         out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, %d, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),-1 if currency and (cid in t.get('cur',()) or cid in t.get('curin',()) and re.search(r'cost|rate|price',cn,re.I) or cid in t.get('costrd',()) and re.search(r'cost|price(?!ing)',cn,re.I) and 'Factor' not in tname) and (u or (0,))[0] not in MANTIME and not re.search(r'Markup|Factor|Percent',cn) else 0,q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
-        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str(t.get('vals',{}).get(cid,RATES.get(tname,'1')))
+        def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str((lambda x:x[row-1] if isinstance(x,tuple) else x)(t.get('vals',{}).get(cid,RATES.get(tname,'1'))))  # (a value a row: at the match column's 0 and 1,000,000)
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
         for row in () if rows else (1,2):
             vals=[]

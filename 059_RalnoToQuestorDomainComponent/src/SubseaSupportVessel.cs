@@ -48,8 +48,7 @@ namespace RalnoTo.Questor.Domain.Component
                     case SubseaInstallationSubComponent.ConstructionSupportVessel:
                         return TechnicalDatabase.GetItem(DataItem.ADDNLInstallationAirPreMobDemand, QUnitID.Time_Days);
                     default:
-                        // The heavy lift vessel item is held as a plain number of days.
-                        return TechnicalDatabase.GetItem(DataItem.HLVMobDemob, QUnitID.Dimensionless_Dimensionless);
+                        return TechnicalDatabase.GetItem(DataItem.HLVMobDemob, QUnitID.Time_Days);
                 }
             }
         }

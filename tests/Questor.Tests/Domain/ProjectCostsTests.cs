@@ -144,6 +144,22 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheCapexScheduleBuildsASemisubUnderATopside()
+        {
+            QFieldDevComponent semisub = Place(ComponentType.SEMISUB);
+            // Linked as schMain_AddLinkFinished links a topside onto its hull.
+            Assert.True(_project.CreateLink(Place(ComponentType.TOPSIDES), semisub));
+            semisub.ApplyChanges();
+            // What mnuEditCapex_Click and the Excel export's schedule sheets calculate: the semi-sub's times come from its schedule tables, in minutes.
+            var schedule = new Schedule(_project);
+            schedule.Calculate();
+            var component = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.SEMISUB);
+
+            Assert.True(component.Activity(SchedulingActivityCode.Fabrication).Duration.ToDouble() > 0);
+            Assert.True(component.Duration > 0);
+        }
+
+        [Fact]
         public void TheCapexScheduleBuildsAnOnshoreProductionFacility()
         {
             Onshore();

@@ -169,6 +169,23 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void ASemisubmersibleUnderATopsideHasAHullOfItsLoad()
+        {
+            var semisub = Place(ComponentType.SEMISUB);
+            // A 10,000 t topsides typed into its sheet.
+            Changed(semisub, "TopsidesWeight", 10000.0, QUnitID.Mass_Tonnes);
+            QCostValue root = ((IQCostEngine)semisub).RootCostValue;
+            double load = ((IQTechnicalEngine)semisub).Properties["SupportedLoad"].ToDouble(QUnitID.Mass_Tonnes);
+            double hull = root.ReturnQCostValue("MatStructure").ToDoubleQuantity(QUnitID.Mass_Tonnes);
+
+            // Its hull's steel is sized on the topsides and mooring it carries.
+            Assert.True(load > 10000.0 && hull > 0.5 * load && hull < load, load + " / " + hull);
+            // Its hull's materials and fabrication, its mooring chain and its anchors each cost.
+            Assert.All(new[] { "MatStructure", "MatOutfitting", "FabStructure", "FabOutfitting", "MatMooringChain", "EquipAnchors" },
+                line => Assert.True((double)root.ReturnQCostValue(line).CostValue > 0.0, line));
+        }
+
+        [Fact]
         public void AJacketInDeeperWaterCostsMore()
         {
             var jacket = Place(ComponentType.JACKET);
