@@ -1403,6 +1403,16 @@ UPDATE CostData SET DataValue = 50000, UnitTypeID = 22000, UnitID = 6030 WHERE e
 UPDATE CostData SET DataValue = 2000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.MaterialUnitRateStructure';
 UPDATE CostData SET DataValue = 40, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeStructure';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.LabourRateFabricationAll';
+UPDATE CostData SET DataValue = 4000, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.MatUnitRateOutfitting';
+UPDATE CostData SET DataValue = 80, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeOutfitting';
+UPDATE CostData SET DataValue = 100, UnitTypeID = 13000, UnitID = 4010 WHERE enumName = 'CostDataItems.LabourRateWelderSemisubs';
+UPDATE CostData SET DataValue = 20, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeFabrSemisubStripout';
+UPDATE CostData SET DataValue = 60, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeFabrSemisubGenUpgrade';
+UPDATE CostData SET DataValue = 60, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeFabrSemisubMarUpgrade';
+UPDATE CostData SET DataValue = 60, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeFabrSemisubDrillUpgrade';
+UPDATE CostData SET DataValue = 40, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'CostDataItems.ManTimeSemisubBuoyancy';
+UPDATE CostData SET DataValue = 6, UnitTypeID = 13000, UnitID = 4000 WHERE enumName = 'JetDBReader.Costs.TabMooringAnchorAndPileMeta.TableId_For_Anchor_Suction_Pile';
+UPDATE CostData SET DataValue = 8, UnitTypeID = 13000, UnitID = 4000 WHERE enumName = 'JetDBReader.Costs.TabMooringAnchorAndPileMeta.TableId_For_Anchor_Drag_Embedded';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'ManHrRateDesign';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'ManHrRateProjMgmt';
 UPDATE CostData SET DataValue = 80, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'HUCRateAtShore';
@@ -1848,8 +1858,8 @@ INSERT INTO TabMooringChainsMeta VALUES
 (127002, 'TableId_For_Cost_Wire_Exc_Swivel', 'TableId_For_Cost_Wire_Exc_Swivel', 2000, 1000, 3, -1, 'TableId_For_Cost_Wire_Exc_Swivel', 0, -1, -1);
 CREATE TABLE TabMooringChains (LookUpRowID INT, [TableId_For_Diameter_Chain] DOUBLE, [TableId_For_Diameter_Wire] DOUBLE, [TableId_For_Cost_Chain] DOUBLE, [TableId_For_Cost_Wire_Inc_Swivel] DOUBLE, [TableId_For_Cost_Termination] DOUBLE, [TableId_For_Cost_Wire_Exc_Swivel] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO TabMooringChains VALUES
-(1, 0, 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 1000000, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 0, 500, 150, 25000, 120, 0, NULL, NULL, NULL),
+(2, 1000000, 1000000, 500, 150, 25000, 120, 0, NULL, NULL, NULL);
 CREATE TABLE TabPLETValveCostMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO TabPLETValveCostMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
