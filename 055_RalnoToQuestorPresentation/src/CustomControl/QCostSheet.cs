@@ -1732,7 +1732,13 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 									SetUserComment(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], css, I, CostValueUserCommentColumn.UnitRate);
 									break;
 								case QCostValue.QCostValueType.Percent:
-									if (CostCentresInsCertification.IsInsurance(itemTitle) || CostCentresInsCertification.IsCertification(itemTitle) || CostCentresContingency.IsContingency(itemTitle))
+									// A percentage of an invisible sub total or of an earlier group is charged on it, whatever the line's title.
+									string invisibleSubTotal;
+									if (css.UnitRates[I] is QCostValue && _invisibleSubTotalFormulas.TryGetValue(((QCostValue)css.UnitRates[I]).Name, out invisibleSubTotal))
+									{
+										SpreadHelper.SetFormula(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], invisibleSubTotal);
+									}
+									else if (CostCentresInsCertification.IsInsurance(itemTitle) || CostCentresInsCertification.IsCertification(itemTitle) || CostCentresContingency.IsContingency(itemTitle))
 									{
 										SpreadHelper.SetFormula(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], _certConTotalFormula);
 									}
@@ -1755,10 +1761,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 										}
 										else
 										{
-											// A percentage of an invisible sub total (the lines above it) is charged on that sum, not on its own section's lines.
-											string invisibleSubTotal;
-											SpreadHelper.SetFormula(CostSheet.Cells[nextRow, (int)QColumn.UnitRate],
-												_invisibleSubTotalFormulas.TryGetValue(percentageByItem.Name, out invisibleSubTotal) ? invisibleSubTotal : _subTotalFormula);
+											SpreadHelper.SetFormula(CostSheet.Cells[nextRow, (int)QColumn.UnitRate], _subTotalFormula);
 										}
 									}
 									else
@@ -1932,8 +1935,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					}
 					else
 					{
-						// An invisible sub total draws no row: it is the sum of the lines drawn above it.
-						_invisibleSubTotalFormulas[css.ItemTitles[I].ToString()] = _certConTotalFormula;
+						// An invisible sub total draws no row: it is the sum of the groups and lines drawn above it, as the total adds them.
+						_invisibleSubTotalFormulas[css.ItemTitles[I].ToString()] = _totalCostFormula;
 					}
 				}
 			}

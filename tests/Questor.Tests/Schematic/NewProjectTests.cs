@@ -58,9 +58,15 @@ namespace Questor.Tests.Schematic
                 Assert.Same(topsides, project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.JACKET).GetSuperStructure());
                 Assert.All(project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.SUBSEA), s => Assert.Contains(topsides, s.OutboundLinks.Cast<QFieldDevComponent>()));
                 // Its export line (to the sink, or to the gas line) runs the field's distance to infrastructure, kilometres long.
-                double export = ((IQTechnicalEngine)project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.PIPELINE)).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
+                QFieldDevComponent exportLine = project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.PIPELINE);
+                double export = ((IQTechnicalEngine)exportLine).Properties["Length"].ToDouble(QUnitID.Length_Kilometres);
                 Assert.True(export > 1);
                 Assert.Equal(profile.Properties["DistanceToInfrastructure"].ToDouble(QUnitID.Length_Kilometres), export, 6);
+                // Its cost sheet's TOTAL is its row: certification, insurance and contingency are charged on the sub totals
+                // they are a percentage of, without the freight beside them.
+                QCostValue certification = ((IQCostEngine)exportLine).RootCostValue.ReturnQCostValue("Cert");
+                Assert.True((double)certification.CostValue > 0);
+                Assert.Equal((double)((IQCostEngine)exportLine).RootCostValue.CostValue, SchematicComponentTests.SheetTotal(exportLine), 6);
                 // Project > GHG emissions and the topsides' equipment list (the Excel export's "GHG emissions" and
                 // "Topsides 1 equipment"): the oil default's acid gas removal vents methane and lists its contactor.
                 SheetView ghg = new GhgEmissions(project).GetReportWorksheet();
