@@ -570,7 +570,7 @@ namespace RalnoTo.Questor.Domain.Component
             _qcvalRoot.AddLineItem("SubTotalMinusContingCert", "", QCostValue.QCostValueType.CostOnlyInvisible);
             var insCert = _qcvalRoot.AddLineItem("InsCert", "Insurance and certification", QCostValue.QCostValueType.GroupTotal);
             insCert.AddLineItem("Cert", "Certification", QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusContingCert";
-            insCert.AddLineItem("Ins", "Insurance", QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusContingCert";
+            insCert.AddLineItem("Insurance", "Insurance", QCostValue.QCostValueType.Percent).PercentageOf = "SubTotalMinusContingCert";
 
             _qcvalRoot.AddLineItem("SubTotalMinusConting", "", QCostValue.QCostValueType.CostOnlyInvisible);
             var contingency = _qcvalRoot.AddLineItem("ContingTot", "Contingency", QCostValue.QCostValueType.GroupTotal);
@@ -688,7 +688,7 @@ namespace RalnoTo.Questor.Domain.Component
                 case QCostValue.QCostValueType.Percent:
                     if (line.Name == "Cert")
                         line.Percentage = CostOnshoreDatabase.GetItem(CostDataItems.CertificationPercentage, QUnitID.Dimensionless_Dimensionless);
-                    else if (line.Name == "Ins")
+                    else if (line.Name == "Insurance")
                         line.Percentage = CostOnshoreDatabase.GetItem(CostDataItems.InsurancePercentage, QUnitID.Dimensionless_Dimensionless);
                     else if (line.Name == "Conting" && ProjectContingency != null)
                         line.Percentage = ProjectContingency().Calculate(CostOnshoreDatabase, CostDataItems.Contingency);

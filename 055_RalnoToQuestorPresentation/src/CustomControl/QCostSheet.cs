@@ -1887,7 +1887,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 								_subTotalFormula = "+" + _subTotalFormula;
 							}
 
-							var itemTitleForCost = itemTitle;
+							var itemTitleForCost = css.ItemTitles[I].ToString().ToLower();
 							// Certification items add no "+" joiner, so the
 							// certification/contingency base formula only gains terms from
 							// non-certification rows.

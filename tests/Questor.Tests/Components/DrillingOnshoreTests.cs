@@ -153,7 +153,9 @@ namespace Questor.Tests.Components
             double drillingCost = cost(drilling), wellpadGroupCost = cost(wellpadGroup);
             // The drilling's capex summary, whose categories its cost tree row and the project capex add up, holds its whole cost.
             Assert.Equal(drillingCost, drilling.CapexCostSummary.Where(entry => entry.Key != SummaryCostType.Total).Sum(entry => entry.Value.Cost), 6);
-            // Its cost sheet's TOTAL too: its contingency is charged on the lines above it, certification included.
+            // Its cost sheet's TOTAL too: its contingency is charged on the lines above it, certification included,
+            // and its insurance line is told by its id, as the sheet tells it.
+            Assert.True((double)((IQCostEngine)drilling).RootCostValue.ReturnQCostValue(CostCentresInsCertification.Insurance).CostValue > 0);
             Assert.Equal(drillingCost, Schematic.SchematicComponentTests.SheetTotal(drilling), 6);
 
             // Deeper wells typed into the drilling's sheet and a flowline length into the wellpad editor.
