@@ -537,6 +537,8 @@ namespace RalnoTo.Questor.Domain.Component
             equipment.AddLineItem("EquipmentFreight", "Equipment freight", QCostValue.QCostValueType.Percent).PercentageOf = "WellEquipment";
 
             var materials = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
+            // The printed sheet breaks after the materials: installation, design, insurance and contingency print on a page of their own.
+            materials.PageBreak = true;
             var materialItems = materials.AddLineItem("WellMaterials", "Well materials", QCostValue.QCostValueType.GroupTotal);
             foreach (var name in CasingFromDepth_m.Keys.Concat(new[] { "FiveInchLining" }))
             {

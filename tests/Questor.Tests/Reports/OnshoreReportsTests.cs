@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core;
@@ -8,6 +9,7 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.Presentation.CustomControl;
 using Xunit;
 
 namespace Questor.Tests.Reports
@@ -56,7 +58,7 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
-        public void TheOnshoreDrillingsInputSheetReportShowsItsReservoirDepth()
+        public void TheOnshoreDrillingsReportShowsItsReservoirDepthAndPrintsItsWholeCostSheet()
         {
             // Onshore drilling 1's component report, Input data: its print failed on a missing
             // template; the other onshore components that had none print theirs too.
@@ -66,6 +68,25 @@ namespace Questor.Tests.Reports
             Assert.True(Holds(ReportsTests.InputSheetReport(drilling), depth));
             foreach (ComponentType type in new[] { ComponentType.ONSHOREINFRA, ComponentType.LNGREGASONSHORE, ComponentType.ONSHORESINK, ComponentType.ONSHORESOURCE })
                 ReportsTests.AssertInputSheetReportShowsAlias(Domain.ProjectCostsTests.Place(_project, type));
+
+            // Its cost sheet's print, page by page into an A4 page's body (the report's margins, header and footer):
+            // each page fits, so its design, project management, insurance and contingency print after its installation.
+            Assert.True((double)((IQCostEngine)drilling).RootCostValue.ReturnQCostValue("Conting").CostValue > 0);
+            CostSheetReportSection section = QCostSheet.CreateReportSection(drilling, false, false);
+            section.BeginSection();
+            var spread = (FpSpread)typeof(CostSheetReportSection).GetField("_spread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section);
+            var body = new Rectangle(50, 80, 727, 1010);
+            using (var page = new Bitmap(827, 1169))
+            using (Graphics gfx = Graphics.FromImage(page))
+            {
+                gfx.SetClip(body);
+                bool last;
+                do
+                {
+                    last = section.PrintPage(gfx);
+                    Assert.Equal(1, spread.GetOwnerPrintPageCount(gfx, body, 0));
+                } while (!last);
+            }
         }
 
         [Fact]
