@@ -509,9 +509,9 @@ namespace RalnoTo.Questor.Domain.Component
                 _ProductionFacility = Component;
                 _ProductionFacility_TE = Component;
                 QProperties qp = new QProperties();
-                // This zero energy value is the default that GetQuantityFromSubComponent returns
+                // This zero power value is the default that GetQuantityFromSubComponent returns
                 // when a subcomponent or quantity is missing.
-                QValueNoPower = qp.CreateProperty("NoPower", RalnoTo.Questor.Core.QValueType.Real, RalnoTo.Questor.Core.QUnitCategoryID.Energy);
+                QValueNoPower = qp.CreateProperty("NoPower", RalnoTo.Questor.Core.QValueType.Real, RalnoTo.Questor.Core.QUnitCategoryID.PowerLarge);
             }
 
             #endregion Constructors
@@ -564,7 +564,7 @@ namespace RalnoTo.Questor.Domain.Component
                             Wellpads += WG.PowerGeneratedAtProductionFacility_megawatts(prodFacilityID);
                         }
                     }
-                    QValue qv = new QProperties().CreateProperty("WellpadPower", QValueType.Real, QUnitCategoryID.Energy);
+                    QValue qv = new QProperties().CreateProperty("WellpadPower", QValueType.Real, QUnitCategoryID.PowerLarge);
                     qv.Parse(Wellpads, QUnitID.Mechanical_power_Megawatts);
                     return qv;
                 }
@@ -869,7 +869,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 get
                 {
-                    QValue waterTreatmentPowerKw = new QProperties().CreateProperty("WaterTreatmentPower", QValueType.Real, QUnitCategoryID.Energy);
+                    QValue waterTreatmentPowerKw = new QProperties().CreateProperty("WaterTreatmentPower", QValueType.Real, QUnitCategoryID.PowerLarge);
                     double prodWaterTreatmentInKw = 0;
                     //If there's no produced water is available, do not calculate it's electric usage for WaterTreatment
                     if (_ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProducedWater) is ProductionFacilityProducedWater)
@@ -949,7 +949,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 get
                 {
-                    QValue utilitiesPower_MW = new QProperties().CreateProperty("UtilsPower", QValueType.Real, QUnitCategoryID.Energy);
+                    QValue utilitiesPower_MW = new QProperties().CreateProperty("UtilsPower", QValueType.Real, QUnitCategoryID.PowerLarge);
                     // Utilities total power is read in kW and returned in MW. Example: 2500 kW
                     // gives 2.5 MW.
                     QValue utilitiesPower_kW = _ProductionFacility.GetQuantityFromSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities, "TotalPower", QValueNoPower);

@@ -77,7 +77,17 @@ namespace Questor.Tests.Reports
             section.BeginSection();
             QValue pressure = ((IQTechnicalEngine)_facility.ProductionFacilityOilProcessing.GetHeatExchangers().First()).Properties["InputStreamPressure"];
             double bara = new QPrecision(QPrecisionType.SignificantFigures, 3).Round(pressure.ToDouble(QUnitID.Design_pressure_Bar_gauge) + 1.01325);
-            Assert.True(Holds(((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet, bara));
+            SheetView sheet = ((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet;
+            Assert.True(Holds(sheet, bara));
+            // The generator sets are sized on the facility's power demand, its utilities' 3.32 MW and base load: 2 x 4.76 MW for 3.65 MW.
+            QProperties power = ((IQTechnicalEngine)_facility.PowerGeneration).Properties;
+            double utilities = ((IQTechnicalEngine)_facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities)).Properties["TotalPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            Assert.True(utilities > 0);
+            Assert.Equal(utilities, power["Utilities"].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
+            double demand = power["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            int genset = Enumerable.Range(0, sheet.RowCount).Single(r => sheet.Cells[r, 2].Text == "Generator set");
+            double capacity = Convert.ToDouble(sheet.Cells[genset, 5].Value);
+            Assert.True(demand > 0 && capacity > demand && capacity < 2 * demand && sheet.Cells[genset, 6].Text == "MW");
         }
     }
 }
