@@ -328,8 +328,8 @@ namespace RalnoTo.Questor.Domain.Component
 				ConvertPowerUnits(_qPropTE.Items("Utilities"), QUnitID.Mechanical_power_Watts);
 
 			// Only utilities are scaled by the emergency demand factor, while controls and comms
-			// count in full. The Watt sum is divided by 1000 and then stored as MW.
-			double emergencyDemandMW = (controlsAndCommsDemandWatts + utilitiesDemandWatts * emergencyDemandFactor) / 1000;
+			// count in full. The Watt sum is divided by 1,000,000 and then stored as MW.
+			double emergencyDemandMW = (controlsAndCommsDemandWatts + utilitiesDemandWatts * emergencyDemandFactor) / 1000000;
 
 			_qPropTE["EmergencyPower"].Parse(emergencyDemandMW, QUnitID.Mechanical_power_Megawatts);
 

@@ -69,7 +69,7 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
-        public void TheEquipmentListShowsTheHeatersPressure()
+        public void TheEquipmentListShowsTheHeatersPressureAndTheGeneratorSetsPower()
         {
             // mnuReportsEquipmentList_Click, behind SummaryReport's printer check: the operating
             // pressure column is in bar absolute, the heater's pressure a design (gauge) pressure.
@@ -85,6 +85,8 @@ namespace Questor.Tests.Reports
             Assert.True(utilities > 0);
             Assert.Equal(utilities, power["Utilities"].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
             double demand = power["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            // The emergency generator serves a part of it (3.32 MW; it was read in kW as 3,320 MW).
+            Assert.True(power["EmergencyPower"].ToDouble(QUnitID.Mechanical_power_Megawatts) < demand);
             int genset = Enumerable.Range(0, sheet.RowCount).Single(r => sheet.Cells[r, 2].Text == "Generator set");
             double capacity = Convert.ToDouble(sheet.Cells[genset, 5].Value);
             Assert.True(demand > 0 && capacity > demand && capacity < 2 * demand && sheet.Cells[genset, 6].Text == "MW");
