@@ -381,6 +381,9 @@ namespace RalnoTo.Questor.Domain.Component
                 case CostValue.Certification: return CostDatabase.GetItem(DataItem.EquipCertification);
                 case CostValue.Insurance: return CostDatabase.GetItem(DataItem.InsuranceAndBond);
                 case CostValue.Contingency: return ProjectContingency().Calculate(CostDatabase, DataItem.ProjectContingency);
+
+                case CostValue.Quarters: return SubComponentUnitRate(TopsidesSubComponent.Quarters, name);
+                case CostValue.DrillingFacilities: return SubComponentUnitRate(TopsidesSubComponent.DrillingFacilities, name);
             }
 
             if (IsCostItemCustomEquipment(name))
@@ -402,8 +405,18 @@ namespace RalnoTo.Questor.Domain.Component
                     : _MultiPhaseMeterHelper.GetMultiPhaseMeterUnitRate(manifolding.GetMultiPhaseMeters(), name, ((IManifolding)manifolding).ProductionOperatingPressure_bara);
             }
 
-            // The equipment lines are priced by the rates entered (locked) on the sheet.
+            // The other equipment lines have no rate worked out here: they are priced by rates entered (locked) on the sheet.
             return 0;
+        }
+
+        /// <summary>
+        /// The rate a sub-component works out for its weight (its UnitRate: the quarters' helideck steel, the drilling
+        /// facilities' rig), in the unit of the cost line's quantity; 0 without the sub-component.
+        /// </summary>
+        private double SubComponentUnitRate(TopsidesSubComponent subComponent, string name)
+        {
+            var engine = GetSubComponent(subComponent) as IQTechnicalEngine;
+            return engine == null ? 0 : new QValueUnitRate(engine.Properties, "UnitRate").ToDouble(CostLineUnit(name));
         }
 
         /// <summary>

@@ -663,6 +663,16 @@ MANTIME={c for n,(c,u) in catdef.items() if n.startswith('ManTimePer')}
 def q(v): return 'NULL' if v is None else "'"+str(v).replace("'","''")+"'"
 def db_unit(e,db):  # an item's unit in one database: the unit of the read naming the fewest databases there, else its one unit
     return e.get('dbunit',{}).get(db,(0,None))[1] or e['unit']
+# a topsides' equipment lines $ a tonne (Topside.Calculations, from its sub-components): the process utilities' systems (TopsideUtilities,
+# TopCost_Factor_U...) and the drilling facilities' rigs (DrillingFacilities, ..._250T_put) 25,000 $ a tonne, the quarters' helideck steel
+# supplied and fabricated 6,000 $ a tonne (the structural steel's 2,000 $ and 40 man-hours at 100 $): at plain 1s the equipment cost nothing
+TOPEQUIP={n:(25000,'Mass_Tonnes') for n in items if n.startswith('TopCost_Factor_U') or n.endswith('_250T_put')}
+TOPEQUIP['_Cost_Supply_Fabrication_Steel_Material_Weight']=(6000,'Mass_Tonnes')
+# and its bulk materials (TopsideView.GetBulkUnitRate: steel, piping, electrical, instruments, others and their acid gas cases) 2,000 $ a tonne,
+# as the structural steel: a plain 1 a kg, not marked currency, was converted as a weight, 0.001 $ a tonne
+TOPEQUIP.update({n:(2000,'Mass_Tonnes') for n in items if re.match(r'(PrimarySteel|SecondarySteel|Piping|Electrical|Instruments|Other)Material(AcidGasCase)?$',n)})
+VALUES.update(TOPEQUIP)
+RATEITEMS|=set(TOPEQUIP)  # currency
 def main_table(tn,db,currency):
     # the database editor (054 QDBFile) lists and edits the rows by centre, description, type and edit trail
     out=['CREATE TABLE %s (DataID INT PRIMARY KEY, enumName TEXT, DataValue DOUBLE, UnitTypeID INT, UnitID INT, DataPointer TEXT, IsCurrency BIT, CostCentreID INT, ComponentCentreID INT, DataTextReminder TEXT, DataTypeID INT, ShowToUser BIT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % tn]

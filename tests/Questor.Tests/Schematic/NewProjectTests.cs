@@ -78,6 +78,10 @@ namespace Questor.Tests.Schematic
                 Assert.True(first > 0);
                 Assert.Equal(first, System.Convert.ToDouble(((IQCostEngine)topsides).RootCostValue.CostValue));
                 Assert.Equal(capex, project.ProjectCost.Properties["TotalComponentCapex"].ToDouble());
+                // Its equipment and bulk materials are costed: the quarters', drilling facilities' and process utilities' lines,
+                // and the bulks, at their rates a tonne (both groups were 0.000 beside a 981.912 M$ fabrication).
+                QCostValue root = ((IQCostEngine)topsides).RootCostValue;
+                Assert.All(new[] { "Quarters", "DrillingFacilities", "Process utilities", "Equipment", "PipingMat", "Materials" }, line => Assert.True(System.Convert.ToDouble(root.ReturnQCostValue(line).CostValue) > 0, line));
             }
             // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
             new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
