@@ -60,9 +60,9 @@ namespace RalnoTo.Questor.Domain.Component
         public int WellsServiced => NumberOfActiveWells + NumberOfSpareSlots;
 
         /// <summary>
-        /// Gets the wells and slots the subsea distribution units must serve for this item.
+        /// Gets the wells and slots the subsea distribution units must serve for this item: none unless it has one.
         /// </summary>
-        public int WellsAndSlotsServiceableBySubseaDistributionUnit => WellsServiced;
+        public int WellsAndSlotsServiceableBySubseaDistributionUnit => IsSubseaDistributionUnitSelected ? WellsServiced : 0;
 
         /// <summary>
         /// Gets the number of wells and spare slots of the item.
