@@ -493,7 +493,7 @@ namespace RalnoTo.Questor.Domain.Component
             TempDeethaniser = InputTemperatureC - PressureReductionBarG;
 
             LiquidRecoveredPerTrain_m3PerS = CoreUnitDatabase.Convert(QUnitCategoryID.MolarFlow,
-                QUnitID.Molar_flow_Kilogram_moles_per_second, QUnitID.Mass_flow_Kilograms_per_hour, pDewpointDataA.TotalLiquidFlow);
+                QUnitID.Molar_flow_Kilogram_moles_per_second, QUnitID.Molar_flow_Kilogram_moles_per_hour, pDewpointDataA.TotalLiquidFlow);
 
             GasOutPerTrain_MMScfd = pDewpointDataA.TotalGas;
         }
@@ -594,7 +594,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double CpGas = 2.96 - 1.34 * pSGDeethaniser + (pInletT_deg_C + pDewpointTemp) / 2 * (0.0062 - .00234 * pSGDeethaniser);
                 double DensityGas = 1.2 * (1.945 + 1.386 / (1 + Math.Pow(pMWFromDP / 19.933, 37.081)));
                 double Tsite12_2 = DensityGas / 1.2;
-                double pLiqFromGasM3PerS = CoreUnitDatabase.Convert(QUnitCategoryID.MolarFlow, QUnitID.Mass_flow_Kilograms_per_hour,
+                double pLiqFromGasM3PerS = CoreUnitDatabase.Convert(QUnitCategoryID.MolarFlow, QUnitID.Molar_flow_Kilogram_moles_per_hour,
                     QUnitID.Molar_flow_Kilogram_moles_per_second, pLiquidRecoveredPerTrain_m3PerS);
                 double pHeavyExchWeight = 0.8 * (pLiqFromGasM3PerS / 543456.0) * pSGDeethaniser * 1000.0 * CpGas * (pInletT_deg_C - pChillerT - pDewpointTemp);
                 double pHeavyExchArea = 0.8 * pHeavyExchWeight / (DensityGas * pGasStdFlow * 1.0E6 * pInletMW / 7.22612016E7);

@@ -676,8 +676,8 @@ namespace RalnoTo.Questor.Core.Technical
         }
 
         /// <summary>
-        /// Adds a gas: H2S and CO2 as given, the hydrocarbon blended from the two neighbouring
-        /// normal paraffins whose molecular weights bracket its own.
+        /// Adds a gas: H2S and CO2 as given, the hydrocarbon blended from the normal paraffins,
+        /// each a fixed share of the one before, to its own molecular weight.
         /// </summary>
         private void AddGas(double moles, double molWeight, double h2S_ppm, double cO2_percent)
         {
@@ -693,25 +693,34 @@ namespace RalnoTo.Questor.Core.Technical
             _moles[(int)ChemicalComponents.CO2] += cO2;
 
             double hcMW = GetHCMoleWeight(molWeight, h2S_ppm, cO2_percent);
-            int last = GasBlend.Length - 1;
-            if (hcMW <= MolWeight[(int)GasBlend[0]])
+            // Each paraffin holds a fixed ratio of the moles of the one before it, the ratio found
+            // by halving between 0 (all methane) and 100 (nearly all hexane) till the blend has the
+            // gas's molecular weight, so a rich gas carries heavier ends that a dewpoint condenses.
+            double low = 0.0, high = 100.0, ratio = 0.0, total = 0.0;
+            for (int n = 0; n < 60; n++)
             {
-                _moles[(int)GasBlend[0]] += hc;
-                return;
-            }
-            for (int k = 0; k < last; k++)
-            {
-                double lower = MolWeight[(int)GasBlend[k]];
-                double upper = MolWeight[(int)GasBlend[k + 1]];
-                if (hcMW <= upper)
+                ratio = 0.5 * (low + high);
+                double share = 1.0, blendMW = 0.0;
+                total = 0.0;
+                for (int k = 0; k < GasBlend.Length; k++, share *= ratio)
                 {
-                    double heavy = (hcMW - lower) / (upper - lower);
-                    _moles[(int)GasBlend[k]] += hc * (1.0 - heavy);
-                    _moles[(int)GasBlend[k + 1]] += hc * heavy;
-                    return;
+                    total += share;
+                    blendMW += share * MolWeight[(int)GasBlend[k]];
+                }
+                if (blendMW / total < hcMW)
+                {
+                    low = ratio;
+                }
+                else
+                {
+                    high = ratio;
                 }
             }
-            _moles[(int)GasBlend[last]] += hc;
+            double part = hc / total;
+            for (int k = 0; k < GasBlend.Length; k++, part *= ratio)
+            {
+                _moles[(int)GasBlend[k]] += part;
+            }
         }
 
         private void Scale(double newValue, double oldValue)
