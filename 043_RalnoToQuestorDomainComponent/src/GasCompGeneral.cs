@@ -722,9 +722,9 @@ namespace RalnoTo.Questor.Domain.Component
             double WallThickness_ft = DesignPressure_psig * ScrubberDiameter_ft / (2 * (AllowableStress_psig * JointEfficiency - 0.6 * DesignPressure_psig)) + CorrosionAllowance_ft;
             // The 0.8 * D term adds head area to the cylindrical shell area.
             double ShellArea_ft2 = Math.PI * ScrubberDiameter_ft * (ScrubberLength_ft + 0.8 * ScrubberDiameter_ft);
-            // The weight is in short tons (2000 lb) for all vessels, and is then converted to kg.
+            // The weight is in short tons (2000 lb) for all vessels, and is then converted to tonnes.
             double Weight_ton = WeightFactor * ShellArea_ft2 * WallThickness_ft * SteelDensity_lbft3 / 2000 * NumberOfScrubbers;
-            double Weight_Te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_US_Tons, QUnitID.Mass_Kilograms, Weight_ton);
+            double Weight_Te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_US_Tons, QUnitID.Mass_Tonnes, Weight_ton);
             double ScrubberDiameter_m = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, QUnitID.Length_Metres, ScrubberDiameter_ft);
 
             // Plot area per vessel is a square of side D + 2 m. At D = 1 m that is 9 m2.
@@ -927,10 +927,10 @@ namespace RalnoTo.Questor.Domain.Component
             SetQValueRange("DischargePressure", 0, 700, QUnitID.Pressure_Bars_absolute, "discharge pressure");
             SetQValueRange("Power", 0, null, QUnitID.Mechanical_power_Megawatts, "power");
             SetQValueRange("NumberOfCompressors", 0, null, QUnitID.Dimensionless_Dimensionless, "number of compressors");
-            SetQValueRange("CompressorWeight", 0, 750, Math.Max(numberOfTrainsAndSpares, 1), QUnitID.Mass_Kilograms, "compressor weight");
-            SetQValueRange("ScrubbersWeight", 0, 100, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Kilograms, "scrubber weight");
-            SetQValueRange("CoolersWeight", 0, 100, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Kilograms, "shell and tube cooler weight");
-            SetQValueRange("CoolersACHEWeight", 0, 300, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Kilograms, "fin fan cooler weight");
+            SetQValueRange("CompressorWeight", 0, 750, Math.Max(numberOfTrainsAndSpares, 1), QUnitID.Mass_Tonnes, "compressor weight");
+            SetQValueRange("ScrubbersWeight", 0, 100, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Tonnes, "scrubber weight");
+            SetQValueRange("CoolersWeight", 0, 100, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Tonnes, "shell and tube cooler weight");
+            SetQValueRange("CoolersACHEWeight", 0, 300, Math.Max(numberOfTrainsAndSpares * NumberOfCompressionStages, 1), QUnitID.Mass_Tonnes, "fin fan cooler weight");
             SetQValueRange("DutyPerCompressor", 0, 200, QUnitID.Dimensionless_Dimensionless, "duty per compressor");
         }
 
@@ -1345,7 +1345,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    ACHEWeight.Parse(AcheDryWeightTeAllTrains, QUnitID.Mass_Kilograms);
+                    ACHEWeight.Parse(AcheDryWeightTeAllTrains, QUnitID.Mass_Tonnes);
                 }
                 SATWeight.ResetToNull();
             }
@@ -1364,7 +1364,7 @@ namespace RalnoTo.Questor.Domain.Component
                 }
                 else
                 {
-                    SATWeight.Parse(DryWeightTeAllTrains, QUnitID.Mass_Kilograms);
+                    SATWeight.Parse(DryWeightTeAllTrains, QUnitID.Mass_Tonnes);
                 }
                 ACHEWeight.ResetToNull();
             }
@@ -1381,7 +1381,7 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE["CoolersWeight"].Parse(0, _WeightCalculationUnit);
             _qPropTE["CoolersACHEWeight"].Parse(0, _WeightCalculationUnit);
             _qPropTE["ScrubbersWeight"].Parse(0, _WeightCalculationUnit);
-            _qPropTE["TotalWeight"].Parse(0, QUnitID.Mass_Kilograms);
+            _qPropTE["TotalWeight"].Parse(0, QUnitID.Mass_Tonnes);
 
             _qPropTE["TurbineCost"].Parse(0, QUnitID.Dimensionless_Dimensionless);
             _qPropTE["DriverType"].Parse((int)GasCompression.DriverType.Electric);
