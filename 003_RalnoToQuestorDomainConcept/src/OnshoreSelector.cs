@@ -219,7 +219,8 @@ namespace RalnoTo.Questor.Domain.Concept
 				int fieldWells = _fieldLevelProperties[wells[i, 1]].ToInt();
 				drilling.Properties[wells[i, 0]].Parse(fieldWells / wellpadGroups + (index == 1 ? fieldWells % wellpadGroups : 0));
 			}
-			string[,] flows = { { "ProductionFlow", "OilProductionDesignRate" }, { "GasProductionFlow", "GasProductionDesignRate" }, { "WIFlow", "WaterInjectionRate" }, { "GIFlow", "GasInjectionRate" } };
+			// A gas field's liquid production is its condensate, the associated liquid rate.
+			string[,] flows = { { "ProductionFlow", _oil ? "OilProductionDesignRate" : "AssociatedLiquidDesignRate" }, { "GasProductionFlow", "GasProductionDesignRate" }, { "WIFlow", "WaterInjectionRate" }, { "GIFlow", "GasInjectionRate" } };
 			QUnitID[] units = { QUnitID.Liquid_volume_flow_Barrels_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Liquid_volume_flow_Barrels_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day };
 			for (int i = 0; i < units.Length; i++)
 			{

@@ -350,7 +350,8 @@ namespace RalnoTo.Questor.Domain.Component
             }
             SetExplorationWellsQValuesToNull();
             var field = _projectProfile.Properties;
-            SetUnlocked(PropertyName.ProductionFlow, field[ProductionProfileProperties.OilProductionDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), QUnitID.Liquid_volume_flow_Barrels_per_day);
+            // A gas field's liquid is its condensate, the profile's associated liquid rate (its oil rate is 0).
+            SetUnlocked(PropertyName.ProductionFlow, field[IsOilField ? ProductionProfileProperties.OilProductionDesignRate : ProductionProfileProperties.AssociatedLiquidDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), QUnitID.Liquid_volume_flow_Barrels_per_day);
             SetUnlocked(PropertyName.GasProductionFlow, field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             SetUnlocked(PropertyName.WIFlow, field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), QUnitID.Liquid_volume_flow_Barrels_per_day);
             SetUnlocked(PropertyName.GIFlow, field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
