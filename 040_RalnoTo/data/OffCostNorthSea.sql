@@ -1293,6 +1293,8 @@ UPDATE CostData SET UnitTypeID = 0, UnitID = 0 WHERE DataID = 607;
 UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OffshoreOnstreamDays';
 UPDATE CostData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHERE enumName = 'OnshoreOnstreamDays';
 UPDATE CostData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
+UPDATE CostData SET DataValue = 35, UnitTypeID = 19000, UnitID = 10010 WHERE enumName = 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg';
+UPDATE CostData SET DataValue = 80, UnitTypeID = 19000, UnitID = 10010 WHERE enumName = 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'PrimarySteelFabMhPerTon';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PrimarySteelFabMhRate';
 UPDATE CostData SET DataValue = 100, UnitTypeID = 31000, UnitID = 13020 WHERE enumName = 'SecondarySteelFabMhPerTon';

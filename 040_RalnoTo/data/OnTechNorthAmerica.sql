@@ -2491,6 +2491,8 @@ UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE e
 UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'IntelligentDeviceTransitVesselDiameterMax';
 UPDATE TechnicalData SET DataValue = 2, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'tblConstant.TrenchDiameterLowerBound';
 UPDATE TechnicalData SET DataValue = 36, UnitTypeID = 1000, UnitID = 1070 WHERE enumName = 'tblConstant.TrenchDiameterUpperBound';
+UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 19000, UnitID = 10010 WHERE enumName = 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg';
+UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 19000, UnitID = 10010 WHERE enumName = 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg';
 UPDATE TechnicalData SET DataValue = 160000, UnitTypeID = 9000, UnitID = 16000 WHERE enumName = 'LngMarineInfrastructureLngTankerSize';
 UPDATE TechnicalData SET DataValue = 400, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipelineDesignMhsPlet';
 UPDATE TechnicalData SET DataValue = 800, UnitTypeID = 27000, UnitID = 12020 WHERE enumName = 'PipelineDesignMhsTermination';

@@ -914,6 +914,8 @@ UPDATE TechnicalData SET DataValue = 350, UnitTypeID = 22000, UnitID = 6030 WHER
 UPDATE TechnicalData SET DataValue = 120, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'DrillingRigDepthLimit';
 UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'TechDb.hp_oil';
 UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 18000, UnitID = 9060 WHERE enumName = 'TechDb.hp_gas';
+UPDATE TechnicalData SET DataValue = 35, UnitTypeID = 19000, UnitID = 10010 WHERE enumName = 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg';
+UPDATE TechnicalData SET DataValue = 80, UnitTypeID = 19000, UnitID = 10010 WHERE enumName = 'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg';
 UPDATE TechnicalData SET DataValue = 60000, UnitTypeID = 35000, UnitID = 17150 WHERE enumName = 'LngPumpingMaxUnitCapacity';
 UPDATE TechnicalData SET DataValue = 16, UnitTypeID = 22000, UnitID = 6020 WHERE enumName = 'LngMarineInfrastructureUnloadingTime';
 UPDATE TechnicalData SET DataValue = 160000, UnitTypeID = 9000, UnitID = 16000 WHERE enumName = 'NominalReferenceCNGExportStorageCapacity';
@@ -931,6 +933,9 @@ UPDATE TechnicalData SET DataValue = 20, UnitTypeID = 1000, UnitID = 1000 WHERE 
 UPDATE TechnicalData SET DataValue = 5, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'StorageConeDepthMetres';
 UPDATE TechnicalData SET DataValue = 50, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'StorageMaxTankHeightMetres';
 UPDATE TechnicalData SET DataValue = 20000, UnitTypeID = 19000, UnitID = 10020 WHERE enumName = 'DataIndices.TechGlobalParaId_PF_Allowable_Stress';
+UPDATE TechnicalData SET DataValue = 700, UnitTypeID = 38000, UnitID = 21000 WHERE enumName = 'DataIndices.TechGlobalParaId_PF_Scrubber_Liquid_Density';
+UPDATE TechnicalData SET DataValue = 40, UnitTypeID = 17000, UnitID = 8010 WHERE enumName = 'DataIndices.TechGlobalParaId_PF_Gas_Comp_Temp_After_Cooling';
+UPDATE TechnicalData SET DataValue = 30, UnitTypeID = 17000, UnitID = 8010 WHERE enumName = 'DataIndices.TechGlobalParaId_PF_Gas_Comp_Temp_After_Cooling_with_Dewpoint';
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3';
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'ReliefFlare_AtmosphericStoragePercent';

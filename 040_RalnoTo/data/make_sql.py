@@ -196,6 +196,9 @@ VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Tim
  'IntelligentDeviceTransitVesselDiameterMin':(2,'Length_Inches'),'IntelligentDeviceTransitVesselDiameterMax':(36,'Length_Inches'),
  'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches'),
  'TechDb.hp_oil':(35,'Pressure_Bars_absolute'),'TechDb.hp_gas':(80,'Pressure_Bars_absolute'),  # the topside's default production (oil processing inlet) pressure, 1 bara being below atmospheric: the arrival pressures TopsidesOilProcessingAdaptor falls back to
+ # the production facility's design pressures, oil and gas case, which cap its oil processing's arrival pressure where no production manifold is
+ # selected (ProductionFacility.5.cs ArrivalPressureBar): at a plain 1 barg every onshore inlet lay below one atmosphere; as the topside's above
+ 'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg':(35,'Design_pressure_Bar_gauge'),'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg':(80,'Design_pressure_Bar_gauge'),
  # LNG regas: a pump for each barrel a day of send-out, a berth for each cubic metre of tanker, boil-off for each cubic metre of tank
  'LngPumpingMaxUnitCapacity':(60000,'Liquid_volume_flow_Barrels_per_day'),'LngMarineInfrastructureLngTankerSize':(160000,'Liquid_volume_Cubic_metre'),'LngMarineInfrastructureUnloadingTime':(16,'Time_Hours'),
  'NominalReferenceCNGExportStorageCapacity':(160000,'Liquid_volume_Cubic_metre')}
@@ -251,6 +254,12 @@ VALUES.update({'StorageConeDepthMetres':(5,'Length_Metres'),'StorageMaxTankHeigh
 VALUES.update({'TechnicalDataID.J5Reqd_DeckHeight':(25,'Length_Metres'),'TechnicalDataID.J5DWT':(5000,'Mass_Tonnes')})
 # the gas compressor scrubbers' allowable wall stress (GasCompGeneral.ScrubberSizeTe), carbon steel's: below the design pressure the wall is negative
 VALUES.update({'DataIndices.TechGlobalParaId_PF_Allowable_Stress':(20000,'Design_pressure_Pounds_per_square_inch_gauge')})
+# and the liquid density its Souders-Brown velocity takes (sqrt((liquid - gas) / gas)), a light oil's: at a plain 1 lb/ft3 a gas of 33 kg/kmol at
+# 14 bara is denser than the liquid, the root NaN and no scrubber sized
+VALUES.update({'DataIndices.TechGlobalParaId_PF_Scrubber_Liquid_Density':(700,'Liquid_density_Kilograms_per_cubic_metre')})
+# the gas compressors' suction temperature after cooling, without and behind a dewpoint unit (GasCompGeneral.GasCompressor): at a plain 1 C the
+# export compressor of a gas topsides (80 to 113 bara) discharged below its aftercooler's 45 C outlet, a cooling duty under 0 MW
+VALUES.update({'DataIndices.TechGlobalParaId_PF_Gas_Comp_Temp_After_Cooling':(40,'Temperature_Degrees_Centigrade'),'DataIndices.TechGlobalParaId_PF_Gas_Comp_Temp_After_Cooling_with_Dewpoint':(30,'Temperature_Degrees_Centigrade')})
 # the production facility's closed drains and flare weigh a share of its stored oil (ProductionFacilityUtilities, tonnes a m3), as the terminal's below
 VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3','TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3')})
 # the terminal's flare and closed drains weigh a share of its atmospheric storage (TerminalUtilities, tonnes a m3): a plain 1 weighs a tonne a m3
