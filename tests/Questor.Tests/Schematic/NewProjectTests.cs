@@ -26,6 +26,7 @@ namespace Questor.Tests.Schematic
         [Theory]
         [InlineData(true, true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
         [InlineData(false, false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
+        [InlineData(false, true, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
         // A gas field offshore (the dialog offers the main product of the user's last project): its topsides exports to the gas line.
         [InlineData(true, false, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
         public void NewProjectHasItsDefaultConceptsComponents(bool offshore, bool oil, string region, string country, string basin, string tech, string cost)
@@ -43,6 +44,12 @@ namespace Questor.Tests.Schematic
             project.CalculateAll();
 
             Assert.NotEmpty(project.ComponentsSorted);
+            // Its message list holds no error but the gas topsides' "Oil export is selected but there is no oil export pipeline.": the
+            // first commit's concept rules give every default offshore gas concept a condensate route with no line (OffshoreSelector).
+            Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Type == QMessageType.Error && !(m.Text.StartsWith("Oil export is selected") && offshore && !oil));
+            // The onshore oil processing's inlet pressure lies above one atmosphere.
+            foreach (QFieldDevComponent facility in project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.ONSHOREPRODFAC))
+                Assert.True(((IQTechnicalEngine)facility.SubProject.SubComponents.OfType<OilProcessing>().Single()).Properties["InletPressure"].ToDouble(QUnitID.Pressure_Bars_absolute) > 1.01325);
             Assert.Equal(offshore, project.HasOffshoreComponents);
             Assert.Equal(!offshore, project.HasOnshoreComponents);
             Assert.True(profile.Properties["OnstreamDays"].ToDouble(QUnitID.Time_Days) > 0);
@@ -55,6 +62,11 @@ namespace Questor.Tests.Schematic
             if (offshore)
             {
                 QFieldDevComponent topsides = project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES);
+                // The oil topsides' dewpoint unit condenses liquid from its associated gas; the gas topsides' export compressor,
+                // from its suction after cooling, needs its aftercooler.
+                GasProcessing gasProcessing = topsides.SubProject.SubComponents.OfType<GasProcessing>().Single();
+                Assert.True(!oil || gasProcessing.DewpointUnit().OutputLiquidStream.TotalMassFlow > 0);
+                Assert.True(oil || ((IQTechnicalEngine)topsides.SubProject.SubComponents.OfType<GasCompression>().Single().GetCompressionSystem(GasCompression.GasCompressionSubType.ExportGasCompressor)).Properties["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts) > 0);
                 Assert.Same(topsides, project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.JACKET).GetSuperStructure());
                 Assert.All(project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.SUBSEA), s => Assert.Contains(topsides, s.OutboundLinks.Cast<QFieldDevComponent>()));
                 // Its export line (to the sink, or to the gas line) runs the field's distance to infrastructure, kilometres long.
