@@ -443,7 +443,7 @@ namespace RalnoTo.Questor.Domain.Component
         [QValueCalculation( PropertyName.SeawaterLift )]
         private void CalculateSeawaterLift( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.SeawaterLiftPower, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.SeawaterLiftPower, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.Drilling )]

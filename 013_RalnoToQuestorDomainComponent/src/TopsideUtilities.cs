@@ -1739,7 +1739,7 @@ namespace RalnoTo.Questor.Domain.Component
             double seawaterLiftPowerValue = seawaterLift.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * 3600 *
                                     gravity /
                                     (36 * seawaterDensity);
-            seawaterLiftPower.Parse(seawaterLiftPowerValue, QUnitID.Mechanical_power_Megawatts);
+            seawaterLiftPower.Parse(seawaterLiftPowerValue, QUnitID.Mechanical_power_Kilowatts);
 
             QValueList results = new QValueList(seawaterLiftPower);
             // Seawater lift power is kept out of UtilityPower and added only in TotalPower, so it

@@ -938,6 +938,11 @@ UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enum
 UPDATE TechnicalData SET DataValue = 13, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'GlobalMaterial_LinearMassPerSize_Chain';
 UPDATE TechnicalData SET DataValue = 3, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'GlobalMaterial_LinearMassPerSize_Wire';
 UPDATE TechnicalData SET DataValue = 0.5, UnitTypeID = 1000, UnitID = 1000 WHERE enumName = 'GlobalMaterial_LinearMassPerSize_PET';
+UPDATE TechnicalData SET DataValue = 1025 WHERE DataID = 101;
+UPDATE TechnicalData SET DataValue = 9.81 WHERE DataID = 109;
+UPDATE TechnicalData SET DataValue = 10 WHERE DataID = 110;
+UPDATE TechnicalData SET DataValue = 1025 WHERE DataID = 205;
+UPDATE TechnicalData SET DataValue = 4000 WHERE DataID = 509;
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
