@@ -29,7 +29,8 @@ namespace RalnoTo.Questor.Domain.Component
         ProjectCost = 75000,
         /// <summary>
         /// This and the activities below take codes under project management's, 43000 to 43005, as every
-        /// component activity does: the capex schedule follows an activity's links in code order up to it.
+        /// component activity does: the capex schedule follows an activity's links in code order up to it. So
+        /// these steps stand out of project order, below Installation and HookUp.
         /// </summary>
         MobilizeToSite = 43000,
         ReadyForOperation,

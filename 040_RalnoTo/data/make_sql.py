@@ -303,7 +303,8 @@ HOURRATES={'ManHrRateDesign':(100,'Man_time_Man_hours'),'ManHrRateProjMgmt':(100
 HOURRATES.update({k:(v,'Dimensionless_Dimensionless') for k,v in (('HUCRateAtShore',80),('HUCRateInShore',100),('HUCRateOffshore',150),('HUCRateFlotel',40000))})
 VALUES.update(HOURRATES); RATEITEMS|=set(HOURRATES)
 # the offshore pipeline's design and project management rates, $ a man-hour (Pipeline.CalculateCostUnitRateDesign reads items 1001 and 1011 by
-# number, which the onshore cost data holds as other items): at a plain 1 $ a strategy's half rounds back to 1 $ on its cost lines
+# number; their rows carry other items' names, unread offshore, and the onshore cost data's rows are those items): at a plain 1 $ a
+# strategy's half rounds back to 1 $ on its cost lines
 OFFVALUES={1001:'100',1011:'100'}
 # the topsides' seawater lift and its power (TopsideUtilities: DefaultSeawaterLiftCapacity_Mbbld, CalculateSeawaterLiftPower) read items 110, 205,
 # 509, 109 and 101 by number, which the DataItem members' running numbers give to other items: a seawater temperature rise of 10 degC, a

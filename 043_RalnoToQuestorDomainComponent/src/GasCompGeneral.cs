@@ -722,9 +722,9 @@ namespace RalnoTo.Questor.Domain.Component
             double WallThickness_ft = DesignPressure_psig * ScrubberDiameter_ft / (2 * (AllowableStress_psig * JointEfficiency - 0.6 * DesignPressure_psig)) + CorrosionAllowance_ft;
             // The 0.8 * D term adds head area to the cylindrical shell area.
             double ShellArea_ft2 = Math.PI * ScrubberDiameter_ft * (ScrubberLength_ft + 0.8 * ScrubberDiameter_ft);
-            // The weight is in short tons (2000 lb) for all vessels, and is then converted to tonnes.
+            // The weight is in short tons (2000 lb) for all vessels, and is then converted to kg.
             double Weight_ton = WeightFactor * ShellArea_ft2 * WallThickness_ft * SteelDensity_lbft3 / 2000 * NumberOfScrubbers;
-            double Weight_Te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_US_Tons, QUnitID.Mass_Tonnes, Weight_ton);
+            double Weight_Te = CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_US_Tons, QUnitID.Mass_Kilograms, Weight_ton);
             double ScrubberDiameter_m = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Feet, QUnitID.Length_Metres, ScrubberDiameter_ft);
 
             // Plot area per vessel is a square of side D + 2 m. At D = 1 m that is 9 m2.
