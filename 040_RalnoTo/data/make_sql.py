@@ -305,11 +305,11 @@ VALUES.update(HOURRATES); RATEITEMS|=set(HOURRATES)
 # the offshore pipeline's design and project management rates, $ a man-hour (Pipeline.CalculateCostUnitRateDesign reads items 1001 and 1011 by
 # number; their rows carry other items' names, unread offshore, and the onshore cost data's rows are those items): at a plain 1 $ a
 # strategy's half rounds back to 1 $ on its cost lines
-OFFVALUES={1001:'100',1011:'100'}
+VALUESBYNUMBER={'offcost':{1001:'100',1011:'100'}}  # values set by row number, a database's
 # the topsides' seawater lift and its power (TopsideUtilities: DefaultSeawaterLiftCapacity_Mbbld, CalculateSeawaterLiftPower) read items 110, 205,
 # 509, 109 and 101 by number, which the DataItem members' running numbers give to other items: a seawater temperature rise of 10 degC, a
 # density of 1025 kg/m3, a specific heat of 4000 J/kgK, gravity 9.81 m/s2 and the density as a plain 1025 (at plain 1s the lift was 9,202,614 m3/h)
-GLOBVALUES={110:'10',205:'1025',509:'4000',109:'9.81',101:'1025'}
+VALUESBYNUMBER['glob']={110:'10',205:'1025',509:'4000',109:'9.81',101:'1025'}
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing
 ONRATES=lambda n:n in ('MaterialsCostSteelwork','MaterialsCostPiping','MaterialsCostElectrical','MaterialsCostInstruments','MaterialsCostOthers') or n.startswith(('JetPCOSP_ProdFacUtilitiesJob_','Terminal_'))
@@ -727,8 +727,7 @@ def main_table(tn,db,currency):
     out.append('INSERT INTO %s VALUES\n%s;' % (tn,',\n'.join(rows)))
     out+=['UPDATE %s SET UnitTypeID = 0, UnitID = 0 WHERE DataID = %d;' % (tn,di[n]) for n,e in sorted(items.items()) if db in e.get('byname',())]
     out+=['UPDATE %s SET DataValue = %s, UnitTypeID = %d, UnitID = %d WHERE enumName = %s;' % ((tn,v)+unit('QUnitID.'+u)+(q(n),)) for n,(v,u) in VALUES.items() if db in items.get(n,{}).get('dbs',())]
-    out+=['UPDATE %s SET DataValue = %s WHERE DataID = %d;' % (tn,v,i) for i,v in sorted(OFFVALUES.items()) if db=='offcost']
-    out+=['UPDATE %s SET DataValue = %s WHERE DataID = %d;' % (tn,v,i) for i,v in sorted(GLOBVALUES.items()) if db=='glob']
+    out+=['UPDATE %s SET DataValue = %s WHERE DataID = %d;' % (tn,v,i) for i,v in sorted(VALUESBYNUMBER.get(db,{}).items())]
     out+=['UPDATE %s SET DataValue = 10000 WHERE enumName = %s;' % (tn,q(n)) for n,e in sorted(items.items()) if db=='oncost' and db in e['dbs'] and ONRATES(n) and (db_unit(e,db) or (0,))[0]==13000]
     # a new procurement strategy copies its regions' cost data by cost centre, these columns (040 ContractingStrategy.BuildSqlToUpdateCurrencyValueInMainTable);
     # every item stands in the equipment centre (CostCentresOffshore 3, CostCentresOnshore 202)
