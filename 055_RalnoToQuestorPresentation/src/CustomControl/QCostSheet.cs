@@ -501,9 +501,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 					// An onshore project opens no offshore strategy: the LNG regas terminal's
 					// utilities, which report an offshore location, are costed from the onshore
 					// one (DataReader.Cost), as the project cost form reads it.
-					_cs = (JetDBReader.Cost ?? JetDBReader.CostOnshore).CSInfo;
-					_currencyName = (JetDBReader.Cost ?? JetDBReader.CostOnshore).GetCurrencyName();
-					_currencySymbol = (JetDBReader.Cost ?? JetDBReader.CostOnshore).GetCurrencySymbol();
+					JetDBReader projectCost = JetDBReader.Cost ?? JetDBReader.CostOnshore;
+					_cs = projectCost.CSInfo;
+					_currencyName = projectCost.GetCurrencyName();
+					_currencySymbol = projectCost.GetCurrencySymbol();
 					break;
 				case ComponentLocationType.LocationTypeOnshore:
 					_cs = JetDBReader.CostOnshore.CSInfo;
