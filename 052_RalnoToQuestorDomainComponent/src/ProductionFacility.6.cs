@@ -237,7 +237,67 @@ namespace RalnoTo.Questor.Domain.Component
             { "EqpGPMeter", GasProcessing.PropertyName.MeteringWeight },
             { "EqpGPAGRSulphurRemoval", GasProcessing.PropertyName.SulphurRemovalWeight },
             { "EqpGPAGRSulphurTailUnit", GasProcessing.PropertyName.TailGasUnitWeight },
-            { "EqpGPAGRIncineration", GasProcessing.PropertyName.IncinerationWeight }
+            { "EqpGPAGRIncineration", GasProcessing.PropertyName.IncinerationWeight },
+            { "EqpGPGasCoolAir", GasProcessing.PropertyName.AirCoolerWeight },
+            { "EqpGPGasCoolWater", GasProcessing.PropertyName.WaterCoolerWeight },
+            { "EqpGPAGRAmine", GasProcessing.PropertyName.AcidGasAminePhysicalSolvWeight },
+            { "EqpGPAGRZnOVessel", GasProcessing.PropertyName.AcidGasZincOxideVesselWeight },
+            { "EqpGPAGRZnOBed", GasProcessing.PropertyName.AcidGasZincOxideBedWeight }
+        };
+
+        /// <summary>
+        /// Equipment rows weighed from the results of another sub-component, summed (an export pump
+        /// with its driver, as the equipment list shows it; the liquids' export meters).
+        /// </summary>
+        private static readonly Dictionary<string, (ProductionFacilitySubComponent Part, string[] Weights)> _SubComponentWeights = new Dictionary<string, (ProductionFacilitySubComponent, string[])>
+        {
+            { "EqpStoragePress", (ProductionFacilitySubComponent.ProductStorage, new[] { ProductStorage.PropertyName.NGLStorageWeight, ProductStorage.PropertyName.LPGStorageWeight }) },
+            { "EqpManifolds", (ProductionFacilitySubComponent.Manifolding, new[] { Manifolding.PropertyName.ManifoldsWeight }) },
+            { "EqpAccessories", (ProductionFacilitySubComponent.Manifolding, new[] { Manifolding.PropertyName.AccessoriesWeight }) },
+            { "EqpOPSeparation", (ProductionFacilitySubComponent.OilProcessing, new[] { OilProcessing.PropertyName.SeparationWeight }) },
+            { "EqpOPDehydration", (ProductionFacilitySubComponent.OilProcessing, new[] { OilProcessing.PropertyName.DehydrationWeight }) },
+            { "EqpOPHeating", (ProductionFacilitySubComponent.OilProcessing, new[] { OilProcessing.PropertyName.SATHeaterWeight }) },
+            { "EqpOPFFCooling", (ProductionFacilitySubComponent.OilProcessing, new[] { OilProcessing.PropertyName.FFCoolerWeight }) },
+            { "EqpOPSATCooling", (ProductionFacilitySubComponent.OilProcessing, new[] { OilProcessing.PropertyName.SATCoolerWeight }) },
+            { "EqpOPPheHeating", (ProductionFacilitySubComponent.OilProcessing, new[] { OilProcessing.PropertyName.PHEHeaterWeight }) },
+            { "EqpOPPheCooling", (ProductionFacilitySubComponent.OilProcessing, new[] { OilProcessing.PropertyName.PHECoolerWeight }) },
+            { "EqpOPDesalting", (ProductionFacilitySubComponent.OilProcessing, new[] { OilProcessing.PropertyName.DesalterWeight }) },
+            { "EqpPumpOilCond", (ProductionFacilitySubComponent.ProductExport, new[] { ProductExport.PropertyName.Oil_PumpWeight, ProductExport.PropertyName.Oil_PumpDriverWeight }) },
+            { "EqpPumpOilAndWater", (ProductionFacilitySubComponent.ProductExport, new[] { ProductExport.PropertyName.OilAndWater_PumpWeight, ProductExport.PropertyName.OilAndWater_PumpDriverWeight }) },
+            { "EqpPumpLPG", (ProductionFacilitySubComponent.ProductExport, new[] { ProductExport.PropertyName.LPG_PumpWeight, ProductExport.PropertyName.LPG_PumpDriverWeight }) },
+            { "EqpPumpNGL", (ProductionFacilitySubComponent.ProductExport, new[] { ProductExport.PropertyName.NGL_PumpWeight, ProductExport.PropertyName.NGL_PumpDriverWeight }) },
+            { "EqpPumpGasoline", (ProductionFacilitySubComponent.ProductExport, new[] { ProductExport.PropertyName.Gasoline_PumpWeight, ProductExport.PropertyName.Gasoline_PumpDriverWeight }) },
+            { "EqpPumpWater", (ProductionFacilitySubComponent.ProductExport, new[] { ProductExport.PropertyName.Water_PumpWeight, ProductExport.PropertyName.Water_PumpDriverWeight }) },
+            { "EqpLiquidMeter", (ProductionFacilitySubComponent.ProductExport, new[] { ProductExport.PropertyName.Oil_MeteringWeight, ProductExport.PropertyName.OilAndWater_MeteringWeight,
+                ProductExport.PropertyName.NGL_MeteringWeight, ProductExport.PropertyName.LPG_MeteringWeight, ProductExport.PropertyName.Gasoline_MeteringWeight, ProductExport.PropertyName.Water_MeteringWeight }) },
+            { "EqpWaterInjFineFilters", (ProductionFacilitySubComponent.WaterInjection, new[] { ProductionFacilityWaterInjection.PropertyName.FineFilterWeight }) },
+            { "EqpWaterInjDeaerator", (ProductionFacilitySubComponent.WaterInjection, new[] { ProductionFacilityWaterInjection.PropertyName.VacuumDeaeratorWeight }) },
+            { "EqpWaterInjSulphateRemoval", (ProductionFacilitySubComponent.WaterInjection, new[] { ProductionFacilityWaterInjection.PropertyName.SulphateRemovalWeight }) },
+            { "EqpWaterInjFiltration", (ProductionFacilitySubComponent.WaterInjection, new[] { ProductionFacilityWaterInjection.PropertyName.SulphateRemovalFilterWeight }) },
+            { "EqpProdWater", (ProductionFacilitySubComponent.ProducedWater, new[] { ProductionFacilityProducedWater.PropertyName.TotalWeight }) }
+        };
+
+        /// <summary>
+        /// The compressor, scrubber and cooler rows (a null weight: the coolers) of each compression
+        /// system; a null system is the CO2 membrane's interstage compression.
+        /// </summary>
+        private static readonly Dictionary<string, (GasCompression.GasCompressionSubType? System, string Weight)> _CompressionWeights = new Dictionary<string, (GasCompression.GasCompressionSubType?, string)>
+        {
+            { "EqpGCFlashCompressorsAndDrivers", (GasCompression.GasCompressionSubType.FlashGasCompressor, "CompressorWeight") },
+            { "EqpGCExportCompressorsAndDrivers", (GasCompression.GasCompressionSubType.ExportGasCompressor, "CompressorWeight") },
+            { "EqpGCGLiftCompressorsAndDrivers", (GasCompression.GasCompressionSubType.LiftGasCompressor, "CompressorWeight") },
+            { "EqpGCGInjCompressorsAndDrivers", (GasCompression.GasCompressionSubType.InjectionGasCompressor, "CompressorWeight") },
+            { "EqpGPAGRMemCompressorsAndDrivers", (null, "CompressorWeight") },
+            { "EqpGCFlashScrubbers", (GasCompression.GasCompressionSubType.FlashGasCompressor, "ScrubbersWeight") },
+            { "EqpGCExportScrubbers", (GasCompression.GasCompressionSubType.ExportGasCompressor, "ScrubbersWeight") },
+            { "EqpGCGLiftScrubbers", (GasCompression.GasCompressionSubType.LiftGasCompressor, "ScrubbersWeight") },
+            { "EqpGCGInjScrubbers", (GasCompression.GasCompressionSubType.InjectionGasCompressor, "ScrubbersWeight") },
+            { "EqpGPAGRMemScrubbers", (null, "ScrubbersWeight") },
+            { "EqpGCFlashCoolers", (GasCompression.GasCompressionSubType.FlashGasCompressor, null) },
+            { "EqpGCExportCoolers", (GasCompression.GasCompressionSubType.ExportGasCompressor, null) },
+            { "EqpGCGLiftCoolers", (GasCompression.GasCompressionSubType.LiftGasCompressor, null) },
+            { "EqpGCGInjCoolers", (GasCompression.GasCompressionSubType.InjectionGasCompressor, null) },
+            { "EqpGPAGRMemCoolers", (null, null) }
         };
 
         /// <summary>
@@ -654,6 +714,22 @@ namespace RalnoTo.Questor.Domain.Component
                 return gasProcessing == null ? 0 : gasProcessing.Properties[weightName].ToDouble(unit);
             }
 
+            if (_SubComponentWeights.TryGetValue(name, out var weights))
+            {
+                IQTechnicalEngine part = GetSubComponent(weights.Part) as IQTechnicalEngine;
+                return part == null ? 0 : weights.Weights.Sum(weight => part.Properties[weight].ToDouble(unit));
+            }
+
+            if (_CompressionWeights.TryGetValue(name, out var compression))
+            {
+                GasCompGeneral system = compression.System == null ? GetCO2MembraneInterstageCompression() : GasCompression?.GetCompressionSystem(compression.System.Value);
+                if (system == null || compression.Weight == null && system.CoolerType == HeatExchanger.HeatExchangerType.NoCooler)
+                {
+                    return 0;
+                }
+                return (compression.Weight == null ? system.CoolersQuantityProperty : ((IQTechnicalEngine)system).Properties[compression.Weight]).ToDouble(unit);
+            }
+
             if (IsCostItemCustomEquipment(name))
             {
                 CustomEquipmentItem item = GetCustomEquipmentItem(name);
@@ -674,9 +750,64 @@ namespace RalnoTo.Questor.Domain.Component
                 case "EqpStorageAtmos":
                     // Counted in hundreds of cubic metres of tankage (the bulks divide by 100).
                     return AtmosphericStorage_m3;
+                case "EqpOPDehydrationTankage":
+                    return WeightOf(GetQValueFromSubComponent(ProductionFacilitySubComponent.OilProcessing, OilProcessing.PropertyName.DehyTankageVolume), QUnitID.Volume_Cubic_metre);
+                case "EqpGPMercuryRemoval":
+                    return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, unit, GasProcessing?.MercuryRemoverUnit()?.Weight_te ?? 0);
+                case "EqpGPAGRMemPre":
+                case "EqpGPAGRMemMembrane":
+                    // Where the acid gas removal takes the CO2 out by membranes.
+                    AcidGasRemover acidGas = GetAcidGasRemover();
+                    return acidGas == null || !acidGas.IsCO2MembraneSelected ? 0 : ((IQTechnicalEngine)acidGas).Properties[name == "EqpGPAGRMemPre"
+                        ? AcidGasRemover.PropertyName.CO2MembranePreTreatWeight : AcidGasRemover.PropertyName.CO2MembraneWeight].ToDouble(unit);
+                case "EqpGPAGRSulphurSolidification":
+                    return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, unit, GasProcessing?.SulphurRemoverUnit()?.Plant?.Solidification.Weight_te ?? 0);
+                case "EqpGPAGRSulphurStorageAndHandling":
+                    return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, unit, GasProcessing?.SulphurRemoverUnit()?.Plant?.StorageAndHandlingWeight_te ?? 0);
+                case "EqpWaterInjTurbine":
+                case "EqpWaterInjElectric":
+                    // The injection pumps with their drivers, on the row of the drivers they have.
+                    if (WaterInjectionDriver == null || (WaterInjectionDriver == ProductionFacilityWaterInjection.DriverTypes.GasTurbine) != (name == "EqpWaterInjTurbine"))
+                    {
+                        return 0;
+                    }
+                    return WeightOf(WaterInjection.Properties[ProductionFacilityWaterInjection.PropertyName.PumpWeight], unit) +
+                        WeightOf(WaterInjection.Properties[ProductionFacilityWaterInjection.PropertyName.PumpDriverWeight], unit);
+                case "EqpWaterInjAirCooledVFD":
+                case "EqpWaterInjWaterCooledVFD":
+                    // The variable frequency drives, on the row of their cooling.
+                    if (!IsWaterInjectionElectricallyVFDDriven || (WaterInjection.Properties[ProductionFacilityWaterInjection.PropertyName.VFDCoolerType].ToInt() == (int)VFDCoolerType.AirCooled) != (name == "EqpWaterInjAirCooledVFD"))
+                    {
+                        return 0;
+                    }
+                    return WeightOf(WaterInjection.Properties[ProductionFacilityWaterInjection.PropertyName.VFDControllerWeight], unit);
+                case "EqpPowerGeneration":
+                    return WeightOf(((IQTechnicalEngine)PowerGeneration?.PowerGenerationAndDistribution)?.Properties[PowerShared.PropertyName.WeightGeneratorSet], unit);
+                case "EqpPowerDistribution":
+                    return WeightOf(((IQTechnicalEngine)PowerGeneration?.PowerGenerationAndDistribution)?.Properties[PowerShared.PropertyName.WeightDistribution], unit);
+                case "EqpPowerEmergency":
+                    return WeightOf(((IQTechnicalEngine)PowerGeneration?.PowerGenerationAndDistribution)?.Properties[PowerShared.PropertyName.WeightEmergency], unit);
+                case "EqpPowerUps":
+                    return WeightOf(PowerGeneration?.PowerGenerationAndDistribution?.UpsSystem?.UpsWeightQValue, unit);
+                case "EqpPowerBatterySystem":
+                    return WeightOf(PowerGeneration?.PowerGenerationAndDistribution?.UpsSystem?.BatterySystemWeightQValue, unit);
+                case "EqpPowerWasteHeatRecovery":
+                    return WeightOf(PowerGeneration?.PowerGenerationAndDistribution?.WasteHeatRecoveryUnit?.TotalWeightQValue, unit);
+                case "EqpPowerOtsgUnit":
+                    return WeightOf(PowerGeneration?.PowerGenerationAndDistribution?.OnceThruSteamGen?.OtsgUnitWeight, unit);
+                case "EqpPowerOtsgPlant":
+                    return WeightOf(PowerGeneration?.PowerGenerationAndDistribution?.OnceThruSteamGen?.OtsgPlantWeight, unit);
+                case "EqpPowerSteamTurbine":
+                    return WeightOf(PowerGeneration?.PowerGenerationAndDistribution?.OnceThruSteamGen?.OtsgSteamTurbineWeight, unit);
                 default:
                     return 0;
             }
+        }
+
+        /// <summary>A sub-component's result in the given unit; 0 where the part or result is missing.</summary>
+        private static double WeightOf(QValue weight, QUnitID unit)
+        {
+            return weight == null ? 0 : weight.ToDouble(unit);
         }
 
         /// <summary>Unit rates: the custom items' own, the bulk materials from the onshore cost data; the contingency's percentage.</summary>
