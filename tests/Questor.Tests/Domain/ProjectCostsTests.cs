@@ -313,6 +313,37 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ATypedStartShownInTheCapexScheduleIsWhatOkKeeps()
+        {
+            // File > New offshore oil project, Project > Scheduling: Topsides 1's start typed as month 18.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            System.Func<string[]> positions = () => schedule.AllComponents().SelectMany(c => c.Activities.Cast<Activity>().Select(a => c.Name + " " + a.ActivityName + " " + a.Start.ToDouble().ToString("F3") + " " + a.Duration.ToDouble().ToString("F3"))).ToArray();
+            string[] shown;
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+                int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Topsides")) + 1;
+                sheet.Cells[row, 1].Value = 18;
+                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
+                shown = positions();
+            }
+            // OK, and Project > Scheduling opened again.
+            project.Scheduling = schedule;
+            schedule.Calculate();
+            using (new ScheduleDisplay(schedule))
+            {
+            }
+
+            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18), schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES).Start, 6);
+            Assert.Equal(shown, positions());
+        }
+
+        [Fact]
         public void AProjectCostItemSpansItsMonthsInTheCapexScheduleOpenedTwice()
         {
             ProjectCostsDefaultsManager.Instance.Initialize();

@@ -1636,26 +1636,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 // The schedule calculated with the locks left places the unlocked component and the
                 // components linked from it, as OK's calculation will; linking again from its reset
                 // project management start would add the links' lags once more.
-                Schedule calculated = new Schedule(_schedule.Project);
-                calculated.Calculate();
-                calculated.LockedValues = _schedule.LockedValues;
-                calculated.Calculate();
-                foreach (Component component in _components)
-                {
-                    Component calculatedComponent = calculated.AllComponents().First(c => c.ID == component.ID);
-                    foreach (Activity activity in component.Activities)
-                    {
-                        Activity calculatedActivity = calculatedComponent.Activity(activity.ActivityType);
-                        activity.Start.Parse(calculatedActivity.Start.ToDouble());
-                        activity.Duration.Parse(calculatedActivity.Duration.ToDouble());
-                        activity.End.Parse(calculatedActivity.End.ToDouble());
-                    }
-                }
-                this.DrawBars();
-                foreach (ComponentBar componentBar in _compBar.Where(c => c.BarComponent != null))
-                {
-                    this.RefreshTableValues(componentBar);
-                }
+                this.ShowCalculatedSchedule();
                 // Redraws are held back while first oil is updated. The chart and table are then
                 // refreshed once.
                 this._noRefresh = true;
@@ -1682,6 +1663,35 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 this._noRefresh = false;
                 this.cfxSchedule.Refresh();
                 this.fpSchedule.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Puts the schedule as OK's calculation gives it with the locks set here on the chart and
+        /// the table: that calculation lays out again every value not locked, and leaves a component
+        /// below a locked one where its links place it.
+        /// </summary>
+        private void ShowCalculatedSchedule()
+        {
+            Schedule calculated = new Schedule(_schedule.Project);
+            calculated.Calculate();
+            calculated.LockedValues = _schedule.LockedValues;
+            calculated.Calculate();
+            foreach (Component component in _components)
+            {
+                Component calculatedComponent = calculated.AllComponents().First(c => c.ID == component.ID);
+                foreach (Activity activity in component.Activities)
+                {
+                    Activity calculatedActivity = calculatedComponent.Activity(activity.ActivityType);
+                    activity.Start.Parse(calculatedActivity.Start.ToDouble());
+                    activity.Duration.Parse(calculatedActivity.Duration.ToDouble());
+                    activity.End.Parse(calculatedActivity.End.ToDouble());
+                }
+            }
+            this.DrawBars();
+            foreach (ComponentBar componentBar in _compBar.Where(c => c.BarComponent != null))
+            {
+                this.RefreshTableValues(componentBar);
             }
         }
 
@@ -4067,6 +4077,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     ((ChartCore)cfxSchedule).IniValue[selectedSeriesIndex, selectedPointIndex] = ConvertToMonths(start.ToDouble()) + OffsetStartMonths();
                     ((ChartCore)cfxSchedule).Value[selectedSeriesIndex, selectedPointIndex] = ((ChartCore)cfxSchedule).IniValue[selectedSeriesIndex, selectedPointIndex] + ((ReferenceEquals(activitybar, null) || (costTotalbar != null)) ? duration.ToInt() : ConvertToMonths(duration.ToDouble()));
                     MaintainActivityLink(selectedPointIndex, false);
+                    // OK calculates the schedule again with the typed value locked: below it the
+                    // calculation keeps what the links give, not what was shown before the change.
+                    if (activitybar != null)
+                        ShowCalculatedSchedule();
                     DisplayFirstOil(selectedPointIndex);
                     double latest = 0.0;
                     GetLinkedLatestEndDate(selectedPointIndex, ref latest);
