@@ -1017,7 +1017,7 @@ namespace RalnoTo.Questor.Domain.Economics
             double decommissioningSummaryNotDetailed_dbl = fieldDevComponents.Select( ( component ) => { return new { component, decomEngine = component as IQDecommDefaultCostEngine }; } )
                                                                               .Where( ( c ) => { return c.component.UseDetailedDecommissioning == false && c.decomEngine != null; } )
                                                                               .Select( ( c ) => { return c.decomEngine; } )
-                                                                              .Sum( ( c ) => { return c.DecomCostSummary[SummaryCostType.DecommissioningRemoval].Cost; } );
+                                                                              .Sum( ( c ) => { return c.DecomCostSummary[SummaryCostType.Total].Cost; } );
 
             // Components that use detailed decommissioning contribute through their detailed cost
             // engine. Because the two filters test opposite values of the same flag, no component
@@ -1025,7 +1025,7 @@ namespace RalnoTo.Questor.Domain.Economics
             double decommissioningSummaryDetailed_dbl = fieldDevComponents.Select( ( component ) => { return new { component, decomEngine = component as IQDecommCostEngine }; } )
                                                                           .Where( ( c ) => { return c.component.UseDetailedDecommissioning && c.decomEngine != null; } )
                                                                           .Select( ( c ) => { return c.decomEngine; } )
-                                                                          .Sum( ( c ) => { return c.DecomCostSummary[SummaryCostType.DecommissioningRemoval].Cost; } );
+                                                                          .Sum( ( c ) => { return c.DecomCostSummary[SummaryCostType.Total].Cost; } );
 
             double totalDecomm_dbl = decommissioningSummaryNotDetailed_dbl + decommissioningSummaryDetailed_dbl;
 

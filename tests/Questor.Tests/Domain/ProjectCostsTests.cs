@@ -435,6 +435,29 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheOffshoreInvestmentProfilesDecommissioningIsTheDecommissioningSummarysGrandTotal()
+        {
+            // A new offshore oil project with its default concept's components, as NewProject makes it behind its licence line.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.DecommissioningDefaultsOffshore.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.Offshore);
+            project.CalculationOn();
+            project.CalculateAll();
+            // Reports > Offshore decommissioning summary: its grand total.
+            FarPoint.Win.Spread.SheetView summary = new RalnoTo.Questor.Presentation.CustomControl.QCostSheet().CreateCostSummaryWorksheet(project, RalnoTo.Questor.Presentation.CostSheet.SummaryReport.ReportTemplateType.OffshoreDecommissioningSummary);
+            double total = System.Convert.ToDouble(summary.Cells[Enumerable.Range(0, summary.RowCount).First(r => summary.Cells[r, 1].Text == "GRAND TOTAL"), 2].Value);
+            // What mnuEditIProfile_Click builds: the DECOMM column in $ million.
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            var offshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore);
+            double decomm = Enumerable.Range(0, offshore.Worksheet.RowCount - 18).Sum(y => offshore.GetYearlyData(SummaryColumn.DeAbandonment, y));
+
+            Assert.True(total > 1e6, total.ToString());
+            // Each year's figure is rounded to two significant digits.
+            Assert.InRange(decomm, 0.95 * total / 1e6, 1.05 * total / 1e6);
+        }
+
+        [Fact]
         public void ADefaultTopsidesDryWeightAndCostFollowItsWaterInjectionCapacityWithNoUnitConversionMessage()
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
