@@ -1181,11 +1181,13 @@ namespace RalnoTo.Questor.Domain.Economics
             double total = 0;
 
             // Decommissioning cost is totalled only from onshore components that carry a
-            // decommissioning cost engine. Drilling components are excluded.
+            // decommissioning cost engine. Drilling components are excluded, and so is the LNG
+            // regas terminal, whose decommissioning (as its capex) is in the regasification section.
             foreach (QFieldDevComponent component in _Project.Components)
             {
                 if (component is IQDecommDefaultCostEngine && component.ComponentLocation == ComponentLocationType.LocationTypeOnshore &&
-                    component.ComponentType != ComponentType.ONSHOREDRILL)
+                    component.ComponentType != ComponentType.ONSHOREDRILL &&
+                    component.ComponentType != ComponentType.LNGREGASONSHORE)
                 {
                     // Components using detailed decommissioning contribute only if they also
                     // implement the detailed engine. Otherwise they add nothing.

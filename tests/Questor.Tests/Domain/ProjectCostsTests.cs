@@ -585,6 +585,35 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ACombinedInvestmentProfilesDecommissioningWithAnLngRegasTerminalIsTheProjectsDecommissioning()
+        {
+            // A new onshore oil project with its default concept's components, to which an LNG regas terminal is added.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.DecommissioningDefaultsOnshore.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.Onshore);
+            // As Project properties' Add LNG regas sets them.
+            project.DecommissioningDefaultsLngRegas.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.LngRegasOnshore);
+            project.CalculationOn();
+            QFieldDevComponent regas = Place(project, ComponentType.LNGREGASONSHORE);
+            project.CalculateAll();
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            // A sheet's DECOMM column in $ million, from its first yearly row (the combined sheet's GetYearlyData gives 0).
+            double Decomm(InvestmentProfileSectionType type)
+            {
+                FarPoint.Win.Spread.SheetView sheet = ((InvestmentProfileSection)ip.GetSection(type)).Worksheet;
+                int c = Enumerable.Range(0, sheet.ColumnCount).First(i => sheet.Cells[12, i].Text == "DECOMM.");
+                return Enumerable.Range(18, sheet.RowCount - 18).Sum(r => System.Convert.ToDouble(sheet.Cells[r, c].Value, CultureInfo.InvariantCulture));
+            }
+            double regasDecomm = regas.DecomCostSummary[SummaryCostType.Total].Cost / 1e6;
+            double projectDecomm = project.GetTotalDecommCosts() / 1e6;
+
+            Assert.True(projectDecomm > 2 * regasDecomm && regasDecomm > 0, projectDecomm + " / " + regasDecomm);
+            Assert.InRange(Decomm(InvestmentProfileSectionType.LngRegas), 0.99 * regasDecomm, 1.01 * regasDecomm);
+            Assert.InRange(Decomm(InvestmentProfileSectionType.Summary), 0.99 * projectDecomm, 1.01 * projectDecomm);
+        }
+
+        [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
             ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
