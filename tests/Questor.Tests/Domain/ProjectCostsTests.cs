@@ -466,6 +466,29 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheOffshoreInvestmentProfilesDecommissioningIsTheDecommissioningSummarysGrandTotal()
+        {
+            // A new offshore oil project with its default concept's components, as NewProject makes it behind its licence line.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.DecommissioningDefaultsOffshore.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.Offshore);
+            project.CalculationOn();
+            project.CalculateAll();
+            // Reports > Offshore decommissioning summary: its grand total.
+            FarPoint.Win.Spread.SheetView summary = new RalnoTo.Questor.Presentation.CustomControl.QCostSheet().CreateCostSummaryWorksheet(project, RalnoTo.Questor.Presentation.CostSheet.SummaryReport.ReportTemplateType.OffshoreDecommissioningSummary);
+            double total = System.Convert.ToDouble(summary.Cells[Enumerable.Range(0, summary.RowCount).First(r => summary.Cells[r, 1].Text == "GRAND TOTAL"), 2].Value);
+            // What mnuEditIProfile_Click builds: the DECOMM column in $ million.
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            var offshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore);
+            double decomm = Enumerable.Range(0, offshore.Worksheet.RowCount - 18).Sum(y => offshore.GetYearlyData(SummaryColumn.DeAbandonment, y));
+
+            Assert.True(total > 1e6, total.ToString());
+            // Each year's figure is rounded to two significant digits.
+            Assert.InRange(decomm, 0.95 * total / 1e6, 1.05 * total / 1e6);
+        }
+
+        [Fact]
         public void ADefaultTopsidesDryWeightAndCostFollowItsWaterInjectionCapacityWithNoUnitConversionMessage()
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
@@ -590,6 +613,35 @@ namespace Questor.Tests.Domain
             Assert.Equal(cost, schedule.MainProjectComponent().Activities.Sum(a => a.Cost), 0);
             Assert.Equal(cost / 1e6, Enumerable.Range(0, 40).Sum(y => section.GetYearlyData(SummaryColumn.CxFacilities, y)), 1);
             Assert.True(section.GetYearlyData(SummaryColumn.PpGas, 0) > 0);
+        }
+
+        [Fact]
+        public void ACombinedInvestmentProfilesDecommissioningWithAnLngRegasTerminalIsTheProjectsDecommissioning()
+        {
+            // A new onshore oil project with its default concept's components, to which an LNG regas terminal is added.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.DecommissioningDefaultsOnshore.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.Onshore);
+            // As Project properties' Add LNG regas sets them.
+            project.DecommissioningDefaultsLngRegas.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.LngRegasOnshore);
+            project.CalculationOn();
+            QFieldDevComponent regas = Place(project, ComponentType.LNGREGASONSHORE);
+            project.CalculateAll();
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            // A sheet's DECOMM column in $ million, from its first yearly row (the combined sheet's GetYearlyData gives 0).
+            double Decomm(InvestmentProfileSectionType type)
+            {
+                FarPoint.Win.Spread.SheetView sheet = ((InvestmentProfileSection)ip.GetSection(type)).Worksheet;
+                int c = Enumerable.Range(0, sheet.ColumnCount).First(i => sheet.Cells[12, i].Text == "DECOMM.");
+                return Enumerable.Range(18, sheet.RowCount - 18).Sum(r => System.Convert.ToDouble(sheet.Cells[r, c].Value, CultureInfo.InvariantCulture));
+            }
+            double regasDecomm = regas.DecomCostSummary[SummaryCostType.Total].Cost / 1e6;
+            double projectDecomm = project.GetTotalDecommCosts() / 1e6;
+
+            Assert.True(projectDecomm > 2 * regasDecomm && regasDecomm > 0, projectDecomm + " / " + regasDecomm);
+            Assert.InRange(Decomm(InvestmentProfileSectionType.LngRegas), 0.99 * regasDecomm, 1.01 * regasDecomm);
+            Assert.InRange(Decomm(InvestmentProfileSectionType.Summary), 0.99 * projectDecomm, 1.01 * projectDecomm);
         }
 
         [Fact]
