@@ -2404,6 +2404,7 @@ UPDATE TechnicalData SET DataValue = 5000, UnitTypeID = 13000, UnitID = 4010 WHE
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ClosedDrain_LiquidStorageAboveGroundWeight_te_per_m3';
 UPDATE TechnicalData SET DataValue = 0.05, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'TabPRUtilities_ReliefFlare_LiquidStorageAbovegroundWeight_te_per_m3';
 UPDATE TechnicalData SET DataValue = 100, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'ErosionalVelocity_Ce2';
+UPDATE TechnicalData SET DataValue = 86.4, UnitTypeID = 0, UnitID = 0 WHERE enumName = 'MSRPFLUIDPRESSUREFACTOR';
 CREATE TABLE ArmFlowRateMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ArmFlowRateMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
