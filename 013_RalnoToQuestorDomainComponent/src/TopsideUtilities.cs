@@ -816,11 +816,11 @@ namespace RalnoTo.Questor.Domain.Component
                     double tempDiff = TechnicalGlobalDatabase.GetItem((DataItem)509, (QUnitID)30000);
                     // The lift rate follows from the cooling duty: rate = duty × 10^6 / (specific
                     // heat × density × temperature rise). The three constants come from the
-                    // technical database in the units given, and the result is converted to Mbbl/d
-                    // below. Doubling the cooling duty doubles the lift.
+                    // technical database in the units given, and the result, in m3/s, is converted to
+                    // Mbbl/d below. Doubling the cooling duty doubles the lift.
                     double seawaterLiftBBlpd = coolingMediumPower_MW * Math.Pow(10, 6) / (seawaterSpecificHeat * seawaterDensity * tempDiff);
                     //Unit assumption
-                    seawaterLiftCapacity = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, seawaterLiftBBlpd);
+                    seawaterLiftCapacity = CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, seawaterLiftBBlpd);
                     double seawaterBeforeSulphateRemoval = _Adapter.WaterInjectionCapacity_Mbbld;
                     if (_Adapter.WaterInjectionSulphateRemovalSelected)
                     {

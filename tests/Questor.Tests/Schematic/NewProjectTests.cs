@@ -100,7 +100,7 @@ namespace Questor.Tests.Schematic
                 // and the bulks, at their rates a tonne (both groups were 0.000 beside a 981.912 M$ fabrication).
                 QCostValue root = ((IQCostEngine)topsides).RootCostValue;
                 Assert.All(new[] { "Quarters", "DrillingFacilities", "Process utilities", "Equipment", "PipingMat", "Materials" }, line => Assert.True(System.Convert.ToDouble(root.ReturnQCostValue(line).CostValue) > 0, line));
-                // Its seawater lift is within its limit; the oil default's (its water injection's 413 m3/h) takes some MW, and
+                // Its seawater lift is within its limit; the oil default's (its cooling duty's 3,548 m3/h) takes some MW, and
                 // so does the power generation's demand (the lift was 9,202,614 m3/h at 22,086,274,431 MW, the demand 22,086,275 MW).
                 IQTechnicalEngine utilities = (IQTechnicalEngine)((Topside)topsides).GetSubComponent(Topside.TopsidesSubComponent.Utilities);
                 Assert.Equal(QValueStatusLevel.Normal, utilities.Properties["SeawaterLift"].Status.Level);
@@ -110,6 +110,47 @@ namespace Questor.Tests.Schematic
             }
             // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
             new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
+        }
+
+        /// <summary>
+        /// A new offshore gas project's topsides lifts the seawater its cooling medium takes: the duty over a specific heat of
+        /// 4000 J/kgK, 1025 kg/m3 and a 10 C rise, in m3/s (read as m3/d, 6.855 MW lifted 0.00697 m3/h).
+        /// </summary>
+        [Fact]
+        public void NewOffshoreGasProjectsTopsidesLiftsTheSeawaterOfItsCoolingDuty()
+        {
+            IQTechnicalEngine utilities = (IQTechnicalEngine)DefaultTopsides(false, out _).GetSubComponent(Topside.TopsidesSubComponent.Utilities);
+            double cooling = utilities.Properties["CoolingMedium"].ToDouble(QUnitID.Heat_duty_Megawatts);
+
+            Assert.True(cooling > 0);
+            Assert.Equal(cooling * 1e6 / (4000 * 1025 * 10) * 3600, utilities.Properties["SeawaterLift"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
+        }
+
+        /// <summary>
+        /// A new offshore oil project's water injection pumps take the flow times the delivery pressure (m3/d x kPa / 86.4 is W:
+        /// its 413 m3/h at 165 bara took 163 MW, with "Duty per pump should be 20MW or less.").
+        /// </summary>
+        [Fact]
+        public void NewOffshoreOilProjectsWaterInjectionPumpDutyIsItsFlowTimesItsPressure()
+        {
+            IQTechnicalEngine injection = (IQTechnicalEngine)DefaultTopsides(true, out QFieldDevProject project).GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
+            double flow = injection.Properties["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+            double duty = injection.Properties["PumpDuty"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+
+            Assert.True(flow > 0);
+            Assert.Equal(flow / 3600 * injection.Properties["DeliveryPressure"].ToDouble(QUnitID.Pressure_Bars_absolute) * 1e5 / 1e6, duty, 4);
+            Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.StartsWith("Duty per pump"));
+        }
+
+        /// <summary>A new offshore project's default concept calculated, as NewProject makes it behind its licence line: its topsides.</summary>
+        private static Topside DefaultTopsides(bool oil, out QFieldDevProject project)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            ProductionProfile profile = NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", oil);
+            project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, oil), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            return project.ComponentsSorted.OfType<Topside>().Single();
         }
 
         /// <summary>
