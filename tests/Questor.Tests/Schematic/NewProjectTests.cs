@@ -113,6 +113,29 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// File > New: the gas processing's liquid streams (600 kg/m3, 0.6 times water) lie within 0.5 to 1.5 times water
+        /// and give no warning (they all warned "Should be 1.5 kg/m3 or less"); a liquid of 1600 kg/m3 still warns, its
+        /// bound shown in kg/m3.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
+        [InlineData(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
+        public void NewProjectsLiquidStreamsWarnOnlyAboveOneAndAHalfTimesWatersDensity(bool offshore, string region, string country, string basin, string tech, string cost)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            ProductionProfile profile = NewProjectProfile(offshore, region, country, basin, tech, cost);
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, offshore), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text != null && m.Text.StartsWith("Should be 1.5 "));
+
+            QFieldDevComponent facility = project.ComponentsSorted.Single(c => c.ComponentType == (offshore ? ComponentType.TOPSIDES : ComponentType.ONSHOREPRODFAC));
+            QValue density = ((IQTechnicalEngine)facility.SubProject.SubComponents.OfType<GasProcessing>().Single().SubProject.FindComponentByName("Stream 12")).Properties["SG"];
+            density.Parse(1600, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            Assert.StartsWith("Should be 1496.925 ", density.Status.Text);
+        }
+
+        /// <summary>
         /// Project > Concept selector, onshore: "Production facility, several wellpad groups" (ML_4c) taken
         /// with OK. Each group's drilling takes half the field's wells (the first the odd one) and half its rates.
         /// </summary>
