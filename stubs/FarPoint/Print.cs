@@ -102,7 +102,8 @@ namespace FarPoint.Win.Spread
 			}
 		}
 
-		/// <summary>Draws one area's cells at the given positions; spans cover the cells they hold.</summary>
+		/// <summary>Draws one area's cells at the given positions; spans cover the cells they hold, and a span set on a
+		/// cell inside an earlier one (by row, then column) is not drawn: the grid keeps the first.</summary>
 		static void DrawBlock(Graphics g, SheetArea area, List<Tuple<int, float, float>> xs, List<Tuple<int, float, float>> ys, FpSpread spread, Font baseFont, bool header)
 		{
 			if (xs.Count == 0 || ys.Count == 0) return;
@@ -111,10 +112,10 @@ namespace FarPoint.Win.Spread
 			var yAt = ys.ToDictionary(t => t.Item1);
 			var covered = new HashSet<long>();
 			var spans = new List<Tuple<int, int, RectangleF>>();
-			foreach (var kv in area.CellMap)
+			foreach (var kv in area.CellMap.OrderBy(kv => kv.Key))
 			{
 				var d = kv.Value;
-				if (d.RowSpan <= 1 && d.ColumnSpan <= 1) continue;
+				if (d.RowSpan <= 1 && d.ColumnSpan <= 1 || covered.Contains(kv.Key)) continue;
 				int r0 = (int)(kv.Key >> 32), c0 = (int)(uint)kv.Key;
 				RectangleF? rect = null;
 				for (int r = r0; r < r0 + d.RowSpan; r++)
