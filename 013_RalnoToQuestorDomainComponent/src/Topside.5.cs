@@ -509,6 +509,9 @@ namespace RalnoTo.Questor.Domain.Component
             var engineeringActivity = CreateNewActivity(SchedulingActivityCode.Equipment, allActivities);
             allActivities.Add(SchedulingActivityCode.Equipment, engineeringActivity);
 
+            var materialsActivity = CreateNewActivity(SchedulingActivityCode.Materials, allActivities);
+            allActivities.Add(SchedulingActivityCode.Materials, materialsActivity);
+
             var fabricationActivity = CreateNewActivity(SchedulingActivityCode.Fabrication, allActivities);
             allActivities.Add(SchedulingActivityCode.Fabrication, fabricationActivity);
 
@@ -620,6 +623,8 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case SchedulingActivityCode.Equipment:
                     return capexCost[SummaryCostType.Equipment].Cost;
+                case SchedulingActivityCode.Materials:
+                    return capexCost[SummaryCostType.Materials].Cost;
                 case SchedulingActivityCode.Fabrication:
                     return capexCost[SummaryCostType.Fabrication].Cost;
                 case SchedulingActivityCode.Construction:

@@ -402,6 +402,27 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheOffshoreInvestmentProfilesTopsidesColumnHoldsTheTopsidesCapex()
+        {
+            // A new offshore oil project with its default concept, as NewProject makes it behind its licence line.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            double tree = ((IQCostEngine)project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES)).CapexCostSummary[SummaryCostType.Total].Cost / 1e6;
+            // What mnuEditIProfile_Click builds before it shows the profile: the Topsides column's total, in $ million.
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            FarPoint.Win.Spread.SheetView sheet = ((InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore)).Worksheet;
+            int column = Enumerable.Range(0, sheet.ColumnCount).First(c => sheet.Cells[13, c].Text == "Topsides");
+            int total = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text == "TOTAL");
+
+            Assert.True(tree > 0);
+            // Each year's figure is rounded to two significant digits.
+            Assert.InRange(System.Convert.ToDouble(sheet.Cells[total, column].Value), 0.97 * tree, 1.03 * tree);
+        }
+
+        [Fact]
         public void ACombinedInvestmentProfilesCapexAndBoeAreItsSectionsAddedUp()
         {
             // A new offshore project to which Project properties add the onshore databases, and an onshore terminal.
