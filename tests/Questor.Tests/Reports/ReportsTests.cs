@@ -9,6 +9,7 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.CustomEquipment;
+using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation;
@@ -168,6 +169,32 @@ namespace Questor.Tests.Reports
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void TheExportedScheduleCapexBreakdownAddsUpToTheCapex()
+        {
+            // A new offshore oil project with its default concept (a topsides on its jacket), as NewProject makes it behind its licence line.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            // File > Export to Excel: the breakdown chosen alone in the wizard, and with every section (the schedule's Gantt chart before it).
+            ReportItem[] items = ExportToExcelHelper.GetAllExcelReportSections(project);
+            SheetView alone = ((SchedulingExportItem)items.Single(i => i.Name == "Schedule CAPEX breakdown")).Worksheet;
+            SheetView all = ExportToExcelHelper.CreateExcelExportWorkbook(items, out string[] failures).Sheets.Cast<SheetView>().Single(s => s.SheetName == "Schedule CAPEX breakdown");
+
+            foreach (SheetView sheet in new[] { alone, all })
+            {
+                // Its total (USD million) is the capex; each type's row, its components' scheduled costs.
+                Assert.Equal(project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Convert.ToDouble(sheet.Cells[2, 1].Value), 3);
+                foreach (var type in project.Components.OfType<IScheduleComponent>().GroupBy(c => c.ComponentType()))
+                {
+                    int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text == QFieldDevProject.ComponentName(type.Key));
+                    Assert.True(Convert.ToDouble(sheet.Cells[row, 1].Value) > 0);
+                    Assert.Equal(type.Sum(c => c.ComponentCost()) / 1e6, Convert.ToDouble(sheet.Cells[row, 1].Value), 3);
+                }
             }
         }
 

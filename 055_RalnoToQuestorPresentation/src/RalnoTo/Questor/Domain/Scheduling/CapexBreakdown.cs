@@ -447,10 +447,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
 				numberOfDaysToDisplay += (int)Maths.Round(startDay, 0);
 			}
 
-			// Days are rounded to whole months, and months to whole years. The yearly point count
-			// therefore rounds to the nearest year: 30 months gives 3 points, and 29 gives 2.
+			// Days are rounded to whole months, and months up to whole years, so that the last
+			// year's costs are shown: 30 months gives 3 points, and 25 gives 3.
 			double numberOfMonthsToDisplay = Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, numberOfDaysToDisplay), 0);
-			int numberOfYearsToDisplay = (int)Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, numberOfMonthsToDisplay), 0);
+			int numberOfYearsToDisplay = (int)Maths.RoundUp(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, numberOfMonthsToDisplay), 0);
 
 			int numberOfSkipYears = 1;
 			if (numberOfYearsToDisplay > 10)

@@ -2986,8 +2986,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
             start1 = fpSchedule_Sheet.Cells[selectedRow, (int)TableColumns.Duration];
             start1.Value = (int)end - (int)start;
 
-            // Set end time.
-            qEnd.Parse(ConvertToDays(end));
+            // Set end time where the bar's end moved: as the start, an unmoved end keeps its days
+            // (rounded to the bar's months, an activity starting after it would cost nothing).
+            if (ConvertToMonths(qEnd.ToDouble()) != (int)end)
+                qEnd.Parse(ConvertToDays(end));
 
             // Duration
             int duration = 0;
