@@ -344,6 +344,45 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ADraggedStartShownInTheCapexScheduleIsWhatOkKeeps()
+        {
+            // File > New offshore oil project, Project > Scheduling: Topsides 1's bar dragged from month 0 to 6.
+            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            project.CalculationOn();
+            project.CalculateAll();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            System.Func<string[]> positions = () => schedule.AllComponents().SelectMany(c => c.Activities.Cast<Activity>().Select(a => c.Name + " " + a.ActivityName + " " + a.Start.ToDouble().ToString("F3") + " " + a.Duration.ToDouble().ToString("F3"))).ToArray();
+            string[] shown;
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                display.Show();
+                var chart = (SoftwareFX.ChartFX.Chart)typeof(ScheduleDisplay).GetField("cfxSchedule", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+                chart.Refresh();
+                var bar = ((ComponentBar[])typeof(ScheduleDisplay).GetField("_compBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display)).First(b => b.BarComponent?.ComponentType == ComponentType.TOPSIDES);
+                // The pixel of a value on the chart's linear axes. Grabbed at month 1, clear of the first-oil line at 0.
+                System.Func<SoftwareFX.ChartFX.Axis, double, int> pixel = (axis, v) => (int)System.Math.Round((v - axis.PixelToValue(0)) * 100 / (axis.PixelToValue(100) - axis.PixelToValue(0)));
+                int y = pixel(chart.AxisX, bar.PointIndex + 1);
+                foreach (var step in new[] { System.Tuple.Create("cfxSchedule_MouseDown", 1.0), System.Tuple.Create("cfxSchedule_MouseMove", 6.5), System.Tuple.Create("cfxSchedule_MouseUp", 6.5) })
+                {
+                    var e = new SoftwareFX.ChartFX.MouseEventArgsX(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, pixel(chart.AxisY, step.Item2), y, 0));
+                    typeof(ScheduleDisplay).GetMethod(step.Item1, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { chart, e });
+                }
+                shown = positions();
+            }
+            // OK, and Project > Scheduling opened again.
+            project.Scheduling = schedule;
+            schedule.Calculate();
+            using (new ScheduleDisplay(schedule))
+            {
+            }
+
+            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 6), schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES).Start, 6);
+            Assert.Equal(shown, positions());
+        }
+
+        [Fact]
         public void AProjectCostItemSpansItsMonthsInTheCapexScheduleOpenedTwice()
         {
             ProjectCostsDefaultsManager.Instance.Initialize();

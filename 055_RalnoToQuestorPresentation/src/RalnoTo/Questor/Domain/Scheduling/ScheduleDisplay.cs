@@ -3595,6 +3595,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 GetSelectedBarIndexes(out selectedSeriesIndex,
                                     out selectedPointIndex,
                                     out barType);
+                // OK calculates the schedule again with the dragged start locked: below it the
+                // calculation keeps what the links give, not the places relinked during the drag.
+                if ((barType == ScheduleLineItem.BarType.Component) || (barType == ScheduleLineItem.BarType.Activity))
+                    ShowCalculatedSchedule();
                 foreach (ComponentBar controlBar in _componentsChanged)
                 {
                     if (controlBar.Expanded)
