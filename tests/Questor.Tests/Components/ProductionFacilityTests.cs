@@ -23,7 +23,7 @@ namespace Questor.Tests.Components
             dm.ResetDatabases();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", oil: true);
-            QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
+            QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
             project.CalculationOn();
             project.CalculateAll();
             ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
