@@ -898,7 +898,7 @@ namespace RalnoTo.Questor.Domain.Component
                         double cooling;
                         heatEx = subCom as HeatExchanger;
                         cooling = prop["Q_s"].ToDouble(QUnitID.Mechanical_power_Megawatts);
-                        TrainSep = heatEx.DryWeightTeAllTrains;
+                        TrainSep = heatEx.DryWeightTeAllTrains * 1000.0; // tonnes, summed in kg
 
                         switch (heatEx.HxType)
                         {
@@ -929,7 +929,7 @@ namespace RalnoTo.Questor.Domain.Component
                         HeatExchanger heatEx;
                         double heating;
                         heatEx = subCom as HeatExchanger;
-                        TrainSep = heatEx.DryWeightTeAllTrains;
+                        TrainSep = heatEx.DryWeightTeAllTrains * 1000.0; // tonnes, summed in kg
 
                         switch (heatEx.HxType)
                         {

@@ -38,6 +38,12 @@ namespace Questor.Tests.Components
             Assert.Equal(Weight(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, OilProcessing.PropertyName.SeparationWeight), separation.Quantity, 0);
             Assert.Equal(Weight(ProductionFacility.ProductionFacilitySubComponent.ProducedWater, ProductionFacilityProducedWater.PropertyName.TotalWeight), producedWater.Quantity, 0);
 
+            // The fin-fan cooler's row weighs its exchangers' tonnes (the oil processing summed them as kg).
+            OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
+            double finFans = oilProcessing.SubProject.SubComponents.OfType<HeatExchanger>().Where(h => h.HxType == HeatExchanger.HeatExchangerType.FinFan).Sum(h => h.DryWeightTeAllTrains);
+            Assert.True(finFans > 1);
+            Assert.Equal(finFans, sheet.ReturnQCostValue("EqpOPSATCooling").Quantity, 0);
+
             // The steelwork bulk carries them: it falls where they weigh nothing.
             var bulks = new ProductionFacilityBulks(facility.TechnicalOnshoreDatabase);
             double steelwork = bulks.CalculateBulks(facility, BulkType.Steelwork);
