@@ -316,10 +316,7 @@ namespace Questor.Tests.Domain
         public void ATypedStartShownInTheCapexScheduleIsWhatOkKeeps()
         {
             // File > New offshore oil project, Project > Scheduling: Topsides 1's start typed as month 18.
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
-            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-            project.CalculationOn();
-            project.CalculateAll();
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             var schedule = new Schedule(project);
             schedule.Calculate();
             System.Func<string[]> positions = () => schedule.AllComponents().SelectMany(c => c.Activities.Cast<Activity>().Select(a => c.Name + " " + a.ActivityName + " " + a.Start.ToDouble().ToString("F3") + " " + a.Duration.ToDouble().ToString("F3"))).ToArray();
@@ -347,10 +344,7 @@ namespace Questor.Tests.Domain
         public void ADraggedStartShownInTheCapexScheduleIsWhatOkKeeps()
         {
             // File > New offshore oil project, Project > Scheduling: Topsides 1's bar dragged from month 0 to 6.
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
-            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-            project.CalculationOn();
-            project.CalculateAll();
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             var schedule = new Schedule(project);
             schedule.Calculate();
             System.Func<string[]> positions = () => schedule.AllComponents().SelectMany(c => c.Activities.Cast<Activity>().Select(a => c.Name + " " + a.ActivityName + " " + a.Start.ToDouble().ToString("F3") + " " + a.Duration.ToDouble().ToString("F3"))).ToArray();
@@ -475,10 +469,7 @@ namespace Questor.Tests.Domain
         public void TheOffshoreInvestmentProfilesTopsidesColumnHoldsTheTopsidesCapex()
         {
             // A new offshore oil project with its default concept, as NewProject makes it behind its licence line.
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
-            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-            project.CalculationOn();
-            project.CalculateAll();
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             double tree = ((IQCostEngine)project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES)).CapexCostSummary[SummaryCostType.Total].Cost / 1e6;
             // What mnuEditIProfile_Click builds before it shows the profile: the Topsides column's total, in $ million.
             var ip = new InvestmentProfile(project);

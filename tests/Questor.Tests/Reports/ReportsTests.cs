@@ -9,7 +9,6 @@ using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Component.CustomEquipment;
-using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Factory;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation;
@@ -176,10 +175,7 @@ namespace Questor.Tests.Reports
         public void TheExportedScheduleCapexBreakdownAddsUpToTheCapex()
         {
             // A new offshore oil project with its default concept (a topsides on its jacket), as NewProject makes it behind its licence line.
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc");
-            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-            project.CalculationOn();
-            project.CalculateAll();
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             // File > Export to Excel: the breakdown chosen alone in the wizard, and with every section (the schedule's Gantt chart before it).
             ReportItem[] items = ExportToExcelHelper.GetAllExcelReportSections(project);
             SheetView alone = ((SchedulingExportItem)items.Single(i => i.Name == "Schedule CAPEX breakdown")).Worksheet;

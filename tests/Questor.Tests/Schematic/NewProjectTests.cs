@@ -142,15 +142,22 @@ namespace Questor.Tests.Schematic
             Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.StartsWith("Duty per pump"));
         }
 
-        /// <summary>A new offshore project's default concept calculated, as NewProject makes it behind its licence line: its topsides.</summary>
+        /// <summary>A new offshore project's default concept calculated (its topsides), in metric units.</summary>
         private static Topside DefaultTopsides(bool oil, out QFieldDevProject project)
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            project = NewDefaultOffshoreProject(oil);
+            return project.ComponentsSorted.OfType<Topside>().Single();
+        }
+
+        /// <summary>A new offshore project's default concept calculated, as NewProject makes it behind its licence line.</summary>
+        internal static QFieldDevProject NewDefaultOffshoreProject(bool oil = true)
+        {
             ProductionProfile profile = NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", oil);
-            project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, oil), profile);
+            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, oil), profile);
             project.CalculationOn();
             project.CalculateAll();
-            return project.ComponentsSorted.OfType<Topside>().Single();
+            return project;
         }
 
         /// <summary>
