@@ -606,10 +606,12 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE[PropertyName.MediumArrivalPressure].Parse(mediumPressure_bara, QUnitID.Pressure_Bars_absolute);
             _qPropTE[PropertyName.MediumArrivalTemperature].Parse(mediumTemperature_degC, QUnitID.Temperature_Degrees_Centigrade);
 
-            // Every stream, whatever its arrival pressure, is processed here.
-            _qPropTE[PropertyName.TotalOilCond].Parse(wellStreamOil + separatedOil + partialOil, liquid);
-            _qPropTE[PropertyName.TotalProducedWater].Parse(wellStreamWater + separatedWater + partialWater, liquid);
-            _qPropTE[PropertyName.TotalGas].Parse(wellStreamGas + separatedGas + partialGas, gas);
+            // Every stream, whatever its arrival pressure, is processed here; a locked (typed) stream
+            // keeps its value above and sizes the facility with it.
+            double Sum(QUnitID unit, params string[] streams) => streams.Sum(name => _qPropTE[name].ToDouble(unit));
+            _qPropTE[PropertyName.TotalOilCond].Parse(Sum(liquid, PropertyName.WellStreamOilCond, PropertyName.SeparatedOilCond, PropertyName.PartialStreamOilCond), liquid);
+            _qPropTE[PropertyName.TotalProducedWater].Parse(Sum(liquid, PropertyName.WellStreamProducedWater, PropertyName.SeparatedProducedWater, PropertyName.PartialProducedWater), liquid);
+            _qPropTE[PropertyName.TotalGas].Parse(Sum(gas, PropertyName.WellStreamGas, PropertyName.SeperatedGas, PropertyName.PartialGas), gas);
 
             _qPropTE[PropertyName.CapacityWaterInj].Parse(waterInjection, liquid);
             _qPropTE[PropertyName.CapacityExportGas].Parse(exportGas, gas);

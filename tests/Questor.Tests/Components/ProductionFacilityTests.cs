@@ -9,16 +9,15 @@ using Xunit;
 namespace Questor.Tests.Components
 {
     /// <summary>
-    /// The production facility of a new onshore oil project: its cost sheet's equipment rows and the
-    /// bulk materials weighed from them.
+    /// The production facility of a new onshore oil project: its cost sheet's equipment rows, the
+    /// bulk materials weighed from them, and the fluid capacities that size them.
     /// </summary>
     [Collection("Unit database")]
     public class ProductionFacilityTests
     {
-        [Fact]
-        public void TheEquipmentRowsWeighTheirPartsAndTheBulksCarryThem()
+        /// <summary>File > New, onshore oil in the Permian, behind its licence line (see NewProjectTests), calculated.</summary>
+        private static ProductionFacility NewFacility()
         {
-            // File > New, onshore oil in the Permian, behind its licence line (see NewProjectTests).
             DomainManager dm = DomainManager.Instance();
             dm.ResetDatabases();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
@@ -26,7 +25,13 @@ namespace Questor.Tests.Components
             QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
             project.CalculationOn();
             project.CalculateAll();
-            ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            return project.ComponentsSorted.OfType<ProductionFacility>().Single();
+        }
+
+        [Fact]
+        public void TheEquipmentRowsWeighTheirPartsAndTheBulksCarryThem()
+        {
+            ProductionFacility facility = NewFacility();
             QCostValue sheet = ((IQCostEngine)facility).RootCostValue;
             double Weight(ProductionFacility.ProductionFacilitySubComponent part, string name) =>
                 ((IQTechnicalEngine)facility.GetSubComponent(part)).Properties[name].ToDouble(QUnitID.Mass_Tonnes);
@@ -50,6 +55,28 @@ namespace Questor.Tests.Components
             Assert.Equal(steelwork, sheet.ReturnQCostValue("MatSteelwork").Quantity, 0);
             separation.Quantity = producedWater.Quantity = 0;
             Assert.True(steelwork > bulks.CalculateBulks(facility, BulkType.Steelwork));
+        }
+
+        [Fact]
+        public void AWellStreamTypedOnTheFluidCapacitiesFormSizesTheFacility()
+        {
+            const QUnitID m3PerHour = QUnitID.Liquid_volume_flow_Cubic_metres_per_hour;
+            ProductionFacility facility = NewFacility();
+            QProperties properties = ((IQTechnicalEngine)facility).Properties;
+            QCostValue sheet = ((IQCostEngine)facility).RootCostValue;
+            Assert.InRange(properties["TotalOilCond"].ToDouble(m3PerHour), 400, 425);
+            double separation = sheet.ReturnQCostValue("EqpOPSeparation").Quantity, cost = (double)sheet.CostValue;
+
+            // The well stream oil typed (its box locks it), then the sheet's OK recalculates the facility:
+            // the design capacity takes it (it stayed at the drilling's flow) and sizes the equipment.
+            QValue oil = properties["WellStreamOilCond"];
+            oil.Parse(825.0, m3PerHour);
+            oil.IsLocked = true;
+            facility.CalculateMeOnly();
+            Assert.Equal(825.0, properties["WellStreamOilCond"].ToDouble(m3PerHour), 6);
+            Assert.Equal(825.0, properties["TotalOilCond"].ToDouble(m3PerHour), 6);
+            Assert.True(sheet.ReturnQCostValue("EqpOPSeparation").Quantity > 1.5 * separation);
+            Assert.True((double)sheet.CostValue > 1.3 * cost);
         }
     }
 }
