@@ -509,9 +509,6 @@ namespace RalnoTo.Questor.Domain.Component
             var engineeringActivity = CreateNewActivity(SchedulingActivityCode.Equipment, allActivities);
             allActivities.Add(SchedulingActivityCode.Equipment, engineeringActivity);
 
-            var materialsActivity = CreateNewActivity(SchedulingActivityCode.Materials, allActivities);
-            allActivities.Add(SchedulingActivityCode.Materials, materialsActivity);
-
             var fabricationActivity = CreateNewActivity(SchedulingActivityCode.Fabrication, allActivities);
             allActivities.Add(SchedulingActivityCode.Fabrication, fabricationActivity);
 
@@ -622,9 +619,8 @@ namespace RalnoTo.Questor.Domain.Component
             switch (activityCode)
             {
                 case SchedulingActivityCode.Equipment:
-                    return capexCost[SummaryCostType.Equipment].Cost;
-                case SchedulingActivityCode.Materials:
-                    return capexCost[SummaryCostType.Materials].Cost;
+                    // With the bulk materials, which have no activity of their own here.
+                    return capexCost[SummaryCostType.Equipment].Cost + capexCost[SummaryCostType.Materials].Cost;
                 case SchedulingActivityCode.Fabrication:
                     return capexCost[SummaryCostType.Fabrication].Cost;
                 case SchedulingActivityCode.Construction:
