@@ -222,30 +222,6 @@ namespace RalnoTo.Questor.Domain.Component
         };
 
         /// <summary>
-        /// Equipment rows weighed from a gas processing result (the bulks read them by name).
-        /// </summary>
-        private static readonly Dictionary<string, string> _GasProcessingWeights = new Dictionary<string, string>
-        {
-            { "EqpGPDehyGlycol", GasProcessing.PropertyName.DehyGlycolWeight },
-            { "EqpGPDehyMolSieveVessel", GasProcessing.PropertyName.DehyMolecularSieveVesselWeight },
-            { "EqpGPDehyMolSieveBed", GasProcessing.PropertyName.DehyMolecularSieveBedWeight },
-            { "EqpGPLTS", GasProcessing.PropertyName.DewpointLTSExchangerWeight },
-            { "EqpGPDewRefrig", GasProcessing.PropertyName.DewpointRefrigerationWeight },
-            { "EqpGPDewTurbo", GasProcessing.PropertyName.DewpointTurboExpanderWeight },
-            { "EqpGPNGL", GasProcessing.PropertyName.DeethaniserWeight },
-            { "EqpGPLPG", GasProcessing.PropertyName.StabiliserWeight },
-            { "EqpGPMeter", GasProcessing.PropertyName.MeteringWeight },
-            { "EqpGPAGRSulphurRemoval", GasProcessing.PropertyName.SulphurRemovalWeight },
-            { "EqpGPAGRSulphurTailUnit", GasProcessing.PropertyName.TailGasUnitWeight },
-            { "EqpGPAGRIncineration", GasProcessing.PropertyName.IncinerationWeight },
-            { "EqpGPGasCoolAir", GasProcessing.PropertyName.AirCoolerWeight },
-            { "EqpGPGasCoolWater", GasProcessing.PropertyName.WaterCoolerWeight },
-            { "EqpGPAGRAmine", GasProcessing.PropertyName.AcidGasAminePhysicalSolvWeight },
-            { "EqpGPAGRZnOVessel", GasProcessing.PropertyName.AcidGasZincOxideVesselWeight },
-            { "EqpGPAGRZnOBed", GasProcessing.PropertyName.AcidGasZincOxideBedWeight }
-        };
-
-        /// <summary>
         /// Equipment rows weighed from the results of another sub-component, summed (an export pump
         /// with its driver, as the equipment list shows it; the liquids' export meters).
         /// </summary>
@@ -274,7 +250,24 @@ namespace RalnoTo.Questor.Domain.Component
             { "EqpWaterInjDeaerator", (ProductionFacilitySubComponent.WaterInjection, new[] { ProductionFacilityWaterInjection.PropertyName.VacuumDeaeratorWeight }) },
             { "EqpWaterInjSulphateRemoval", (ProductionFacilitySubComponent.WaterInjection, new[] { ProductionFacilityWaterInjection.PropertyName.SulphateRemovalWeight }) },
             { "EqpWaterInjFiltration", (ProductionFacilitySubComponent.WaterInjection, new[] { ProductionFacilityWaterInjection.PropertyName.SulphateRemovalFilterWeight }) },
-            { "EqpProdWater", (ProductionFacilitySubComponent.ProducedWater, new[] { ProductionFacilityProducedWater.PropertyName.TotalWeight }) }
+            { "EqpProdWater", (ProductionFacilitySubComponent.ProducedWater, new[] { ProductionFacilityProducedWater.PropertyName.TotalWeight }) },
+            { "EqpGPDehyGlycol", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.DehyGlycolWeight }) },
+            { "EqpGPDehyMolSieveVessel", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.DehyMolecularSieveVesselWeight }) },
+            { "EqpGPDehyMolSieveBed", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.DehyMolecularSieveBedWeight }) },
+            { "EqpGPLTS", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.DewpointLTSExchangerWeight }) },
+            { "EqpGPDewRefrig", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.DewpointRefrigerationWeight }) },
+            { "EqpGPDewTurbo", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.DewpointTurboExpanderWeight }) },
+            { "EqpGPNGL", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.DeethaniserWeight }) },
+            { "EqpGPLPG", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.StabiliserWeight }) },
+            { "EqpGPMeter", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.MeteringWeight }) },
+            { "EqpGPAGRSulphurRemoval", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.SulphurRemovalWeight }) },
+            { "EqpGPAGRSulphurTailUnit", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.TailGasUnitWeight }) },
+            { "EqpGPAGRIncineration", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.IncinerationWeight }) },
+            { "EqpGPGasCoolAir", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.AirCoolerWeight }) },
+            { "EqpGPGasCoolWater", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.WaterCoolerWeight }) },
+            { "EqpGPAGRAmine", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.AcidGasAminePhysicalSolvWeight }) },
+            { "EqpGPAGRZnOVessel", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.AcidGasZincOxideVesselWeight }) },
+            { "EqpGPAGRZnOBed", (ProductionFacilitySubComponent.GasProcessing, new[] { GasProcessing.PropertyName.AcidGasZincOxideBedWeight }) }
         };
 
         /// <summary>
@@ -708,12 +701,6 @@ namespace RalnoTo.Questor.Domain.Component
                 return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, unit, _Bulks.CalculateBulks(this, bulk));
             }
 
-            if (_GasProcessingWeights.TryGetValue(name, out string weightName))
-            {
-                IQTechnicalEngine gasProcessing = GasProcessing;
-                return gasProcessing == null ? 0 : gasProcessing.Properties[weightName].ToDouble(unit);
-            }
-
             if (_SubComponentWeights.TryGetValue(name, out var weights))
             {
                 IQTechnicalEngine part = GetSubComponent(weights.Part) as IQTechnicalEngine;
@@ -751,7 +738,7 @@ namespace RalnoTo.Questor.Domain.Component
                     // Counted in hundreds of cubic metres of tankage (the bulks divide by 100).
                     return AtmosphericStorage_m3;
                 case "EqpOPDehydrationTankage":
-                    return WeightOf(GetQValueFromSubComponent(ProductionFacilitySubComponent.OilProcessing, OilProcessing.PropertyName.DehyTankageVolume), QUnitID.Volume_Cubic_metre);
+                    return GetQValueFromSubComponent(ProductionFacilitySubComponent.OilProcessing, OilProcessing.PropertyName.DehyTankageVolume)?.ToDouble(QUnitID.Volume_Cubic_metre) ?? 0;
                 case "EqpGPMercuryRemoval":
                     return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, unit, GasProcessing?.MercuryRemoverUnit()?.Weight_te ?? 0);
                 case "EqpGPAGRMemPre":
