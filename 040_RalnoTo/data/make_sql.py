@@ -308,10 +308,10 @@ VALUES.update(HOURRATES); RATEITEMS|=set(HOURRATES)
 VALUESBYNUMBER={'offcost':{1001:'100',1011:'100'}}  # values set by row number, a database's
 # the topsides' seawater lift and its power (TopsideUtilities: DefaultSeawaterLiftCapacity_Mbbld, CalculateSeawaterLiftPower) read items 110, 205,
 # 509, 109 and 101 by number, which the DataItem members' running numbers give to other items: a seawater temperature rise of 10 degC, a
-# density of 1025 kg/m3, a specific heat of 4000 J/kgK, gravity 9.81 m/s2 and the density as a plain 1025 (at plain 1s the lift was 9,202,614 m3/h)
+# density of 1025 kg/m3, a specific heat of 4000 J/kgK, gravity 9.81 m/s2 and the density as a plain 1025
 VALUESBYNUMBER['glob']={110:'10',205:'1025',509:'4000',109:'9.81',101:'1025'}
 # the water injection pumps' duty (TopsideWaterInjection.CalculatePumpDuty: MW = m3/d x kPa / factor / 10^6): m3/d x kPa is 1000/86400 W,
-# so the factor is 86.4 (at a plain 1 the default oil topsides' 9,912 m3/d at 165 bara gave 163 MW where 1.9 MW is due)
+# so the factor is 86.4 (the default oil topsides' 9,912 m3/d at 165 bara take 1.9 MW)
 VALUES.update({'MSRPFLUIDPRESSUREFACTOR':(86.4,'Dimensionless_Dimensionless')})
 # the onshore production facility's and terminal's rates per tonne (bulk materials and process utilities), read from the onshore cost database:
 # their cost lines, rounded to thousands, show figures where plain 1s cost nothing

@@ -2996,8 +2996,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             start1 = fpSchedule_Sheet.Cells[selectedRow, (int)TableColumns.Duration];
             start1.Value = (int)end - (int)start;
 
-            // Set end time where the bar's end moved: as the start, an unmoved end keeps its days
-            // (rounded to the bar's months, an activity starting after it would cost nothing).
+            // Set end time where the bar's end moved: as the start, an unmoved end keeps its days.
             if (ConvertToMonths(qEnd.ToDouble()) != (int)end)
                 qEnd.Parse(ConvertToDays(end));
 
@@ -3597,8 +3596,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 GetSelectedBarIndexes(out selectedSeriesIndex,
                                     out selectedPointIndex,
                                     out barType);
-                // OK calculates the schedule again with the dragged start locked: below it the
-                // calculation keeps what the links give, not the places relinked during the drag.
+                // Shown as OK calculates the schedule again with the dragged start locked: below it
+                // the calculation keeps what the links give.
                 if ((barType == ScheduleLineItem.BarType.Component) || (barType == ScheduleLineItem.BarType.Activity))
                     ShowCalculatedSchedule();
                 foreach (ComponentBar controlBar in _componentsChanged)
@@ -4083,8 +4082,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     ((ChartCore)cfxSchedule).IniValue[selectedSeriesIndex, selectedPointIndex] = ConvertToMonths(start.ToDouble()) + OffsetStartMonths();
                     ((ChartCore)cfxSchedule).Value[selectedSeriesIndex, selectedPointIndex] = ((ChartCore)cfxSchedule).IniValue[selectedSeriesIndex, selectedPointIndex] + ((ReferenceEquals(activitybar, null) || (costTotalbar != null)) ? duration.ToInt() : ConvertToMonths(duration.ToDouble()));
                     MaintainActivityLink(selectedPointIndex, false);
-                    // OK calculates the schedule again with the typed value locked: below it the
-                    // calculation keeps what the links give, not what was shown before the change.
+                    // Shown as OK calculates the schedule again with the typed value locked: below it
+                    // the calculation keeps what the links give.
                     if (activitybar != null)
                         ShowCalculatedSchedule();
                     DisplayFirstOil(selectedPointIndex);
