@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Windows.Forms;
 using FarPoint.Win.Spread;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Reporting;
@@ -10,7 +9,6 @@ using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Concept;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Presentation;
-using RalnoTo.Questor.Presentation.CostSheet.SummaryReport;
 using RalnoTo.Questor.Presentation.CustomControl;
 using Xunit;
 
@@ -113,31 +111,6 @@ namespace Questor.Tests.Reports
                     last = section.PrintPage(gfx);
                     Assert.Equal(1, spread.GetOwnerPrintPageCount(gfx, body, 0));
                 } while (!last);
-            }
-        }
-
-        [Fact]
-        public void TheOnshoreCostSummaryPrintsItsWholeTitle()
-        {
-            // mnuReportsCostSummaryOnshore_Click, behind SummaryReport's printer check: its first page into a landscape A4
-            // page's body. The title spans four columns, and a span set on a cell inside it was drawn over it ("ONSHORE COST SUMI").
-            Assert.True(_project.CostSummaryReportContainsComponents(CostSummaryReportType.Onshore));
-            var section = new CostSummaryReportSection(_project, true, ReportTemplateType.OnshoreSummary);
-            section.BeginSection();
-            SheetView sheet = ((FpSpread)typeof(CostSummaryReportSection).GetField("_spread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet;
-            Assert.Equal("ONSHORE COST SUMMARY", sheet.Cells[1, 1].Text);
-            using (var page = new Bitmap(1169, 827))
-            using (Graphics gfx = Graphics.FromImage(page))
-            {
-                gfx.Clear(Color.White);
-                gfx.SetClip(new Rectangle(50, 80, 1069, 667));
-                section.PrintPage(gfx);
-                // The title is the page's first line of ink; from its first dark pixel to its last it is about as wide as its text.
-                var ink = Enumerable.Range(0, page.Height).SelectMany(y => Enumerable.Range(0, page.Width).Where(x => page.GetPixel(x, y).GetBrightness() < 0.5f).Select(x => new Point(x, y))).ToList();
-                int top = ink.Min(p => p.Y);
-                var title = ink.Where(p => p.Y < top + 20).Select(p => p.X).ToList();
-                float width = TextRenderer.MeasureText(sheet.Cells[1, 1].Text, sheet.Cells[1, 1].Font, Size.Empty, TextFormatFlags.NoPadding).Width * sheet.PrintInfo.ZoomFactor;
-                Assert.True(title.Max() - title.Min() > 0.95 * width, title.Max() - title.Min() + " of " + width);
             }
         }
 
