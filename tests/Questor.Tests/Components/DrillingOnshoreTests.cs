@@ -76,23 +76,10 @@ namespace Questor.Tests.Components
             Assert.Equal((int)DrillingOnshoreRigClass.ClassD, p["RigClassType"].ToInt());
         }
 
-        /// <summary>
-        /// A new oil project in the Permian behind NewProject's licence line: its default concept's
-        /// onshore drilling is linked into its wellpad group, which delivers to the production facility.
-        /// </summary>
-        private static QFieldDevProject ProjectWithDrillingLinked()
-        {
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
-            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-            project.CalculationOn();
-            project.CalculateAll();
-            return project;
-        }
-
         [Fact]
         public void ItsInputSheetShowsItsOilProductionFlowRounded()
         {
-            DrillingOnshore drilling = ProjectWithDrillingLinked().ComponentsSorted.OfType<DrillingOnshore>().Single();
+            DrillingOnshore drilling = Schematic.NewProjectTests.NewDefaultOnshoreProject().ComponentsSorted.OfType<DrillingOnshore>().Single();
             QValue flow = ((IQTechnicalEngine)drilling).Properties["ProductionFlow"];
             // Its input sheet as ShowCostSheet builds it after its licence line.
             using (var form = new System.Windows.Forms.Form())
@@ -107,7 +94,7 @@ namespace Questor.Tests.Components
         [Fact]
         public void TheWellpadGroupWithItsDrillingLinkedTakesItsWellsAndFlowsAtTheFlowingWellheadPressure()
         {
-            QFieldDevProject project = ProjectWithDrillingLinked();
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOnshoreProject();
             Wellpad wellpad = project.ComponentsSorted.OfType<WellpadGroup>().Single().Wellpads.Single();
             QValue pressureIn = ((IQTechnicalEngine)wellpad.AssociatedFlowlineBundle.GetFlowline(WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent.ProductionFlowline)).Properties[WellpadFlowline.PropertyName.PressureIn];
             double flowingWellhead_barg = project.FieldDevProfile.Properties["FlowingWellheadPressure"].ToDouble(QUnitID.Design_pressure_Bar_gauge);
@@ -122,7 +109,7 @@ namespace Questor.Tests.Components
         [Fact]
         public void TheProductionFacilityFedByTheDrilledWellsIsCostedWithAGasTurbineDrivenWaterInjection()
         {
-            QFieldDevProject project = ProjectWithDrillingLinked();
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOnshoreProject();
             ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
             QProperties waterInjection = ((IQTechnicalEngine)facility.WaterInjection).Properties;
             // Typed into the drilling's sheet: a water injection flow whose pumps need more than 4 MW.
@@ -146,7 +133,7 @@ namespace Questor.Tests.Components
         [Fact]
         public void TheDrillingAndTheWellpadGroupAreCostedAndTheirCostsFollowTheirInputs()
         {
-            QFieldDevProject project = ProjectWithDrillingLinked();
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOnshoreProject();
             DrillingOnshore drilling = project.ComponentsSorted.OfType<DrillingOnshore>().Single();
             WellpadGroup wellpadGroup = project.ComponentsSorted.OfType<WellpadGroup>().Single();
             System.Func<QFieldDevComponent, double> cost = component => { ((IQCostEngine)component).Calculate(); return (double)((IQCostEngine)component).RootCostValue.CostValue; };

@@ -22,23 +22,19 @@ namespace Questor.Tests.Components
             DomainManager dm = DomainManager.Instance();
             dm.ResetDatabases();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", oil: true);
-            QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-            project.CalculationOn();
-            project.CalculateAll();
-            ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            ProductionFacility facility = Schematic.NewProjectTests.NewDefaultOnshoreProject().ComponentsSorted.OfType<ProductionFacility>().Single();
             QCostValue sheet = ((IQCostEngine)facility).RootCostValue;
             double Weight(ProductionFacility.ProductionFacilitySubComponent part, string name) =>
                 ((IQTechnicalEngine)facility.GetSubComponent(part)).Properties[name].ToDouble(QUnitID.Mass_Tonnes);
 
-            // The oil processing's separators and the produced water treatment (they weighed 0 t).
+            // The oil processing's separators and the produced water treatment.
             QCostValue separation = sheet.ReturnQCostValue("EqpOPSeparation");
             QCostValue producedWater = sheet.ReturnQCostValue("EqpProdWater");
             Assert.True(separation.Quantity > 0 && producedWater.Quantity > 0);
             Assert.Equal(Weight(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, OilProcessing.PropertyName.SeparationWeight), separation.Quantity, 0);
             Assert.Equal(Weight(ProductionFacility.ProductionFacilitySubComponent.ProducedWater, ProductionFacilityProducedWater.PropertyName.TotalWeight), producedWater.Quantity, 0);
 
-            // The fin-fan cooler's row weighs its exchangers' tonnes (the oil processing summed them as kg).
+            // The fin-fan cooler's row weighs its exchangers' tonnes.
             OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
             double finFans = oilProcessing.SubProject.SubComponents.OfType<HeatExchanger>().Where(h => h.HxType == HeatExchanger.HeatExchangerType.FinFan).Sum(h => h.DryWeightTeAllTrains);
             Assert.True(finFans > 1);

@@ -315,41 +315,21 @@ namespace Questor.Tests.Domain
         [Fact]
         public void ATypedStartShownInTheCapexScheduleIsWhatOkKeeps()
         {
-            // File > New offshore oil project, Project > Scheduling: Topsides 1's start typed as month 18.
-            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
-            var schedule = new Schedule(project);
-            schedule.Calculate();
-            System.Func<string[]> positions = () => schedule.AllComponents().SelectMany(c => c.Activities.Cast<Activity>().Select(a => c.Name + " " + a.ActivityName + " " + a.Start.ToDouble().ToString("F3") + " " + a.Duration.ToDouble().ToString("F3"))).ToArray();
-            string[] shown;
-            using (var display = new ScheduleDisplay(schedule))
+            // Topsides 1's start typed as month 18.
+            AssertTheTopsidesStartShownIsWhatOkKeeps(18, display =>
             {
                 var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
                 int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Topsides")) + 1;
                 sheet.Cells[row, 1].Value = 18;
                 typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
-                shown = positions();
-            }
-            // OK, and Project > Scheduling opened again.
-            project.Scheduling = schedule;
-            schedule.Calculate();
-            using (new ScheduleDisplay(schedule))
-            {
-            }
-
-            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 18), schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES).Start, 6);
-            Assert.Equal(shown, positions());
+            });
         }
 
         [Fact]
         public void ADraggedStartShownInTheCapexScheduleIsWhatOkKeeps()
         {
-            // File > New offshore oil project, Project > Scheduling: Topsides 1's bar dragged from month 0 to 6.
-            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
-            var schedule = new Schedule(project);
-            schedule.Calculate();
-            System.Func<string[]> positions = () => schedule.AllComponents().SelectMany(c => c.Activities.Cast<Activity>().Select(a => c.Name + " " + a.ActivityName + " " + a.Start.ToDouble().ToString("F3") + " " + a.Duration.ToDouble().ToString("F3"))).ToArray();
-            string[] shown;
-            using (var display = new ScheduleDisplay(schedule))
+            // Topsides 1's bar dragged from month 0 to 6.
+            AssertTheTopsidesStartShownIsWhatOkKeeps(6, display =>
             {
                 display.Show();
                 var chart = (SoftwareFX.ChartFX.Chart)typeof(ScheduleDisplay).GetField("cfxSchedule", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
@@ -363,6 +343,23 @@ namespace Questor.Tests.Domain
                     var e = new SoftwareFX.ChartFX.MouseEventArgsX(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, pixel(chart.AxisY, step.Item2), y, 0));
                     typeof(ScheduleDisplay).GetMethod(step.Item1, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { chart, e });
                 }
+            });
+        }
+
+        /// <summary>
+        /// File > New offshore oil project, Project > Scheduling: Topsides 1's start moved to a month by the action; OK keeps it
+        /// there and, opened again, the schedule shows every activity where the dialog showed it.
+        /// </summary>
+        private static void AssertTheTopsidesStartShownIsWhatOkKeeps(int month, System.Action<ScheduleDisplay> move)
+        {
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            System.Func<string[]> positions = () => schedule.AllComponents().SelectMany(c => c.Activities.Cast<Activity>().Select(a => c.Name + " " + a.ActivityName + " " + a.Start.ToDouble().ToString("F3") + " " + a.Duration.ToDouble().ToString("F3"))).ToArray();
+            string[] shown;
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                move(display);
                 shown = positions();
             }
             // OK, and Project > Scheduling opened again.
@@ -372,7 +369,7 @@ namespace Questor.Tests.Domain
             {
             }
 
-            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 6), schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES).Start, 6);
+            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, month), schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES).Start, 6);
             Assert.Equal(shown, positions());
         }
 
@@ -670,12 +667,10 @@ namespace Questor.Tests.Domain
         public void ACombinedInvestmentProfilesDecommissioningWithAnLngRegasTerminalIsTheProjectsDecommissioning()
         {
             // A new onshore oil project with its default concept's components, to which an LNG regas terminal is added.
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
-            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOnshoreProject();
             project.DecommissioningDefaultsOnshore.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.Onshore);
             // As Project properties' Add LNG regas sets them.
             project.DecommissioningDefaultsLngRegas.SetDefaults(RalnoTo.Questor.Domain.Component.Licensing.LicenceType.LngRegasOnshore);
-            project.CalculationOn();
             QFieldDevComponent regas = Place(project, ComponentType.LNGREGASONSHORE);
             project.CalculateAll();
             var ip = new InvestmentProfile(project);

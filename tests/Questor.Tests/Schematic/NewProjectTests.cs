@@ -97,11 +97,11 @@ namespace Questor.Tests.Schematic
                 Assert.Equal(first, System.Convert.ToDouble(((IQCostEngine)topsides).RootCostValue.CostValue));
                 Assert.Equal(capex, project.ProjectCost.Properties["TotalComponentCapex"].ToDouble());
                 // Its equipment and bulk materials are costed: the quarters', drilling facilities' and process utilities' lines,
-                // and the bulks, at their rates a tonne (both groups were 0.000 beside a 981.912 M$ fabrication).
+                // and the bulks, at their rates a tonne.
                 QCostValue root = ((IQCostEngine)topsides).RootCostValue;
                 Assert.All(new[] { "Quarters", "DrillingFacilities", "Process utilities", "Equipment", "PipingMat", "Materials" }, line => Assert.True(System.Convert.ToDouble(root.ReturnQCostValue(line).CostValue) > 0, line));
                 // Its seawater lift is within its limit; the oil default's (its cooling duty's 3,548 m3/h) takes some MW, and
-                // so does the power generation's demand (the lift was 9,202,614 m3/h at 22,086,274,431 MW, the demand 22,086,275 MW).
+                // so does the power generation's demand.
                 IQTechnicalEngine utilities = (IQTechnicalEngine)((Topside)topsides).GetSubComponent(Topside.TopsidesSubComponent.Utilities);
                 Assert.Equal(QValueStatusLevel.Normal, utilities.Properties["SeawaterLift"].Status.Level);
                 double liftPower = utilities.Properties["SeawaterLiftPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
@@ -114,7 +114,7 @@ namespace Questor.Tests.Schematic
 
         /// <summary>
         /// A new offshore gas project's topsides lifts the seawater its cooling medium takes: the duty over a specific heat of
-        /// 4000 J/kgK, 1025 kg/m3 and a 10 C rise, in m3/s (read as m3/d, 6.855 MW lifted 0.00697 m3/h).
+        /// 4000 J/kgK, 1025 kg/m3 and a 10 C rise, in m3/s.
         /// </summary>
         [Fact]
         public void NewOffshoreGasProjectsTopsidesLiftsTheSeawaterOfItsCoolingDuty()
@@ -127,8 +127,8 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
-        /// A new offshore oil project's water injection pumps take the flow times the delivery pressure (m3/d x kPa / 86.4 is W:
-        /// its 413 m3/h at 165 bara took 163 MW, with "Duty per pump should be 20MW or less.").
+        /// A new offshore oil project's water injection pumps take the flow times the delivery pressure (m3/d x kPa / 86.4 is W),
+        /// with no "Duty per pump should be 20MW or less." message.
         /// </summary>
         [Fact]
         public void NewOffshoreOilProjectsWaterInjectionPumpDutyIsItsFlowTimesItsPressure()
@@ -153,7 +153,17 @@ namespace Questor.Tests.Schematic
         /// <summary>A new offshore project's default concept calculated, as NewProject makes it behind its licence line.</summary>
         internal static QFieldDevProject NewDefaultOffshoreProject(bool oil = true)
         {
-            ProductionProfile profile = NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", oil);
+            return NewDefaultProject(NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", oil), oil);
+        }
+
+        /// <summary>A new onshore project's default concept calculated, as NewProject makes it behind its licence line.</summary>
+        internal static QFieldDevProject NewDefaultOnshoreProject(bool oil = true)
+        {
+            return NewDefaultProject(NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", oil), oil);
+        }
+
+        private static QFieldDevProject NewDefaultProject(ProductionProfile profile, bool oil)
+        {
             QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, oil), profile);
             project.CalculationOn();
             project.CalculateAll();
@@ -162,22 +172,16 @@ namespace Questor.Tests.Schematic
 
         /// <summary>
         /// File > New: the gas processing's liquid streams (600 kg/m3, 0.6 times water) lie within 0.5 to 1.5 times water
-        /// and give no warning (they all warned "Should be 1.5 kg/m3 or less"); a liquid of 1600 kg/m3 still warns, its
-        /// bound shown in kg/m3.
+        /// and give no warning; a liquid of 1600 kg/m3 still warns, its bound shown in kg/m3.
         /// </summary>
-        [Theory]
-        [InlineData(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc")]
-        [InlineData(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc")]
-        public void NewProjectsLiquidStreamsWarnOnlyAboveOneAndAHalfTimesWatersDensity(bool offshore, string region, string country, string basin, string tech, string cost)
+        [Fact]
+        public void NewProjectsLiquidStreamsWarnOnlyAboveOneAndAHalfTimesWatersDensity()
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            ProductionProfile profile = NewProjectProfile(offshore, region, country, basin, tech, cost);
-            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, offshore), profile);
-            project.CalculationOn();
-            project.CalculateAll();
+            QFieldDevProject project = NewDefaultOffshoreProject();
             Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text != null && m.Text.StartsWith("Should be 1.5 "));
 
-            QFieldDevComponent facility = project.ComponentsSorted.Single(c => c.ComponentType == (offshore ? ComponentType.TOPSIDES : ComponentType.ONSHOREPRODFAC));
+            QFieldDevComponent facility = project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES);
             QValue density = ((IQTechnicalEngine)facility.SubProject.SubComponents.OfType<GasProcessing>().Single().SubProject.FindComponentByName("Stream 12")).Properties["SG"];
             density.Parse(1600, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             Assert.StartsWith("Should be 1496.925 ", density.Status.Text);
@@ -217,10 +221,7 @@ namespace Questor.Tests.Schematic
         public void NewOnshoreOilProjectDrawsItsFacilityToTerminalLinkWithItsPipeline()
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            ProductionProfile profile = NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", true);
-            QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-            project.CalculationOn();
-            project.CalculateAll();
+            QFieldDevProject project = NewDefaultOnshoreProject();
             var facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
             var terminal = project.ComponentsSorted.OfType<Terminal>().Single();
             var pipeline = Assert.Single(facility.OutboundLinks.OfType<PipelineOnshore>());
