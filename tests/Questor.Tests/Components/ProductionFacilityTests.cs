@@ -15,17 +15,10 @@ namespace Questor.Tests.Components
     [Collection("Unit database")]
     public class ProductionFacilityTests
     {
-        /// <summary>File > New, onshore oil in the Permian, behind its licence line (see NewProjectTests), calculated.</summary>
+        /// <summary>The production facility of NewProjectTests.NewDefaultOnshoreProject.</summary>
         private static ProductionFacility NewFacility()
         {
-            DomainManager dm = DomainManager.Instance();
-            dm.ResetDatabases();
-            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", oil: true);
-            QFieldDevProject project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-            project.CalculationOn();
-            project.CalculateAll();
-            return project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            return Schematic.NewProjectTests.NewDefaultOnshoreProject().ComponentsSorted.OfType<ProductionFacility>().Single();
         }
 
         [Fact]
@@ -36,14 +29,14 @@ namespace Questor.Tests.Components
             double Weight(ProductionFacility.ProductionFacilitySubComponent part, string name) =>
                 ((IQTechnicalEngine)facility.GetSubComponent(part)).Properties[name].ToDouble(QUnitID.Mass_Tonnes);
 
-            // The oil processing's separators and the produced water treatment (they weighed 0 t).
+            // The oil processing's separators and the produced water treatment.
             QCostValue separation = sheet.ReturnQCostValue("EqpOPSeparation");
             QCostValue producedWater = sheet.ReturnQCostValue("EqpProdWater");
             Assert.True(separation.Quantity > 0 && producedWater.Quantity > 0);
             Assert.Equal(Weight(ProductionFacility.ProductionFacilitySubComponent.OilProcessing, OilProcessing.PropertyName.SeparationWeight), separation.Quantity, 0);
             Assert.Equal(Weight(ProductionFacility.ProductionFacilitySubComponent.ProducedWater, ProductionFacilityProducedWater.PropertyName.TotalWeight), producedWater.Quantity, 0);
 
-            // The fin-fan cooler's row weighs its exchangers' tonnes (the oil processing summed them as kg).
+            // The fin-fan cooler's row weighs its exchangers' tonnes.
             OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
             double finFans = oilProcessing.SubProject.SubComponents.OfType<HeatExchanger>().Where(h => h.HxType == HeatExchanger.HeatExchangerType.FinFan).Sum(h => h.DryWeightTeAllTrains);
             Assert.True(finFans > 1);
@@ -68,7 +61,7 @@ namespace Questor.Tests.Components
             double separation = sheet.ReturnQCostValue("EqpOPSeparation").Quantity, cost = (double)sheet.CostValue;
 
             // The well stream oil typed (its box locks it), then the sheet's OK recalculates the facility:
-            // the design capacity takes it (it stayed at the drilling's flow) and sizes the equipment.
+            // the design capacity takes it and sizes the equipment.
             QValue oil = properties["WellStreamOilCond"];
             oil.Parse(825.0, m3PerHour);
             oil.IsLocked = true;
