@@ -15,9 +15,11 @@ namespace Questor.Tests.Components
     [Collection("Unit database")]
     public class ProductionFacilityTests
     {
-        /// <summary>The production facility of NewProjectTests.NewDefaultOnshoreProject.</summary>
+        /// <summary>File > New, onshore oil in the Permian, behind its licence line (see NewProjectTests): its facility.</summary>
         private static ProductionFacility NewFacility()
         {
+            DomainManager.Instance().ResetDatabases();
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             return Schematic.NewProjectTests.NewDefaultOnshoreProject().ComponentsSorted.OfType<ProductionFacility>().Single();
         }
 
