@@ -744,7 +744,8 @@ namespace RalnoTo.Questor.Domain.Component
         #region IScheduleComponent
 
         /// <summary>One drilling activity, as long as the longest rig-class activity on the cost sheet, from the start of
-        /// the project management that spans it, as for every component.</summary>
+        /// the project management that spans it, as for every component; the wells' equipment and materials are
+        /// bought alongside it.</summary>
         ScheduleActivitiesDictionary IScheduleComponent.ScheduleActivities()
         {
             var activities = new ScheduleActivitiesDictionary();
@@ -756,6 +757,14 @@ namespace RalnoTo.Questor.Domain.Component
                 LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, 0)
             };
             activities.Add(SchedulingActivityCode.Drilling, drilling);
+            foreach (var code in new[] { SchedulingActivityCode.Equipment, SchedulingActivityCode.Materials })
+            {
+                activities.Add(code, new ScheduleActivity(this, code)
+                {
+                    Duration = drilling.Duration,
+                    LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, 0)
+                });
+            }
             return activities;
         }
 
@@ -769,9 +778,10 @@ namespace RalnoTo.Questor.Domain.Component
             : PhaseTypes.Main;
 
         double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode) =>
-            activityCode == SchedulingActivityCode.Drilling
-                ? _qcvalRoot.ExtractCost("Equipment") + _qcvalRoot.ExtractCost("Materials") + _qcvalRoot.ExtractCost("Installation")
-                : 0.0;
+            activityCode == SchedulingActivityCode.Equipment ? _qcvalRoot.ExtractCost("Equipment")
+            : activityCode == SchedulingActivityCode.Materials ? _qcvalRoot.ExtractCost("Materials")
+            : activityCode == SchedulingActivityCode.Drilling ? _qcvalRoot.ExtractCost("Installation")
+            : 0.0;
 
         double IScheduleComponent.UnassociatedCosts() =>
             _qcvalRoot.ExtractCost("DesignProjMan") + _qcvalRoot.ExtractCost("InsCert") + _qcvalRoot.ExtractCost("ContingTot");

@@ -36,6 +36,12 @@ namespace RalnoTo.Questor.Domain.Component
                 LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, HasPreDrilling ? mobileDays : 0)
             };
             activities.Add(SchedulingActivityCode.Drilling, drilling);
+            // The wells' equipment is bought alongside the drilling.
+            activities.Add(SchedulingActivityCode.Equipment, new ScheduleActivity(this, SchedulingActivityCode.Equipment)
+            {
+                Duration = drilling.Duration,
+                LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, HasPreDrilling ? mobileDays : 0)
+            });
             return activities;
         }
 
@@ -59,8 +65,8 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Predrilling carries the mobile rigs' charter; drilling the well equipment and the rest of
-        /// the installation.
+        /// Predrilling carries the mobile rigs' charter, equipment the well equipment and drilling the
+        /// rest of the installation.
         /// </summary>
         double IScheduleComponent.ActivityBareCost(SchedulingActivityCode activityCode)
         {
@@ -71,8 +77,10 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case SchedulingActivityCode.PreDrilling:
                     return mobileRigs;
+                case SchedulingActivityCode.Equipment:
+                    return _qcvalRoot.ExtractCost(CostValue.Equipment);
                 case SchedulingActivityCode.Drilling:
-                    return _qcvalRoot.ExtractCost(CostValue.Equipment) + _qcvalRoot.ExtractCost(CostValue.Installation) - mobileRigs;
+                    return _qcvalRoot.ExtractCost(CostValue.Installation) - mobileRigs;
                 default:
                     return 0.0;
             }

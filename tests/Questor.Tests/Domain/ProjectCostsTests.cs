@@ -483,6 +483,38 @@ namespace Questor.Tests.Domain
             Assert.InRange(System.Convert.ToDouble(sheet.Cells[total, column].Value), 0.97 * tree, 1.03 * tree);
         }
 
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TheInvestmentProfilesTangibleDrillingIsTheDrillingsEquipmentAndMaterials(bool offshore)
+        {
+            // A new oil project with its default concept, as NewProject makes it behind its licence line.
+            QFieldDevProject project = offshore ? Schematic.NewProjectTests.NewDefaultOffshoreProject() : null;
+            if (!offshore)
+            {
+                ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", oil: true);
+                project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
+                project.CalculationOn();
+                project.CalculateAll();
+            }
+            QCostValue[] sheets = project.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL)).Select(c => ((IQCostEngine)c).RootCostValue).ToArray();
+            double Sum(string line) => sheets.Sum(s => s.ExtractCost(line)) / 1e6;
+            double cost = sheets.Sum(s => (double)s.CostValue) / 1e6;
+            double tangible = Sum("Equipment") + Sum("Materials");
+            // Design, project management, insurance and contingency are spread over the equipment, materials and installation.
+            double share = cost / (tangible + Sum("Installation"));
+            // What mnuEditIProfile_Click builds: the drillings' Tangible and Intangible columns in $ million.
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            var section = (InvestmentProfileSection)ip.GetSection(offshore ? InvestmentProfileSectionType.Offshore : InvestmentProfileSectionType.Onshore);
+            double Column(SummaryColumn column) => Enumerable.Range(0, section.Worksheet.RowCount - 18).Sum(y => section.GetYearlyData(column, y));
+
+            Assert.True(tangible > 0);
+            // Each year's figure is rounded (offshore to two significant digits).
+            Assert.InRange(Column(SummaryColumn.DrTangible), 0.95 * share * tangible, 1.05 * share * tangible);
+            Assert.InRange(Column(SummaryColumn.DrTangible) + Column(SummaryColumn.DrIntangible), 0.97 * cost, 1.03 * cost);
+        }
+
         [Fact]
         public void ACombinedInvestmentProfilesCapexAndBoeAreItsSectionsAddedUp()
         {
