@@ -1509,16 +1509,6 @@ namespace RalnoTo.Questor.Domain.Concept
 					}
 				}		
 			}
-			// A topsides' first calculation differs from its next: its quarters read its power's once-through
-			// steam generator, which is calculated after them. Placing a topsides calculates it at once; the
-			// concept's are calculated here, so that the project's first full calculation is not theirs.
-			foreach (TopsidesInfo topsidesInfo in _topsideInfo.Values)
-			{
-				QFieldDevComponent topsides = (QFieldDevComponent)_components[topsidesInfo.ID];
-				topsides.SetCalculationFlag(true);
-				((IQTechnicalEngine)topsides).Calculate();
-				topsides.SetCalculationFlag(false);
-			}
 		}
 
 		public override QFieldDevProject CreateProject()

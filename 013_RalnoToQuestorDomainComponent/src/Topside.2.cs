@@ -62,6 +62,12 @@ namespace RalnoTo.Questor.Domain.Component
 
             // Get the design specific technical engines to iterate over and calculate.
             ((IContainerComponent)thisT).CreateConfiguration();
+            // The utilities' cooling medium reads the power's design power, and the quarters its
+            // steam generator, but the power comes after them (it takes the utilities' loads), and
+            // its base load reads the weights the cost sheets give. So the subcomponents are
+            // calculated, costed and calculated again, on this calculation's power and weights.
+            ((QProject)subProject).CalculateAll();
+            ((IQCostEngine)this).Calculate();
             ((QProject)subProject).CalculateAll();
             IComponentSuperstructure superstructure = this;
             bool isDrillingCrewRequired = false;

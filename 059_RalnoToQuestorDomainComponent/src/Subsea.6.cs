@@ -540,8 +540,6 @@ namespace RalnoTo.Questor.Domain.Component
                         _eTerminationTypeSpecific = SubseaTerminationTypeSpecific;
                     }
 
-                    CalculateMaxProductionFluidTieInPointDeliveryTemp(_subseaFlowlineTerminationProperty, _propfluidTypes, _subseaFlowlineComponentName);
-
                     AddRiserFlowlineDetails(_propfluidTypes, _riserFlowlineFluidType, _eTerminationTypeGeneral, _eTerminationTypeSpecific, 
                         _SubseaLink.FlowlineLayVessel, false);
 
@@ -587,6 +585,8 @@ namespace RalnoTo.Questor.Domain.Component
                     // The count is set before sizing, so CalculateFlowlineSize sees the current
                     // value.
                     _SubseaFlowline.CalculateFlowlineSize();
+                    // The tie-in point takes the outlet temperature this sizing works out.
+                    CalculateMaxProductionFluidTieInPointDeliveryTemp(_subseaFlowlineTerminationProperty, _propfluidTypes, _subseaFlowlineComponentName);
 
                     // Service-selection effects are applied once per link, after its production
                     // flowline is sized.

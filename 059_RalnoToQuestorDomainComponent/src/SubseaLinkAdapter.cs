@@ -284,10 +284,14 @@ namespace RalnoTo.Questor.Domain.Component
         private double HeatTransferCoefficientOf(string flowlineName) =>
             _subseaProperties[flowlineName + "InsulationHeatTransferCoefficient"].ToDouble(QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_Kelvin);
 
+        /// <summary>
+        /// The water depth the user gave the node, else the development's, which the node takes
+        /// when it is calculated after its links.
+        /// </summary>
         private double NodeWaterDepthM(QFieldDevComponent node)
         {
             QProperties nodeProperties = (node as IQTechnicalEngine)?.Properties;
-            return nodeProperties != null && nodeProperties.ItemExists("WaterDepth") && !nodeProperties["WaterDepth"].IsNull
+            return nodeProperties != null && nodeProperties.ItemExists("WaterDepth") && !nodeProperties["WaterDepth"].IsNull && nodeProperties["WaterDepth"].IsLocked
                 ? nodeProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres)
                 : _subseaProperties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
         }

@@ -142,6 +142,52 @@ namespace Questor.Tests.Schematic
             Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.StartsWith("Duty per pump"));
         }
 
+        /// <summary>
+        /// Project > Field level data (water depth 150 m, max. ambient 25 C, reservoir 3500 m) or Project > Production profile
+        /// (6000 m3/d for 5 years) taken with OK shows the figures of any later full calculation: the topsides' utilities read the
+        /// power's demand and the cost sheets' weights of the calculation before, the subseas' tie-in point the production
+        /// line's outlet temperature before its sizing, their links the depth of nodes calculated after them (total 6,452.327 M$,
+        /// then 6,453.198 after Options > Contingency OK; 4,804.752, then 4,803.829).
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AFieldLevelOrProfileChangeShowsTheFiguresOfARecalculation(bool profile)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            QFieldDevProject project = NewDefaultOffshoreProject();
+            QProperties field = project.FieldDevProfile.Properties;
+            void Enter(string name, double value, QUnitID unit) { field[name].Parse(value, unit); field[name].IsLocked = true; }
+            if (profile)
+            {
+                Enter("OilPlateauRate", 6000, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                Enter("PlateauDuration", 5, QUnitID.Time_Years);
+                project.FieldDevProfile.RecalculateProductionProfile();
+            }
+            else
+            {
+                Enter("WaterDepth", 150, QUnitID.Length_Metres);
+                Enter("MaxMonthlyAmbientTemperature", 25, QUnitID.Temperature_Degrees_Centigrade);
+                Enter("ResDepthTop", 3500, QUnitID.Length_Metres);
+                project.FieldDevProfile.RefreshFieldLevelDefaults();
+                project.FieldDevProfile.Recalculate();
+            }
+            project.CalculateAll();
+            Topside topsides = project.ComponentsSorted.OfType<Topside>().Single();
+            string[] Figures() => project.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
+                .Concat(new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(),
+                    ((IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.Utilities)).Properties["CoolingMedium"].ToDouble(QUnitID.Heat_duty_Megawatts),
+                    ((IQTechnicalEngine)topsides.Power).Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts) })
+                .Concat(project.ComponentsSorted.OfType<Subsea>().Select(s => ((IQTechnicalEngine)s).Properties["ProductionTieInPointTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade)))
+                .Concat(project.ComponentsSorted.OfType<Subsea>().SelectMany(s => s.SubProject.SubComponents.OfType<SubseaLink>()).Select(l => ((IQTechnicalEngine)l).Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres)))
+                .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            string[] shown = Figures();
+            project.CalculateAll();
+
+            Assert.True(project.ProjectCost.Properties["TotalComponentCapex"].ToDouble() > 0);
+            Assert.Equal(Figures(), shown);
+        }
+
         /// <summary>A new offshore project's default concept calculated (its topsides), in metric units.</summary>
         private static Topside DefaultTopsides(bool oil, out QFieldDevProject project)
         {
