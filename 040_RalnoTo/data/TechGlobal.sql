@@ -2103,8 +2103,9 @@ INSERT INTO tblPLScheduleMeta VALUES
 (503245, 'PLScheduleLagOfConstruction', 'PLScheduleLagOfConstruction', 22000, 6050, 3, 0, 'PLScheduleLagOfConstruction', 0, -1, -1);
 CREATE TABLE tblPLSchedule (LookUpRowID INT, [PLNbrDaysConstructionXLayVersusInstallWT] DOUBLE, [PLScheduleLinkStartToFinish] BIT, [PLSchedulePhaseActivity] TEXT, [PLScheduleStartsAfterPhase] TEXT, [PLScheduleLagOfDetailedDesign] DOUBLE, [PLScheduleDurationofDetailedDesignPhase] DOUBLE, [PLScheduleLagOfMaterials] DOUBLE, [PLScheduleDurationofMaterialsPhase] DOUBLE, [PLScheduleLagOfConstruction] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblPLSchedule VALUES
-(1, 0, 1, 'row1', 'row1', 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 1000000, 0, 'row2', 'row2', 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 'ProjectManagement', 'Design', 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 500000, 0, 'Design', 'Materials', 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(3, 1000000, 0, 'Materials', 'Construction', 0, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblPRDepuraterAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPRDepuraterAreaMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -193,6 +193,8 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
  ('Flexible',7850,0,65000),('GRP',1900,0,20000),('HDPE',950,0,3000)]}
 FIXED['TabMooringSoilCondition']=[  # MooringCalc: an anchor's weight factor by the soil condition's name (Soil.ConditionTypeStringEn), in column id order (factor, name): with no row of its name the anchors weigh 0
  (0.8,'Good'),(1.0,'Average'),(1.25,'Poor')]
+FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by its name (StartsAfterPhase) names the activity it follows (PhaseActivity), from its start (LinkStartToFinish) or its end, in column id order (install time, link, follows, name, then lags and durations of a month, the design's lag none, as a project management's start is its activities' earliest): with no row of its name an activity hangs on its project management's end, which is its activities' own end, and a typed start leaves it behind
+ (0,1,'ProjectManagement','Design',0,1,1,1,1),(500000,0,'Design','Materials',0,1,1,1,1),(1000000,0,'Materials','Construction',0,1,1,1,1)]
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days; subsea line testing
 # and pipeline trenching interpolate between two diameters): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),
@@ -453,7 +455,7 @@ def one_call(it,a,name,m,s=None,pos=None,sc=None):  # sc: the file of a wrapped 
             for i,c in cols: setcol(c,'TEXT' if name=='GetDictionaryList' and i==2 else 'DOUBLE',unit(a[-1]) or branch_unit(a[i],a[-1],c,s,m.start() if pos is None else pos) if name!='GetDictionaryList' else None)
             if name=='GetDictionaryList' and cols and cols[0][0]==1: t.setdefault('match',set()).add(cols[0][1][2]); t.setdefault('keys',set()).add(cols[0][1][2])  # keys differ from row to row
             return
-        strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED
+        strmatch=a[1].startswith('"') or name in ('GetItemTextFromTable','GetItemAsBooleanFromTable') or tname in FIXED and len(a)<6  # a fixed table's rows by name; a value given in a unit is a number (the pipeline schedule's install time)
         # positions: (item, value, match, [srcUnit], return, [retUnit]); a return column a wrapper holds in a local (LinePipeUnitRate's materialColumn, called from another file): the columns the wrapper's file gives it
         mc=(cols_of(a[2],s) or [None])[0] if len(a)>2 else None
         rest=a[3:]

@@ -343,7 +343,7 @@ namespace Questor.Tests.Domain
         [Fact]
         public void ADraggedStartShownInTheCapexScheduleIsWhatOkKeeps()
         {
-            // File > New offshore oil project, Project > Scheduling: Topsides 1's bar dragged from month 0 to 6.
+            // File > New offshore oil project, Project > Scheduling: Topsides 1's bar (at month 4, after the pipeline's design and materials) dragged by 5 months to 9.
             QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             var schedule = new Schedule(project);
             schedule.Calculate();
@@ -355,7 +355,7 @@ namespace Questor.Tests.Domain
                 var chart = (SoftwareFX.ChartFX.Chart)typeof(ScheduleDisplay).GetField("cfxSchedule", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
                 chart.Refresh();
                 var bar = ((ComponentBar[])typeof(ScheduleDisplay).GetField("_compBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display)).First(b => b.BarComponent?.ComponentType == ComponentType.TOPSIDES);
-                // The pixel of a value on the chart's linear axes. Grabbed at month 1, clear of the first-oil line at 0.
+                // The pixel of a value on the chart's linear axes. Grabbed on its row at month 1, clear of the first-oil line at its end.
                 System.Func<SoftwareFX.ChartFX.Axis, double, int> pixel = (axis, v) => (int)System.Math.Round((v - axis.PixelToValue(0)) * 100 / (axis.PixelToValue(100) - axis.PixelToValue(0)));
                 int y = pixel(chart.AxisX, bar.PointIndex + 1);
                 foreach (var step in new[] { System.Tuple.Create("cfxSchedule_MouseDown", 1.0), System.Tuple.Create("cfxSchedule_MouseMove", 6.5), System.Tuple.Create("cfxSchedule_MouseUp", 6.5) })
@@ -372,8 +372,42 @@ namespace Questor.Tests.Domain
             {
             }
 
-            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 6), schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES).Start, 6);
+            Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 9), schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES).Start, 6);
             Assert.Equal(shown, positions());
+        }
+
+        [Fact]
+        public void ATypedPipelineStartCarriesItsActivitiesAndItsWholeCostIntoTheInvestmentProfile()
+        {
+            // File > New offshore oil project, Project > Scheduling: Offshore pipeline 1's start typed as month 30, OK.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            string shown;
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+                int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Offshore pipeline")) + 1;
+                sheet.Cells[row, 1].Value = 30;
+                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
+                shown = sheet.Cells[row, 1].Text;
+            }
+            project.Scheduling = schedule;
+            schedule.Calculate();
+            var pipeline = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.PIPELINE);
+            double start = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 30);
+            // Project > Investment profile: capex in $ million.
+            var ip = new InvestmentProfile(project);
+            ip.Create();
+            var offshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore);
+
+            Assert.Equal("30", shown);
+            Assert.Equal(start, pipeline.Start, 6);
+            // Every activity, its project management too, starts at or after the typed start and ends no earlier than it starts.
+            Assert.All(pipeline.Activities, a => Assert.InRange(a.Start.ToDouble(), start - 1e-6, a.End.ToDouble()));
+            Assert.True(pipeline.Cost > 0);
+            // Each year's figure is rounded to two significant digits.
+            Assert.InRange(Enumerable.Range(0, 40).Sum(y => offshore.GetYearlyData(SummaryColumn.CxPipelines, y)), 0.95 * pipeline.Cost / 1e6, 1.05 * pipeline.Cost / 1e6);
         }
 
         [Fact]
