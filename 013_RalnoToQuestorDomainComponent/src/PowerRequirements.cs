@@ -345,99 +345,97 @@ namespace RalnoTo.Questor.Domain.Component
         [QValueCalculation( PropertyName.OilCondProcessing )]
         private void CalculateOilCondProcessing( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            // The adapter value carries an _MW suffix but is parsed in kW. The figure is stored
-            // exactly as it is given, with no scaling applied.
-            args.Result.ParseWithinLimits( args.Adapter.OilCondProcessing_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.OilCondProcessing_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.OilCondExportPump )]
         private void CalculateOilCondExportPump( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.OilCondExportPump_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.OilCondExportPump_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.GasCooling )]
         private void CalculateGasCooling( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.GasCooling_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.GasCooling_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.GasDehydration )]
         private void CalculateGasDehydration( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.GasDehydration_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.GasDehydration_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.AcidGasRemoval )]
         private void CalculateAcidGasRemoval( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.AcidGasRemoval_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.AcidGasRemoval_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.DewpointControl )]
         private void CalculateDewpointControl( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.DewpointControl_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.DewpointControl_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.Stabilisation )]
         private void CalculateStabilisation( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.Stabilisation_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.Stabilisation_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.FlashGasCompression )]
         private void CalculateFlashGasCompression( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.FlashGasCompression_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.FlashGasCompression_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.ExportCompresion )]
         private void CalculateExportCompresion( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.ExportCompression_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.ExportCompression_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.GasLiftCompression )]
         private void CalculateGasLiftCompression( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.GasLiftCompression_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.GasLiftCompression_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.GasInjectionCompression )]
         private void CalculateGasInjectionCompression( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.GasInjectionCompression_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.GasInjectionCompression_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.WaterInjectionPower )]
         private void CalculateWaterInjectionPower( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.WaterInjectionPower_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.WaterInjectionPower_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.CustomEquipment )]
         private void CalculateCustomEquipment( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.CustomEquipment_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.CustomEquipment_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.Quarters )]
         private void CalculateQuarters( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.Quarters_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.Quarters_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.DownholeEquipment )]
         private void CalculateDownholeEquipment( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.DownholeEquipment_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.DownholeEquipment_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.Utilities )]
         private void CalculateUtilities( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.UtilitiesPower, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.UtilitiesPower, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.SeawaterLift )]
@@ -449,7 +447,7 @@ namespace RalnoTo.Questor.Domain.Component
         [QValueCalculation( PropertyName.Drilling )]
         private void CalculateDrilling( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.Drilling_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.Drilling_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.BaseLoad )]
@@ -474,19 +472,19 @@ namespace RalnoTo.Questor.Domain.Component
             if( Adapter.HasElectricalBuildings )
                 baseLoadPower *= 1.05;
 
-            args.Result.ParseWithinLimits( baseLoadPower, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( baseLoadPower, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.Subsea )]
         private void CalculateSubsea( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.SubseaPower_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.SubseaPower_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.ExternalPower )]
         private void CalculateExternalPower( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            args.Result.ParseWithinLimits( args.Adapter.ExternalPower_MW, QUnitID.Mechanical_power_Kilowatts );
+            args.Result.ParseWithinLimits( args.Adapter.ExternalPower_MW, QUnitID.Mechanical_power_Megawatts );
         }
 
         [QValueCalculation( PropertyName.RequirementTotalDemand, PropertyName.OilCondExportPump, PropertyName.OilCondProcessing,
@@ -716,10 +714,9 @@ namespace RalnoTo.Questor.Domain.Component
         [QValueCalculation( PropertyName.OffshoreWindFarmPower )]
         void CalculateOffshoreWindFarmPower( IQValueCalculationArgs<IPowerRequirementsAdapter> args )
         {
-            // The adapter value in MW is parsed in kW, exactly as with the demand inputs. The
-            // value is cleared when no wind farm is connected.
+            // The value is cleared when no wind farm is connected.
             if( Adapter.HasWindFarmConnected )
-                args.Result.Parse( Adapter.OffshoreWindFarmPowerSuppliedMW, QUnitID.Mechanical_power_Kilowatts );
+                args.Result.Parse( Adapter.OffshoreWindFarmPowerSuppliedMW, QUnitID.Mechanical_power_Megawatts );
             else
                 args.Result.ResetToNull();
         }

@@ -437,10 +437,10 @@ namespace RalnoTo.Questor.Domain.Component
                     {
                         if (!power.PowerGenerationAndDistribution.IsMicroturbine)
                         {
-                            double designableTotal = properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
-                            double utilities = properties["Utilities"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
-                            double seawaterLift = properties["SeawaterLift"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
-                            double baseLoad = properties["BaseLoad"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                            double designableTotal = properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                            double utilities = properties["Utilities"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                            double seawaterLift = properties["SeawaterLift"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                            double baseLoad = properties["BaseLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                             // The offset of 0.5 is added before the 1.5 factor, so it is scaled
                             // too. For example, a total of 20, utilities of 3, seawater lift of 2

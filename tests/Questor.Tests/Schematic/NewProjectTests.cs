@@ -142,6 +142,23 @@ namespace Questor.Tests.Schematic
             Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.StartsWith("Duty per pump"));
         }
 
+        /// <summary>
+        /// Topsides 1 > Power > Power requirement of a new offshore oil project: its water injection line is the water
+        /// injection's electric pump duty in MW, and the total demand takes it (the line read 0.00189 MW beside a 1.892 MW duty).
+        /// </summary>
+        [Fact]
+        public void NewOffshoreOilProjectsPowerRequirementTakesItsWaterInjectionPumpDuty()
+        {
+            Topside topsides = DefaultTopsides(true, out _);
+            double duty = ((IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection)).Properties["PumpDuty"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            QProperties power = ((IQTechnicalEngine)topsides.Power).Properties;
+            System.Func<string, double> mw = name => power[name].ToDouble(QUnitID.Mechanical_power_Megawatts);
+
+            Assert.True(duty > 1);
+            Assert.Equal(duty, mw("WaterInjectionPower"), 6);
+            Assert.True(mw("RequirementTotalDemand") - mw("Utilities") - mw("SeawaterLift") > duty);
+        }
+
         /// <summary>A new offshore project's default concept calculated (its topsides), in metric units.</summary>
         private static Topside DefaultTopsides(bool oil, out QFieldDevProject project)
         {
