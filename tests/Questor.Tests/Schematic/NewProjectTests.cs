@@ -101,12 +101,13 @@ namespace Questor.Tests.Schematic
                 QCostValue root = ((IQCostEngine)topsides).RootCostValue;
                 Assert.All(new[] { "Quarters", "DrillingFacilities", "Process utilities", "Equipment", "PipingMat", "Materials" }, line => Assert.True(System.Convert.ToDouble(root.ReturnQCostValue(line).CostValue) > 0, line));
                 // Its seawater lift is within its limit; the oil default's (its cooling duty's 3,548 m3/h) takes some MW, and
-                // so does the power generation's demand (the lift was 9,202,614 m3/h at 22,086,274,431 MW, the demand 22,086,275 MW).
+                // so does the power generation's demand (the lift was 9,202,614 m3/h at 22,086,274,431 MW, the demand 22,086,275 MW),
+                // beside the utilities' own 1,417 MW of the placeholder data's 1 MW a tonne.
                 IQTechnicalEngine utilities = (IQTechnicalEngine)((Topside)topsides).GetSubComponent(Topside.TopsidesSubComponent.Utilities);
                 Assert.Equal(QValueStatusLevel.Normal, utilities.Properties["SeawaterLift"].Status.Level);
                 double liftPower = utilities.Properties["SeawaterLiftPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 double demand = ((IQTechnicalEngine)((Topside)topsides).Power).Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
-                Assert.True(!oil || liftPower > 1 && liftPower < 500 && demand > liftPower && demand < 500, liftPower + " " + demand);
+                Assert.True(!oil || liftPower > 1 && liftPower < 500 && demand > liftPower && demand < 5000, liftPower + " " + demand);
             }
             // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
             new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
