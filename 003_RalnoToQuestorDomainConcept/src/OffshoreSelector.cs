@@ -1510,13 +1510,15 @@ namespace RalnoTo.Questor.Domain.Concept
 				}		
 			}
 			// A topsides' first calculation differs from its next: its quarters read its power's once-through
-			// steam generator, which is calculated after them. Placing a topsides calculates it at once; the
-			// concept's are calculated here, so that the project's first full calculation is not theirs.
+			// steam generator, which is calculated after them, and its power's base load reads the equipment
+			// weight of its cost sheet. Placing a topsides calculates it at once; the concept's are calculated
+			// here, technical and cost, so that the project's first full calculation is not theirs.
 			foreach (TopsidesInfo topsidesInfo in _topsideInfo.Values)
 			{
 				QFieldDevComponent topsides = (QFieldDevComponent)_components[topsidesInfo.ID];
 				topsides.SetCalculationFlag(true);
 				((IQTechnicalEngine)topsides).Calculate();
+				((IQCostEngine)topsides).Calculate();
 				topsides.SetCalculationFlag(false);
 			}
 		}
