@@ -603,7 +603,7 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
-        public void ADefaultTopsidesDryWeightAndCostFollowItsWaterInjectionCapacityWithNoUnitConversionMessage()
+        public void ADefaultTopsidesPowerAndCostFollowItsWaterInjectionCapacityWithNoUnitConversionMessage()
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
             // ModifyNewTopside with the topsides menu as a new project has it: every function ticked.
@@ -616,6 +616,8 @@ namespace Questor.Tests.Domain
             project.CalculateAll();
             double weight = topsides.DryWeight;
             double cost = (double)((IQCostEngine)topsides).RootCostValue.CostValue;
+            System.Func<double> pumps = () => ((IQTechnicalEngine)topsides.Power).Properties["WaterInjectionPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            double power = pumps();
 
             Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.Contains("Error converting units"));
             Assert.InRange(weight, 1000.0, 1000000.0);
@@ -628,8 +630,11 @@ namespace Questor.Tests.Domain
             capacity.ForceParse(2 * capacity.ToDouble(capacity.QUnit.ID), capacity.QUnit.ID);
             topsides.ApplyChanges();
             project.CalculateAll();
-            Assert.True(topsides.DryWeight > weight);
-            Assert.True((double)((IQCostEngine)topsides).RootCostValue.CostValue > cost);
+            // Its pumps' power doubles; the generation sized on the utilities' placeholder demand (README) weighs no more.
+            Assert.True(power > 0);
+            Assert.Equal(2 * power, pumps(), 3);
+            Assert.True(topsides.DryWeight >= weight);
+            Assert.True((double)((IQCostEngine)topsides).RootCostValue.CostValue >= cost);
         }
 
         [Fact]

@@ -101,12 +101,12 @@ namespace Questor.Tests.Schematic
                 QCostValue root = ((IQCostEngine)topsides).RootCostValue;
                 Assert.All(new[] { "Quarters", "DrillingFacilities", "Process utilities", "Equipment", "PipingMat", "Materials" }, line => Assert.True(System.Convert.ToDouble(root.ReturnQCostValue(line).CostValue) > 0, line));
                 // Its seawater lift is within its limit; the oil default's (its cooling duty's 3,548 m3/h) takes some MW, and
-                // so does the power generation's demand.
+                // so does the power generation's demand, beside the utilities' own 1,417 MW of the placeholder data's 1 MW a tonne.
                 IQTechnicalEngine utilities = (IQTechnicalEngine)((Topside)topsides).GetSubComponent(Topside.TopsidesSubComponent.Utilities);
                 Assert.Equal(QValueStatusLevel.Normal, utilities.Properties["SeawaterLift"].Status.Level);
                 double liftPower = utilities.Properties["SeawaterLiftPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 double demand = ((IQTechnicalEngine)((Topside)topsides).Power).Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
-                Assert.True(!oil || liftPower > 1 && liftPower < 500 && demand > liftPower && demand < 500, liftPower + " " + demand);
+                Assert.True(!oil || liftPower > 1 && liftPower < 500 && demand > liftPower && demand < 5000, liftPower + " " + demand);
             }
             // The schedule the investment profile report and the Excel export build: its links (subsea to drilling and subsea) join activities the components have.
             new RalnoTo.Questor.Domain.Scheduling.Schedule(project).Calculate();
@@ -144,10 +144,7 @@ namespace Questor.Tests.Schematic
 
         /// <summary>
         /// Project > Field level data (water depth 150 m, max. ambient 25 C, reservoir 3500 m) or Project > Production profile
-        /// (6000 m3/d for 5 years) taken with OK shows the figures of any later full calculation: the topsides' utilities read the
-        /// power's demand and the cost sheets' weights of the calculation before, the subseas' tie-in point the production
-        /// line's outlet temperature before its sizing, their links the depth of nodes calculated after them (total 6,452.327 M$,
-        /// then 6,453.198 after Options > Contingency OK; 4,804.752, then 4,803.829).
+        /// (6000 m3/d for 5 years) taken with OK shows the figures of any later full calculation (Options > Contingency OK, or Save and Open).
         /// </summary>
         [Theory]
         [InlineData(false)]
@@ -186,6 +183,23 @@ namespace Questor.Tests.Schematic
 
             Assert.True(project.ProjectCost.Properties["TotalComponentCapex"].ToDouble() > 0);
             Assert.Equal(Figures(), shown);
+        }
+
+        /// <summary>
+        /// Topsides 1 > Power > Power requirement of a new offshore oil project: its water injection line is the water
+        /// injection's electric pump duty in MW, and the total demand takes it.
+        /// </summary>
+        [Fact]
+        public void NewOffshoreOilProjectsPowerRequirementTakesItsWaterInjectionPumpDuty()
+        {
+            Topside topsides = DefaultTopsides(true, out _);
+            double duty = ((IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection)).Properties["PumpDuty"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            QProperties power = ((IQTechnicalEngine)topsides.Power).Properties;
+            System.Func<string, double> mw = name => power[name].ToDouble(QUnitID.Mechanical_power_Megawatts);
+
+            Assert.True(duty > 1);
+            Assert.Equal(duty, mw("WaterInjectionPower"), 6);
+            Assert.True(mw("RequirementTotalDemand") - mw("Utilities") - mw("SeawaterLift") > duty);
         }
 
         /// <summary>A new offshore project's default concept calculated (its topsides), in metric units.</summary>
