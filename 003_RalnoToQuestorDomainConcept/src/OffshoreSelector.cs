@@ -1509,6 +1509,17 @@ namespace RalnoTo.Questor.Domain.Concept
 					}
 				}		
 			}
+			// A topsides' calculation starts from its cost sheet's weights (its power's base load reads the
+			// equipment weight). Placing a topsides calculates it at once; the concept's are calculated here,
+			// technical and cost, so that the project's first full calculation starts from their weights.
+			foreach (TopsidesInfo topsidesInfo in _topsideInfo.Values)
+			{
+				QFieldDevComponent topsides = (QFieldDevComponent)_components[topsidesInfo.ID];
+				topsides.SetCalculationFlag(true);
+				((IQTechnicalEngine)topsides).Calculate();
+				((IQCostEngine)topsides).Calculate();
+				topsides.SetCalculationFlag(false);
+			}
 		}
 
 		public override QFieldDevProject CreateProject()

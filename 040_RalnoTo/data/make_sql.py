@@ -193,7 +193,7 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
  ('Flexible',7850,0,65000),('GRP',1900,0,20000),('HDPE',950,0,3000)]}
 FIXED['TabMooringSoilCondition']=[  # MooringCalc: an anchor's weight factor by the soil condition's name (Soil.ConditionTypeStringEn), in column id order (factor, name): with no row of its name the anchors weigh 0
  (0.8,'Good'),(1.0,'Average'),(1.25,'Poor')]
-FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by its name (StartsAfterPhase) names the activity it follows (PhaseActivity), from its start (LinkStartToFinish) or its end, in column id order (install time, link, follows, name, then lags and durations of a month, the design's lag none, as a project management's start is its activities' earliest): with no row of its name an activity hangs on its project management's end, which is its activities' own end, and a typed start leaves it behind
+FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by its name (StartsAfterPhase) names the activity it follows (PhaseActivity), from its start (LinkStartToFinish) or its end, in column id order (install time, link, follows, name, then lags and durations of a month, the design's lag none, as a project management's start is its activities' earliest)
  (0,1,'ProjectManagement','Design',0,1,1,1,1),(500000,0,'Design','Materials',0,1,1,1,1),(1000000,0,'Materials','Construction',0,1,1,1,1)]
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days; subsea line testing
 # and pipeline trenching interpolate between two diameters): value and unit

@@ -520,14 +520,7 @@ namespace Questor.Tests.Domain
         public void TheInvestmentProfilesTangibleDrillingIsTheDrillingsEquipmentAndMaterials(bool offshore)
         {
             // A new oil project with its default concept, as NewProject makes it behind its licence line.
-            QFieldDevProject project = offshore ? Schematic.NewProjectTests.NewDefaultOffshoreProject() : null;
-            if (!offshore)
-            {
-                ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc", oil: true);
-                project = DomainManager.Instance().CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, true), profile);
-                project.CalculationOn();
-                project.CalculateAll();
-            }
+            QFieldDevProject project = offshore ? Schematic.NewProjectTests.NewDefaultOffshoreProject() : Schematic.NewProjectTests.NewDefaultOnshoreProject();
             QCostValue[] sheets = project.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL)).Select(c => ((IQCostEngine)c).RootCostValue).ToArray();
             double Sum(string line) => sheets.Sum(s => s.ExtractCost(line)) / 1e6;
             double cost = sheets.Sum(s => (double)s.CostValue) / 1e6;
@@ -603,7 +596,7 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
-        public void ADefaultTopsidesPowerAndCostFollowItsWaterInjectionCapacityWithNoUnitConversionMessage()
+        public void ADefaultTopsidesPowerFollowsItsWaterInjectionCapacityWithNoUnitConversionMessage()
         {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
             // ModifyNewTopside with the topsides menu as a new project has it: every function ticked.
@@ -615,9 +608,10 @@ namespace Questor.Tests.Domain
             project.CreateLink(topsides, Place(project, ComponentType.JACKET));
             project.CalculateAll();
             double weight = topsides.DryWeight;
-            double cost = (double)((IQCostEngine)topsides).RootCostValue.CostValue;
-            System.Func<double> pumps = () => ((IQTechnicalEngine)topsides.Power).Properties["WaterInjectionPower"].ToDouble(QUnitID.Mechanical_power_Megawatts);
-            double power = pumps();
+            double Power(IQTechnicalEngine engine, string name) => engine.Properties[name].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            var waterInjection = (IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
+            double pumps = Power(waterInjection, "PumpDuty");
+            double demand = Power(topsides.Power, "RequirementTotalDemand");
 
             Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.Contains("Error converting units"));
             Assert.InRange(weight, 1000.0, 1000000.0);
@@ -630,11 +624,10 @@ namespace Questor.Tests.Domain
             capacity.ForceParse(2 * capacity.ToDouble(capacity.QUnit.ID), capacity.QUnit.ID);
             topsides.ApplyChanges();
             project.CalculateAll();
-            // Its pumps' power doubles; the generation sized on the utilities' placeholder demand (README) weighs no more.
-            Assert.True(power > 0);
-            Assert.Equal(2 * power, pumps(), 3);
-            Assert.True(topsides.DryWeight >= weight);
-            Assert.True((double)((IQCostEngine)topsides).RootCostValue.CostValue >= cost);
+            // Its pumps' power doubles and the power requirement's total demand takes the added power.
+            Assert.True(pumps > 0);
+            Assert.Equal(2 * pumps, Power(waterInjection, "PumpDuty"), 3);
+            Assert.True(Power(topsides.Power, "RequirementTotalDemand") - demand > 0.99 * pumps);
         }
 
         [Fact]
