@@ -88,8 +88,7 @@ namespace Questor.Tests.Schematic
                 section.BeginSection();
                 SheetView list = ((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet;
                 Assert.Equal(oil, Enumerable.Range(0, list.RowCount).Any(r => Enumerable.Range(0, list.ColumnCount).Any(c => list.Cells[r, c].Text == "Acid gas removal contactor")));
-                // Its first figures are those of any later full calculation (the topsides' quarters read the power's
-                // steam generator of the calculation before: 1,024.424 M$ at first, 1,024.464 after Options > Contingency OK).
+                // Its first figures are those of any later full calculation.
                 double first = System.Convert.ToDouble(((IQCostEngine)topsides).RootCostValue.CostValue);
                 double capex = project.ProjectCost.Properties["TotalComponentCapex"].ToDouble();
                 project.CalculateAll();
