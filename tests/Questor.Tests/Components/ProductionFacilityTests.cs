@@ -2,8 +2,6 @@ using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Concept;
-using RalnoTo.Questor.Domain.Project;
 using Xunit;
 
 namespace Questor.Tests.Components

@@ -316,13 +316,20 @@ namespace Questor.Tests.Domain
         public void ATypedStartShownInTheCapexScheduleIsWhatOkKeeps()
         {
             // Topsides 1's start typed as month 18.
-            AssertTheTopsidesStartShownIsWhatOkKeeps(18, display =>
-            {
-                var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
-                int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Topsides")) + 1;
-                sheet.Cells[row, 1].Value = 18;
-                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
-            });
+            AssertTheTopsidesStartShownIsWhatOkKeeps(18, display => TypeStart(display, "Topsides", 18));
+        }
+
+        /// <summary>
+        /// Project > Scheduling: a month typed as the start of the component whose name begins so, on its collapsed row;
+        /// the text the cell shows after.
+        /// </summary>
+        private static string TypeStart(ScheduleDisplay display, string component, int month)
+        {
+            var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+            int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith(component)) + 1;
+            sheet.Cells[row, 1].Value = month;
+            typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
+            return sheet.Cells[row, 1].Text;
         }
 
         [Fact]
@@ -383,11 +390,7 @@ namespace Questor.Tests.Domain
             string shown;
             using (var display = new ScheduleDisplay(schedule))
             {
-                var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
-                int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Offshore pipeline")) + 1;
-                sheet.Cells[row, 1].Value = 30;
-                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
-                shown = sheet.Cells[row, 1].Text;
+                shown = TypeStart(display, "Offshore pipeline", 30);
             }
             project.Scheduling = schedule;
             schedule.Calculate();

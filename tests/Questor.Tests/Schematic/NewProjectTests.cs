@@ -150,8 +150,7 @@ namespace Questor.Tests.Schematic
         [InlineData(true)]
         public void AFieldLevelOrProfileChangeShowsTheFiguresOfARecalculation(bool profile)
         {
-            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            QFieldDevProject project = NewDefaultOffshoreProject();
+            Topside topsides = DefaultTopsides(true, out QFieldDevProject project);
             QProperties field = project.FieldDevProfile.Properties;
             void Enter(string name, double value, QUnitID unit) { field[name].Parse(value, unit); field[name].IsLocked = true; }
             if (profile)
@@ -169,7 +168,6 @@ namespace Questor.Tests.Schematic
                 project.FieldDevProfile.Recalculate();
             }
             project.CalculateAll();
-            Topside topsides = project.ComponentsSorted.OfType<Topside>().Single();
             string[] Figures() => project.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
                 .Concat(new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(),
                     ((IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.Utilities)).Properties["CoolingMedium"].ToDouble(QUnitID.Heat_duty_Megawatts),
