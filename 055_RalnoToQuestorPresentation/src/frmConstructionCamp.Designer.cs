@@ -39,7 +39,6 @@ namespace RalnoTo.Questor.Presentation
             this.qvalTxtWellsMhrs = new RalnoTo.Questor.Presentation.QValueControls.QValueTextBox();
             this.lblWellpads = new System.Windows.Forms.Label();
             this.qvalTxtPFMhrs = new RalnoTo.Questor.Presentation.QValueControls.QValueTextBox();
-            ((System.ComponentModel.ISupportInitialize)(this.qvalcntMain)).BeginInit();
             this.qvalcntMain.SuspendLayout();
             this.pnlButtons.SuspendLayout();
             this.grpConstructionCamp.SuspendLayout();
@@ -357,7 +356,6 @@ namespace RalnoTo.Questor.Presentation
             this.ClientSize = new System.Drawing.Size(514, 264);
             this.Name = "frmConstructionCamp";
             this.Text = "Construction camp";
-            ((System.ComponentModel.ISupportInitialize)(this.qvalcntMain)).EndInit();
             this.qvalcntMain.ResumeLayout(false);
             this.pnlButtons.ResumeLayout(false);
             this.grpConstructionCamp.ResumeLayout(false);

@@ -412,13 +412,11 @@ namespace RalnoTo.Questor.Presentation
             this.qvaltxtStorageCapacity = new global::RalnoTo.Questor.Presentation.QValueControls.QValueTextBox();
             this.qvalchkDryOilTank = new global::RalnoTo.Questor.Presentation.QValueControls.QValueCheckBox();
             this.qvaltxtExportRate = new global::RalnoTo.Questor.Presentation.QValueControls.QValueTextBox();
-            ((global::System.ComponentModel.ISupportInitialize)(this.qvalcntMain)).BeginInit();
             this.qvalcntMain.SuspendLayout();
             this.pnlButtons.SuspendLayout();
             this.gbPipelineSizing.SuspendLayout();
             this.gbPipelineDetails.SuspendLayout();
             this.grpDriver.SuspendLayout();
-            ((global::System.ComponentModel.ISupportInitialize)(this.qvalcntPipelineSizing)).BeginInit();
             this.qvalcntPipelineSizing.SuspendLayout();
             this.grpDetails.SuspendLayout();
             this.grpWeights.SuspendLayout();
@@ -946,14 +944,12 @@ namespace RalnoTo.Questor.Presentation
             this.ClientSize = new System.Drawing.Size(689, 556);
             this.Name = "frmOilExport";
             this.Text = "Oil export";
-            ((global::System.ComponentModel.ISupportInitialize)(this.qvalcntMain)).EndInit();
             this.qvalcntMain.ResumeLayout(false);
             this.pnlButtons.ResumeLayout(false);
             this.gbPipelineSizing.ResumeLayout(false);
             this.gbPipelineDetails.ResumeLayout(false);
             this.grpDriver.ResumeLayout(false);
             this.grpDriver.PerformLayout();
-            ((global::System.ComponentModel.ISupportInitialize)(this.qvalcntPipelineSizing)).EndInit();
             this.qvalcntPipelineSizing.ResumeLayout(false);
             this.grpDetails.ResumeLayout(false);
             this.grpWeights.ResumeLayout(false);

@@ -199,6 +199,43 @@ namespace Questor.Tests.Schematic
             Assert.True(mw("RequirementTotalDemand") - mw("Utilities") - mw("SeawaterLift") > duty);
         }
 
+        /// <summary>
+        /// Topsides 1's input sheet > Oil export on a new offshore oil project (ShowSubComponentForm): the form opens and shows
+        /// the oil export's rate and pump differential pressure.
+        /// </summary>
+        [Fact]
+        public void NewOffshoreOilProjectsTopsidesSheetOpensItsOilExportShowingItsFigures()
+        {
+            Topside topsides = DefaultTopsides(true, out _);
+            QProperties export = ((IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.OilExport)).Properties;
+            var shown = new System.Collections.Generic.List<double>();
+            System.EventHandler answer = (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<frmOilExport>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || dialog.DialogResult == System.Windows.Forms.DialogResult.Cancel) return;
+                foreach (string box in new[] { "qvaltxtExportRate", "qvaltxtPumpDiffPressure" })
+                    shown.Add(double.Parse(dialog.Controls.Find(box, true).Single().Controls.OfType<System.Windows.Forms.TextBox>().Single().Text));
+                dialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            };
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var sheet = ComponentUIFactory.GetComponentDetail(topsides).InputSheet;
+                form.Controls.Add(sheet);
+                System.Windows.Forms.Application.Idle += answer;
+                try
+                {
+                    typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(sheet.Controls.Find("subcmdOilExport", true).Single(), new object[] { System.EventArgs.Empty });
+                }
+                finally { System.Windows.Forms.Application.Idle -= answer; }
+            }
+
+            Assert.Equal(2, shown.Count);
+            Assert.All(shown, f => Assert.True(f > 0));
+            Assert.Equal(export["ExportRate"].ToDouble(export["ExportRate"].QUnit), shown[0], 6);
+            Assert.Equal(export["PumpDifferentialPressureChange"].ToDouble(export["PumpDifferentialPressureChange"].QUnit), shown[1], 6);
+        }
+
         /// <summary>A new offshore project's default concept calculated (its topsides), in metric units.</summary>
         private static Topside DefaultTopsides(bool oil, out QFieldDevProject project)
         {
