@@ -280,9 +280,8 @@ namespace RalnoTo.Questor.Domain.Component
 			// checks use the stored value.
 			duty = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
 			// DeratedPower = Power / DeratingFactor, e.g. 10000 / 0.8 = 12500 kW. DeratingFactor
-			// starts at 0.0, which gives a non-finite result until a factor is set. The value is
-			// stored as kW while the read below uses _PowerCalculationUnit.
-			_qPropTE["DeratedPower"].Parse((duty / _qPropTE["DeratingFactor"].ToDouble()), QUnitID.Mechanical_power_Kilowatts);
+			// starts at 0.0, which gives a non-finite result until a factor is set.
+			_qPropTE["DeratedPower"].Parse((duty / _qPropTE["DeratingFactor"].ToDouble()), _PowerCalculationUnit);
 			_TemperatureOut = temperatureOut;
 			int trainsControl = (int) TechnicalGlobalDatabase.GetItem(DataItem.ExportCompressorTrainControl, QUnitID.Dimensionless_Dimensionless);
 			double designQ = _qPropTE["DesignQuantity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);

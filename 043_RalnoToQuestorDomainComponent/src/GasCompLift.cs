@@ -210,7 +210,7 @@ namespace RalnoTo.Questor.Domain.Component
             power = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
             // Derated power is the shaft power divided by the derating factor, for example 9000 kW
             // at a factor of 0.9 gives 10000 kW. A zero factor makes this infinite or NaN.
-            _qPropTE["DeratedPower"].Parse((power / _qPropTE["DeratingFactor"].ToDouble()), QUnitID.Mechanical_power_Kilowatts);
+            _qPropTE["DeratedPower"].Parse((power / _qPropTE["DeratingFactor"].ToDouble()), _PowerCalculationUnit);
             _TemperatureOut = tempOut;
             int CompressorSparing = (int)TechnicalGlobalDatabase.GetItem(DataItem.PowerSparingFactor);
             

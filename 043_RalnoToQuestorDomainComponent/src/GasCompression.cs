@@ -901,10 +901,10 @@ namespace RalnoTo.Questor.Domain.Component
 			//
 			_qPropTE["ElectricPower"].Parse( electricPowerRequired, QUnitID.Mechanical_power_Megawatts );
 			_qPropTE["LiftInjElectricPower"].Parse( liftInjPowerReqMW, QUnitID.Mechanical_power_Megawatts );
-			_qPropTE["ExportElectricPower"].Parse( expGpowerReqMW, QUnitID.Mechanical_power_Kilowatts );
-			_qPropTE["FlashElectricPower"].Parse(flashPowerReqMW, QUnitID.Mechanical_power_Kilowatts);
-			_qPropTE["InjectionElectricPower"].Parse(injPowerReqMW, QUnitID.Mechanical_power_Kilowatts);
-			_qPropTE["LiftElectricPower"].Parse(liftPowerReqMW, QUnitID.Mechanical_power_Kilowatts);
+			_qPropTE["ExportElectricPower"].Parse( expGpowerReqMW, QUnitID.Mechanical_power_Megawatts );
+			_qPropTE["FlashElectricPower"].Parse(flashPowerReqMW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE["InjectionElectricPower"].Parse(injPowerReqMW, QUnitID.Mechanical_power_Megawatts);
+			_qPropTE["LiftElectricPower"].Parse(liftPowerReqMW, QUnitID.Mechanical_power_Megawatts);
 		}
 		private void GetTurbineCosts()
 		{

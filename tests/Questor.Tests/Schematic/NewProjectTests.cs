@@ -199,6 +199,23 @@ namespace Questor.Tests.Schematic
             Assert.True(mw("RequirementTotalDemand") - mw("Utilities") - mw("SeawaterLift") > duty);
         }
 
+        /// <summary>
+        /// Topsides 1 > Power > Power requirement of a new offshore gas project: its export compression line is the export
+        /// gas compressor's electric power in MW; Gas compression shows its derated power, the power over the derating factor.
+        /// </summary>
+        [Fact]
+        public void NewOffshoreGasProjectsPowerRequirementTakesItsExportCompressorsElectricPower()
+        {
+            Topside topsides = DefaultTopsides(false, out _);
+            var compressor = (GasCompGeneral)topsides.SubProject.SubComponents.OfType<GasCompression>().Single().GetCompressionSystem(GasCompression.GasCompressionSubType.ExportGasCompressor);
+            QProperties properties = ((IQTechnicalEngine)compressor).Properties;
+            double electric = compressor.ElectricPowerRequired_MW();
+
+            Assert.True(electric > 0);
+            Assert.Equal(electric, ((IQTechnicalEngine)topsides.Power).Properties["ExportCompresion"].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
+            Assert.Equal(properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts) / properties["DeratingFactor"].ToDouble(), properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
+        }
+
         /// <summary>A new offshore project's default concept calculated (its topsides), in metric units.</summary>
         private static Topside DefaultTopsides(bool oil, out QFieldDevProject project)
         {
