@@ -294,7 +294,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Derated power is shaft power divided by the derating factor, so 4000 hp at a factor
             // of 0.8 gives 5000 hp. A derating factor of zero yields an infinite or NaN value
             // rather than an exception.
-            _qPropTE["DeratedPower"].Parse((double)(StagePower / nDeratingFactor), QUnitID.Mechanical_power_Horse_power_Imperial_550_ft_lbs); //HARDCODED UNIT
+            _qPropTE["DeratedPower"].Parse((double)(StagePower / nDeratingFactor), _PowerCalculationUnit);
             _TemperatureOut = StageDischargeTemperature;
 
             int pow_alloc_me = (int)this.TechnicalGlobalDatabase.GetItem(DataItem.COMPS_PER_TRAIN);
