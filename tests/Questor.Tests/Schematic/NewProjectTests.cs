@@ -88,13 +88,16 @@ namespace Questor.Tests.Schematic
                 section.BeginSection();
                 SheetView list = ((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet;
                 Assert.Equal(oil, Enumerable.Range(0, list.RowCount).Any(r => Enumerable.Range(0, list.ColumnCount).Any(c => list.Cells[r, c].Text == "Acid gas removal contactor")));
-                // Its first figures are those of any later full calculation.
+                // Its first figures are those of any later full calculation (its power's base load to the kW).
                 double first = System.Convert.ToDouble(((IQCostEngine)topsides).RootCostValue.CostValue);
                 double capex = project.ProjectCost.Properties["TotalComponentCapex"].ToDouble();
+                double BaseLoad() => ((IQTechnicalEngine)((Topside)topsides).Power).Properties["BaseLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                double load = BaseLoad();
                 project.CalculateAll();
                 Assert.True(first > 0);
                 Assert.Equal(first, System.Convert.ToDouble(((IQCostEngine)topsides).RootCostValue.CostValue));
                 Assert.Equal(capex, project.ProjectCost.Properties["TotalComponentCapex"].ToDouble());
+                Assert.Equal(load, BaseLoad(), 3);
                 // Its equipment and bulk materials are costed: the quarters', drilling facilities' and process utilities' lines,
                 // and the bulks, at their rates a tonne.
                 QCostValue root = ((IQCostEngine)topsides).RootCostValue;
