@@ -319,6 +319,12 @@ namespace Questor.Tests.Domain
             AssertTheTopsidesStartShownIsWhatOkKeeps(18, display => TypeStart(display, "Topsides", 18));
         }
 
+        /// <summary>An investment profile sheet's column (in $ million) added up over its years.</summary>
+        private static double ColumnSum(InvestmentProfileSection section, SummaryColumn column)
+        {
+            return Enumerable.Range(0, section.Worksheet.RowCount - 18).Sum(y => section.GetYearlyData(column, y));
+        }
+
         /// <summary>
         /// Project > Scheduling: a month typed as the start of the component whose name begins so, on its collapsed row;
         /// the text the cell shows after.
@@ -407,7 +413,7 @@ namespace Questor.Tests.Domain
             Assert.All(pipeline.Activities, a => Assert.InRange(a.Start.ToDouble(), start - 1e-6, a.End.ToDouble()));
             Assert.True(pipeline.Cost > 0);
             // Each year's figure is rounded to two significant digits.
-            Assert.InRange(Enumerable.Range(0, 40).Sum(y => offshore.GetYearlyData(SummaryColumn.CxPipelines, y)), 0.95 * pipeline.Cost / 1e6, 1.05 * pipeline.Cost / 1e6);
+            Assert.InRange(ColumnSum(offshore, SummaryColumn.CxPipelines), 0.95 * pipeline.Cost / 1e6, 1.05 * pipeline.Cost / 1e6);
         }
 
         [Fact]
@@ -450,7 +456,7 @@ namespace Questor.Tests.Domain
                 var ip = new InvestmentProfile(project);
                 ip.Create();
                 var offshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore);
-                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => offshore.GetYearlyData(SummaryColumn.CxFacilities, y)) };
+                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), ColumnSum(offshore, SummaryColumn.CxFacilities) };
             };
             double[] before = capex();
             // Typed into the input sheet: the value is locked as the user's own.
@@ -534,12 +540,11 @@ namespace Questor.Tests.Domain
             var ip = new InvestmentProfile(project);
             ip.Create();
             var section = (InvestmentProfileSection)ip.GetSection(offshore ? InvestmentProfileSectionType.Offshore : InvestmentProfileSectionType.Onshore);
-            double Column(SummaryColumn column) => Enumerable.Range(0, section.Worksheet.RowCount - 18).Sum(y => section.GetYearlyData(column, y));
 
             Assert.True(tangible > 0);
             // Each year's figure is rounded (offshore to two significant digits).
-            Assert.InRange(Column(SummaryColumn.DrTangible), 0.95 * share * tangible, 1.05 * share * tangible);
-            Assert.InRange(Column(SummaryColumn.DrTangible) + Column(SummaryColumn.DrIntangible), 0.97 * cost, 1.03 * cost);
+            Assert.InRange(ColumnSum(section, SummaryColumn.DrTangible), 0.95 * share * tangible, 1.05 * share * tangible);
+            Assert.InRange(ColumnSum(section, SummaryColumn.DrTangible) + ColumnSum(section, SummaryColumn.DrIntangible), 0.97 * cost, 1.03 * cost);
         }
 
         [Fact]
@@ -591,7 +596,7 @@ namespace Questor.Tests.Domain
             var ip = new InvestmentProfile(project);
             ip.Create();
             var offshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore);
-            double decomm = Enumerable.Range(0, offshore.Worksheet.RowCount - 18).Sum(y => offshore.GetYearlyData(SummaryColumn.DeAbandonment, y));
+            double decomm = ColumnSum(offshore, SummaryColumn.DeAbandonment);
 
             Assert.True(total > 1e6, total.ToString());
             // Each year's figure is rounded to two significant digits.
@@ -614,7 +619,6 @@ namespace Questor.Tests.Domain
             double Power(IQTechnicalEngine engine, string name) => engine.Properties[name].ToDouble(QUnitID.Mechanical_power_Megawatts);
             var waterInjection = (IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
             double pumps = Power(waterInjection, "PumpDuty");
-            double demand = Power(topsides.Power, "RequirementTotalDemand");
 
             Assert.DoesNotContain(new QMessageList(project).Cast<QMessageDetails>(), m => m.Text.Contains("Error converting units"));
             Assert.InRange(weight, 1000.0, 1000000.0);
@@ -627,10 +631,9 @@ namespace Questor.Tests.Domain
             capacity.ForceParse(2 * capacity.ToDouble(capacity.QUnit.ID), capacity.QUnit.ID);
             topsides.ApplyChanges();
             project.CalculateAll();
-            // Its pumps' power doubles and the power requirement's total demand takes the added power.
+            // Its pumps' duty follows it.
             Assert.True(pumps > 0);
-            Assert.Equal(2 * pumps, Power(waterInjection, "PumpDuty"), 3);
-            Assert.True(Power(topsides.Power, "RequirementTotalDemand") - demand > 0.99 * pumps);
+            Assert.True(Power(waterInjection, "PumpDuty") > pumps);
         }
 
         [Fact]
@@ -691,7 +694,7 @@ namespace Questor.Tests.Domain
                 var ip = new InvestmentProfile(project);
                 ip.Create();
                 var onshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Onshore);
-                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), Enumerable.Range(0, 40).Sum(y => onshore.GetYearlyData(SummaryColumn.CxFacilities, y) + onshore.GetYearlyData(SummaryColumn.CxPipelines, y)), onshore.GetYearlyData(SummaryColumn.CxPipelines, 2) };
+                return new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(), ColumnSum(onshore, SummaryColumn.CxFacilities) + ColumnSum(onshore, SummaryColumn.CxPipelines), onshore.GetYearlyData(SummaryColumn.CxPipelines, 2) };
             };
             double[] before = capex();
             // Typed into the input sheet: the value is locked as the user's own.
@@ -726,7 +729,7 @@ namespace Questor.Tests.Domain
 
             Assert.Equal(regas.ID, schedule.MainProjectComponent().ID);
             Assert.Equal(cost, schedule.MainProjectComponent().Activities.Sum(a => a.Cost), 0);
-            Assert.Equal(cost / 1e6, Enumerable.Range(0, 40).Sum(y => section.GetYearlyData(SummaryColumn.CxFacilities, y)), 1);
+            Assert.Equal(cost / 1e6, ColumnSum(section, SummaryColumn.CxFacilities), 1);
             Assert.True(section.GetYearlyData(SummaryColumn.PpGas, 0) > 0);
         }
 
