@@ -53,8 +53,7 @@ namespace Questor.Tests.Reports
         public void TheWorkbookHoldsTheFacilitysCostSheet()
         {
             // ExportSelectionToExcel with the facility's and an onshore pipeline's sheets chosen in
-            // the wizard: the pipeline's stations' and decommissioning sheets follow its own (a
-            // station's sheet failed on its location, and the pipeline's later sheets were dropped).
+            // the wizard: the pipeline's stations' and decommissioning sheets follow its own.
             var pipeline = Domain.ProjectCostsTests.Place(_project, ComponentType.ONSHOREPIPE);
             FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { new ComponentReportItem(_facility.Alias, _facility) { InputSheetSelected = false },
                 new ComponentReportItem(pipeline.Alias, pipeline) { InputSheetSelected = false } }, out string[] failures);
@@ -73,7 +72,7 @@ namespace Questor.Tests.Reports
         {
             // ExportSelectionToExcel (as the terminal's print preview and the report's LNG regas
             // item) in the onshore project, which opens no offshore procurement strategy: the
-            // process utilities' sheet, whose location is offshore, failed on its strategy.
+            // process utilities' sheet, whose location is offshore, is written too.
             var regas = (LngRegasOnshore)Domain.ProjectCostsTests.Place(_project, ComponentType.LNGREGASONSHORE);
             FpSpread workbook = ExportToExcelHelper.CreateExcelExportWorkbook(new ReportItem[] { new ComponentReportItem(regas.Alias, regas) { InputSheetSelected = false } }, out string[] failures);
             Assert.Empty(failures);
@@ -85,8 +84,8 @@ namespace Questor.Tests.Reports
         [Fact]
         public void TheOnshoreDrillingsReportShowsItsReservoirDepthAndPrintsItsWholeCostSheet()
         {
-            // Onshore drilling 1's component report, Input data: its print failed on a missing
-            // template; the other onshore components that had none print theirs too.
+            // Onshore drilling 1's component report, Input data, prints from its own template; the
+            // other onshore components print theirs too.
             DrillingOnshore drilling = _project.ComponentsSorted.OfType<DrillingOnshore>().First();
             double depth = ((IQTechnicalEngine)drilling).Properties["ReservoirDepth"].ToDouble(new QPrecision(QPrecisionType.SignificantFigures, 4));
             Assert.True(depth > 0);
@@ -131,7 +130,7 @@ namespace Questor.Tests.Reports
             Assert.True(utilities > 0);
             Assert.Equal(utilities, power["Utilities"].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
             double demand = power["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts);
-            // The emergency generator serves a part of it (3.32 MW; it was read in kW as 3,320 MW).
+            // The emergency generator serves a part of it (3.32 MW).
             Assert.True(power["EmergencyPower"].ToDouble(QUnitID.Mechanical_power_Megawatts) < demand);
             int genset = Enumerable.Range(0, sheet.RowCount).Single(r => sheet.Cells[r, 2].Text == "Generator set");
             double capacity = Convert.ToDouble(sheet.Cells[genset, 5].Value);

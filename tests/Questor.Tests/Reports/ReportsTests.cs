@@ -121,7 +121,7 @@ namespace Questor.Tests.Reports
         [Fact]
         public void TheOffshoreComponentsWithoutATemplateBeforePrintTheirInputSheet()
         {
-            // Their print failed on a missing template ("Failed to initialise document for printing").
+            // Each prints from its own template.
             foreach (ComponentType type in new[] { ComponentType.LANDFALL, ComponentType.POWERCABLEOFFSHORE, ComponentType.WINDFARMOFFSHORE, ComponentType.BARGE, ComponentType.BRIDGELINK,
                 ComponentType.CYLINDRICALHULL, ComponentType.GBS, ComponentType.OFFSHORELOADING, ComponentType.SEMISUB, ComponentType.SPARBUOY, ComponentType.TLP, ComponentType.TANKER })
                 AssertInputSheetReportShowsAlias(Place(type));

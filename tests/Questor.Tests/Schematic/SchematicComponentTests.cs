@@ -659,7 +659,7 @@ namespace Questor.Tests.Schematic
             Changed(group, "WellCount_ProductionNatural", 10, QUnitID.Dimensionless_Dimensionless);
             QProperties wellpad = ((IQTechnicalEngine)group.Wellpads[0]).Properties;
 
-            // 10 kW of emergency power: one set of the table's 1 MW (and 1 te), not a set for each kilowatt.
+            // 10 kW of emergency power: one set of the table's 1 MW (and 1 te).
             Assert.Equal(10.0, wellpad["Power_EmergencyRequirement"].ToDouble(QUnitID.Mechanical_power_Kilowatts), 6);
             Assert.Equal(1.0, wellpad["Power_EmergencyWeight"].ToDouble(QUnitID.Mass_Tonnes), 6);
         }
@@ -692,7 +692,7 @@ namespace Questor.Tests.Schematic
             Changed(group, "WellCount_WaterInjection", 4, QUnitID.Dimensionless_Dimensionless);
             Changed(group, "WellFlow_WaterInjection", 9905.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
-            // One pump takes it: the limit a train is 250 Mbbl/d, not 250 bbl/d.
+            // One pump takes it: the limit a train is 250 Mbbl/d.
             QValue pumps = ((IQTechnicalEngine)_project.ComponentsSorted.OfType<ProductionFacility>().Single().WaterInjection).Properties["NumberOfPumps"];
             Assert.Equal(1, pumps.ToInt());
             Assert.Equal(QValueStatusLevel.Normal, pumps.Status.Level);
@@ -708,7 +708,7 @@ namespace Questor.Tests.Schematic
             var line = AddedOnLink(ComponentType.ONSHOREPIPE, "Onshore pipeline 1", facility, terminal);
             facility.ApplyChanges();
 
-            // Its storage holds the oil flow (handed on in thousand barrels a day) for the storage time, not a thousand times it.
+            // Its storage holds the oil flow (handed on in thousand barrels a day) for the storage time.
             QProperties storage = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductStorage)).Properties;
             double oil_m3 = facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day) * storage[RalnoTo.Questor.Onshore.ProductStorage.PropertyName.OilStorageTime].ToDouble(QUnitID.Time_Days);
             Assert.True(oil_m3 > 0.0);
@@ -716,7 +716,7 @@ namespace Questor.Tests.Schematic
             // Each tank, sized in metres, holds its share below a 0.5 m freeboard.
             double tank_m3 = storage["OilTankVolume"].ToDouble(QUnitID.Liquid_volume_Cubic_metre), diameter_m = storage["OilTankDiameter"].ToDouble(QUnitID.Length_Metres);
             Assert.InRange(System.Math.PI / 4 * diameter_m * diameter_m * (storage["OilTankHeight"].ToDouble(QUnitID.Length_Metres) - 0.5), tank_m3, 2 * tank_m3);
-            // Its product export pumps the same flow, not a thousand times it per hour.
+            // Its product export pumps the same flow.
             QProperties export = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductExport)).Properties;
             Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), export["Oil_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
             // The terminal takes in that flow through the line (handed on in thousand barrels a day).
@@ -725,7 +725,7 @@ namespace Questor.Tests.Schematic
             Changed(line, PipelineOnshore.PropertyName.FlowType, (int)RalnoTo.Questor.Domain.Component.PipeSize.FlowType.TwoPhase, QUnitID.Dimensionless_Dimensionless);
             terminal.ApplyChanges();
             Assert.Equal(facility.LiquidOilFlow.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), ((IQTechnicalEngine)terminal).Properties[Terminal.PropertyName.Liquid_CapacityOil].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour), 3);
-            // Its closed drains and flare weigh a share of a tonne for each m3 stored, as the terminal's do, not a tonne.
+            // Its closed drains and flare weigh a share of a tonne for each m3 stored, as the terminal's do.
             QProperties utilities = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Utilities)).Properties;
             Assert.InRange(utilities["ClosedDrainsWeight"].ToDouble(QUnitID.Mass_Tonnes), 0.0, oil_m3 / 2);
             Assert.InRange(utilities["ReliefFlareWeight"].ToDouble(QUnitID.Mass_Tonnes), 0.0, oil_m3 / 2);
@@ -821,10 +821,9 @@ namespace Questor.Tests.Schematic
             _project.AddComponent(regas);
             regas.ApplyChanges();
 
-            // Placed with its default inputs it costs millions, not 1e18 $ (a recondenser sized in scf a day,
-            // an in-tank pump for each barrel a day, a berth for each cubic metre of tanker).
+            // Placed with its default inputs it costs millions.
             Assert.InRange(Total(regas), 1e6, 1e9);
-            // The figure at placement is the one it keeps: a full calculation with nothing changed (its stabiliser was added uncalculated).
+            // The figure at placement is the one it keeps: a full calculation with nothing changed.
             double placed = Total(regas);
             _project.CalculateAll();
             Assert.Equal(placed, Total(regas));
