@@ -348,8 +348,7 @@ namespace RalnoTo.Questor.Domain.Component.CustomEquipment
                 double returnValue = 0.0;
                 foreach (IQTechnicalEngine itemTE in this)
                 {
-                    // Adds up in kW, although the name of this property says MW.
-                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.PowerRequirement].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                    returnValue += itemTE.Properties[CustomEquipmentItem.PropertyName.PowerRequirement].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 }
                 return returnValue;
             }
