@@ -52,7 +52,7 @@ namespace RalnoTo.Questor.Domain.Component
         public QFieldDevComponent ExportPipeline { get; private set; }
 
         private TurbineMechanicalDriveData Turbine { get; }
-            = new TurbineMechanicalDriveData(DevelopmentLocation.Onshore);
+            = new TurbineMechanicalDriveData(DevelopmentLocation.Offshore);
 
         public OilExport(string displayName)
             : base(displayName)
@@ -745,7 +745,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             DriverType driverType;
             // Precedence: adapter preference for electric, then the database default for gas
-            // engines, then turbines above 4 kW total pump power, else electric.
+            // engines, then turbines above 4 MW total pump power, else electric.
             if (_adapter.PreferElectricDriver)
             {
                 driverType = DriverType.Electric;
@@ -754,7 +754,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 driverType = DriverType.GasEngine;
             }
-            else if (_qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts) > 4)
+            else if (_qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Megawatts) > 4)
             {
                 driverType = DriverType.GasTurbine;   
             }
@@ -943,7 +943,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                double totalPumpPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                double totalPumpPower = _qPropTE[PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                 double capacityPerOnlineMachine;
 
@@ -951,7 +951,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     case DriverType.GasEngine:
                     case DriverType.Electric:
-                        // Per-machine capacity in kW used to size the number of units; gas engine
+                        // Per-machine capacity in MW used to size the number of units; gas engine
                         // and electric share the same step.
                         capacityPerOnlineMachine = 4;
                         break;
@@ -963,8 +963,8 @@ namespace RalnoTo.Questor.Domain.Component
                 }
 
                 // Adding just under 1 before RoundUp yields the whole units needed plus one spare.
-                // Example: 10 kW with electric drivers (4 kW per machine) gives 2.5 + 0.99...,
-                // rounded up to 4 units; 8 kW exactly gives 2 + 0.99... rounded to 3. Zero power
+                // Example: 10 MW with electric drivers (4 MW per machine) gives 2.5 + 0.99...,
+                // rounded up to 4 units; 8 MW exactly gives 2 + 0.99... rounded to 3. Zero power
                 // still gives 1 unit.
                 var requiredUnits = totalPumpPower / capacityPerOnlineMachine + 0.9999999999999;
                 var numberOfStandbyMachines = Maths.RoundUp(requiredUnits);
@@ -987,14 +987,12 @@ namespace RalnoTo.Questor.Domain.Component
             double exportRateM3 = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow)
                 .Convert(QUnitID.Liquid_volume_flow_Barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, exportRate);
 
-            // Hydraulic power in kW: flow in m3/s times differential pressure in bar gives kJ/s
-            // only after multiplying by 100, so dividing by 10 follows the unit convention of this
-            // model and must stay paired with the m3/s conversion above. A zero pump efficiency
-            // from the database would divide by zero.
+            // Hydraulic power in MW: flow in m3/s times differential pressure in bar is 0.1 MW.
+            // A zero pump efficiency from the database would divide by zero.
             double power
                 = exportRateM3 * dP / 10 / pumpEfficiency;
 
-            totalPumpPower.Parse(power, QUnitID.Mechanical_power_Kilowatts);
+            totalPumpPower.Parse(power, QUnitID.Mechanical_power_Megawatts);
 
 
             var qValueList = new QValueList(totalPumpPower);
