@@ -1872,8 +1872,7 @@ namespace RalnoTo.Questor.Domain.Component
             tempTotalWeight -= _qPropTE["HelideckWeight"];
             equipmentObject.AddData(EquipmentListColumn.DryWeight, tempTotalWeight);
             
-            // The power column is given in kW, but the value passed is Power_MW.
-            equipmentObject.AddData(EquipmentListColumn.Power, QUnitCategoryID.PowerSmall, QUnitID.Mechanical_power_Kilowatts, Power_MW);
+            equipmentObject.AddData(EquipmentListColumn.Power, QUnitCategoryID.PowerLarge, QUnitID.Mechanical_power_Megawatts, Power_MW);
 
             return equipmentObject;
         }
