@@ -199,6 +199,39 @@ namespace Questor.Tests.Schematic
             Assert.True(mw("RequirementTotalDemand") - mw("Utilities") - mw("SeawaterLift") > duty);
         }
 
+        /// <summary>
+        /// Topsides 1 > Power > Power requirement of a new offshore oil project, in MW: its oil export line is the electric
+        /// export pumps' flow times head over their efficiency (m3/s x bar / 10 is MW), a custom equipment item drawing 2 MW
+        /// (Custom equipment > Add) adds 2 MW, and Reports > Project equipment list shows the quarters' power as it does.
+        /// </summary>
+        [Fact]
+        public void NewOffshoreOilProjectsPowerRequirementTakesItsExportPumpsCustomEquipmentAndQuartersInMegawatts()
+        {
+            Topside topsides = DefaultTopsides(true, out _);
+            var export = (QFieldDevComponent)topsides.GetSubComponent(Topside.TopsidesSubComponent.OilExport);
+            QProperties pumps = ((IQTechnicalEngine)export).Properties;
+            QProperties power = ((IQTechnicalEngine)topsides.Power).Properties;
+            System.Func<string, double> mw = name => power[name].ToDouble(QUnitID.Mechanical_power_Megawatts);
+            double head = pumps["ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second) * pumps["PumpDifferentialPressureChange"].ToDouble(QUnitID.Pressure_change_bar) / 10;
+
+            Assert.True(head > 1);
+            Assert.Equal(head / export.TechnicalDatabase.GetItem(DataItem.OilExport_PumpEfficiency), mw("OilCondExportPump"), 4);
+            var section = new EquipmentListReportSection(topsides);
+            section.BeginSection();
+            SheetView list = ((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet;
+            int quarters = Enumerable.Range(0, list.RowCount).Single(r => list.Cells[r, 2].Text == "Quarters");
+            Assert.Contains(Enumerable.Range(0, list.ColumnCount), c => list.Cells[quarters, c].Value is double v && System.Math.Abs(v - mw("Quarters")) < 1e-3);
+
+            var container = (RalnoTo.Questor.Domain.Component.CustomEquipment.CustomEquipmentContainer)topsides.GetSubComponent(Topside.TopsidesSubComponent.CustomEquipmentContainer);
+            using (var manager = new RalnoTo.Questor.CoreUI.CustomEquipment.frmCustomEquipmentManager(container, topsides))
+                manager.GetType().GetMethod("cmdAdd_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(manager, new object[] { null, System.EventArgs.Empty });
+            QValue item = ((IQTechnicalEngine)container.Single()).Properties["PowerRequirement"];
+            item.IsLocked = true;
+            item.ForceParse(2.0, QUnitID.Mechanical_power_Megawatts);
+            topsides.ApplyChanges();
+            Assert.Equal(2, mw("CustomEquipment"), 6);
+        }
+
         /// <summary>A new offshore project's default concept calculated (its topsides), in metric units.</summary>
         private static Topside DefaultTopsides(bool oil, out QFieldDevProject project)
         {
