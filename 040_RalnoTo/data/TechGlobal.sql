@@ -976,14 +976,18 @@ INSERT INTO CollapseFactorPerMaterial VALUES
 (2, 1, 1, 1000000, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE ColumMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ColumMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(-1, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (0, 'Activity', 'Activity', 0, 0, 3, 0, 'Activity', 0, -1, -1),
 (1, 'IsStartActivity', 'IsStartActivity', 0, 0, 3, 0, 'IsStartActivity', 0, -1, -1),
 (2, 'PreviousActivity', 'PreviousActivity', 0, 0, 3, 0, 'PreviousActivity', 0, -1, -1);
 CREATE TABLE Colum (LookUpRowID INT, [Activity] TEXT, [IsStartActivity] BIT, [PreviousActivity] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO Colum VALUES
-(1, 'row1', 1, 'row1', 0, NULL, NULL, NULL),
-(2, 'row2', 0, 'row2', 0, NULL, NULL, NULL);
+(1, 'Equipment', 0, 'ProjectManagement', 0, NULL, NULL, NULL),
+(2, 'Materials', 1, 'Equipment', 0, NULL, NULL, NULL),
+(3, 'Fabrication', 1, 'Materials', 0, NULL, NULL, NULL),
+(4, 'Installation', 1, 'Fabrication', 0, NULL, NULL, NULL),
+(5, 'Design', 0, 'ProjectManagement', 0, NULL, NULL, NULL),
+(6, 'MobilizeToSite', 1, 'Fabrication', 0, NULL, NULL, NULL);
 CREATE TABLE DataGroupMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DataGroupMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1368,8 +1372,12 @@ INSERT INTO DataItem501670Meta VALUES
 (503020, 'Column503020', 'Column503020', 0, 0, 3, 0, 'Column503020', 0, -1, -1);
 CREATE TABLE DataItem501670 (LookUpRowID INT, [Column503000] TEXT, [Column503010] TEXT, [Column503020] BIT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO DataItem501670 VALUES
-(1, 'row1', 'row1', 1, 0, NULL, NULL, NULL),
-(2, 'row2', 'row2', 0, 0, NULL, NULL, NULL);
+(1, 'Design', 'ProjectManagement', 0, 0, NULL, NULL, NULL),
+(2, 'Equipment', 'Design', 1, 0, NULL, NULL, NULL),
+(3, 'Fabrication', 'Design', 1, 0, NULL, NULL, NULL),
+(4, 'Construction', 'Fabrication', 1, 0, NULL, NULL, NULL),
+(5, 'MobilizeToSite', 'Fabrication', 1, 0, NULL, NULL, NULL),
+(6, 'InstallCommissioning', 'Construction', 1, 0, NULL, NULL, NULL);
 CREATE TABLE DownloadLinePipeSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO DownloadLinePipeSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -1586,14 +1594,16 @@ INSERT INTO ScheduleItem VALUES
 (2, 1000000, 1, 1, 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE ScheduleLinkColumnMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO ScheduleLinkColumnMeta VALUES
-(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
+(-1, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
 (0, 'ActivityCodes', 'ActivityCodes', 0, 0, 3, 0, 'ActivityCodes', 0, -1, -1),
 (1, 'ActivityLink_FinishStart', 'ActivityLink_FinishStart', 0, 0, 3, 0, 'ActivityLink_FinishStart', 0, -1, -1),
 (2, 'ActivityLink_FromTo', 'ActivityLink_FromTo', 0, 0, 3, 0, 'ActivityLink_FromTo', 0, -1, -1);
 CREATE TABLE ScheduleLinkColumn (LookUpRowID INT, [ActivityCodes] TEXT, [ActivityLink_FinishStart] BIT, [ActivityLink_FromTo] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO ScheduleLinkColumn VALUES
-(1, 'row1', 1, 'row1', 0, NULL, NULL, NULL),
-(2, 'row2', 0, 'row2', 0, NULL, NULL, NULL);
+(1, 'Design', 0, 'ReadyForOperation', 0, NULL, NULL, NULL),
+(2, 'Equipment', 0, 'Design', 0, NULL, NULL, NULL),
+(3, 'Prefabrication', 0, 'Equipment', 0, NULL, NULL, NULL),
+(4, 'Installation', 0, 'Prefabrication', 0, NULL, NULL, NULL);
 CREATE TABLE SemiBuoyancyAidMaxMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO SemiBuoyancyAidMaxMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2032,8 +2042,11 @@ INSERT INTO tblGDSSSchdActLinkTypeAAF50Meta VALUES
 (101033, 'ActTextName', 'ActTextName', 0, 0, 3, 0, 'ActTextName', 0, -1, -1);
 CREATE TABLE tblGDSSSchdActLinkTypeAAF50 (LookUpRowID INT, [SchFixed] TEXT, [FinistToStartBoolean] BIT, [ActTextName] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblGDSSSchdActLinkTypeAAF50 VALUES
-(1, 'row1', 1, 'row1', 0, NULL, NULL, NULL),
-(2, 'row2', 0, 'row2', 0, NULL, NULL, NULL);
+(1, 'Design', 0, 'ProjectManagement', 0, NULL, NULL, NULL),
+(2, 'Drilling', 1, 'Design', 0, NULL, NULL, NULL),
+(3, 'Installation', 1, 'Drilling', 0, NULL, NULL, NULL),
+(4, 'TieIn', 1, 'Installation', 0, NULL, NULL, NULL),
+(5, 'InstallCommissioning', 1, 'TieIn', 0, NULL, NULL, NULL);
 CREATE TABLE tblIFConstructionCampSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblIFConstructionCampSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2103,9 +2116,9 @@ INSERT INTO tblPLScheduleMeta VALUES
 (503245, 'PLScheduleLagOfConstruction', 'PLScheduleLagOfConstruction', 22000, 6050, 3, 0, 'PLScheduleLagOfConstruction', 0, -1, -1);
 CREATE TABLE tblPLSchedule (LookUpRowID INT, [PLNbrDaysConstructionXLayVersusInstallWT] DOUBLE, [PLScheduleLinkStartToFinish] BIT, [PLSchedulePhaseActivity] TEXT, [PLScheduleStartsAfterPhase] TEXT, [PLScheduleLagOfDetailedDesign] DOUBLE, [PLScheduleDurationofDetailedDesignPhase] DOUBLE, [PLScheduleLagOfMaterials] DOUBLE, [PLScheduleDurationofMaterialsPhase] DOUBLE, [PLScheduleLagOfConstruction] DOUBLE, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblPLSchedule VALUES
-(1, 0, 1, 'ProjectManagement', 'Design', 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(2, 500000, 0, 'Design', 'Materials', 0, 1, 1, 1, 1, 0, NULL, NULL, NULL),
-(3, 1000000, 0, 'Materials', 'Construction', 0, 1, 1, 1, 1, 0, NULL, NULL, NULL);
+(1, 0, 1, 'ProjectManagement', 'Design', 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(2, 500000, 0, 'Design', 'Materials', 1, 1, 1, 1, 1, 0, NULL, NULL, NULL),
+(3, 1000000, 0, 'Materials', 'Construction', 1, 1, 1, 1, 1, 0, NULL, NULL, NULL);
 CREATE TABLE tblPRDepuraterAreaMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblPRDepuraterAreaMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),
@@ -2404,8 +2417,11 @@ INSERT INTO tblSEScheduleLinksMeta VALUES
 (100821, 'LinksToColumn', 'LinksToColumn', 0, 0, 3, 0, 'LinksToColumn', 0, -1, -1);
 CREATE TABLE tblSEScheduleLinks (LookUpRowID INT, [ActivityColumn] TEXT, [HasLinkedToActivityColumn] BIT, [LinksToColumn] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblSEScheduleLinks VALUES
-(1, 'row1', 1, 'row1', 0, NULL, NULL, NULL),
-(2, 'row2', 0, 'row2', 0, NULL, NULL, NULL);
+(1, 'Design', 0, 'ProjectManagement', 0, NULL, NULL, NULL),
+(2, 'Equipment', 1, 'Design', 0, NULL, NULL, NULL),
+(3, 'Materials', 1, 'Design', 0, NULL, NULL, NULL),
+(4, 'Fabrication', 1, 'Materials', 0, NULL, NULL, NULL),
+(5, 'Installation', 1, 'Fabrication', 0, NULL, NULL, NULL);
 CREATE TABLE tblSSScheduleTXFixedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblSSScheduleTXFixedMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

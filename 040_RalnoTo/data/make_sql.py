@@ -193,8 +193,21 @@ FIXED={'TsActivityFields':[  # Activity.DistributionString: rule, cost shares an
  ('Flexible',7850,0,65000),('GRP',1900,0,20000),('HDPE',950,0,3000)]}
 FIXED['TabMooringSoilCondition']=[  # MooringCalc: an anchor's weight factor by the soil condition's name (Soil.ConditionTypeStringEn), in column id order (factor, name): with no row of its name the anchors weigh 0
  (0.8,'Good'),(1.0,'Average'),(1.25,'Poor')]
-FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by its name (StartsAfterPhase) names the activity it follows (PhaseActivity), from its start (LinkStartToFinish) or its end, in column id order (install time, link, follows, name, then lags and durations of a month, the design's lag none, as a project management's start is its activities' earliest)
- (0,1,'ProjectManagement','Design',0,1,1,1,1),(500000,0,'Design','Materials',0,1,1,1,1),(1000000,0,'Materials','Construction',0,1,1,1,1)]
+FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by its name (StartsAfterPhase) names the activity it follows (PhaseActivity), from its start (LinkStartToFinish) or its end, in column id order (install time, link, follows, name, then lags and durations of a month)
+ (0,1,'ProjectManagement','Design',1,1,1,1,1),(500000,0,'Design','Materials',1,1,1,1,1),(1000000,0,'Materials','Construction',1,1,1,1,1)]
+# the other components' schedule link tables, read the same way by an activity's name (SchedulingActivityCodeDatabase.Match): the activity
+# it follows, from its start or its end, each one made before it and of a lower code (the capex schedule moves a component's activities
+# in code order); their plain rows named nothing, so every activity hung on its project management
+FIXED['DataItem501670']=[  # Topside.ScheduleActivities (name, follows, from its end)
+ ('Design','ProjectManagement',0),('Equipment','Design',1),('Fabrication','Design',1),('Construction','Fabrication',1),('MobilizeToSite','Fabrication',1),('InstallCommissioning','Construction',1)]
+FIXED['tblGDSSSchdActLinkTypeAAF50']=[  # Subsea (name, from its end, follows)
+ ('Design',0,'ProjectManagement'),('Drilling',1,'Design'),('Installation',1,'Drilling'),('TieIn',1,'Installation'),('InstallCommissioning',1,'TieIn')]
+FIXED['tblSEScheduleLinks']=[  # Semisub (name, from its end (else the two end together), follows)
+ ('Design',0,'ProjectManagement'),('Equipment',1,'Design'),('Materials',1,'Design'),('Fabrication',1,'Materials'),('Installation',1,'Fabrication')]
+FIXED['Colum']=[  # UserDefined, its design made after its installation (name, from its end, follows)
+ ('Equipment',0,'ProjectManagement'),('Materials',1,'Equipment'),('Fabrication',1,'Materials'),('Installation',1,'Fabrication'),('Design',0,'ProjectManagement'),('MobilizeToSite',1,'Fabrication')]
+FIXED['ScheduleLinkColumn']=[  # UserDefinedOnshore, after its ready for operation (name, the two end together (else from its end), follows)
+ ('Design',0,'ReadyForOperation'),('Equipment',0,'Design'),('Prefabrication',0,'Equipment'),('Installation',0,'Prefabrication')]
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days; subsea line testing
 # and pipeline trenching interpolate between two diameters): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),
@@ -741,11 +754,12 @@ def main_table(tn,db,currency):
         if db not in items[t['item']]['dbs'] or db not in items[t['item']].get('tdbs',ALL) or not t['cols']: continue
         cols=sorted(t['cols'].items()); seen=collections.Counter(cn.lower() for cid,(cn,typ,u) in cols)
         cols=[(cid,(cn if seen[cn.lower()]==1 else '%s_%d' % (cn,cid),typ,u)) for cid,(cn,typ,u) in cols]  # one name per column (names ignore case)
-        # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000);
+        # a meta row a column, in the table's column order (the editor reads column i by meta row i); LookUpRowID describes the rows (type 1000),
+        # id 0 unless a column takes 0 (the user defined components' schedule link tables), as the reader takes a column id's first meta row;
         out.append('CREATE TABLE %sMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);' % tname)
         # a column matched to read the key of a listed row (Turbine.SelectModel: the model id by power) is looked up next bigger (2), so the id read is a row's; the others interpolate (3)
         lk=lambda cid:2 if any((cid,k) in t.get('reads',()) for k in t.get('keys',())) else 3
-        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)"]+['(%d, %s, %s, %d, %d, %d, %d, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),-1 if currency and (cid in t.get('cur',()) or cid in t.get('curin',()) and re.search(r'cost|rate|price',cn,re.I) or cid in t.get('costrd',()) and re.search(r'cost|price(?!ing)',cn,re.I) and 'Factor' not in tname) and (u or (0,))[0] not in MANTIME and not re.search(r'Markup|Factor|Percent',cn) else 0,q(cn)) for cid,(cn,typ,u) in cols])))
+        out.append('INSERT INTO %sMeta VALUES\n%s;' % (tname,',\n'.join(["(%d, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0)" % (-1 if 0 in t['cols'] else 0)]+['(%d, %s, %s, %d, %d, %d, %d, %s, 0, -1, -1)' % (cid,q(cn),q(cn),(u or (0,0))[0],(u or (0,0))[1],lk(cid),-1 if currency and (cid in t.get('cur',()) or cid in t.get('curin',()) and re.search(r'cost|rate|price',cn,re.I) or cid in t.get('costrd',()) and re.search(r'cost|price(?!ing)',cn,re.I) and 'Factor' not in tname) and (u or (0,))[0] not in MANTIME and not re.search(r'Markup|Factor|Percent',cn) else 0,q(cn)) for cid,(cn,typ,u) in cols])))
         out.append('CREATE TABLE %s (LookUpRowID INT, %s, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);' % (tname,', '.join('[%s] %s' % (cn,typ) for cid,(cn,typ,u) in cols)))
         def v(typ,row): return "'row%d'" % row if typ=='TEXT' else str(row % 2) if typ=='BIT' else ('0' if row==1 else '1000000') if cid in t.get('match',()) else str((lambda x:x[row-1] if isinstance(x,tuple) else x)(t.get('vals',{}).get(cid,RATES.get(tname,'1'))))  # (a value a row: at the match column's 0 and 1,000,000)
         rows=['(%d, %s, 0, NULL, NULL, NULL)' % (i,', '.join(q(v) if isinstance(v,str) else str(v) for v in r)) for i,r in enumerate(FIXED.get(tname,[]),1)]
