@@ -381,6 +381,57 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ATypedTopsidesFabricationDurationMovesItsConstructionAndThePipelinesConstruction()
+        {
+            // File > New offshore oil project, Project > Scheduling expanded (its toolbar's expand): Topsides 1's Fabrication duration typed as 14 months, OK.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                typeof(ScheduleDisplay).GetMethod("ExpandActivities", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { true });
+                var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
+                int topsides = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Topsides"));
+                int row = Enumerable.Range(topsides, sheet.RowCount - topsides).First(r => sheet.Cells[r, 0].Text.Trim() == "Fabrication");
+                sheet.Cells[row, 2].Value = 14;
+                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 2) });
+            }
+            project.Scheduling = schedule;
+            schedule.Calculate();
+            Component component = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES);
+            Activity fabrication = component.Activity(SchedulingActivityCode.Fabrication), construction = component.Activity(SchedulingActivityCode.Construction);
+
+            Assert.Equal(14, System.Math.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, fabrication.Duration.ToDouble())));
+            // Within a day: the schedule's starts are whole days.
+            Assert.InRange(construction.Start.ToDouble(), fabrication.End.ToDouble() - 1, fabrication.End.ToDouble() + 1);
+            Assert.True(component.Activity(SchedulingActivityCode.InstallCommission).Start.ToDouble() >= construction.End.ToDouble() - 1);
+            Assert.True(schedule.AllComponents().Single(c => c.ComponentType == ComponentType.PIPELINE).Activity(SchedulingActivityCode.Construction).Start.ToDouble() >= construction.Start.ToDouble() - 1);
+        }
+
+        [Fact]
+        public void ASubseasActivitiesFollowOneAnotherItsCommissioningAfterItsInstallation()
+        {
+            // File > New offshore oil project, Project > Scheduling: Topsides 1's start typed as month 18 (the subseas follow it), OK.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                TypeStart(display, "Topsides", 18);
+            }
+            project.Scheduling = schedule;
+            schedule.Calculate();
+            Component subsea = schedule.AllComponents().First(c => c.ComponentType == ComponentType.SUBSEA);
+            System.Func<SchedulingActivityCode, Activity> activity = subsea.Activity;
+
+            Assert.True(activity(SchedulingActivityCode.Installation).Duration.ToDouble() > 0);
+            Assert.True(activity(SchedulingActivityCode.Drilling).Start.ToDouble() >= activity(SchedulingActivityCode.Design).End.ToDouble());
+            Assert.True(activity(SchedulingActivityCode.Installation).Start.ToDouble() >= activity(SchedulingActivityCode.Drilling).End.ToDouble());
+            Assert.True(activity(SchedulingActivityCode.TieIn).Start.ToDouble() >= activity(SchedulingActivityCode.Installation).End.ToDouble());
+            Assert.True(activity(SchedulingActivityCode.InstallCommission).Start.ToDouble() >= activity(SchedulingActivityCode.TieIn).End.ToDouble());
+        }
+
+        [Fact]
         public void ATypedPipelineStartCarriesItsActivitiesAndItsWholeCostIntoTheInvestmentProfile()
         {
             // File > New offshore oil project, Project > Scheduling: Offshore pipeline 1's start typed as month 30, OK.
