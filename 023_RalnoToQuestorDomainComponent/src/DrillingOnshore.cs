@@ -308,10 +308,10 @@ namespace RalnoTo.Questor.Domain.Component
         private void LoadDefaults()
         {
             var field = _projectProfile.Properties;
-            Default(PropertyName.ReservoirDepth, q => q.Parse(field[ProductionProfileProperties.ResDepthTop].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
-            Default(PropertyName.ReservoirPressure, q => q.Parse(field[ProductionProfileProperties.ResPressure].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute));
-            Default(PropertyName.ReservoirTemperature, q => q.Parse(field[ProductionProfileProperties.ResTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade));
-            Default(PropertyName.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
+            SetUnlocked(PropertyName.ReservoirDepth, field[ProductionProfileProperties.ResDepthTop].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
+            SetUnlocked(PropertyName.ReservoirPressure, field[ProductionProfileProperties.ResPressure].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute);
+            SetUnlocked(PropertyName.ReservoirTemperature, field[ProductionProfileProperties.ResTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade);
+            SetUnlocked(PropertyName.LongestStepout, field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres);
             Default(PropertyName.BuildRate, q => q.Parse(3.0));
             Default(PropertyName.AcidGas, q => q.Parse(false));
             Default(PropertyName.SteamInjection, q => q.Parse(Adapter != null && Adapter.SteamInjection));

@@ -430,16 +430,16 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Inputs still empty take the field's values: reservoir depth, pressure and temperature,
-        /// longest stepout and the well counts. The rest start at their neutral values.
+        /// The reservoir depth, pressure and temperature and the longest stepout follow the field's
+        /// unless locked; still empty well counts take the field's. The rest start at their neutral values.
         /// </summary>
         private void LoadDefaults()
         {
             var field = _projectProfile.Properties;
-            _qPropTE.Default(DrillProperties.ReservoirDepth, q => q.Parse(field[ProductionProfileProperties.ResDepthTop].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
-            _qPropTE.Default(DrillProperties.ReservoirPressure, q => q.Parse(field[ProductionProfileProperties.ResPressure].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute));
-            _qPropTE.Default(DrillProperties.ReservoirTemperature, q => q.Parse(field[ProductionProfileProperties.ResTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade));
-            _qPropTE.Default(DrillProperties.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
+            Set(DrillProperties.ReservoirDepth, q => q.Parse(field[ProductionProfileProperties.ResDepthTop].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
+            Set(DrillProperties.ReservoirPressure, q => q.Parse(field[ProductionProfileProperties.ResPressure].ToDouble(QUnitID.Pressure_Bars_absolute), QUnitID.Pressure_Bars_absolute));
+            Set(DrillProperties.ReservoirTemperature, q => q.Parse(field[ProductionProfileProperties.ResTemperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade), QUnitID.Temperature_Degrees_Centigrade));
+            Set(DrillProperties.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
             if (!IsExplorationType)
             {
                 _qPropTE.Default(DrillProperties.ProductionWells, q => q.Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt()));

@@ -183,6 +183,34 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// Project > Field level data, reservoir depth 2500 -> 3500 m, OK: each drilling takes the field's reservoir depth (and
+        /// its pressure and temperature), so the project shows the figures of the same concept built with that field data.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AFieldLevelReservoirDepthChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
+            ProductionProfile profile = project.FieldDevProfile;
+            profile.Properties["ResDepthTop"].Parse(3500, QUnitID.Length_Metres);
+            profile.Properties["ResDepthTop"].IsLocked = true;
+            profile.RefreshFieldLevelDefaults();
+            profile.Recalculate();
+            project.CalculateAll();
+            string[] Figures(QFieldDevProject p) => p.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
+                .Concat(new[] { p.ProjectCost.Properties["TotalComponentCapex"].ToDouble() })
+                .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            string[] shown = Figures(project);
+            var drillings = project.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL)).Cast<IQTechnicalEngine>().ToList();
+
+            Assert.NotEmpty(drillings);
+            Assert.All(drillings, d => Assert.Equal(3500, d.Properties["ReservoirDepth"].ToDouble(QUnitID.Length_Metres), 6));
+            Assert.Equal(Figures(NewDefaultProject(profile, true)), shown);
+        }
+
+        /// <summary>
         /// Topsides 1 > Power > Power requirement of a new offshore oil project: its water injection line is the water
         /// injection's electric pump duty in MW, and the total demand takes it.
         /// </summary>
