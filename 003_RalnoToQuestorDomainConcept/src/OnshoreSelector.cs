@@ -218,6 +218,7 @@ namespace RalnoTo.Questor.Domain.Concept
 			{
 				int fieldWells = _fieldLevelProperties[wells[i, 1]].ToInt();
 				drilling.Properties[wells[i, 0]].Parse(fieldWells / wellpadGroups + (index == 1 ? fieldWells % wellpadGroups : 0));
+				drilling.Properties[wells[i, 0]].IsLocked = true;
 			}
 			// A gas field's liquid production is its condensate, the associated liquid rate.
 			string[,] flows = { { "ProductionFlow", _oil ? "OilProductionDesignRate" : "AssociatedLiquidDesignRate" }, { "GasProductionFlow", "GasProductionDesignRate" }, { "WIFlow", "WaterInjectionRate" }, { "GIFlow", "GasInjectionRate" } };

@@ -325,9 +325,9 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                Default(PropertyName.ProductionWells, q => q.Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt()));
-                Default(PropertyName.WIWells, q => q.Parse(field[ProductionProfileProperties.NumberWaterInjectors].ToInt()));
-                Default(PropertyName.GIWells, q => q.Parse(field[ProductionProfileProperties.NumberGasInjectors].ToInt()));
+                _qPropTE[PropertyName.ProductionWells].Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt());
+                _qPropTE[PropertyName.WIWells].Parse(field[ProductionProfileProperties.NumberWaterInjectors].ToInt());
+                _qPropTE[PropertyName.GIWells].Parse(field[ProductionProfileProperties.NumberGasInjectors].ToInt());
                 Default(PropertyName.Disposal, q => q.Parse(0));
             }
         }

@@ -430,8 +430,8 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// The reservoir depth, pressure and temperature and the longest stepout follow the field's
-        /// unless locked; still empty well counts take the field's. The rest start at their neutral values.
+        /// The reservoir depth, pressure and temperature, the longest stepout and the well counts follow
+        /// the field's unless locked. The rest start at their neutral values.
         /// </summary>
         private void LoadDefaults()
         {
@@ -442,9 +442,9 @@ namespace RalnoTo.Questor.Domain.Component
             Set(DrillProperties.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
             if (!IsExplorationType)
             {
-                _qPropTE.Default(DrillProperties.ProductionWells, q => q.Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt()));
-                _qPropTE.Default(DrillProperties.WIWells, q => q.Parse(field[ProductionProfileProperties.NumberWaterInjectors].ToInt()));
-                _qPropTE.Default(DrillProperties.GIWells, q => q.Parse(field[ProductionProfileProperties.NumberGasInjectors].ToInt()));
+                Set(DrillProperties.ProductionWells, q => q.Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt()));
+                Set(DrillProperties.WIWells, q => q.Parse(field[ProductionProfileProperties.NumberWaterInjectors].ToInt()));
+                Set(DrillProperties.GIWells, q => q.Parse(field[ProductionProfileProperties.NumberGasInjectors].ToInt()));
             }
             _qPropTE.Default(DrillProperties.HostWells, q => q.Parse(0));
             _qPropTE.Default(DrillProperties.ExplorationAppraisalWells, q => q.Parse(0));

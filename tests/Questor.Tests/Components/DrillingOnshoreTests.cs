@@ -37,6 +37,7 @@ namespace Questor.Tests.Components
             int twoProducers = drilling.TotalWellCount;
 
             ((IQTechnicalEngine)drilling).Properties["ProductionWells"].Parse(4);
+            ((IQTechnicalEngine)drilling).Properties["ProductionWells"].IsLocked = true; // typed, as the input sheet locks it
             ((IQTechnicalEngine)drilling).Calculate();
 
             Assert.True(twoProducers >= 2);

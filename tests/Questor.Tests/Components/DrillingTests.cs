@@ -34,6 +34,7 @@ namespace Questor.Tests.Components
             double twoWells = p["PlatformRigDays"].ToDouble(QUnitID.Time_Days);
 
             p["ProductionWells"].Parse(4);
+            p["ProductionWells"].IsLocked = true; // typed, as the input sheet locks it
             ((IQTechnicalEngine)drilling).Calculate();
             double fourWells = p["PlatformRigDays"].ToDouble(QUnitID.Time_Days);
 

@@ -211,6 +211,29 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// Project > Production profile, OK, Number of wells: production wells 20 -> 24, OK: each drilling takes the field's well counts, so it
+        /// shows the figures of a drilling of the same concept built with them (offshore that concept has more subsea centres).
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AProductionProfileWellCountChangeShowsTheDrillingOfTheConceptBuiltWithIt(bool offshore)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
+            ProductionProfile profile = project.FieldDevProfile;
+            profile.Properties["NumberProducingWells"].Parse(profile.Properties["NumberProducingWells"].ToInt() + 4);
+            profile.Properties["NumberProducingWells"].IsLocked = true;
+            project.CalculateAll();
+            double[] Drillings(QFieldDevProject p) => p.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL))
+                .Select(c => System.Convert.ToDouble(((IQCostEngine)c).RootCostValue.CostValue) / 1e6).ToArray();
+            double built = Drillings(NewDefaultProject(profile, true)).First();
+
+            Assert.NotEmpty(Drillings(project));
+            Assert.All(Drillings(project), d => Assert.Equal(built, d, 3));
+        }
+
+        /// <summary>
         /// Topsides 1 > Power > Power requirement of a new offshore oil project: its water injection line is the water
         /// injection's electric pump duty in MW, and the total demand takes it.
         /// </summary>
