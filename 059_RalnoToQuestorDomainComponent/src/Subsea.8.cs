@@ -664,12 +664,16 @@ namespace RalnoTo.Questor.Domain.Component
             // Invalid user entries are unlocked before drilling totals are applied.
             HandleInvalidUserWellOrSlotEntries();
             // A protected configuration keeps its well counts; drilling totals replace them only
-            // when it is not protected and drilling well data is in use.
+            // when it is not protected and drilling well data is in use. Changed totals lay the
+            // development out anew, as a changed count typed here does (ProductionWellsHasChanged).
             if (!((IComponentSubsea)this).IsConfigurationProtected && _drillingInformation.IsDrillingWellDataToBeUsed)
             {
+                var wells = (_qPropTE["ProductionWells"].ToInt(), _qPropTE["WaterInjectionWells"].ToInt(), _qPropTE["GasInjectionWells"].ToInt());
                 _qPropTE["ProductionWells"].Parse(_drillingInformation.TotalProductionWells);
                 _qPropTE["WaterInjectionWells"].Parse(_drillingInformation.TotalWaterInjectionWells);
                 _qPropTE["GasInjectionWells"].Parse(_drillingInformation.TotalGasInjectionWells);
+                if (wells != (_qPropTE["ProductionWells"].ToInt(), _qPropTE["WaterInjectionWells"].ToInt(), _qPropTE["GasInjectionWells"].ToInt()))
+                    _isNewConfigurationRequired = true;
             }
         }
 

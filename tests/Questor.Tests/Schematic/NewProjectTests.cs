@@ -199,25 +199,27 @@ namespace Questor.Tests.Schematic
             profile.RefreshFieldLevelDefaults();
             profile.Recalculate();
             project.CalculateAll();
-            string[] Figures(QFieldDevProject p) => p.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
-                .Concat(new[] { p.ProjectCost.Properties["TotalComponentCapex"].ToDouble() })
-                .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
-            string[] shown = Figures(project);
+            string[] shown = CostFigures(project);
             var drillings = project.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL)).Cast<IQTechnicalEngine>().ToList();
 
             Assert.NotEmpty(drillings);
             Assert.All(drillings, d => Assert.Equal(3500, d.Properties["ReservoirDepth"].ToDouble(QUnitID.Length_Metres), 6));
-            Assert.Equal(Figures(NewDefaultProject(profile, true)), shown);
+            Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
         }
 
+        /// <summary>Each component's cost and the project's total capex, in millions to three decimals.</summary>
+        private static string[] CostFigures(QFieldDevProject p) => p.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
+            .Concat(new[] { p.ProjectCost.Properties["TotalComponentCapex"].ToDouble() })
+            .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+
         /// <summary>
-        /// Project > Production profile, OK, Number of wells: production wells 20 -> 24, OK: each drilling takes the field's well counts, so it
-        /// shows the figures of a drilling of the same concept built with them (offshore that concept has more subsea centres).
+        /// Project > Production profile, OK, Number of wells: production wells 20 -> 24, OK: each drilling takes the field's well counts,
+        /// and each subsea lays out its drillings' new wells, so the project shows the figures of the same concept built with them.
         /// </summary>
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void AProductionProfileWellCountChangeShowsTheDrillingOfTheConceptBuiltWithIt(bool offshore)
+        public void AProductionProfileWellCountChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore)
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
@@ -225,12 +227,10 @@ namespace Questor.Tests.Schematic
             profile.Properties["NumberProducingWells"].Parse(profile.Properties["NumberProducingWells"].ToInt() + 4);
             profile.Properties["NumberProducingWells"].IsLocked = true;
             project.CalculateAll();
-            double[] Drillings(QFieldDevProject p) => p.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL))
-                .Select(c => System.Convert.ToDouble(((IQCostEngine)c).RootCostValue.CostValue) / 1e6).ToArray();
-            double built = Drillings(NewDefaultProject(profile, true)).First();
+            string[] shown = CostFigures(project);
 
-            Assert.NotEmpty(Drillings(project));
-            Assert.All(Drillings(project), d => Assert.Equal(built, d, 3));
+            Assert.Contains(project.ComponentsSorted, c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL));
+            Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
         }
 
         /// <summary>
