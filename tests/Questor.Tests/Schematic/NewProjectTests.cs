@@ -186,6 +186,57 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// Project > Field level data, reservoir depth 2500 -> 3500 m, OK: each drilling takes the field's reservoir depth (and
+        /// its pressure and temperature), so the project shows the figures of the same concept built with that field data.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AFieldLevelReservoirDepthChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
+            ProductionProfile profile = project.FieldDevProfile;
+            profile.Properties["ResDepthTop"].Parse(3500, QUnitID.Length_Metres);
+            profile.Properties["ResDepthTop"].IsLocked = true;
+            profile.RefreshFieldLevelDefaults();
+            profile.Recalculate();
+            project.CalculateAll();
+            string[] shown = CostFigures(project);
+            var drillings = project.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL)).Cast<IQTechnicalEngine>().ToList();
+
+            Assert.NotEmpty(drillings);
+            Assert.All(drillings, d => Assert.Equal(3500, d.Properties["ReservoirDepth"].ToDouble(QUnitID.Length_Metres), 6));
+            Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
+        }
+
+        /// <summary>Each component's cost and the project's total capex, in millions to three decimals.</summary>
+        private static string[] CostFigures(QFieldDevProject p) => p.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
+            .Concat(new[] { p.ProjectCost.Properties["TotalComponentCapex"].ToDouble() })
+            .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+
+        /// <summary>
+        /// Project > Production profile, OK, Number of wells: production wells 20 -> 24, OK: each drilling takes the field's well counts,
+        /// and each subsea lays out its drillings' new wells, so the project shows the figures of the same concept built with them.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AProductionProfileWellCountChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
+            ProductionProfile profile = project.FieldDevProfile;
+            profile.Properties["NumberProducingWells"].Parse(profile.Properties["NumberProducingWells"].ToInt() + 4);
+            profile.Properties["NumberProducingWells"].IsLocked = true;
+            project.CalculateAll();
+            string[] shown = CostFigures(project);
+
+            Assert.Contains(project.ComponentsSorted, c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL));
+            Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
+        }
+
+        /// <summary>
         /// Topsides 1 > Power > Power requirement of a new offshore oil project: its water injection line is the water
         /// injection's electric pump duty in MW, and the total demand takes it.
         /// </summary>
