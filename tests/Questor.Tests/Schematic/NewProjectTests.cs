@@ -240,19 +240,25 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
-        /// Topsides 1 > Power > Power requirement of a new offshore gas project: its export compression line is the export
-        /// gas compressor's electric power in MW; Gas compression shows its derated power, the power over the derating factor.
+        /// Topsides 1 > Power > Power requirement of a new offshore project with Compression ticked on its topsides sheet (the gas
+        /// topsides has it and an export compressor; the oil topsides then gets an injection compressor for its gas injection
+        /// capacity): the compressor's line is its electric power in MW; Gas compression shows its derated power, the power over
+        /// the derating factor.
         /// </summary>
-        [Fact]
-        public void NewOffshoreGasProjectsPowerRequirementTakesItsExportCompressorsElectricPower()
+        [Theory]
+        [InlineData(false, GasCompression.GasCompressionSubType.ExportGasCompressor, "ExportCompresion")]
+        [InlineData(true, GasCompression.GasCompressionSubType.InjectionGasCompressor, "GasInjectionCompression")]
+        public void NewOffshoreProjectsPowerRequirementTakesItsCompressorsElectricPower(bool oil, GasCompression.GasCompressionSubType type, string line)
         {
-            Topside topsides = DefaultTopsides(false, out _);
-            var compressor = (GasCompGeneral)topsides.SubProject.SubComponents.OfType<GasCompression>().Single().GetCompressionSystem(GasCompression.GasCompressionSubType.ExportGasCompressor);
+            Topside topsides = DefaultTopsides(oil, out QFieldDevProject project);
+            ((IQTechnicalEngine)topsides).Properties["Compression"].Parse(true);
+            project.CalculateAll();
+            var compressor = (GasCompGeneral)topsides.SubProject.SubComponents.OfType<GasCompression>().Single().GetCompressionSystem(type);
             QProperties properties = ((IQTechnicalEngine)compressor).Properties;
             double electric = compressor.ElectricPowerRequired_MW();
 
             Assert.True(electric > 0);
-            Assert.Equal(electric, ((IQTechnicalEngine)topsides.Power).Properties["ExportCompresion"].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
+            Assert.Equal(electric, ((IQTechnicalEngine)topsides.Power).Properties[line].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
             Assert.Equal(properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts) / properties["DeratingFactor"].ToDouble(), properties["DeratedPower"].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
         }
 
