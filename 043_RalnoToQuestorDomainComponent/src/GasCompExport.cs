@@ -279,7 +279,7 @@ namespace RalnoTo.Questor.Domain.Component
 			// Reads the power back after Parse, so the derating division and the driver limit
 			// checks use the stored value.
 			duty = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
-			// DeratedPower = Power / DeratingFactor, e.g. 10000 / 0.8 = 12500 kW. DeratingFactor
+			// DeratedPower = Power / DeratingFactor, e.g. 10 / 0.8 = 12.5 MW. DeratingFactor
 			// starts at 0.0, which gives a non-finite result until a factor is set.
 			_qPropTE["DeratedPower"].Parse((duty / _qPropTE["DeratingFactor"].ToDouble()), _PowerCalculationUnit);
 			_TemperatureOut = temperatureOut;

@@ -291,8 +291,8 @@ namespace RalnoTo.Questor.Domain.Component
             //try to do a power check, but the existing pressure outlet is set too high
             StagePower = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
             double nDeratingFactor = _qPropTE["DeratingFactor"].ToDouble();
-            // Derated power is shaft power divided by the derating factor, so 4000 hp at a factor
-            // of 0.8 gives 5000 hp. A derating factor of zero yields an infinite or NaN value
+            // Derated power is shaft power divided by the derating factor, so 4 MW at a factor
+            // of 0.8 gives 5 MW. A derating factor of zero yields an infinite or NaN value
             // rather than an exception.
             _qPropTE["DeratedPower"].Parse((double)(StagePower / nDeratingFactor), _PowerCalculationUnit);
             _TemperatureOut = StageDischargeTemperature;

@@ -208,8 +208,8 @@ namespace RalnoTo.Questor.Domain.Component
             // Power is read back from the property so that the value used below has gone through
             // Parse in the calculation unit, the same path other callers use.
             power = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
-            // Derated power is the shaft power divided by the derating factor, for example 9000 kW
-            // at a factor of 0.9 gives 10000 kW. A zero factor makes this infinite or NaN.
+            // Derated power is the shaft power divided by the derating factor, for example 9 MW
+            // at a factor of 0.9 gives 10 MW. A zero factor makes this infinite or NaN.
             _qPropTE["DeratedPower"].Parse((power / _qPropTE["DeratingFactor"].ToDouble()), _PowerCalculationUnit);
             _TemperatureOut = tempOut;
             int CompressorSparing = (int)TechnicalGlobalDatabase.GetItem(DataItem.PowerSparingFactor);
