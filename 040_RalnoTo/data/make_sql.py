@@ -196,14 +196,14 @@ FIXED['TabMooringSoilCondition']=[  # MooringCalc: an anchor's weight factor by 
 FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by its name (StartsAfterPhase) names the activity it follows (PhaseActivity), from its start (LinkStartToFinish) or its end, in column id order (install time, link, follows, name, then lags and durations of a month)
  (0,1,'ProjectManagement','Design',1,1,1,1,1),(500000,0,'Design','Materials',1,1,1,1,1),(1000000,0,'Materials','Construction',1,1,1,1,1)]
 # the other components' schedule link tables, read the same way by an activity's name (SchedulingActivityCodeDatabase.Match): the activity
-# it follows, from its start or its end, each one made before it and of a lower code (the capex schedule moves a component's activities
-# in code order); their plain rows named nothing, so every activity hung on its project management
+# it follows, from its start or its end, each one made before it (the onshore user defined's design follows its ready for operation, which
+# starts with its project management). The semi-sub's tblSEScheduleLinks keeps its plain rows: it links only end to start or end to end
+# (Semisub.cs GetScheduleActivityLinkType), so a design on its project management ends with it, and a chain after that design sat there
+# in one day (its times, DataItem123400 and 123600, are a plain minute); with no row of its name each activity ends with its project management
 FIXED['DataItem501670']=[  # Topside.ScheduleActivities (name, follows, from its end)
  ('Design','ProjectManagement',0),('Equipment','Design',1),('Fabrication','Design',1),('Construction','Fabrication',1),('MobilizeToSite','Fabrication',1),('InstallCommissioning','Construction',1)]
 FIXED['tblGDSSSchdActLinkTypeAAF50']=[  # Subsea (name, from its end, follows)
  ('Design',0,'ProjectManagement'),('Drilling',1,'Design'),('Installation',1,'Drilling'),('TieIn',1,'Installation'),('InstallCommissioning',1,'TieIn')]
-FIXED['tblSEScheduleLinks']=[  # Semisub (name, from its end (else the two end together), follows)
- ('Design',0,'ProjectManagement'),('Equipment',1,'Design'),('Materials',1,'Design'),('Fabrication',1,'Materials'),('Installation',1,'Fabrication')]
 FIXED['Colum']=[  # UserDefined, its design made after its installation (name, from its end, follows)
  ('Equipment',0,'ProjectManagement'),('Materials',1,'Equipment'),('Fabrication',1,'Materials'),('Installation',1,'Fabrication'),('Design',0,'ProjectManagement'),('MobilizeToSite',1,'Fabrication')]
 FIXED['ScheduleLinkColumn']=[  # UserDefinedOnshore, after its ready for operation (name, the two end together (else from its end), follows)

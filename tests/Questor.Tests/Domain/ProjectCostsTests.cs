@@ -438,6 +438,27 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ASemisubsActivitiesComeOneAfterAnotherAndItsTypedStartIsKept()
+        {
+            // File > New offshore oil project, a semi-sub placed, Project > Scheduling: Semi-sub 1's start typed as month 10, OK.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            Place(project, ComponentType.SEMISUB);
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            Activity[] activities = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.SEMISUB).Activities.Where(a => a.ActivityType != SchedulingActivityCode.ProjManage).ToArray();
+
+            // Each, in the order the semi-sub makes them, starts a day or more after the one before has ended.
+            Assert.All(activities.Skip(1), (a, i) => Assert.True(a.Start.ToDouble() >= activities[i].End.ToDouble() + 1));
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                Assert.Equal("10", TypeStart(display, "Semi-sub", 10));
+            }
+            project.Scheduling = schedule;
+            schedule.Calculate();
+            Assert.Equal(10, System.Math.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, schedule.AllComponents().Single(c => c.ComponentType == ComponentType.SEMISUB).Start)));
+        }
+
+        [Fact]
         public void ATypedPipelineStartCarriesItsActivitiesAndItsWholeCostIntoTheInvestmentProfile()
         {
             // File > New offshore oil project, Project > Scheduling: Offshore pipeline 1's start typed as month 30, OK.
