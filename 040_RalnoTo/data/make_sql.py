@@ -198,7 +198,7 @@ FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by it
 # the other components' schedule link tables, read the same way by an activity's name (SchedulingActivityCodeDatabase.Match): the activity
 # it follows, from its start or its end, each one made before it (the onshore user defined's design follows its ready for operation, which
 # starts with its project management). The semi-sub's tblSEScheduleLinks keeps its plain rows: it links only end to start or end to end
-# (Semisub.cs GetScheduleActivityLinkType), so a design on its project management ends with it, and a chain after that design sat there
+# (Semisub.cs GetScheduleActivityLinkType), so a design on its project management ends with it, and a chain after that design sits there
 # in one day (its times, DataItem123400 and 123600, are a plain minute); with no row of its name each activity ends with its project management
 FIXED['DataItem501670']=[  # Topside.ScheduleActivities (name, follows, from its end)
  ('Design','ProjectManagement',0),('Equipment','Design',1),('Fabrication','Design',1),('Construction','Fabrication',1),('MobilizeToSite','Fabrication',1),('InstallCommissioning','Construction',1)]
