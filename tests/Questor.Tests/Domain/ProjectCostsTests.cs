@@ -331,11 +331,17 @@ namespace Questor.Tests.Domain
         /// </summary>
         private static string TypeStart(ScheduleDisplay display, string component, int month)
         {
+            return TypeCell(display, sheet => Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith(component)) + 1, 1, month);
+        }
+
+        /// <summary>Project > Scheduling: a value typed into a cell of the sheet (the row found on it); the text the cell shows after.</summary>
+        private static string TypeCell(ScheduleDisplay display, System.Func<FarPoint.Win.Spread.SheetView, int> find, int column, int value)
+        {
             var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
-            int row = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith(component)) + 1;
-            sheet.Cells[row, 1].Value = month;
-            typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 1) });
-            return sheet.Cells[row, 1].Text;
+            int row = find(sheet);
+            sheet.Cells[row, column].Value = value;
+            typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, column) });
+            return sheet.Cells[row, column].Text;
         }
 
         [Fact]
@@ -396,11 +402,11 @@ namespace Questor.Tests.Domain
             using (var display = new ScheduleDisplay(schedule))
             {
                 typeof(ScheduleDisplay).GetMethod("ExpandActivities", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { true });
-                var sheet = (FarPoint.Win.Spread.SheetView)typeof(ScheduleDisplay).GetField("fpSchedule_Sheet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
-                int topsides = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Topsides"));
-                int row = Enumerable.Range(topsides, sheet.RowCount - topsides).First(r => sheet.Cells[r, 0].Text.Trim() == "Fabrication");
-                sheet.Cells[row, 2].Value = 14;
-                typeof(ScheduleDisplay).GetMethod("fpSchedule_Change", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { null, new FarPoint.Win.Spread.ChangeEventArgs(null, row, 2) });
+                TypeCell(display, sheet =>
+                {
+                    int topsides = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Topsides"));
+                    return Enumerable.Range(topsides, sheet.RowCount - topsides).First(r => sheet.Cells[r, 0].Text.Trim() == "Fabrication");
+                }, 2, 14);
             }
             project.Scheduling = schedule;
             schedule.Calculate();

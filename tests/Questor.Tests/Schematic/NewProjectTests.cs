@@ -171,13 +171,12 @@ namespace Questor.Tests.Schematic
                 project.FieldDevProfile.Recalculate();
             }
             project.CalculateAll();
-            string[] Figures() => project.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
-                .Concat(new[] { project.ProjectCost.Properties["TotalComponentCapex"].ToDouble(),
+            string[] Figures() => CostFigures(project).Concat(new[] {
                     ((IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.Utilities)).Properties["CoolingMedium"].ToDouble(QUnitID.Heat_duty_Megawatts),
-                    ((IQTechnicalEngine)topsides.Power).Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts) })
+                    ((IQTechnicalEngine)topsides.Power).Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Megawatts) }
                 .Concat(project.ComponentsSorted.OfType<Subsea>().Select(s => ((IQTechnicalEngine)s).Properties["ProductionTieInPointTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade)))
                 .Concat(project.ComponentsSorted.OfType<Subsea>().SelectMany(s => s.SubProject.SubComponents.OfType<SubseaLink>()).Select(l => ((IQTechnicalEngine)l).Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres)))
-                .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture))).ToArray();
             string[] shown = Figures();
             project.CalculateAll();
 
