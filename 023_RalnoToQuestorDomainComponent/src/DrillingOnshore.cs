@@ -67,6 +67,8 @@ namespace RalnoTo.Questor.Domain.Component
             public const string Disposal = "Disposal";
             [QValueDefinition("ExplorationAppraisalWells", "Exploration / appraisal wells", QValueType.Integer)]
             public const string ExplorationAppraisalWells = "ExplorationAppraisalWells";
+            [QValueDefinition("HostWells", "Host wells", QValueType.Integer)]
+            public const string HostWells = "HostWells";
             [QValueDefinition("AllWells", "All wells", QValueType.Integer)]
             public const string AllWells = "AllWells";
             [QValueDefinition("Tranches", "Tranches", QValueType.Integer)]
