@@ -1315,7 +1315,7 @@ namespace RalnoTo.Questor.Domain.Component
                         .AddData(EquipmentListColumn.DryWeight, pumpWeightCopy);
 
                     string driverDescription
-                        = oilExportProperties[PropertyName.DriverType].ToString();
+                        = (string)export.UIDriverTypes()[(DriverType)oilExportProperties[PropertyName.DriverType].ToInt()];
                     if (oilExportProperties[PropertyName.DriverType].ToInt() == (int)DriverType.GasTurbine)
                     {
                         driverDescription += ": " + oilExportProperties[PropertyName.DriverTurbineType].ToString();
