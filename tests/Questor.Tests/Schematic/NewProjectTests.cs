@@ -334,6 +334,8 @@ namespace Questor.Tests.Schematic
             SheetView list = ((FpSpread)typeof(EquipmentListReportSection).GetField("_Workbook", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(section)).ActiveSheet;
             int quarters = Enumerable.Range(0, list.RowCount).Single(r => list.Cells[r, 2].Text == "Quarters");
             Assert.Contains(Enumerable.Range(0, list.ColumnCount), c => list.Cells[quarters, c].Value is double v && System.Math.Abs(v - mw("Quarters")) < 1e-3);
+            // The export pump's remarks name its driver, as the water injection pump's do.
+            Assert.Equal("Electric driver", list.Cells[Enumerable.Range(0, list.RowCount).Single(r => list.Cells[r, 2].Text == "Oil export pump"), list.ColumnCount - 1].Text);
 
             var container = (RalnoTo.Questor.Domain.Component.CustomEquipment.CustomEquipmentContainer)topsides.GetSubComponent(Topside.TopsidesSubComponent.CustomEquipmentContainer);
             using (var manager = new RalnoTo.Questor.CoreUI.CustomEquipment.frmCustomEquipmentManager(container, topsides))
