@@ -184,10 +184,6 @@ namespace RalnoTo.Questor.Domain.Concept
 				// A wellpad group's flows come from the drilling linked into it, as each subsea's
 				// from its drilling centre offshore.
 				QFieldDevComponent drilling = CreateComponent(ComponentType.ONSHOREDRILL, index);
-				if (wellpadGroups > 1)
-				{
-					SetDrillingShare((IQTechnicalEngine)drilling, index, wellpadGroups);
-				}
 				CreateLink(drilling, wellpadGroup);
 				if (wellpadReceiver != null)
 				{
@@ -203,31 +199,6 @@ namespace RalnoTo.Questor.Domain.Concept
 				((IQTechnicalEngine)pipeline).Properties["DefaultLength"].Assign(distance);
 				CreateLink(productionFacility, pipeline);
 				CreateLink(pipeline, terminal);
-			}
-		}
-
-		/// <summary>
-		/// With several wellpad groups each group's drilling takes its share of the field's wells
-		/// (the first one the remainder) and of its design rates, locked so that the drilling
-		/// does not take the field's whole rates back.
-		/// </summary>
-		private void SetDrillingShare(IQTechnicalEngine drilling, int index, int wellpadGroups)
-		{
-			string[,] wells = { { "ProductionWells", "NumberProducingWells" }, { "WIWells", "NumberWaterInjectors" }, { "GIWells", "NumberGasInjectors" } };
-			for (int i = 0; i < wells.GetLength(0); i++)
-			{
-				int fieldWells = _fieldLevelProperties[wells[i, 1]].ToInt();
-				drilling.Properties[wells[i, 0]].Parse(fieldWells / wellpadGroups + (index == 1 ? fieldWells % wellpadGroups : 0));
-				drilling.Properties[wells[i, 0]].IsLocked = true;
-			}
-			// A gas field's liquid production is its condensate, the associated liquid rate.
-			string[,] flows = { { "ProductionFlow", _oil ? "OilProductionDesignRate" : "AssociatedLiquidDesignRate" }, { "GasProductionFlow", "GasProductionDesignRate" }, { "WIFlow", "WaterInjectionRate" }, { "GIFlow", "GasInjectionRate" } };
-			QUnitID[] units = { QUnitID.Liquid_volume_flow_Barrels_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Liquid_volume_flow_Barrels_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day };
-			for (int i = 0; i < units.Length; i++)
-			{
-				QValue flow = drilling.Properties[flows[i, 0]];
-				flow.Parse(_fieldLevelProperties[flows[i, 1]].ToDouble(units[i]) / wellpadGroups, units[i]);
-				flow.IsLocked = true;
 			}
 		}
 

@@ -1312,6 +1312,11 @@ namespace RalnoTo.Questor.Domain.Component
         public Func<Contingency> ProjectContingency { get; set; }
 
         /// <summary>
+        /// Gets or sets the components of the project, sorted as the project sorts them.
+        /// </summary>
+        public Func<IEnumerable<QFieldDevComponent>> ProjectComponents { get; set; }
+
+        /// <summary>
         /// Ends the cost sheet with its contingency, as the topside's ends: the sub-total of the
         /// lines above and the contingency group, whose percentage line is charged on that sub-total.
         /// </summary>

@@ -325,9 +325,9 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                _qPropTE[PropertyName.ProductionWells].Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt());
-                _qPropTE[PropertyName.WIWells].Parse(field[ProductionProfileProperties.NumberWaterInjectors].ToInt());
-                _qPropTE[PropertyName.GIWells].Parse(field[ProductionProfileProperties.NumberGasInjectors].ToInt());
+                _qPropTE[PropertyName.ProductionWells].Parse(Share(field[ProductionProfileProperties.NumberProducingWells].ToInt()));
+                _qPropTE[PropertyName.WIWells].Parse(Share(field[ProductionProfileProperties.NumberWaterInjectors].ToInt()));
+                _qPropTE[PropertyName.GIWells].Parse(Share(field[ProductionProfileProperties.NumberGasInjectors].ToInt()));
                 Default(PropertyName.Disposal, q => q.Parse(0));
             }
         }
@@ -350,11 +350,29 @@ namespace RalnoTo.Questor.Domain.Component
             }
             SetExplorationWellsQValuesToNull();
             var field = _projectProfile.Properties;
+            int drillings = DevelopmentDrillings().Count;
             // A gas field's liquid is its condensate, the profile's associated liquid rate (its oil rate is 0).
-            SetUnlocked(PropertyName.ProductionFlow, field[IsOilField ? ProductionProfileProperties.OilProductionDesignRate : ProductionProfileProperties.AssociatedLiquidDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), QUnitID.Liquid_volume_flow_Barrels_per_day);
-            SetUnlocked(PropertyName.GasProductionFlow, field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-            SetUnlocked(PropertyName.WIFlow, field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), QUnitID.Liquid_volume_flow_Barrels_per_day);
-            SetUnlocked(PropertyName.GIFlow, field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            SetUnlocked(PropertyName.ProductionFlow, field[IsOilField ? ProductionProfileProperties.OilProductionDesignRate : ProductionProfileProperties.AssociatedLiquidDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / drillings, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            SetUnlocked(PropertyName.GasProductionFlow, field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            SetUnlocked(PropertyName.WIFlow, field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / drillings, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            SetUnlocked(PropertyName.GIFlow, field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+        }
+
+        /// <summary>
+        /// The project's development drillings in its order (this one alone outside a project), among
+        /// which the field's wells and design rates are shared, as among the concept's wellpad groups.
+        /// </summary>
+        private List<DrillingOnshore> DevelopmentDrillings()
+        {
+            var drillings = (ProjectComponents?.Invoke() ?? new QFieldDevComponent[0]).OfType<DrillingOnshore>().Where(d => !d.IsExplorationType).ToList();
+            return drillings.Contains(this) ? drillings : new List<DrillingOnshore> { this };
+        }
+
+        /// <summary>A field count over the development drillings, the first taking the remainder.</summary>
+        private int Share(int fieldCount)
+        {
+            var drillings = DevelopmentDrillings();
+            return fieldCount / drillings.Count + (drillings[0] == this ? fieldCount % drillings.Count : 0);
         }
 
         private void SetUnlocked(string name, double value, QUnitID unit)

@@ -165,6 +165,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
 			// set internal component values from the created project
 			component.ProjectContingency = () => Project.Contingency;
+			component.ProjectComponents = () => Project.ComponentsSorted;
 			SetGhostingOptions(component);
 
 			return component;
@@ -199,6 +200,7 @@ namespace RalnoTo.Questor.Domain.Factory
 
 			// set internal component values from the created project
 			component.ProjectContingency = () => Project.Contingency;
+			component.ProjectComponents = () => Project.ComponentsSorted;
 
 			return component;
 		}

@@ -430,8 +430,9 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// The reservoir depth, pressure and temperature, the longest stepout and the well counts follow
-        /// the field's unless locked. The rest start at their neutral values.
+        /// The reservoir depth, pressure and temperature and the longest stepout follow the field's, and
+        /// the well counts this drilling's share of the field's, unless locked. The rest start at their
+        /// neutral values.
         /// </summary>
         private void LoadDefaults()
         {
@@ -442,9 +443,9 @@ namespace RalnoTo.Questor.Domain.Component
             Set(DrillProperties.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
             if (!IsExplorationType)
             {
-                Set(DrillProperties.ProductionWells, q => q.Parse(field[ProductionProfileProperties.NumberProducingWells].ToInt()));
-                Set(DrillProperties.WIWells, q => q.Parse(field[ProductionProfileProperties.NumberWaterInjectors].ToInt()));
-                Set(DrillProperties.GIWells, q => q.Parse(field[ProductionProfileProperties.NumberGasInjectors].ToInt()));
+                Set(DrillProperties.ProductionWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberProducingWells].ToInt())));
+                Set(DrillProperties.WIWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberWaterInjectors].ToInt())));
+                Set(DrillProperties.GIWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberGasInjectors].ToInt())));
             }
             _qPropTE.Default(DrillProperties.HostWells, q => q.Parse(0));
             _qPropTE.Default(DrillProperties.ExplorationAppraisalWells, q => q.Parse(0));
@@ -494,8 +495,8 @@ namespace RalnoTo.Questor.Domain.Component
         private void CalculateWowPercentFloater() => _qPropTE.Default(DrillProperties.FloaterWowPct, q => q.Parse(0.0));
 
         /// <summary>
-        /// Development campaigns carry the field's design rates; exploration campaigns have none. A
-        /// locked rate keeps the user's value.
+        /// Development campaigns carry their share of the field's design rates; exploration campaigns
+        /// have none. A locked rate keeps the user's value.
         /// </summary>
         private void SetFlowRates()
         {
@@ -506,10 +507,31 @@ namespace RalnoTo.Questor.Domain.Component
                 return;
             }
             var field = _projectProfile.Properties;
-            Set(DrillProperties.ProductionFlow, q => q.Parse(field[ProductionProfileProperties.OilProductionDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), QUnitID.Liquid_volume_flow_Barrels_per_day));
-            Set(DrillProperties.GasProductionFlow, q => q.Parse(field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
-            Set(DrillProperties.WIFlow, q => q.Parse(field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), QUnitID.Liquid_volume_flow_Barrels_per_day));
-            Set(DrillProperties.GIFlow, q => q.Parse(field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
+            int drillings = DevelopmentDrillings().Count;
+            Set(DrillProperties.ProductionFlow, q => q.Parse(field[ProductionProfileProperties.OilProductionDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / drillings, QUnitID.Liquid_volume_flow_Barrels_per_day));
+            Set(DrillProperties.GasProductionFlow, q => q.Parse(field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
+            Set(DrillProperties.WIFlow, q => q.Parse(field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / drillings, QUnitID.Liquid_volume_flow_Barrels_per_day));
+            Set(DrillProperties.GIFlow, q => q.Parse(field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
+        }
+
+        /// <summary>
+        /// The project's development drillings in its order (this one alone outside a project), among
+        /// which the field's wells and design rates are shared.
+        /// </summary>
+        private List<Drilling> DevelopmentDrillings()
+        {
+            var drillings = (ProjectComponents?.Invoke() ?? new QFieldDevComponent[0]).OfType<Drilling>().Where(d => !d.IsExplorationType).ToList();
+            return drillings.Contains(this) ? drillings : new List<Drilling> { this };
+        }
+
+        /// <summary>
+        /// A field count over the development drillings, the first taking the remainder, as the
+        /// concept divides the wells: 20 producers over 18 drillings give 3 to the first, 1 to each other.
+        /// </summary>
+        private int Share(int fieldCount)
+        {
+            var drillings = DevelopmentDrillings();
+            return fieldCount / drillings.Count + (drillings[0] == this ? fieldCount % drillings.Count : 0);
         }
 
         private void Set(string name, Action<QValue> parse)

@@ -668,11 +668,13 @@ namespace RalnoTo.Questor.Domain.Component
             // development out anew, as a changed count typed here does (ProductionWellsHasChanged).
             if (!((IComponentSubsea)this).IsConfigurationProtected && _drillingInformation.IsDrillingWellDataToBeUsed)
             {
-                var wells = (_qPropTE["ProductionWells"].ToInt(), _qPropTE["WaterInjectionWells"].ToInt(), _qPropTE["GasInjectionWells"].ToInt());
+                int productionWells = _qPropTE["ProductionWells"].ToInt();
+                int waterInjectionWells = _qPropTE["WaterInjectionWells"].ToInt();
+                int gasInjectionWells = _qPropTE["GasInjectionWells"].ToInt();
                 _qPropTE["ProductionWells"].Parse(_drillingInformation.TotalProductionWells);
                 _qPropTE["WaterInjectionWells"].Parse(_drillingInformation.TotalWaterInjectionWells);
                 _qPropTE["GasInjectionWells"].Parse(_drillingInformation.TotalGasInjectionWells);
-                if (wells != (_qPropTE["ProductionWells"].ToInt(), _qPropTE["WaterInjectionWells"].ToInt(), _qPropTE["GasInjectionWells"].ToInt()))
+                if (productionWells != _qPropTE["ProductionWells"].ToInt() || waterInjectionWells != _qPropTE["WaterInjectionWells"].ToInt() || gasInjectionWells != _qPropTE["GasInjectionWells"].ToInt())
                     _isNewConfigurationRequired = true;
             }
         }
