@@ -185,27 +185,44 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
-        /// Project > Field level data, reservoir depth 2500 -> 3500 m, OK: each drilling takes the field's reservoir depth (and
-        /// its pressure and temperature), so the project shows the figures of the same concept built with that field data.
+        /// Project > Field level data, reservoir depth 2500 -> 3500 m, OK, or Project > Production profile, Number of wells:
+        /// production wells 20 -> 24, OK: each drilling takes the field's reservoir depth and its share of the field's wells and
+        /// design rates, so the drillings' wells add up to the field's and the subseas' production to its design rate, and the
+        /// project shows the figures of the same concept built with that field data.
         /// </summary>
         [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void AFieldLevelReservoirDepthChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore)
+        [InlineData(true, "ResDepthTop")]
+        [InlineData(false, "ResDepthTop")]
+        [InlineData(true, "NumberProducingWells")]
+        [InlineData(false, "NumberProducingWells")]
+        public void AFieldChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore, string changed)
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
             ProductionProfile profile = project.FieldDevProfile;
-            profile.Properties["ResDepthTop"].Parse(3500, QUnitID.Length_Metres);
-            profile.Properties["ResDepthTop"].IsLocked = true;
-            profile.RefreshFieldLevelDefaults();
-            profile.Recalculate();
+            QProperties field = profile.Properties;
+            bool fieldLevelData = changed == "ResDepthTop";
+            if (fieldLevelData)
+                field[changed].Parse(3500, QUnitID.Length_Metres);
+            else
+                field[changed].Parse(field[changed].ToInt() + 4);
+            field[changed].IsLocked = true;
+            // Field level data's OK refreshes the field's defaults and recalculates the profile; Number of wells' OK doesn't.
+            if (fieldLevelData)
+            {
+                profile.RefreshFieldLevelDefaults();
+                profile.Recalculate();
+            }
             project.CalculateAll();
             string[] shown = CostFigures(project);
             var drillings = project.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL)).Cast<IQTechnicalEngine>().ToList();
+            QUnitID m3d = QUnitID.Liquid_volume_flow_Cubic_metres_per_day;
 
             Assert.NotEmpty(drillings);
-            Assert.All(drillings, d => Assert.Equal(3500, d.Properties["ReservoirDepth"].ToDouble(QUnitID.Length_Metres), 6));
+            Assert.All(drillings, d => Assert.Equal(field["ResDepthTop"].ToDouble(QUnitID.Length_Metres), d.Properties["ReservoirDepth"].ToDouble(QUnitID.Length_Metres), 6));
+            Assert.Equal(new[] { field["NumberProducingWells"].ToInt(), field["NumberWaterInjectors"].ToInt(), field["NumberGasInjectors"].ToInt() },
+                new[] { "ProductionWells", "WIWells", "GIWells" }.Select(w => drillings.Sum(d => d.Properties[w].ToInt())));
+            Assert.Equal(offshore ? field["OilProductionDesignRate"].ToDouble(m3d) : 0, project.ComponentsSorted.OfType<Subsea>().Sum(s => ((IQTechnicalEngine)s).Properties["ProductionHCLiquidFlow"].ToDouble(m3d)), 3);
             Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
         }
 
@@ -213,27 +230,6 @@ namespace Questor.Tests.Schematic
         private static string[] CostFigures(QFieldDevProject p) => p.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
             .Concat(new[] { p.ProjectCost.Properties["TotalComponentCapex"].ToDouble() })
             .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
-
-        /// <summary>
-        /// Project > Production profile, OK, Number of wells: production wells 20 -> 24, OK: each drilling takes the field's well counts,
-        /// and each subsea lays out its drillings' new wells, so the project shows the figures of the same concept built with them.
-        /// </summary>
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void AProductionProfileWellCountChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore)
-        {
-            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
-            ProductionProfile profile = project.FieldDevProfile;
-            profile.Properties["NumberProducingWells"].Parse(profile.Properties["NumberProducingWells"].ToInt() + 4);
-            profile.Properties["NumberProducingWells"].IsLocked = true;
-            project.CalculateAll();
-            string[] shown = CostFigures(project);
-
-            Assert.Contains(project.ComponentsSorted, c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL));
-            Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
-        }
 
         /// <summary>
         /// Topsides 1 > Power > Power requirement of a new offshore oil project: its water injection line is the water
@@ -392,7 +388,8 @@ namespace Questor.Tests.Schematic
 
         /// <summary>
         /// Project > Concept selector, onshore: "Production facility, several wellpad groups" (ML_4c) taken
-        /// with OK. Each group's drilling takes half the field's wells (the first the odd one) and half its rates.
+        /// with OK, then Project > Production profile, Number of wells: production wells 15 -> 19, OK. Each group's drilling
+        /// takes half the field's wells (the first the odd one) and half its rates.
         /// </summary>
         [Fact]
         public void AnOnshoreConceptWithTwoWellpadGroupsSharesTheWellsAndRatesAmongTheirDrillings()
@@ -403,6 +400,9 @@ namespace Questor.Tests.Schematic
             concept.CalculateDetails(profile);
             QFieldDevProject project = DomainManager.Instance().CreateProjectFromConcept(concept, profile);
             project.CalculationOn();
+            project.CalculateAll();
+            profile.Properties["NumberProducingWells"].Parse(profile.Properties["NumberProducingWells"].ToInt() + 4);
+            profile.Properties["NumberProducingWells"].IsLocked = true;
             project.CalculateAll();
             var drillings = project.ComponentsSorted.Where(c => c.ComponentType == ComponentType.ONSHOREDRILL).Cast<IQTechnicalEngine>().ToList();
             int wells = profile.Properties["NumberProducingWells"].ToInt();
