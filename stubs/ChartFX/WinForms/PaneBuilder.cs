@@ -41,12 +41,29 @@ namespace ChartFX.WinForms
 			bool pointLabels = gantt || !chart.HasXValues;
 			SetScale(chart, chart.AxisX, pointAxis, pointLabels, pointLabels);
 			SetScale(chart, chart.AxisY, valueAxis, false, false);
+			if (gantt && chart.AxisY.Position == AxisPosition.Top)
+			{
+				SetScale(chart, chart.AxisY, pane.X2Axis, false, false);
+				pane.XAxis.IsVisible = false;
+			}
 			SetScale(chart, chart.AxisY2, pane.Y2Axis, false, false);
 			pane.Y2Axis.IsVisible = chart.AxisY2.Visible || pane.CurveList.Exists(c => c.IsY2Axis);
 			AddSections(chart, pane, gantt);
 			AddConstantLines(chart, pane, gantt);
 			AddAnnotations(chart, pane, gantt);
 			pane.AxisChange(g);
+			if (gantt && chart.AxisX.PixPerUnit > 0)
+			{
+				// ChartFX keeps a gantt's rows PixPerUnit pixels apart, the first 31 pixels below its title (4 more while the
+				// value axis is scrolled and its scroll bar shows): the schedule's table beside the chart is laid out on that.
+				double min, max;
+				chart.AxisY.GetScrollView(out min, out max);
+				float scaleFactor = pane.CalcScaleFactor(), axisSpace;
+				RectangleF r = pane.Chart.Rect;
+				float top = r.Y - pane.Margin.Top * scaleFactor - pane.X2Axis.CalcSpace(g, pane, scaleFactor, out axisSpace) + 31 + (min > chart.AxisY.Min || max < chart.AxisY.Max ? 4 : 0);
+				float height = (float)((pointAxis.Scale.Max - pointAxis.Scale.Min) * chart.AxisX.PixPerUnit);
+				if (top + height <= r.Bottom) pane.Chart.Rect = new RectangleF(r.X, top, r.Width, height);
+			}
 			return pane;
 		}
 
@@ -253,6 +270,7 @@ namespace ChartFX.WinForms
 					text.FontSpec.Border.IsVisible = note.Border.Color.A > 0;
 					text.FontSpec.Size = 7;
 					text.ZOrder = ZOrder.A_InFront;
+					text.IsClippedToChartRect = true;
 					pane.GraphObjList.Add(text);
 				}
 			}
