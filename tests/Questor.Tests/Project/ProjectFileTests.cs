@@ -13,6 +13,7 @@ using RalnoTo.Questor.Domain.Component.ProjectCosts;
 using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.Domain.Scheduling;
 using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.Presentation.CustomControl;
 using RalnoTo.Questor.UserTools.DatabaseEditor;
 using RalnoTo.Questor.UserTools.QProjectEditor;
 using Xunit;
@@ -222,6 +223,56 @@ namespace Questor.Tests.Project
 			ProductionProfile profile = dm.CreateProductionProfile();
 			profile.Properties["OffOn"].Parse(true);
 			return new QFieldDevProject("Sea", profile);
+		}
+
+		/// <summary>
+		/// Drilling 1's sheet: production wells 3, water injection 1, Apply; Drilling profiles: the last well's row, Add well, OK
+		/// (which protects the profile); recalculated, saved and opened: the drilling holds its 7 wells and the project its figures.
+		/// </summary>
+		[Fact]
+		public void AProtectedDrillingProfileOpensWithItsWellsAndFigures()
+		{
+			DomainManager dm = DomainManager.Instance();
+			QFieldDevProject project = Questor.Tests.Schematic.NewProjectTests.NewDefaultOffshoreProject();
+			Drilling drilling = project.ComponentsSorted.OfType<Drilling>().First();
+			foreach ((string name, int wells) in new[] { ("ProductionWells", 3), ("WIWells", 1) })
+			{
+				drilling.Properties[name].IsLocked = true;
+				drilling.Properties[name].ForceParse(wells);
+			}
+			drilling.ApplyChanges();
+			System.EventHandler answer = (sender, e) =>
+			{
+				var dialog = System.Windows.Forms.Application.OpenForms.OfType<frmDrillingProfiles>().FirstOrDefault(f => f.Visible && f.DialogResult == System.Windows.Forms.DialogResult.None);
+				if (dialog == null) return;
+				var grid = (FarPoint.Win.Spread.FpSpread)typeof(frmDrillingProfiles).GetField("fpDrill", MainFormMembers).GetValue(dialog);
+				grid.ActiveSheet.SetActiveCell(grid.ActiveSheet.RowCount - 1, 0);
+				typeof(frmDrillingProfiles).GetMethod("btnAddWell_Click", MainFormMembers).Invoke(dialog, new object[] { null, System.EventArgs.Empty });
+				((System.Windows.Forms.Button)typeof(frmDrillingProfiles).GetField("cmdOK", MainFormMembers).GetValue(dialog)).PerformClick();
+			};
+			System.Windows.Forms.Application.Idle += answer;
+			using (var form = new System.Windows.Forms.Form())
+			{
+				// Its input sheet as ShowCostSheet adds it after its licence line: its OK's cost update applies the drilling.
+				var sheet = ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
+				sheet.UpdateCost += applied => applied.ApplyChanges();
+				form.Controls.Add(sheet);
+				typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", MainFormMembers).Invoke(sheet.Controls.Find("cmpcmdDrillingProfiles", true).Single(), new object[] { System.EventArgs.Empty });
+			}
+			System.Windows.Forms.Application.Idle -= answer;
+			project.CalculateAll();
+			string[] shown = Questor.Tests.Schematic.NewProjectTests.CostFigures(project);
+			string file = Path.Combine(_dir, "Sea.qpr");
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+
+			string topLeft = string.Empty;
+			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+			// SetupProject's calculation of the opened project.
+			opened.CalculationOn();
+			opened.CalculateAll();
+
+			Assert.Equal(7, opened.ComponentsSorted.OfType<Drilling>().First().TotalWellCount);
+			Assert.Equal(shown, Questor.Tests.Schematic.NewProjectTests.CostFigures(opened));
 		}
 
 		[Fact]

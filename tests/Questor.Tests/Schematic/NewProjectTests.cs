@@ -210,7 +210,7 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>Each component's cost and the project's total capex, in millions to three decimals.</summary>
-        private static string[] CostFigures(QFieldDevProject p) => p.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
+        internal static string[] CostFigures(QFieldDevProject p) => p.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
             .Concat(new[] { p.ProjectCost.Properties["TotalComponentCapex"].ToDouble() })
             .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
 

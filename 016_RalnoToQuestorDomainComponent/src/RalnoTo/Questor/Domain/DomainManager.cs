@@ -828,6 +828,15 @@ namespace RalnoTo.Questor.Domain
 			return component;
 		}
 
+		private static QFieldDevComponent RebuildWell(QfdcPersisterProxy proxy, QFieldDevComponent drilling)
+		{
+			QFieldDevComponent well = drilling is Drilling offshore ? new DrillingPerWell(proxy.Name, new DrillingPerWellAdapter(offshore))
+				: (QFieldDevComponent)new DrillingPerWellOnshore(proxy.Name, new DrillingPerWellOnshoreAdapter((DrillingOnshore)drilling));
+			well.ID = proxy.ID;
+			RestoreComponent(proxy, well);
+			return well;
+		}
+
 		private static QFieldDevComponent RebuildDecommSubComponent(QfdcPersisterProxy proxy, IQDecommContainerComponent container)
 		{
 			QFieldDevSubComponent component = container.CreateSubComponent(proxy.SubComponentType, proxy.Name);
@@ -862,6 +871,11 @@ namespace RalnoTo.Questor.Domain
 				// terminal, LNG and onshore pipeline station power generation) keeps its proxies.
 				try { container.RemoveInvalidSubComponentProxies(); } catch (Exception e) when (e is NotImplementedException || e is NotSupportedException || e.Message.EndsWith("not implemented.")) { }
 				component.SubProject = RebuildSubProject(proxy.SubProject, p => RebuildSubComponent(p, container));
+			}
+			else if ((component is Drilling || component is DrillingOnshore) && proxy.SubProject != null && proxy.SubProject.PersisterComponentValueList != null)
+			{
+				// A drilling's wells: a protected profile's calculation keeps them and builds none.
+				component.SubProject = RebuildSubProject(proxy.SubProject, p => RebuildWell(p, component));
 			}
 
 			IQDecommContainerComponent decommContainer = component as IQDecommContainerComponent;
