@@ -251,15 +251,18 @@ namespace Questor.Tests.Project
 				((System.Windows.Forms.Button)typeof(frmDrillingProfiles).GetField("cmdOK", MainFormMembers).GetValue(dialog)).PerformClick();
 			};
 			System.Windows.Forms.Application.Idle += answer;
-			using (var form = new System.Windows.Forms.Form())
+			try
 			{
-				// Its input sheet as ShowCostSheet adds it after its licence line: its OK's cost update applies the drilling.
-				var sheet = ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
-				sheet.UpdateCost += applied => applied.ApplyChanges();
-				form.Controls.Add(sheet);
-				typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", MainFormMembers).Invoke(sheet.Controls.Find("cmpcmdDrillingProfiles", true).Single(), new object[] { System.EventArgs.Empty });
+				using (var form = new System.Windows.Forms.Form())
+				{
+					// Its input sheet as ShowCostSheet adds it after its licence line: its OK's cost update applies the drilling.
+					var sheet = ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
+					sheet.UpdateCost += applied => applied.ApplyChanges();
+					form.Controls.Add(sheet);
+					typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", MainFormMembers).Invoke(sheet.Controls.Find("cmpcmdDrillingProfiles", true).Single(), new object[] { System.EventArgs.Empty });
+				}
 			}
-			System.Windows.Forms.Application.Idle -= answer;
+			finally { System.Windows.Forms.Application.Idle -= answer; }
 			project.CalculateAll();
 			string[] shown = Questor.Tests.Schematic.NewProjectTests.CostFigures(project);
 			string file = Path.Combine(_dir, "Sea.qpr");
