@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
@@ -538,8 +539,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 
                 double start = projectManagementActivity.Start.ToDouble() + daysToShift;
                 
-                // Move each activity to the correct new start time.
-                foreach (Activity activity in Activities)
+                // Move each activity to the correct new start time, after the one it links to (the
+                // subsea's installation follows its well completion, whose code is later).
+                foreach (Activity activity in Activities.OrderBy(LinkDepth))
                 {
                     if (activity.ActivityType != SchedulingActivityCode.ProjManage)
                     {
@@ -575,6 +577,17 @@ namespace RalnoTo.Questor.Domain.Scheduling
             }
             // Runs even when the shift was blocked, so the span always matches the activities.
             SetProjectManagement();
+        }
+
+        /// <summary>
+        /// The number of links from the activity up to project management, which has none.
+        /// </summary>
+        private static int LinkDepth(Activity activity)
+        {
+            int depth = 0;
+            for (Activity linked = activity; linked.ActivityLink != null; linked = linked.ActivityLink.LinkedToActivity)
+                depth++;
+            return depth;
         }
 
         private bool HasAnyPrecedentActivityLocked

@@ -2044,9 +2044,9 @@ CREATE TABLE tblGDSSSchdActLinkTypeAAF50 (LookUpRowID INT, [SchFixed] TEXT, [Fin
 INSERT INTO tblGDSSSchdActLinkTypeAAF50 VALUES
 (1, 'Design', 0, 'ProjectManagement', 0, NULL, NULL, NULL),
 (2, 'Drilling', 1, 'Design', 0, NULL, NULL, NULL),
-(3, 'Installation', 1, 'Drilling', 0, NULL, NULL, NULL),
-(4, 'TieIn', 1, 'Installation', 0, NULL, NULL, NULL),
-(5, 'InstallCommissioning', 1, 'TieIn', 0, NULL, NULL, NULL);
+(3, 'InstallCommissioning', 1, 'Drilling', 0, NULL, NULL, NULL),
+(4, 'Installation', 1, 'InstallCommissioning', 0, NULL, NULL, NULL),
+(5, 'TieIn', 1, 'Installation', 0, NULL, NULL, NULL);
 CREATE TABLE tblIFConstructionCampSizeMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblIFConstructionCampSizeMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -203,7 +203,7 @@ FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by it
 FIXED['DataItem501670']=[  # Topside.ScheduleActivities (name, follows, from its end)
  ('Design','ProjectManagement',0),('Equipment','Design',1),('Fabrication','Design',1),('Construction','Fabrication',1),('MobilizeToSite','Fabrication',1),('InstallCommissioning','Construction',1)]
 FIXED['tblGDSSSchdActLinkTypeAAF50']=[  # Subsea (name, from its end, follows)
- ('Design',0,'ProjectManagement'),('Drilling',1,'Design'),('Installation',1,'Drilling'),('TieIn',1,'Installation'),('InstallCommissioning',1,'TieIn')]
+ ('Design',0,'ProjectManagement'),('Drilling',1,'Design'),('InstallCommissioning',1,'Drilling'),('Installation',1,'InstallCommissioning'),('TieIn',1,'Installation')]
 FIXED['Colum']=[  # UserDefined, its design made after its installation (name, from its end, follows)
  ('Equipment',0,'ProjectManagement'),('Materials',1,'Equipment'),('Fabrication',1,'Materials'),('Installation',1,'Fabrication'),('Design',0,'ProjectManagement'),('MobilizeToSite',1,'Fabrication')]
 FIXED['ScheduleLinkColumn']=[  # UserDefinedOnshore, after its ready for operation (name, the two end together (else from its end), follows)

@@ -806,15 +806,14 @@ namespace RalnoTo.Questor.Domain.Component
             var fabrication = CreateNewActivity(SchedulingActivityCode.Drilling, activities);
             activities.Add(SchedulingActivityCode.Drilling, fabrication);
 
+            var delivery = CreateNewActivity(SchedulingActivityCode.InstallCommission, activities);
+            activities.Add(SchedulingActivityCode.InstallCommission, delivery);
+
             var hook = CreateNewActivity(SchedulingActivityCode.Installation, activities);
             activities.Add(SchedulingActivityCode.Installation, hook);
 
             var TieBacks = CreateNewActivity(SchedulingActivityCode.TieIn, activities);
             activities.Add(SchedulingActivityCode.TieIn, TieBacks);
-
-            // The install and commission activity follows the tie-in, so it is made after it.
-            var delivery = CreateNewActivity(SchedulingActivityCode.InstallCommission, activities);
-            activities.Add(SchedulingActivityCode.InstallCommission, delivery);
 
             return activities;
         }

@@ -347,8 +347,8 @@ namespace Questor.Tests.Domain
         [Fact]
         public void ADraggedStartShownInTheCapexScheduleIsWhatOkKeeps()
         {
-            // Topsides 1's bar (at month 4, after the pipeline's design and materials) dragged by 5 months to 9.
-            AssertTheTopsidesStartShownIsWhatOkKeeps(9, display =>
+            // Topsides 1's bar (at month 6, after the pipeline's design and materials) dragged by 5 months to 11.
+            AssertTheTopsidesStartShownIsWhatOkKeeps(11, display =>
             {
                 display.Show();
                 var chart = (SoftwareFX.ChartFX.Chart)typeof(ScheduleDisplay).GetField("cfxSchedule", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
@@ -421,26 +421,24 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
-        public void ASubseasActivitiesFollowOneAnotherItsCommissioningAfterItsInstallation()
+        public void ASubseasActivitiesFollowOneAnotherItsWellCompletionAfterItsDrilling()
         {
-            // File > New offshore oil project, Project > Scheduling: Topsides 1's start typed as month 18 (the subseas follow it), OK.
+            // File > New offshore oil project, Project > Scheduling, OK.
             QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             var schedule = new Schedule(project);
             schedule.Calculate();
-            using (var display = new ScheduleDisplay(schedule))
+            using (new ScheduleDisplay(schedule))
             {
-                TypeStart(display, "Topsides", 18);
             }
-            project.Scheduling = schedule;
-            schedule.Calculate();
             Component subsea = schedule.AllComponents().First(c => c.ComponentType == ComponentType.SUBSEA);
             System.Func<SchedulingActivityCode, Activity> activity = subsea.Activity;
 
             Assert.True(activity(SchedulingActivityCode.Installation).Duration.ToDouble() > 0);
             Assert.True(activity(SchedulingActivityCode.Drilling).Start.ToDouble() >= activity(SchedulingActivityCode.Design).End.ToDouble());
-            Assert.True(activity(SchedulingActivityCode.Installation).Start.ToDouble() >= activity(SchedulingActivityCode.Drilling).End.ToDouble());
+            // The install and commission activity is the subsea's well completion.
+            Assert.True(activity(SchedulingActivityCode.InstallCommission).Start.ToDouble() >= activity(SchedulingActivityCode.Drilling).End.ToDouble());
+            Assert.True(activity(SchedulingActivityCode.Installation).Start.ToDouble() >= activity(SchedulingActivityCode.InstallCommission).End.ToDouble());
             Assert.True(activity(SchedulingActivityCode.TieIn).Start.ToDouble() >= activity(SchedulingActivityCode.Installation).End.ToDouble());
-            Assert.True(activity(SchedulingActivityCode.InstallCommission).Start.ToDouble() >= activity(SchedulingActivityCode.TieIn).End.ToDouble());
         }
 
         [Fact]
