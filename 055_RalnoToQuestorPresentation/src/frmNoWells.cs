@@ -150,6 +150,8 @@ namespace RalnoTo.Questor.Presentation
 			else
 			{
 				base.LogFormData(qValueContainer);
+				// What follows the counts (unlocked injectors, wellhead conditions) is worked out again, as Open does.
+				_profile.RecalculateProductionProfile();
 				_domainManager.ResetLastClone();
 			}
 		}
