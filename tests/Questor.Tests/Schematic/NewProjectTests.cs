@@ -215,24 +215,39 @@ namespace Questor.Tests.Schematic
             .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
 
         /// <summary>
-        /// Project > Production profile, OK, Number of wells: production wells 20 -> 24, OK: each drilling takes the field's well counts,
-        /// and each subsea lays out its drillings' new wells, so the project shows the figures of the same concept built with them.
+        /// Project > Production profile, OK, Number of wells: production wells 20 -> 24 typed, OK: the water injectors follow them,
+        /// each drilling takes the field's well counts and each subsea lays out its drillings' new wells, so the project shows the
+        /// figures it shows after Save and Open.
         /// </summary>
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void AProductionProfileWellCountChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore)
+        public void AProductionProfileWellCountChangeShowsTheFiguresOfSaveAndOpen(bool offshore)
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
             ProductionProfile profile = project.FieldDevProfile;
-            profile.Properties["NumberProducingWells"].Parse(profile.Properties["NumberProducingWells"].ToInt() + 4);
-            profile.Properties["NumberProducingWells"].IsLocked = true;
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var wells = new frmNoWells(DomainManager.Instance(), project))
+            {
+                ((System.Windows.Forms.Control)typeof(frmNoWells).GetField("qvaltxtProducingWells", flags).GetValue(wells)).Controls
+                    .OfType<System.Windows.Forms.TextBox>().Single().Text = (profile.Properties["NumberProducingWells"].ToInt() + 4).ToString();
+                typeof(frmNoWells).GetMethod("OnOK", flags).Invoke(wells, new object[] { new System.ComponentModel.CancelEventArgs() });
+            }
             project.CalculateAll();
             string[] shown = CostFigures(project);
+            string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".qpr");
+            try
+            {
+                DomainManager.Instance().SaveProject(project, null, null, null, file, string.Empty, out _);
 
-            Assert.Contains(project.ComponentsSorted, c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL));
-            Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
+                Assert.Contains(project.ComponentsSorted, c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL));
+                Assert.Equal(CostFigures(DomainManager.Instance().OpenProjectAsTool(file)), shown);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         /// <summary>
