@@ -185,44 +185,27 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
-        /// Project > Field level data, reservoir depth 2500 -> 3500 m, OK, or Project > Production profile, Number of wells:
-        /// production wells 20 -> 24, OK: each drilling takes the field's reservoir depth and its share of the field's wells and
-        /// design rates, so the drillings' wells add up to the field's and the subseas' production to its design rate, and the
-        /// project shows the figures of the same concept built with that field data.
+        /// Project > Field level data, reservoir depth 2500 -> 3500 m, OK: each drilling takes the field's reservoir depth, and
+        /// the project shows the figures of the same concept built with that field data.
         /// </summary>
         [Theory]
-        [InlineData(true, "ResDepthTop")]
-        [InlineData(false, "ResDepthTop")]
-        [InlineData(true, "NumberProducingWells")]
-        [InlineData(false, "NumberProducingWells")]
-        public void AFieldChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore, string changed)
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AFieldLevelReservoirDepthChangeShowsTheFiguresOfTheConceptBuiltWithIt(bool offshore)
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
             QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
             ProductionProfile profile = project.FieldDevProfile;
-            QProperties field = profile.Properties;
-            bool fieldLevelData = changed == "ResDepthTop";
-            if (fieldLevelData)
-                field[changed].Parse(3500, QUnitID.Length_Metres);
-            else
-                field[changed].Parse(field[changed].ToInt() + 4);
-            field[changed].IsLocked = true;
-            // Field level data's OK refreshes the field's defaults and recalculates the profile; Number of wells' OK doesn't.
-            if (fieldLevelData)
-            {
-                profile.RefreshFieldLevelDefaults();
-                profile.Recalculate();
-            }
+            profile.Properties["ResDepthTop"].Parse(3500, QUnitID.Length_Metres);
+            profile.Properties["ResDepthTop"].IsLocked = true;
+            profile.RefreshFieldLevelDefaults();
+            profile.Recalculate();
             project.CalculateAll();
             string[] shown = CostFigures(project);
             var drillings = project.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL)).Cast<IQTechnicalEngine>().ToList();
-            QUnitID m3d = QUnitID.Liquid_volume_flow_Cubic_metres_per_day;
 
             Assert.NotEmpty(drillings);
-            Assert.All(drillings, d => Assert.Equal(field["ResDepthTop"].ToDouble(QUnitID.Length_Metres), d.Properties["ReservoirDepth"].ToDouble(QUnitID.Length_Metres), 6));
-            Assert.Equal(new[] { field["NumberProducingWells"].ToInt(), field["NumberWaterInjectors"].ToInt(), field["NumberGasInjectors"].ToInt() },
-                new[] { "ProductionWells", "WIWells", "GIWells" }.Select(w => drillings.Sum(d => d.Properties[w].ToInt())));
-            Assert.Equal(offshore ? field["OilProductionDesignRate"].ToDouble(m3d) : 0, project.ComponentsSorted.OfType<Subsea>().Sum(s => ((IQTechnicalEngine)s).Properties["ProductionHCLiquidFlow"].ToDouble(m3d)), 3);
+            Assert.All(drillings, d => Assert.Equal(3500, d.Properties["ReservoirDepth"].ToDouble(QUnitID.Length_Metres), 6));
             Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
         }
 
@@ -230,6 +213,49 @@ namespace Questor.Tests.Schematic
         internal static string[] CostFigures(QFieldDevProject p) => p.ComponentsSorted.OfType<IQCostEngine>().Select(c => System.Convert.ToDouble(c.RootCostValue.CostValue) / 1e6)
             .Concat(new[] { p.ProjectCost.Properties["TotalComponentCapex"].ToDouble() })
             .Select(f => f.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+
+        /// <summary>
+        /// Project > Production profile, OK, Number of wells: production wells 20 -> 24 typed, OK: the water injectors follow them,
+        /// each drilling takes its share of the field's wells and design rates, so the drillings' wells add up to the field's and
+        /// the subseas' production to its design rate, each subsea lays out its drillings' new wells, and the project shows the
+        /// figures it shows after Save and Open.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void AProductionProfileWellCountChangeShowsTheFiguresOfSaveAndOpen(bool offshore)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            QFieldDevProject project = offshore ? NewDefaultOffshoreProject() : NewDefaultOnshoreProject();
+            ProductionProfile profile = project.FieldDevProfile;
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (var wells = new frmNoWells(DomainManager.Instance(), project))
+            {
+                ((System.Windows.Forms.Control)typeof(frmNoWells).GetField("qvaltxtProducingWells", flags).GetValue(wells)).Controls
+                    .OfType<System.Windows.Forms.TextBox>().Single().Text = (profile.Properties["NumberProducingWells"].ToInt() + 4).ToString();
+                typeof(frmNoWells).GetMethod("OnOK", flags).Invoke(wells, new object[] { new System.ComponentModel.CancelEventArgs() });
+            }
+            project.CalculateAll();
+            string[] shown = CostFigures(project);
+            QProperties field = profile.Properties;
+            var drillings = project.ComponentsSorted.Where(c => c.ComponentType == (offshore ? ComponentType.DRILLING : ComponentType.ONSHOREDRILL)).Cast<IQTechnicalEngine>().ToList();
+            QUnitID m3d = QUnitID.Liquid_volume_flow_Cubic_metres_per_day;
+            string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".qpr");
+            try
+            {
+                DomainManager.Instance().SaveProject(project, null, null, null, file, string.Empty, out _);
+
+                Assert.NotEmpty(drillings);
+                Assert.Equal(new[] { field["NumberProducingWells"].ToInt(), field["NumberWaterInjectors"].ToInt(), field["NumberGasInjectors"].ToInt() },
+                    new[] { "ProductionWells", "WIWells", "GIWells" }.Select(w => drillings.Sum(d => d.Properties[w].ToInt())));
+                Assert.Equal(offshore ? field["OilProductionDesignRate"].ToDouble(m3d) : 0, project.ComponentsSorted.OfType<Subsea>().Sum(s => ((IQTechnicalEngine)s).Properties["ProductionHCLiquidFlow"].ToDouble(m3d)), 3);
+                Assert.Equal(CostFigures(DomainManager.Instance().OpenProjectAsTool(file)), shown);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
 
         /// <summary>
         /// Topsides 1 > Power > Power requirement of a new offshore oil project: its water injection line is the water
