@@ -119,14 +119,16 @@ namespace RalnoTo.Questor.Domain.Scheduling
             {
                 foreach (Activity activity in component.Activities)
                 {
-                    // A start or duration the user locked carries on to the activities linked to it,
-                    // in its component and in the components linked from them, as the schedule
-                    // display carries an edit, before the schedule's length and first oil are read.
+                    // A start or duration the user locked carries on to the activities linked to it
+                    // in its component, and every activity on to the components linked from it (a
+                    // link's lag with it), as the schedule display carries an edit, before the
+                    // schedule's length and first oil are read: a calculation with nothing locked
+                    // keeps the links as one after a typed value does.
                     if (activity.Start.IsLocked || activity.Duration.IsLocked)
                     {
                         UpdateActivityLinks(component, activity);
-                        SetLinkedComponentActivity(component, activity);
                     }
+                    SetLinkedComponentActivity(component, activity);
                 }
             }
 

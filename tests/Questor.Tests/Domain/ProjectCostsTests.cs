@@ -465,6 +465,29 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheDrillingsStartAMonthAfterTheirSubseasInstallationWithNothingTypedAsAfterATypedValue()
+        {
+            // File > New offshore oil project, Project > Scheduling; then Offshore pipeline 1's start typed as month 30, OK.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            System.Func<ComponentActivityLink[]> drillingLinks = () => schedule.AllComponents().SelectMany(c => c.ComponentLink).Where(l => l.To.Component.ComponentType == ComponentType.DRILLING).ToArray();
+            System.Func<double[]> starts = () => drillingLinks().Select(l => l.To.Start.ToDouble()).ToArray();
+            double[] first = starts();
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                TypeStart(display, "Offshore pipeline", 30);
+            }
+            project.Scheduling = schedule;
+            schedule.Calculate();
+            double month = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
+
+            Assert.Equal(18, first.Length);
+            Assert.All(drillingLinks(), l => Assert.Equal(l.From.Start.ToDouble() + month, l.To.Start.ToDouble(), 3));
+            Assert.Equal(first, starts());
+        }
+
+        [Fact]
         public void ATypedPipelineStartCarriesItsActivitiesAndItsWholeCostIntoTheInvestmentProfile()
         {
             // File > New offshore oil project, Project > Scheduling: Offshore pipeline 1's start typed as month 30, OK.
