@@ -552,6 +552,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         // of its stored one.
                         if (activityLinkedTo.ActivityType == SchedulingActivityCode.ProjManage)
                             linkedToStart = start;
+                        // One after it in code order (a drilling's equipment's drilling) has not
+                        // moved yet either: it moves by the shift.
+                        else if (activityLinkedTo.ActivityType > activity.ActivityType)
+                            linkedToStart += daysToShift;
 
                         // For None, the activity is placed at the unshifted project management
                         // start.

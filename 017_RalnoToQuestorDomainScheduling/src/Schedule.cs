@@ -332,9 +332,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
                                 break;
                         }
                         // After moving the target activity, pull its own predecessors along with
-                        // it, then carry the change on to components linked from it; this
+                        // it and carry it on to the activities linked to it in its component (a
+                        // drilling's equipment), then to components linked from it; this
                         // recursion has no guard against cyclic component links.
                         RetainLinkedActivity(linkedComponent, link.To);
+                        SetLinkedActivity(linkedComponent, link.To, false);
                         SetLinkedComponentActivity(linkedComponent, link.To);
                     }
 

@@ -40,7 +40,7 @@ namespace RalnoTo.Questor.Domain.Component
             activities.Add(SchedulingActivityCode.Equipment, new ScheduleActivity(this, SchedulingActivityCode.Equipment)
             {
                 Duration = drilling.Duration,
-                LinkedToActivity = new ScheduleActivityLink(projManage, projManage.ThisActivity, ScheduleActivityLinkType.StartToStart, HasPreDrilling ? mobileDays : 0)
+                LinkedToActivity = new ScheduleActivityLink(drilling, drilling.ThisActivity, ScheduleActivityLinkType.StartToStart, 0)
             });
             return activities;
         }

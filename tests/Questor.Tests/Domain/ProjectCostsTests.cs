@@ -465,6 +465,24 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ADrillingsEquipmentStartsWithItsDrillingWhereItsSubseaMovesIt()
+        {
+            // File > New offshore oil project, Project > Scheduling: Topsides 1's start typed as month 18 (the subseas and their drillings follow it), OK.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            var schedule = new Schedule(project);
+            schedule.Calculate();
+            using (var display = new ScheduleDisplay(schedule))
+            {
+                TypeStart(display, "Topsides", 18);
+            }
+            project.Scheduling = schedule;
+            schedule.Calculate();
+
+            Assert.All(schedule.AllComponents().Where(c => c.ComponentType == ComponentType.DRILLING),
+                c => Assert.Equal(c.Activity(SchedulingActivityCode.Drilling).Start.ToDouble(), c.Activity(SchedulingActivityCode.Equipment).Start.ToDouble(), 6));
+        }
+
+        [Fact]
         public void TheDrillingsStartAMonthAfterTheirSubseasInstallationWithNothingTypedAsAfterATypedValue()
         {
             // File > New offshore oil project, Project > Scheduling; then Offshore pipeline 1's start typed as month 30, OK.

@@ -1928,9 +1928,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
                             }
                         }
                     }
-                    // The target's predecessors are redrawn, and the chain continues from it into
-                    // further components.
+                    // The target's predecessors and the activities linked to it are redrawn, as the
+                    // schedule moves them, and the chain continues from it into further components.
                     RetainLinkedActivity(findComponent, link.To, showHighlightedBars);
+                    SetLinkedActivity(findComponent, link.To, showHighlightedBars);
                     SetLinkedComponentActivity(findComponent, link.To, showHighlightedBars);
                     AddChangedComponent(findComponent);
                 }
