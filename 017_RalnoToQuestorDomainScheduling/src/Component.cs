@@ -540,7 +540,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 double start = projectManagementActivity.Start.ToDouble() + daysToShift;
                 
                 // Move each activity to the correct new start time, after the one it links to (the
-                // subsea's installation follows its well completion, whose code is later).
+                // subsea's installation follows its well completion, a drilling's equipment its
+                // drilling, whose codes are later).
                 foreach (Activity activity in Activities.OrderBy(LinkDepth))
                 {
                     if (activity.ActivityType != SchedulingActivityCode.ProjManage)
@@ -554,10 +555,6 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         // of its stored one.
                         if (activityLinkedTo.ActivityType == SchedulingActivityCode.ProjManage)
                             linkedToStart = start;
-                        // One after it in code order (a drilling's equipment's drilling) has not
-                        // moved yet either: it moves by the shift.
-                        else if (activityLinkedTo.ActivityType > activity.ActivityType)
-                            linkedToStart += daysToShift;
 
                         // For None, the activity is placed at the unshifted project management
                         // start.

@@ -354,10 +354,10 @@ namespace Questor.Tests.Domain
                 var chart = (SoftwareFX.ChartFX.Chart)typeof(ScheduleDisplay).GetField("cfxSchedule", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display);
                 chart.Refresh();
                 var bar = ((ComponentBar[])typeof(ScheduleDisplay).GetField("_compBar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(display)).First(b => b.BarComponent?.ComponentType == ComponentType.TOPSIDES);
-                // The pixel of a value on the chart's linear axes. Grabbed on its row at month 1, clear of the first-oil line at its end.
+                // The pixel of a value on the chart's linear axes. Grabbed on its row at month 0.8 (the drag moves by whole months, its grab offset cut toward 0), clear of the first-oil line at its end.
                 System.Func<SoftwareFX.ChartFX.Axis, double, int> pixel = (axis, v) => (int)System.Math.Round((v - axis.PixelToValue(0)) * 100 / (axis.PixelToValue(100) - axis.PixelToValue(0)));
                 int y = pixel(chart.AxisX, bar.PointIndex + 1);
-                foreach (var step in new[] { System.Tuple.Create("cfxSchedule_MouseDown", 1.0), System.Tuple.Create("cfxSchedule_MouseMove", 6.5), System.Tuple.Create("cfxSchedule_MouseUp", 6.5) })
+                foreach (var step in new[] { System.Tuple.Create("cfxSchedule_MouseDown", 0.8), System.Tuple.Create("cfxSchedule_MouseMove", 6.5), System.Tuple.Create("cfxSchedule_MouseUp", 6.5) })
                 {
                     var e = new SoftwareFX.ChartFX.MouseEventArgsX(new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, pixel(chart.AxisY, step.Item2), y, 0));
                     typeof(ScheduleDisplay).GetMethod(step.Item1, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { chart, e });

@@ -447,9 +447,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
 				numberOfDaysToDisplay += (int)Maths.Round(startDay, 0);
 			}
 
-			// Days are rounded to whole months, and months up to whole years, so that the last
-			// year's costs are shown: 30 months gives 3 points, and 25 gives 3.
-			double numberOfMonthsToDisplay = Maths.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, numberOfDaysToDisplay), 0);
+			// Days are rounded up to whole months, and months up to whole years, so that the last
+			// year's costs are shown: 30 months gives 3 points, and 24.3 gives 3.
+			double numberOfMonthsToDisplay = Maths.RoundUp(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, numberOfDaysToDisplay), 0);
 			int numberOfYearsToDisplay = (int)Maths.RoundUp(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, numberOfMonthsToDisplay), 0);
 
 			int numberOfSkipYears = 1;
