@@ -2145,8 +2145,10 @@ namespace RalnoTo.Questor.Domain.Component
         private ScheduleActivityLink CreateNewScheduleActivityLink(SchedulingActivityCode activityCode, ScheduleActivitiesDictionary activities)
         {
             var lag = SchedulingGetLag(activityCode);
-            var linkType = GetScheduleActivityLinkType(activityCode);
             var linkedToActivity = GetScheduleActivityToLinkTo(activityCode, activities);
+            // An activity on project management starts with it, as the other components' first activities do: the schedule
+            // spans project management over the activities, so an end-based link on it would follow their own ends, never a typed start.
+            var linkType = linkedToActivity.ThisActivity == SchedulingActivityCode.ProjManage ? ScheduleActivityLinkType.StartToStart : GetScheduleActivityLinkType(activityCode);
             // The link records both the target activity and that activity's own code.
             var activityLink = new ScheduleActivityLink(linkedToActivity, linkedToActivity.ThisActivity, linkType, lag);
             return activityLink;

@@ -2417,8 +2417,11 @@ INSERT INTO tblSEScheduleLinksMeta VALUES
 (100821, 'LinksToColumn', 'LinksToColumn', 0, 0, 3, 0, 'LinksToColumn', 0, -1, -1);
 CREATE TABLE tblSEScheduleLinks (LookUpRowID INT, [ActivityColumn] TEXT, [HasLinkedToActivityColumn] BIT, [LinksToColumn] TEXT, UserEdited BIT, UserEditName TEXT, UserEditTime DATETIME, UserEditComment TEXT);
 INSERT INTO tblSEScheduleLinks VALUES
-(1, 'row1', 1, 'row1', 0, NULL, NULL, NULL),
-(2, 'row2', 0, 'row2', 0, NULL, NULL, NULL);
+(1, 'Design', 0, 'ProjectManagement', 0, NULL, NULL, NULL),
+(2, 'Equipment', 1, 'Design', 0, NULL, NULL, NULL),
+(3, 'Materials', 1, 'Design', 0, NULL, NULL, NULL),
+(4, 'Fabrication', 1, 'Materials', 0, NULL, NULL, NULL),
+(5, 'Installation', 1, 'Fabrication', 0, NULL, NULL, NULL);
 CREATE TABLE tblSSScheduleTXFixedMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT, DescriptionText TEXT, DataTypeID INT, ShowToUser BIT, AllowEdit BIT);
 INSERT INTO tblSSScheduleTXFixedMeta VALUES
 (0, 'LookUpRowID', 'LookUpRowID', 0, 0, 3, 0, 'LookUpRowID', 1000, 0, 0),

@@ -197,9 +197,9 @@ FIXED['tblPLSchedule']=[  # Pipeline.ScheduleActivities: an activity's row by it
  (0,1,'ProjectManagement','Design',1,1,1,1,1),(500000,0,'Design','Materials',1,1,1,1,1),(1000000,0,'Materials','Construction',1,1,1,1,1)]
 # the other components' schedule link tables, read the same way by an activity's name (SchedulingActivityCodeDatabase.Match): the activity
 # it follows, from its start or its end, each one made before it (the onshore user defined's design follows its ready for operation, which
-# starts with its project management). The semi-sub's tblSEScheduleLinks keeps its plain rows: it links only end to start or end to end
-# (Semisub.cs GetScheduleActivityLinkType), so a design on its project management ends with it, and a chain after that design sits there
-# in one day (its times, DataItem123400 and 123600, are a plain minute); with no row of its name each activity ends with its project management
+# starts with its project management). The semi-sub's design, on its project management, starts with it (Semisub.cs
+# CreateNewScheduleActivityLink; its other links are end to start or end to end) and its times, DataItem123400 and 123600, are a plain
+# minute, so its five activities stand one after another on the day its project management starts, a typed start's too
 FIXED['DataItem501670']=[  # Topside.ScheduleActivities (name, follows, from its end)
  ('Design','ProjectManagement',0),('Equipment','Design',1),('Fabrication','Design',1),('Construction','Fabrication',1),('MobilizeToSite','Fabrication',1),('InstallCommissioning','Construction',1)]
 FIXED['tblGDSSSchdActLinkTypeAAF50']=[  # Subsea (name, from its end, follows)
@@ -208,6 +208,8 @@ FIXED['Colum']=[  # UserDefined, its design made after its installation (name, f
  ('Equipment',0,'ProjectManagement'),('Materials',1,'Equipment'),('Fabrication',1,'Materials'),('Installation',1,'Fabrication'),('Design',0,'ProjectManagement'),('MobilizeToSite',1,'Fabrication')]
 FIXED['ScheduleLinkColumn']=[  # UserDefinedOnshore, after its ready for operation (name, the two end together (else from its end), follows)
  ('Design',0,'ReadyForOperation'),('Equipment',0,'Design'),('Prefabrication',0,'Equipment'),('Installation',0,'Prefabrication')]
+FIXED['tblSEScheduleLinks']=[  # Semisub (name, from its end (else the two end together), follows)
+ ('Design',0,'ProjectManagement'),('Equipment',1,'Design'),('Materials',1,'Design'),('Fabrication',1,'Materials'),('Installation',1,'Fabrication')]
 # items a plain 1 can't stand for (ProductionProfile.DefaultsValidation takes 1 to 366 onstream days; subsea line testing
 # and pipeline trenching interpolate between two diameters): value and unit
 VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Time_Days'),'DrillingRigDepthLimit':(120,'Length_Metres'),

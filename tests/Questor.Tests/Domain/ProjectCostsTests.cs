@@ -444,24 +444,30 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
-        public void ASemisubsActivitiesComeOneAfterAnotherAndItsTypedStartIsKept()
+        public void ASemisubsTypedStartCarriesItsActivitiesOneAfterAnother()
         {
-            // File > New offshore oil project, a semi-sub placed, Project > Scheduling: Semi-sub 1's start typed as month 10, OK.
+            // File > New offshore oil project, a topsides placed and a semi-sub under it, Project > Scheduling: Semi-sub 1's start typed as month 10, OK, opened again.
             QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
-            Place(project, ComponentType.SEMISUB);
+            QFieldDevComponent semisub = Place(project, ComponentType.SEMISUB);
+            Assert.True(project.CreateLink(Place(project, ComponentType.TOPSIDES), semisub));
+            semisub.ApplyChanges();
             var schedule = new Schedule(project);
             schedule.Calculate();
-            Activity[] activities = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.SEMISUB).Activities.Where(a => a.ActivityType != SchedulingActivityCode.ProjManage).ToArray();
-
-            // Each, in the order the semi-sub makes them, starts a day or more after the one before has ended.
-            Assert.All(activities.Skip(1), (a, i) => Assert.True(a.Start.ToDouble() >= activities[i].End.ToDouble() + 1));
             using (var display = new ScheduleDisplay(schedule))
             {
                 Assert.Equal("10", TypeStart(display, "Semi-sub", 10));
             }
             project.Scheduling = schedule;
             schedule.Calculate();
-            Assert.Equal(10, System.Math.Round(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, schedule.AllComponents().Single(c => c.ComponentType == ComponentType.SEMISUB).Start)));
+            using (new ScheduleDisplay(schedule))
+            {
+            }
+            Component component = schedule.AllComponents().Single(c => c.ComponentType == ComponentType.SEMISUB);
+            double start = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 10);
+
+            // Its times are a minute: every activity, its project management too, starts on the typed day, each after the one it follows.
+            Assert.All(component.Activities, a => Assert.InRange(a.Start.ToDouble(), start - 1e-6, start + 1));
+            Assert.All(component.Activities.Where(a => a.ActivityLink != null && a.ActivityLink.LinkedToActivity.ActivityType != SchedulingActivityCode.ProjManage), a => Assert.True(a.Start.ToDouble() >= a.ActivityLink.LinkedToActivity.End.ToDouble()));
         }
 
         [Fact]
