@@ -481,18 +481,18 @@ namespace RalnoTo.Questor.Domain.Component
 
         private int Count(string name) => Math.Max(0, _qPropTE[name].ToInt());
 
-        /// <summary>Takes the well counts from the wells of a protected profile.</summary>
+        /// <summary>Takes the well counts from the wells of a protected profile, its locked counts too, as the offshore drilling does.</summary>
         public void SetWellsFromDrillingProfile()
         {
             if (IsExplorationType)
             {
-                _qPropTE[PropertyName.ExplorationAppraisalWells].Parse(CountOf(DrillingWellType.Exploration));
+                _qPropTE[PropertyName.ExplorationAppraisalWells].ForceParse(CountOf(DrillingWellType.Exploration));
                 return;
             }
-            _qPropTE[PropertyName.ProductionWells].Parse(CountOf(DrillingWellType.Production) + CountOf(DrillingWellType.ProductionHost));
-            _qPropTE[PropertyName.WIWells].Parse(CountOf(DrillingWellType.WaterInjection));
-            _qPropTE[PropertyName.GIWells].Parse(CountOf(DrillingWellType.GasInjection));
-            _qPropTE[PropertyName.Disposal].Parse(CountOf(DrillingWellType.Disposal));
+            _qPropTE[PropertyName.ProductionWells].ForceParse(CountOf(DrillingWellType.Production) + CountOf(DrillingWellType.ProductionHost));
+            _qPropTE[PropertyName.WIWells].ForceParse(CountOf(DrillingWellType.WaterInjection));
+            _qPropTE[PropertyName.GIWells].ForceParse(CountOf(DrillingWellType.GasInjection));
+            _qPropTE[PropertyName.Disposal].ForceParse(CountOf(DrillingWellType.Disposal));
         }
 
         QProperties IQTechnicalEngine.Properties

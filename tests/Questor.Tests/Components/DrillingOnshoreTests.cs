@@ -93,35 +93,39 @@ namespace Questor.Tests.Components
         }
 
         [Fact]
-        public void AddWellOnItsDrillingProfilesAddsAWell()
+        public void AddWellOnItsDrillingProfilesAddsAWellAlsoOnceProtected()
         {
             DrillingOnshore drilling = Schematic.NewProjectTests.NewDefaultOnshoreProject().ComponentsSorted.OfType<DrillingOnshore>().Single();
             int wells = drilling.SubProject.SubComponents.Length;
-            // Its input sheet as ShowCostSheet builds it after its licence line: Drilling profiles, the last well's row, Add well, OK.
+            QProperties p = ((IQTechnicalEngine)drilling).Properties;
+            // Its input sheet as ShowCostSheet builds it after its licence line: Drilling profiles, the last well's row, Add well,
+            // OK (which protects the profile), twice.
             System.EventHandler answer = (sender, e) =>
             {
                 var dialog = System.Windows.Forms.Application.OpenForms.OfType<RalnoTo.Questor.Presentation.CustomControl.frmDrillingOnshoreProfiles>().FirstOrDefault(f => f.Visible && f.DialogResult == System.Windows.Forms.DialogResult.None);
                 if (dialog == null) return;
                 dialog.DialogResult = System.Windows.Forms.DialogResult.OK;
                 System.Func<string, object> field = name => dialog.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
-                ((FarPoint.Win.Spread.FpSpread)field("fpDrill")).ActiveSheet.SetActiveCell(2 + wells, 0);
+                ((FarPoint.Win.Spread.FpSpread)field("fpDrill")).ActiveSheet.SetActiveCell(1 + drilling.SubProject.SubComponents.Length, 0);
                 ((System.Windows.Forms.Button)field("btnAddWell")).PerformClick();
             };
             System.Windows.Forms.Application.Idle += answer;
             try
             {
-                using (var form = new System.Windows.Forms.Form())
-                {
-                    var sheet = RalnoTo.Questor.Presentation.ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
-                    form.Controls.Add(sheet);
-                    typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(sheet.Controls.Find("cmpcmdDrillingProfiles", true).Single(), new object[] { System.EventArgs.Empty });
-                }
+                for (int round = 0; round < 2; round++)
+                    using (var form = new System.Windows.Forms.Form())
+                    {
+                        var sheet = RalnoTo.Questor.Presentation.ComponentUIFactory.GetComponentDetail(drilling).InputSheet;
+                        form.Controls.Add(sheet);
+                        typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(sheet.Controls.Find("cmpcmdDrillingProfiles", true).Single(), new object[] { System.EventArgs.Empty });
+                    }
             }
             finally { System.Windows.Forms.Application.Idle -= answer; }
 
-            Assert.Equal(wells + 1, drilling.SubProject.SubComponents.Length);
-            Assert.Equal(wells + 1, ((IQTechnicalEngine)drilling).Properties["AllWells"].ToInt());
+            Assert.Equal(wells + 2, drilling.SubProject.SubComponents.Length);
+            Assert.Equal(wells + 2, p["AllWells"].ToInt());
+            Assert.Equal(wells + 2, new[] { "ProductionWells", "WIWells", "GIWells", "Disposal" }.Sum(w => p[w].ToInt()));
         }
 
         [Fact]
