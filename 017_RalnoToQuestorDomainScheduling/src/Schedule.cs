@@ -122,8 +122,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     // A start or duration the user locked carries on to the activities linked to it
                     // in its component, and every activity on to the components linked from it (a
                     // link's lag with it), as the schedule display carries an edit, before the
-                    // schedule's length and first oil are read: a calculation with nothing locked
-                    // keeps the links as one after a typed value does.
+                    // schedule's length and first oil are read.
                     if (activity.Start.IsLocked || activity.Duration.IsLocked)
                     {
                         UpdateActivityLinks(component, activity);

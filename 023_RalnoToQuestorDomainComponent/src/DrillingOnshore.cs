@@ -362,7 +362,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// The project's development drillings in its order (this one alone outside a project), among
-        /// which the field's wells and design rates are shared, as among the concept's wellpad groups.
+        /// which the field's wells and design rates are shared.
         /// </summary>
         private List<DrillingOnshore> DevelopmentDrillings()
         {
