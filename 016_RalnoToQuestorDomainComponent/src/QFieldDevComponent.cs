@@ -1317,6 +1317,23 @@ namespace RalnoTo.Questor.Domain.Component
         public Func<IEnumerable<QFieldDevComponent>> ProjectComponents { get; set; }
 
         /// <summary>
+        /// The project's components of this kind that take a share of the field, in the project's order (this
+        /// one alone outside a project), as the drillings share the field's wells and design rates.
+        /// </summary>
+        protected List<T> FieldSharers<T>(Func<T, bool> takesShare) where T : QFieldDevComponent
+        {
+            var sharers = (ProjectComponents?.Invoke() ?? new QFieldDevComponent[0]).OfType<T>().Where(takesShare).ToList();
+            return sharers.Contains(this) ? sharers : new List<T> { (T)this };
+        }
+
+        /// <summary>
+        /// A field count over the sharers, the first taking the remainder, as the concept divides the wells:
+        /// 20 producers over 18 drillings give 3 to the first, 1 to each other.
+        /// </summary>
+        protected int Share<T>(int fieldCount, List<T> sharers) where T : QFieldDevComponent
+            => fieldCount / sharers.Count + (sharers[0] == this ? fieldCount % sharers.Count : 0);
+
+        /// <summary>
         /// Ends the cost sheet with its contingency, as the topside's ends: the sub-total of the
         /// lines above and the contingency group, whose percentage line is charged on that sub-total.
         /// </summary>

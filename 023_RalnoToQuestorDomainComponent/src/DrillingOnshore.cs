@@ -327,9 +327,10 @@ namespace RalnoTo.Questor.Domain.Component
             }
             else
             {
-                _qPropTE[PropertyName.ProductionWells].Parse(Share(field[ProductionProfileProperties.NumberProducingWells].ToInt()));
-                _qPropTE[PropertyName.WIWells].Parse(Share(field[ProductionProfileProperties.NumberWaterInjectors].ToInt()));
-                _qPropTE[PropertyName.GIWells].Parse(Share(field[ProductionProfileProperties.NumberGasInjectors].ToInt()));
+                var drillings = DevelopmentDrillings();
+                _qPropTE[PropertyName.ProductionWells].Parse(Share(field[ProductionProfileProperties.NumberProducingWells].ToInt(), drillings));
+                _qPropTE[PropertyName.WIWells].Parse(Share(field[ProductionProfileProperties.NumberWaterInjectors].ToInt(), drillings));
+                _qPropTE[PropertyName.GIWells].Parse(Share(field[ProductionProfileProperties.NumberGasInjectors].ToInt(), drillings));
                 Default(PropertyName.Disposal, q => q.Parse(0));
             }
         }
@@ -360,22 +361,8 @@ namespace RalnoTo.Questor.Domain.Component
             SetUnlocked(PropertyName.GIFlow, field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
         }
 
-        /// <summary>
-        /// The project's development drillings in its order (this one alone outside a project), among
-        /// which the field's wells and design rates are shared.
-        /// </summary>
-        private List<DrillingOnshore> DevelopmentDrillings()
-        {
-            var drillings = (ProjectComponents?.Invoke() ?? new QFieldDevComponent[0]).OfType<DrillingOnshore>().Where(d => !d.IsExplorationType).ToList();
-            return drillings.Contains(this) ? drillings : new List<DrillingOnshore> { this };
-        }
-
-        /// <summary>A field count over the development drillings, the first taking the remainder.</summary>
-        private int Share(int fieldCount)
-        {
-            var drillings = DevelopmentDrillings();
-            return fieldCount / drillings.Count + (drillings[0] == this ? fieldCount % drillings.Count : 0);
-        }
+        /// <summary>The project's development drillings, among which the field's wells and design rates are shared.</summary>
+        private List<DrillingOnshore> DevelopmentDrillings() => FieldSharers<DrillingOnshore>(d => !d.IsExplorationType);
 
         private void SetUnlocked(string name, double value, QUnitID unit)
         {

@@ -443,9 +443,10 @@ namespace RalnoTo.Questor.Domain.Component
             Set(DrillProperties.LongestStepout, q => q.Parse(field[ProductionProfileProperties.LongestDrillingStepout].ToDouble(QUnitID.Length_Metres), QUnitID.Length_Metres));
             if (!IsExplorationType)
             {
-                Set(DrillProperties.ProductionWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberProducingWells].ToInt())));
-                Set(DrillProperties.WIWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberWaterInjectors].ToInt())));
-                Set(DrillProperties.GIWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberGasInjectors].ToInt())));
+                var drillings = DevelopmentDrillings();
+                Set(DrillProperties.ProductionWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberProducingWells].ToInt(), drillings)));
+                Set(DrillProperties.WIWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberWaterInjectors].ToInt(), drillings)));
+                Set(DrillProperties.GIWells, q => q.Parse(Share(field[ProductionProfileProperties.NumberGasInjectors].ToInt(), drillings)));
             }
             _qPropTE.Default(DrillProperties.HostWells, q => q.Parse(0));
             _qPropTE.Default(DrillProperties.ExplorationAppraisalWells, q => q.Parse(0));
@@ -514,25 +515,8 @@ namespace RalnoTo.Questor.Domain.Component
             Set(DrillProperties.GIFlow, q => q.Parse(field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
         }
 
-        /// <summary>
-        /// The project's development drillings in its order (this one alone outside a project), among
-        /// which the field's wells and design rates are shared.
-        /// </summary>
-        private List<Drilling> DevelopmentDrillings()
-        {
-            var drillings = (ProjectComponents?.Invoke() ?? new QFieldDevComponent[0]).OfType<Drilling>().Where(d => !d.IsExplorationType).ToList();
-            return drillings.Contains(this) ? drillings : new List<Drilling> { this };
-        }
-
-        /// <summary>
-        /// A field count over the development drillings, the first taking the remainder, as the
-        /// concept divides the wells: 20 producers over 18 drillings give 3 to the first, 1 to each other.
-        /// </summary>
-        private int Share(int fieldCount)
-        {
-            var drillings = DevelopmentDrillings();
-            return fieldCount / drillings.Count + (drillings[0] == this ? fieldCount % drillings.Count : 0);
-        }
+        /// <summary>The project's development drillings, among which the field's wells and design rates are shared.</summary>
+        private List<Drilling> DevelopmentDrillings() => FieldSharers<Drilling>(d => !d.IsExplorationType);
 
         private void Set(string name, Action<QValue> parse)
         {
