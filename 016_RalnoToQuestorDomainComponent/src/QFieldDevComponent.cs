@@ -1334,6 +1334,13 @@ namespace RalnoTo.Questor.Domain.Component
             => fieldCount / sharers.Count + (sharers[0] == this ? fieldCount % sharers.Count : 0);
 
         /// <summary>
+        /// This component's wells of a kind over the field's wells of that kind, its share of the field's rate of that kind
+        /// (3 of 20 producers carry 3/20 of the oil); 0 when the field has none.
+        /// </summary>
+        protected double WellShare(string wells, QValue fieldWells)
+            => fieldWells.ToInt() > 0 ? (double)_qPropTE[wells].ToInt() / fieldWells.ToInt() : 0.0;
+
+        /// <summary>
         /// Ends the cost sheet with its contingency, as the topside's ends: the sub-total of the
         /// lines above and the contingency group, whose percentage line is charged on that sub-total.
         /// </summary>

@@ -353,12 +353,12 @@ namespace RalnoTo.Questor.Domain.Component
             }
             SetExplorationWellsQValuesToNull();
             var field = _projectProfile.Properties;
-            int drillings = DevelopmentDrillings().Count;
+            double producers = WellShare(PropertyName.ProductionWells, field[ProductionProfileProperties.NumberProducingWells]);
             // A gas field's liquid is its condensate, the profile's associated liquid rate (its oil rate is 0).
-            SetUnlocked(PropertyName.ProductionFlow, field[IsOilField ? ProductionProfileProperties.OilProductionDesignRate : ProductionProfileProperties.AssociatedLiquidDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / drillings, QUnitID.Liquid_volume_flow_Barrels_per_day);
-            SetUnlocked(PropertyName.GasProductionFlow, field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-            SetUnlocked(PropertyName.WIFlow, field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / drillings, QUnitID.Liquid_volume_flow_Barrels_per_day);
-            SetUnlocked(PropertyName.GIFlow, field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            SetUnlocked(PropertyName.ProductionFlow, field[IsOilField ? ProductionProfileProperties.OilProductionDesignRate : ProductionProfileProperties.AssociatedLiquidDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * producers, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            SetUnlocked(PropertyName.GasProductionFlow, field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * producers, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            SetUnlocked(PropertyName.WIFlow, field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * WellShare(PropertyName.WIWells, field[ProductionProfileProperties.NumberWaterInjectors]), QUnitID.Liquid_volume_flow_Barrels_per_day);
+            SetUnlocked(PropertyName.GIFlow, field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * WellShare(PropertyName.GIWells, field[ProductionProfileProperties.NumberGasInjectors]), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
         }
 
         /// <summary>The project's development drillings, among which the field's wells and design rates are shared.</summary>

@@ -496,8 +496,8 @@ namespace RalnoTo.Questor.Domain.Component
         private void CalculateWowPercentFloater() => _qPropTE.Default(DrillProperties.FloaterWowPct, q => q.Parse(0.0));
 
         /// <summary>
-        /// Development campaigns carry their share of the field's design rates; exploration campaigns
-        /// have none. A locked rate keeps the user's value.
+        /// Development campaigns carry their wells' share of the field's design rates (production by the producers,
+        /// injection by the injectors of its kind); exploration campaigns have none. A locked rate keeps the user's value.
         /// </summary>
         private void SetFlowRates()
         {
@@ -508,11 +508,11 @@ namespace RalnoTo.Questor.Domain.Component
                 return;
             }
             var field = _projectProfile.Properties;
-            int drillings = DevelopmentDrillings().Count;
-            Set(DrillProperties.ProductionFlow, q => q.Parse(field[ProductionProfileProperties.OilProductionDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / drillings, QUnitID.Liquid_volume_flow_Barrels_per_day));
-            Set(DrillProperties.GasProductionFlow, q => q.Parse(field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
-            Set(DrillProperties.WIFlow, q => q.Parse(field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) / drillings, QUnitID.Liquid_volume_flow_Barrels_per_day));
-            Set(DrillProperties.GIFlow, q => q.Parse(field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) / drillings, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
+            double producers = WellShare(DrillProperties.ProductionWells, field[ProductionProfileProperties.NumberProducingWells]);
+            Set(DrillProperties.ProductionFlow, q => q.Parse(field[ProductionProfileProperties.OilProductionDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * producers, QUnitID.Liquid_volume_flow_Barrels_per_day));
+            Set(DrillProperties.GasProductionFlow, q => q.Parse(field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * producers, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
+            Set(DrillProperties.WIFlow, q => q.Parse(field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * WellShare(DrillProperties.WIWells, field[ProductionProfileProperties.NumberWaterInjectors]), QUnitID.Liquid_volume_flow_Barrels_per_day));
+            Set(DrillProperties.GIFlow, q => q.Parse(field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * WellShare(DrillProperties.GIWells, field[ProductionProfileProperties.NumberGasInjectors]), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
         }
 
         /// <summary>The project's development drillings, among which the field's wells and design rates are shared.</summary>

@@ -216,9 +216,10 @@ namespace Questor.Tests.Schematic
 
         /// <summary>
         /// Project > Production profile, OK, Number of wells: production wells 20 -> 24 typed, OK: the water injectors follow them,
-        /// each drilling takes its share of the field's wells and design rates, so the drillings' wells add up to the field's and
-        /// the subseas' production to its design rate, each subsea lays out its drillings' new wells, and the project shows the
-        /// figures it shows after Save and Open.
+        /// each drilling takes its share of the field's wells and its wells' share of the design rates (the field's rate a producer,
+        /// no injection where it has no injector of that kind), so the drillings' wells add up to the field's and the subseas'
+        /// production to its design rate, each subsea lays out its drillings' new wells, and the project shows the figures it
+        /// shows after Save and Open.
         /// </summary>
         [Theory]
         [InlineData(true)]
@@ -248,6 +249,9 @@ namespace Questor.Tests.Schematic
                 Assert.NotEmpty(drillings);
                 Assert.Equal(new[] { field["NumberProducingWells"].ToInt(), field["NumberWaterInjectors"].ToInt(), field["NumberGasInjectors"].ToInt() },
                     new[] { "ProductionWells", "WIWells", "GIWells" }.Select(w => drillings.Sum(d => d.Properties[w].ToInt())));
+                Assert.All(drillings, d => Assert.Equal(field["OilProductionDesignRate"].ToDouble(m3d) / field["NumberProducingWells"].ToInt(), d.Properties["ProductionFlow"].ToDouble(m3d) / d.Properties["ProductionWells"].ToInt(), 3));
+                foreach (var (kind, unit) in new[] { ("WI", m3d), ("GI", QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) })
+                    Assert.All(drillings.Where(d => d.Properties[kind + "Wells"].ToInt() == 0), d => Assert.Equal(0, d.Properties[kind + "Flow"].ToDouble(unit)));
                 Assert.Equal(offshore ? field["OilProductionDesignRate"].ToDouble(m3d) : 0, project.ComponentsSorted.OfType<Subsea>().Sum(s => ((IQTechnicalEngine)s).Properties["ProductionHCLiquidFlow"].ToDouble(m3d)), 3);
                 Assert.Equal(CostFigures(DomainManager.Instance().OpenProjectAsTool(file)), shown);
             }
@@ -417,7 +421,7 @@ namespace Questor.Tests.Schematic
         /// <summary>
         /// Project > Concept selector, onshore: "Production facility, several wellpad groups" (ML_4c) taken
         /// with OK, then Project > Production profile, Number of wells: production wells 15 -> 19, OK. Each group's drilling
-        /// takes half the field's wells (the first the odd one) and half its rates.
+        /// takes half the field's wells (the first the odd one) and its wells' share of the rates, the field's rate a producer.
         /// </summary>
         [Fact]
         public void AnOnshoreConceptWithTwoWellpadGroupsSharesTheWellsAndRatesAmongTheirDrillings()
@@ -440,7 +444,7 @@ namespace Questor.Tests.Schematic
             Assert.Equal(wells / 2 + wells % 2, drillings[0].Properties["ProductionWells"].ToInt());
             Assert.Equal(wells / 2, drillings[1].Properties["ProductionWells"].ToInt());
             Assert.True(gas > 0);
-            Assert.All(drillings, d => Assert.Equal(gas / 2, d.Properties["GasProductionFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 3));
+            Assert.All(drillings, d => Assert.Equal(gas * d.Properties["ProductionWells"].ToInt() / wells, d.Properties["GasProductionFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 3));
         }
 
         /// <summary>
