@@ -770,7 +770,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             var materials = _qcvalRoot.AddLineItem("Materials", "Materials", QCostValue.QCostValueType.GroupTotal);
             materials.AddLineItem("LinePipe", "Line pipe", rq, QUnitCategoryID.LengthLong);
-            materials.AddLineItem("Coating", "Coating", rq, QUnitCategoryID.AreaLarge);
+            materials.AddLineItem("Coating", "Coating", rq, QUnitCategoryID.AreaMedium);
             materials.AddLineItem("WeightCoat", "Weight coat", rq, QUnitCategoryID.LengthLong);
             materials.AddLineItem("Insulation", "Insulation", rq, QUnitCategoryID.LengthLong);
             materials.AddLineItem("InsulationPacking", "Insulation packing", rq, QUnitCategoryID.LengthLong);

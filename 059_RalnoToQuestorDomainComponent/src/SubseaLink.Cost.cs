@@ -117,18 +117,18 @@ namespace RalnoTo.Questor.Domain.Component
             foreach (SubseaFlowline flowline in GetFlowlines())
             {
                 string service = flowline.FlowlineFluidType.ToString();
-                flowlines.AddLineItem(flowline.Name + "LinePipe", service + " line pipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong);
+                flowlines.AddLineItem(flowline.Name + "LinePipe", service + " line pipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
                 if (flowline.CarrierPipeAndPackingDimensions != null)
                 {
-                    flowlines.AddLineItem(flowline.Name + "CarrierPipe", service + " carrier pipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong);
+                    flowlines.AddLineItem(flowline.Name + "CarrierPipe", service + " carrier pipe", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
                 }
             }
 
             if (UmbilicalConnections && UmbilicalLengthKm > 0)
             {
                 QCostValue umbilical = _qcvalRoot.AddLineItem("Umbilical", "Umbilical", QCostValue.QCostValueType.GroupTotal, QUnitCategoryID.LengthLong);
-                umbilical.AddLineItem("UmbilicalControlTubes", "Control tubes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong);
-                umbilical.AddLineItem("UmbilicalChemicalTubes", "Chemical tubes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthLong);
+                umbilical.AddLineItem("UmbilicalControlTubes", "Control tubes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
+                umbilical.AddLineItem("UmbilicalChemicalTubes", "Chemical tubes", QCostValue.QCostValueType.UnitRateQuantity, QUnitCategoryID.LengthMedium);
             }
 
             _costValueHandler.SetComponent(this);

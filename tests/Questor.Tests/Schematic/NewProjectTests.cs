@@ -79,6 +79,15 @@ namespace Questor.Tests.Schematic
                 QCostValue certification = ((IQCostEngine)exportLine).RootCostValue.ReturnQCostValue("Cert");
                 Assert.True((double)certification.CostValue > 0);
                 Assert.Equal((double)((IQCostEngine)exportLine).RootCostValue.CostValue, SchematicComponentTests.SheetTotal(exportLine), 6);
+                // Its coating is priced on its outer surface in m2 (the oil line's 102,937 m2, about 103,000 $), and the first
+                // subsea link's 249 m (oil) or 485 m (gas) of production line pipe in m: neither rounds to 0 km2 or 0 km.
+                QCostValue coating = ((IQCostEngine)exportLine).RootCostValue.ReturnQCostValue("Coating");
+                double areaM2 = System.Math.PI * ((IQTechnicalEngine)exportLine).Properties["StandardOD"].ToDouble(QUnitID.Length_Metres) * export * 1000;
+                Assert.Equal(areaM2, coating.Quantity, 3);
+                Assert.True(coating.UnitRate > 0);
+                Assert.InRange((double)coating.CostValue, areaM2 * coating.UnitRate - 1000, areaM2 * coating.UnitRate + 1000);
+                SubseaLink link = project.ComponentsSorted.OfType<Subsea>().First().SubProject.SubComponents.OfType<SubseaLink>().First();
+                Assert.True((double)((IQCostEngine)link).RootCostValue.ReturnQCostValue("ProductionFlowlineLinePipe").CostValue > 0);
                 // Project > GHG emissions and the topsides' equipment list (the Excel export's "GHG emissions" and
                 // "Topsides 1 equipment"): the oil default's acid gas removal vents methane and lists its contactor.
                 SheetView ghg = new GhgEmissions(project).GetReportWorksheet();
