@@ -994,6 +994,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             CalculateDefaultFlowlineFlowrates();
             CalculateFlowThroughComminglingManifolds();
+            // The lines' design pressures are worked out again from the wellhead's as the riser sizes them.
+            ResetFlowlineMaximumPressureForDesign();
             CalculateRiserPart1();
 
             UpdateDaisyChaining();
