@@ -315,8 +315,11 @@ namespace Questor.Tests.Domain
         [Fact]
         public void ATypedStartShownInTheCapexScheduleIsWhatOkKeeps()
         {
-            // Topsides 1's start typed as month 18.
-            AssertTheTopsidesStartShownIsWhatOkKeeps(18, display => TypeStart(display, "Topsides", 18));
+            // Topsides 1's start typed as month 18 (the subseas and their drillings follow it).
+            Schedule schedule = AssertTheTopsidesStartShownIsWhatOkKeeps(18, display => TypeStart(display, "Topsides", 18));
+
+            Assert.All(schedule.AllComponents().Where(c => c.ComponentType == ComponentType.DRILLING),
+                c => Assert.Equal(c.Activity(SchedulingActivityCode.Drilling).Start.ToDouble(), c.Activity(SchedulingActivityCode.Equipment).Start.ToDouble(), 6));
         }
 
         /// <summary>An investment profile sheet's column (in $ million) added up over its years.</summary>
@@ -367,9 +370,9 @@ namespace Questor.Tests.Domain
 
         /// <summary>
         /// File > New offshore oil project, Project > Scheduling: Topsides 1's start moved to a month by the action; OK keeps it
-        /// there and, opened again, the schedule shows every activity where the dialog showed it.
+        /// there and, opened again, the schedule shows every activity where the dialog showed it; the schedule kept.
         /// </summary>
-        private static void AssertTheTopsidesStartShownIsWhatOkKeeps(int month, System.Action<ScheduleDisplay> move)
+        private static Schedule AssertTheTopsidesStartShownIsWhatOkKeeps(int month, System.Action<ScheduleDisplay> move)
         {
             QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             var schedule = new Schedule(project);
@@ -390,6 +393,7 @@ namespace Questor.Tests.Domain
 
             Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, month), schedule.AllComponents().Single(c => c.ComponentType == ComponentType.TOPSIDES).Start, 6);
             Assert.Equal(shown, positions());
+            return schedule;
         }
 
         [Fact]
@@ -399,6 +403,8 @@ namespace Questor.Tests.Domain
             QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             var schedule = new Schedule(project);
             schedule.Calculate();
+            Component[] drillings = schedule.AllComponents().Where(c => c.ComponentType == ComponentType.DRILLING).ToArray();
+            double[] shownEquipment, shownDrilling;
             using (var display = new ScheduleDisplay(schedule))
             {
                 typeof(ScheduleDisplay).GetMethod("ExpandActivities", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(display, new object[] { true });
@@ -407,6 +413,9 @@ namespace Questor.Tests.Domain
                     int topsides = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Topsides"));
                     return Enumerable.Range(topsides, sheet.RowCount - topsides).First(r => sheet.Cells[r, 0].Text.Trim() == "Fabrication");
                 }, 2, 14);
+                // The subseas and their drillings follow it in the dialog.
+                shownEquipment = drillings.Select(c => c.Activity(SchedulingActivityCode.Equipment).Start.ToDouble()).ToArray();
+                shownDrilling = drillings.Select(c => c.Activity(SchedulingActivityCode.Drilling).Start.ToDouble()).ToArray();
             }
             project.Scheduling = schedule;
             schedule.Calculate();
@@ -418,6 +427,8 @@ namespace Questor.Tests.Domain
             Assert.InRange(construction.Start.ToDouble(), fabrication.End.ToDouble() - 1, fabrication.End.ToDouble() + 1);
             Assert.True(component.Activity(SchedulingActivityCode.InstallCommission).Start.ToDouble() >= construction.End.ToDouble() - 1);
             Assert.True(schedule.AllComponents().Single(c => c.ComponentType == ComponentType.PIPELINE).Activity(SchedulingActivityCode.Construction).Start.ToDouble() >= construction.Start.ToDouble() - 1);
+            // Each drilling's equipment is shown starting with its drilling.
+            Assert.Equal(shownDrilling, shownEquipment);
         }
 
         [Fact]
@@ -469,53 +480,15 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
-        public void ADrillingsEquipmentStartsWithItsDrillingWhereItsSubseaMovesIt()
-        {
-            // File > New offshore oil project, Project > Scheduling: Topsides 1's start typed as month 18 (the subseas and their drillings follow it), OK.
-            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
-            var schedule = new Schedule(project);
-            schedule.Calculate();
-            using (var display = new ScheduleDisplay(schedule))
-            {
-                TypeStart(display, "Topsides", 18);
-            }
-            project.Scheduling = schedule;
-            schedule.Calculate();
-
-            Assert.All(schedule.AllComponents().Where(c => c.ComponentType == ComponentType.DRILLING),
-                c => Assert.Equal(c.Activity(SchedulingActivityCode.Drilling).Start.ToDouble(), c.Activity(SchedulingActivityCode.Equipment).Start.ToDouble(), 6));
-        }
-
-        [Fact]
-        public void TheDrillingsStartAMonthAfterTheirSubseasInstallationWithNothingTypedAsAfterATypedValue()
-        {
-            // File > New offshore oil project, Project > Scheduling; then Offshore pipeline 1's start typed as month 30, OK.
-            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
-            var schedule = new Schedule(project);
-            schedule.Calculate();
-            System.Func<ComponentActivityLink[]> drillingLinks = () => schedule.AllComponents().SelectMany(c => c.ComponentLink).Where(l => l.To.Component.ComponentType == ComponentType.DRILLING).ToArray();
-            System.Func<double[]> starts = () => drillingLinks().Select(l => l.To.Start.ToDouble()).ToArray();
-            double[] first = starts();
-            using (var display = new ScheduleDisplay(schedule))
-            {
-                TypeStart(display, "Offshore pipeline", 30);
-            }
-            project.Scheduling = schedule;
-            schedule.Calculate();
-            double month = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
-
-            Assert.Equal(18, first.Length);
-            Assert.All(drillingLinks(), l => Assert.Equal(l.From.Start.ToDouble() + month, l.To.Start.ToDouble(), 3));
-            Assert.Equal(first, starts());
-        }
-
-        [Fact]
         public void ATypedPipelineStartCarriesItsActivitiesAndItsWholeCostIntoTheInvestmentProfile()
         {
             // File > New offshore oil project, Project > Scheduling: Offshore pipeline 1's start typed as month 30, OK.
             QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
             var schedule = new Schedule(project);
             schedule.Calculate();
+            System.Func<ComponentActivityLink[]> drillingLinks = () => schedule.AllComponents().SelectMany(c => c.ComponentLink).Where(l => l.To.Component.ComponentType == ComponentType.DRILLING).ToArray();
+            System.Func<double[]> starts = () => drillingLinks().Select(l => l.To.Start.ToDouble()).ToArray();
+            double[] first = starts();
             string shown;
             using (var display = new ScheduleDisplay(schedule))
             {
@@ -529,6 +502,7 @@ namespace Questor.Tests.Domain
             var ip = new InvestmentProfile(project);
             ip.Create();
             var offshore = (InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore);
+            double month = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 1);
 
             Assert.Equal("30", shown);
             Assert.Equal(start, pipeline.Start, 6);
@@ -537,6 +511,10 @@ namespace Questor.Tests.Domain
             Assert.True(pipeline.Cost > 0);
             // Each year's figure is rounded to two significant digits.
             Assert.InRange(ColumnSum(offshore, SummaryColumn.CxPipelines), 0.95 * pipeline.Cost / 1e6, 1.05 * pipeline.Cost / 1e6);
+            // The drillings start a month after their subseas' installation, as before the typed start.
+            Assert.Equal(18, first.Length);
+            Assert.All(drillingLinks(), l => Assert.Equal(l.From.Start.ToDouble() + month, l.To.Start.ToDouble(), 3));
+            Assert.Equal(first, starts());
         }
 
         [Fact]
@@ -544,6 +522,9 @@ namespace Questor.Tests.Domain
         {
             ProjectCostsDefaultsManager.Instance.Initialize();
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            // A subsea and a drilling placed, linked to nothing: the main phase moves them after the pre-sanction item.
+            Place(project, ComponentType.SUBSEA);
+            Place(project, ComponentType.DRILLING);
             // A pre-sanction item added on the project cost screen: six months long.
             var item = new ProjectCostItem(project.ProjectCost, ProjectCostType.PreSanction);
             project.ProjectCost.PreSanctionCosts.Add(item);
@@ -560,6 +541,10 @@ namespace Questor.Tests.Domain
 
                 Assert.Equal(6, item.Properties["Duration"].ToInt());
                 Assert.Equal(CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 6), item.End - item.Start, 6);
+                // The subsea's installation follows its well completion, the drilling's equipment starts with its drilling.
+                System.Func<ComponentType, SchedulingActivityCode, Activity> activity = (type, code) => schedule.AllComponents().Single(c => c.ComponentType == type).Activity(code);
+                Assert.True(activity(ComponentType.SUBSEA, SchedulingActivityCode.Installation).Start.ToDouble() >= activity(ComponentType.SUBSEA, SchedulingActivityCode.InstallCommission).End.ToDouble());
+                Assert.Equal(activity(ComponentType.DRILLING, SchedulingActivityCode.Drilling).Start.ToDouble(), activity(ComponentType.DRILLING, SchedulingActivityCode.Equipment).Start.ToDouble(), 6);
             }
         }
 
