@@ -413,7 +413,7 @@ namespace Questor.Tests.Domain
                     int topsides = Enumerable.Range(0, sheet.RowCount).First(r => sheet.Cells[r, 0].Text.Trim().StartsWith("Topsides"));
                     return Enumerable.Range(topsides, sheet.RowCount - topsides).First(r => sheet.Cells[r, 0].Text.Trim() == "Fabrication");
                 }, 2, 14);
-                // The subseas and their drillings follow it in the dialog.
+                // The subseas' and drillings' activities follow it while the dialog is open.
                 shownEquipment = drillings.Select(c => c.Activity(SchedulingActivityCode.Equipment).Start.ToDouble()).ToArray();
                 shownDrilling = drillings.Select(c => c.Activity(SchedulingActivityCode.Drilling).Start.ToDouble()).ToArray();
             }
@@ -427,7 +427,7 @@ namespace Questor.Tests.Domain
             Assert.InRange(construction.Start.ToDouble(), fabrication.End.ToDouble() - 1, fabrication.End.ToDouble() + 1);
             Assert.True(component.Activity(SchedulingActivityCode.InstallCommission).Start.ToDouble() >= construction.End.ToDouble() - 1);
             Assert.True(schedule.AllComponents().Single(c => c.ComponentType == ComponentType.PIPELINE).Activity(SchedulingActivityCode.Construction).Start.ToDouble() >= construction.Start.ToDouble() - 1);
-            // Each drilling's equipment is shown starting with its drilling.
+            // Each drilling's equipment starts with its drilling in the dialog.
             Assert.Equal(shownDrilling, shownEquipment);
         }
 

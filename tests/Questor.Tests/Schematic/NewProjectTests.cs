@@ -195,7 +195,8 @@ namespace Questor.Tests.Schematic
 
         /// <summary>
         /// Project > Field level data, reservoir depth 2500 -> 3500 m, OK: each drilling takes the field's reservoir depth, and
-        /// the project shows the figures of the same concept built with that field data.
+        /// the project shows the figures of the same concept built with that field data (the subsea lines designed for the new
+        /// wellhead pressure), a subsea line's typed design pressure staying.
         /// </summary>
         [Theory]
         [InlineData(true)]
@@ -216,6 +217,16 @@ namespace Questor.Tests.Schematic
             Assert.NotEmpty(drillings);
             Assert.All(drillings, d => Assert.Equal(3500, d.Properties["ReservoirDepth"].ToDouble(QUnitID.Length_Metres), 6));
             Assert.Equal(CostFigures(NewDefaultProject(profile, true)), shown);
+            if (offshore)
+            {
+                // A design pressure typed on a subsea line keeps its own through the calculation.
+                QValue typed = ((IQTechnicalEngine)project.ComponentsSorted.OfType<Subsea>().Last().SubProject.SubComponents.OfType<SubseaLink>().First()
+                    .SubProject.SubComponents.OfType<SubseaFlowline>().First(f => f.FlowlineFluidType == FlowlineFluidType.Production)).Properties["MaximumPressureForDesign"];
+                typed.Parse(400, QUnitID.Pressure_Bars_absolute);
+                typed.IsLocked = true;
+                project.CalculateAll();
+                Assert.Equal(400, typed.ToDouble(QUnitID.Pressure_Bars_absolute), 6);
+            }
         }
 
         /// <summary>Each component's cost and the project's total capex, in millions to three decimals.</summary>
