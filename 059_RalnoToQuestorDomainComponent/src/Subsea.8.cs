@@ -995,10 +995,9 @@ namespace RalnoTo.Questor.Domain.Component
             CalculateDefaultFlowlineFlowrates();
             CalculateFlowThroughComminglingManifolds();
             // The lines' design pressures, unless typed, are worked out again from the wellhead's as the riser sizes them.
-            foreach (SubseaFlowline flowline in SubProject.SubComponents.OfType<SubseaLink>().SelectMany(l => l.SubProject?.SubComponents.OfType<SubseaFlowline>() ?? Enumerable.Empty<SubseaFlowline>())
-                .Where(f => !((IQTechnicalEngine)f).Properties[SubseaFlowline.PropertyName.MaximumPressureForDesign].IsLocked))
+            foreach (SubseaLink link in SubProject.SubComponents.OfType<SubseaLink>())
             {
-                flowline.ResetMaximumPressureForDesign();
+                link.ResetFlowlineMaximumPressureForDesign(keepTyped: true);
             }
             CalculateRiserPart1();
 

@@ -473,11 +473,11 @@ namespace RalnoTo.Questor.Domain.Component
         /// Gets the flowlines the link has (those with at least one line).
         /// </summary>
         /// <summary>
-        /// Clears the design pressure of every flowline of the link before it is worked out again.
+        /// Clears the design pressure of every flowline of the link (but a typed one, when kept) before it is worked out again.
         /// </summary>
-        public void ResetFlowlineMaximumPressureForDesign()
+        public void ResetFlowlineMaximumPressureForDesign(bool keepTyped = false)
         {
-            foreach (SubseaFlowline flowline in AllFlowlines)
+            foreach (SubseaFlowline flowline in AllFlowlines.Where(f => !keepTyped || !((IQTechnicalEngine)f).Properties[SubseaFlowline.PropertyName.MaximumPressureForDesign].IsLocked))
             {
                 flowline.ResetMaximumPressureForDesign();
             }
