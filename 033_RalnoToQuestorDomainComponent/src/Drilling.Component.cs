@@ -509,7 +509,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
             var field = _projectProfile.Properties;
             double producers = WellShare(DrillProperties.ProductionWells, field[ProductionProfileProperties.NumberProducingWells]);
-            Set(DrillProperties.ProductionFlow, q => q.Parse(field[ProductionProfileProperties.OilProductionDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * producers, QUnitID.Liquid_volume_flow_Barrels_per_day));
+            Set(DrillProperties.ProductionFlow, q => q.Parse(field[IsOilField ? ProductionProfileProperties.OilProductionDesignRate : ProductionProfileProperties.AssociatedLiquidDesignRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * producers, QUnitID.Liquid_volume_flow_Barrels_per_day));
             Set(DrillProperties.GasProductionFlow, q => q.Parse(field[ProductionProfileProperties.GasProductionDesignRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * producers, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
             Set(DrillProperties.WIFlow, q => q.Parse(field[ProductionProfileProperties.WaterInjectionRate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) * WellShare(DrillProperties.WIWells, field[ProductionProfileProperties.NumberWaterInjectors]), QUnitID.Liquid_volume_flow_Barrels_per_day));
             Set(DrillProperties.GIFlow, q => q.Parse(field[ProductionProfileProperties.GasInjectionRate].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * WellShare(DrillProperties.GIWells, field[ProductionProfileProperties.NumberGasInjectors]), QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));

@@ -470,9 +470,6 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Gets the flowlines the link has (those with at least one line).
-        /// </summary>
-        /// <summary>
         /// Clears the design pressure of every flowline of the link (but a typed one, when kept) before it is worked out again.
         /// </summary>
         public void ResetFlowlineMaximumPressureForDesign(bool keepTyped = false)
@@ -483,6 +480,9 @@ namespace RalnoTo.Questor.Domain.Component
             }
         }
 
+        /// <summary>
+        /// Gets the flowlines the link has (those with at least one line).
+        /// </summary>
         public IEnumerable<SubseaFlowline> GetFlowlines()
         {
             return AllFlowlines.Where(flowline => flowline.NumberOfFlowlines > 0);

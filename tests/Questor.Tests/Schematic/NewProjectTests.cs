@@ -88,6 +88,10 @@ namespace Questor.Tests.Schematic
                 Assert.InRange((double)coating.CostValue, areaM2 * coating.UnitRate - 1000, areaM2 * coating.UnitRate + 1000);
                 SubseaLink link = project.ComponentsSorted.OfType<Subsea>().First().SubProject.SubComponents.OfType<SubseaLink>().First();
                 Assert.True((double)((IQCostEngine)link).RootCostValue.ReturnQCostValue("ProductionFlowlineLinePipe").CostValue > 0);
+                // The drillings' production rates add up to the field's liquid: its oil, or a gas field's condensate.
+                double liquid = profile.Properties[oil ? "OilProductionDesignRate" : "AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                Assert.True(liquid > 0);
+                Assert.Equal(liquid, project.ComponentsSorted.OfType<Drilling>().Sum(d => ((IQTechnicalEngine)d).Properties["ProductionFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day)), 3);
                 // Project > GHG emissions and the topsides' equipment list (the Excel export's "GHG emissions" and
                 // "Topsides 1 equipment"): the oil default's acid gas removal vents methane and lists its contactor.
                 SheetView ghg = new GhgEmissions(project).GetReportWorksheet();
