@@ -206,11 +206,11 @@ namespace RalnoTo.Questor.Domain.Component
 			GetFlowlineFromLink(link, flowlineFluidType).SetMaximumPressureForDesignBara(maximumPressureForDesign_bara);
 		}
 
-		private void ResetFlowlineMaximumPressureForDesign()
+		private void ResetFlowlineMaximumPressureForDesign(bool keepTyped = false)
 		{
 			foreach (var subseaLink in SubProject.SubComponents.OfType<SubseaLink>())
 			{
-				subseaLink.ResetFlowlineMaximumPressureForDesign();
+				subseaLink.ResetFlowlineMaximumPressureForDesign(keepTyped);
 			}
 		}
 

@@ -995,10 +995,7 @@ namespace RalnoTo.Questor.Domain.Component
             CalculateDefaultFlowlineFlowrates();
             CalculateFlowThroughComminglingManifolds();
             // The lines' design pressures, unless typed, are worked out again from the wellhead's as the riser sizes them.
-            foreach (SubseaLink link in SubProject.SubComponents.OfType<SubseaLink>())
-            {
-                link.ResetFlowlineMaximumPressureForDesign(keepTyped: true);
-            }
+            ResetFlowlineMaximumPressureForDesign(keepTyped: true);
             CalculateRiserPart1();
 
             UpdateDaisyChaining();
