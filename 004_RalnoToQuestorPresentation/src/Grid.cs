@@ -75,9 +75,9 @@ namespace RalnoTo.Questor.Presentation
                     StringFormat strFormat = new StringFormat();
                     strFormat.Alignment = _RowHeadings[RowCount].Alignment;
                     strFormat.LineAlignment = StringAlignment.Center;
-                    // Text is anchored at the cell centre. With RowHeight 20, the first row under
-                    // the heading band gets y = 1 * 20 + 10 = 30.
-                    Point Cellpoint = new Point(ColWidth / 2, (RowCount + RowOffset) * RowHeight + RowHeight / 2);
+                    // Text is laid out within the cell rectangle. With RowHeight 20, the first row
+                    // under the heading band starts at y = 1 * 20 = 20.
+                    RectangleF Cellpoint = new RectangleF(0, (RowCount + RowOffset) * RowHeight, ColWidth, RowHeight);
                     gfx.DrawString(_RowHeadings[RowCount].Text, GetRowHeadingFont(RowCount), Brushes.Black, Cellpoint, strFormat);
                 }
 
@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Presentation
                     StringFormat strFormat = new StringFormat();
                     strFormat.Alignment = _ColHeadings[ColCount].Alignment;
                     strFormat.LineAlignment = StringAlignment.Center;
-                    Point Cellpoint = new Point((ColCount + ColOffset) * ColWidth + ColWidth / 2, RowHeight / 2);
+                    RectangleF Cellpoint = new RectangleF((ColCount + ColOffset) * ColWidth, 0, ColWidth, RowHeight);
                     gfx.DrawString(_ColHeadings[ColCount].Text, GetColHeadingFont(ColCount), Brushes.Black, Cellpoint, strFormat);
                 }
             }
@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.Presentation
                     StringFormat strFormat = new StringFormat();
                     strFormat.Alignment = _GridData[RowCount, ColCount].Alignment;
                     strFormat.LineAlignment = StringAlignment.Center;
-                    Point Cellpoint = new Point((ColCount + ColOffset) * ColWidth + ColWidth / 2, (RowCount + RowOffset) * RowHeight + RowHeight / 2);
+                    RectangleF Cellpoint = new RectangleF((ColCount + ColOffset) * ColWidth, (RowCount + RowOffset) * RowHeight, ColWidth, RowHeight);
                     gfx.DrawString(_GridData[RowCount, ColCount].Text, GetGridCellFont(RowCount, ColCount), Brushes.Black, Cellpoint, strFormat);
                 }
             }
