@@ -373,7 +373,7 @@ namespace RalnoTo.Questor.Presentation
 
 			// Runs after the type switch so that offsets stored on the component replace the
 			// per-type defaults (-15,15 or 25,25) set above.
-			if(_Node.Tag is IComponentSubseaSubComponent)
+			if(_Node != null && _Node.Tag is IComponentSubseaSubComponent)
 			{
 				var _Item = (IComponentSubseaSubComponent)_Node.Tag;
 				int x = _Item.InfoBoxOffsetWidth;
