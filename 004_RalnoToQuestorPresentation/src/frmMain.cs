@@ -535,7 +535,7 @@ namespace RalnoTo.Questor.Presentation
 
       var networkIndex = 0;
       var areaWidthForEachNetwork = 
-        this.schMain.VisibleArea.Width / networksWithMoreThanOneNode.Count();
+        this.schMain.VisibleArea.Width / Math.Max(1, networksWithMoreThanOneNode.Count());
       foreach (var comp in networksWithMoreThanOneNode)
       {
         var left = areaWidthForEachNetwork * networkIndex;
@@ -689,6 +689,7 @@ namespace RalnoTo.Questor.Presentation
           // restored afterwards to keep the user's view.
           var x = schMain.VisibleArea.X;
           var y = schMain.VisibleArea.Y;
+          this.PersistAnnotations();
           BuildSchematic();
 
           schMain.SetVisibleAreaTopLeft(new Point(x, y));
@@ -851,6 +852,7 @@ namespace RalnoTo.Questor.Presentation
               if (dialog.ShowDialog() == DialogResult.OK)
               {
                 // After a tie-back edit the whole schematic is rebuilt, not just the links.
+                this.PersistAnnotations();
                 this.BuildSchematic();
                 RefreshAllLinks(true);
                 RefreshMessageList();
