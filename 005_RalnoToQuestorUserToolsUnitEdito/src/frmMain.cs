@@ -668,13 +668,13 @@ namespace RalnoTo.Questor.UserTools.UnitEditor
         /// <param name="sUserDatabasePath"></param>
         private void RefreshQUnitDatabase(string sUserDatabasePath)
         {
-            // The path is recorded before the load is attempted.
-            _sUserDatabasePath = sUserDatabasePath;
-            _bDirty = false;
+            // The path is recorded only once the load succeeds.
 
             // Null only resets the view. Any set already in _qud stays loaded.
             if (sUserDatabasePath == null)
             {
+                _sUserDatabasePath = sUserDatabasePath;
+                _bDirty = false;
                 RefreshFormCaption();
                 tvwCategories.Nodes.Clear();
                 RefreshAfterNodeChange(null);
@@ -689,6 +689,9 @@ namespace RalnoTo.Questor.UserTools.UnitEditor
                     _qud.LoadUserSet(sUserDatabasePath);
                 else
                     _qud = CoreUnitDatabase.LoadUnitSet(sUserDatabasePath);
+
+                _sUserDatabasePath = sUserDatabasePath;
+                _bDirty = false;
 
                 RefreshFormCaption();
                 RefreshTree();
@@ -939,15 +942,24 @@ namespace RalnoTo.Questor.UserTools.UnitEditor
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-            RefreshQUnitDatabase(sUserDatabasePath);
-
-            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            try
+            {
+                RefreshQUnitDatabase(sUserDatabasePath);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message + (ex.InnerException == null ? string.Empty : ex.InnerException.Message), System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+            }
         }
 
 
         /// <summary>
         /// The path is adopted before saving. A failure is reported here and not rethrown, so
-        /// _bDirty stays set and callers cannot tell that the save failed.
+        /// _bDirty stays set and is the only way callers can tell that the save failed.
         /// </summary>
         private void SaveUserDatabase(string sUserDatabasePath)
         {
@@ -995,9 +1007,11 @@ namespace RalnoTo.Questor.UserTools.UnitEditor
 
                 if (result == DialogResult.Yes)
                 {
-                    // A Yes answer is returned even if the user then cancels the comment or file
-                    // dialog.
+                    // If the user then cancels the comment or file dialog, or the save fails,
+                    // Cancel is returned instead.
                     mnuFileSave_Click(null, null);      // this prompts the change comment dialog
+                    if (_bDirty)
+                        result = DialogResult.Cancel;
                 }
             }
 
