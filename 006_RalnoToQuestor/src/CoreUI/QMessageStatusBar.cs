@@ -38,14 +38,9 @@ namespace RalnoTo.Questor.CoreUI
 
         static QMessageStatusBar ()
         {
-            using (Icon ci = ResourceRetriever.GetIcon16x16 ("Critical_32bpp.ico"))
-                using (Icon wi = ResourceRetriever.GetIcon16x16 ("Warning_32bpp.ico"))
-                    using (Icon ii = ResourceRetriever.GetIcon16x16 ("Information_32bpp.ico"))
-                    {
-                        _CriticalIcon = ci;
-                        _WarningIcon = wi;
-                        _InformationIcon = ii;
-                    }
+            _CriticalIcon = ResourceRetriever.GetIcon16x16 ("Critical_32bpp.ico");
+            _WarningIcon = ResourceRetriever.GetIcon16x16 ("Warning_32bpp.ico");
+            _InformationIcon = ResourceRetriever.GetIcon16x16 ("Information_32bpp.ico");
         }
 
         #endregion Static
