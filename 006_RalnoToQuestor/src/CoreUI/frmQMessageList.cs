@@ -654,7 +654,7 @@ namespace RalnoTo.Questor.CoreUI
         private void CopyMessageListToClipboard()
         {
             string messageListText = string.Empty;
-            TreeListColumn ComponentColumn = xtlMessages.Columns["Component"];
+            TreeListColumn ComponentColumn = xtlMessages.Columns["ComponentName"];
             TreeListColumn MessageColumn = xtlMessages.Columns["Message"];
             Int32 messageNum = 0;
 
