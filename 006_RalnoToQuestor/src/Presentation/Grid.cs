@@ -47,8 +47,8 @@ namespace RalnoTo.Questor.Presentation
                     Int32 ColWidth = GetColWidth(gfx);
                     Int32 RowHeight = GetRowHeight(gfx);
                     Rectangle GridArea = GetGridArea(gfx);
-                    Int32 RowOffset = 0;
-                    Int32 ColOffset = 0;
+                    Int32 RowOffset = _ShowColHeadings ? 1 : 0;
+                    Int32 ColOffset = _ShowRowHeadings ? 1 : 0;
 
                     gfx.DrawRectangle(ThickPen, GridArea);
 
@@ -57,9 +57,9 @@ namespace RalnoTo.Questor.Presentation
                         // Draw the vertical line separating the row headings from the grid
                         gfx.DrawLine(ThickPen, ColWidth, GridArea.Top, ColWidth, GridArea.Bottom);
 
-                        // Pushes every body row down one row so the body does not overlap the row
-                        // heading strip.
-                        RowOffset = 1;
+                        // Pushes every body column right one column so the body does not overlap
+                        // the row heading strip.
+                        ColOffset = 1;
 
                         // Draw the row headings
                         for (Int32 i = 0; i < _NumRows; i++)
@@ -93,9 +93,9 @@ namespace RalnoTo.Questor.Presentation
                         // Draw the horizontal line separating the col headings from the grid
                         gfx.DrawLine(ThickPen, GridArea.Left, RowHeight, GridArea.Right, RowHeight);
 
-                        // Pushes every body column right one column so the body does not overlap
-                        // the column heading strip.
-                        ColOffset = 1;
+                        // Pushes every body row down one row so the body does not overlap the
+                        // column heading strip.
+                        RowOffset = 1;
 
                         // Draw the col headings
                         for (Int32 i = 0; i < _NumCols; i++)
@@ -172,7 +172,7 @@ namespace RalnoTo.Questor.Presentation
         {
             // One extra column or row is added for each heading strip that is shown, with every
             // cell the same size; 3 x 4 cells with both headings make a 5-column, 4-row area.
-            return Rectangle.FromLTRB(0, 0, GetColWidth(gfx) * (_NumCols + (_ShowColHeadings ? 1 : 0)), GetRowHeight(gfx) * (_NumRows + (_ShowRowHeadings ? 1 : 0)));
+            return Rectangle.FromLTRB(0, 0, GetColWidth(gfx) * (_NumCols + (_ShowRowHeadings ? 1 : 0)), GetRowHeight(gfx) * (_NumRows + (_ShowColHeadings ? 1 : 0)));
         }
 
         private Int32 GetRowHeight(Graphics gfx)
@@ -315,9 +315,28 @@ namespace RalnoTo.Questor.Presentation
             }
             return _ColHeadings[Col].Font;
         }
+        private void EnsureCellCapacity()
+        {
+            Int32 Rows = Math.Max(_NumRows, _GridData.GetLength(0));
+            Int32 Cols = Math.Max(_NumCols, _GridData.GetLength(1));
+            if (Rows == _GridData.GetLength(0) && Cols == _GridData.GetLength(1))
+            {
+                return;
+            }
+            GridCell[,] NewData = new GridCell[Rows, Cols];
+            for (Int32 r = 0; r < _GridData.GetLength(0); r++)
+            {
+                for (Int32 c = 0; c < _GridData.GetLength(1); c++)
+                {
+                    NewData[r, c] = _GridData[r, c];
+                }
+            }
+            _GridData = NewData;
+            Array.Resize(ref _RowHeadings, Rows);
+            Array.Resize(ref _ColHeadings, Cols);
+        }
         /// <summary>
-        /// Setting this does not resize the cell arrays made in the constructor, so a count larger
-        /// than the construction size makes Draw index past the end of those arrays.
+        /// Setting this enlarges the cell arrays when needed, keeping the existing cell contents.
         /// </summary>
         public Int32 NumRows
         {
@@ -328,6 +347,7 @@ namespace RalnoTo.Questor.Presentation
             set
             {
                 _NumRows = value;
+                EnsureCellCapacity();
             }
         }
         public Int32 NumCols
@@ -339,6 +359,7 @@ namespace RalnoTo.Questor.Presentation
             set
             {
                 _NumCols = value;
+                EnsureCellCapacity();
             }
         }
         public Boolean ShowRowHeadings
