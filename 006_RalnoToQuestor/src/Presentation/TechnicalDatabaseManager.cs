@@ -296,11 +296,19 @@ namespace RalnoTo.Questor.Presentation
                 TechnicalDatabaseCacheInfo info;
                 try
                 {
-                    // Once cached, an entry is returned without reading the file again. It is only
-                    // cleared through Remove, for example after a delete.
+                    // A cached entry is returned without reading the file again, unless the file
+                    // was written after the cached last-modified time; then the entry is replaced.
                     if (Contains(filename))
                     {
                         info = new TechnicalDatabaseCacheInfo(_cache, filename);
+                        DateTime written = File.GetLastWriteTime(filename);
+                        written = written.AddTicks(-(written.Ticks % TimeSpan.TicksPerSecond));
+                        if (written > info.LastModified)
+                        {
+                            info = GetUncachedInfo(filename);
+                            Remove(filename);
+                            Add(info);
+                        }
                     }
                     else
                     {
