@@ -1155,6 +1155,7 @@ namespace RalnoTo.Questor.Presentation
             this.txtCertificationRateOn.Text = "0";
             this.txtCertificationRateOn.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCertificationRateOn.Value = 0;
+            this.txtCertificationRateOn.TextChanged += new System.EventHandler(this.txtRates_TextChanged);
             // 
             // txtCertificationCurrencyOn
             // 
