@@ -83,14 +83,13 @@ namespace RalnoTo.Questor.Presentation {
 			// =============
 			for (int i = 0; i < RowCount; i++) {
 
-				// Looks streams up by key i + 1, so stream numbers must run 1, 2, 3 with no gaps;
-				// a missing number gives null and the Stream access fails.
-				StreamData tmpStreamData = (StreamData)tmpStreamList[i + 1];
+				// Takes streams by sorted position, so stream numbers need not start at one or run
+				// without gaps.
+				StreamData tmpStreamData = (StreamData)tmpStreamList.GetByIndex(i);
 
 				tmpgrid.SetRowHeadingAlignment(i, StringAlignment.Center);
-				// The row label uses the row position, which equals the stream number only while
-				// numbering has no gaps.
-				tmpgrid.SetRowHeadingText(i, string.Concat("Stream ", (i + 1).ToString()));
+				// The row label uses the stream number from the schematic.
+				tmpgrid.SetRowHeadingText(i, string.Concat("Stream ", tmpStreamList.GetKey(i).ToString()));
 
 				// Rounding to 3 decimals, reused for every column.
 				QPrecision precision5 = new QPrecision(QPrecisionType.DecimalPlaces, 3);
