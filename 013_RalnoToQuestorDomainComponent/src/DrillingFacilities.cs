@@ -54,6 +54,7 @@ namespace RalnoTo.Questor.Domain.Component
         public DrillingFacilities(string displayName)
             : base(displayName)
         {
+            _adapter = new DefaultTopsideDrillingFacilitiesAdapter();
             InitPropertiesInstance();
         }
 
