@@ -219,14 +219,14 @@ public class InstallationHUC : IQTechnicalEngine
         else
         {
             var transportDays = TransferToSiteDurationDays;
-            var onsitePositioningDays = TransferToSiteDurationDays;
-            var returningToBaseDays = OnsitePositioningAndSecuringForLiftDurationDays;
+            var onsitePositioningDays = OnsitePositioningAndSecuringForLiftDurationDays;
+            var returningToBaseDays = ReturnToBaseDurationDays;
 
             var durationTransferLiftReturn = DurationPerLiftDays * NumberOfLiftedItemsOnABarge;
 
-            // Per barge: 10 + 10 + 3 + 1.5 × 1.5 + 3 = 28.25 days. Two barges give 56.5, rounded
-            // up to 57.
-            bargeActivityDays = Maths.RoundUp((transportDays + onsitePositioningDays + returningToBaseDays + durationTransferLiftReturn + ReturnToBaseDurationDays) * NumberOfBarges);
+            // Per barge: 10 + 3 + 1.5 × 1.5 + 3 = 18.25 days. Two barges give 36.5, rounded
+            // up to 37.
+            bargeActivityDays = Maths.RoundUp((transportDays + onsitePositioningDays + returningToBaseDays + durationTransferLiftReturn) * NumberOfBarges);
         }
 
         _prop["InstallBargeActivityDays"].Parse(bargeActivityDays, Units.time);
