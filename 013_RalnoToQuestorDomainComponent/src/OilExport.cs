@@ -162,10 +162,11 @@ namespace RalnoTo.Questor.Domain.Component
                         if (driverWeight > 0)
                         {
                             int sparing2 = _qPropTE[PropertyName.Training].ToInt();
-                            // Unit rate per weight: table cost times the number of trained units
+                            // Unit rate per weight: table cost per kW times per-machine power times
+                            // the number of trained units
                             // divided by the total driver weight in the requested unit. A zero or
                             // negative weight yields a zero rate instead of dividing by zero.
-                            driverCost = driverFromTable * sparing2 / driverWeight;
+                            driverCost = driverFromTable * driverPower * sparing2 / driverWeight;
                         }
                         else
                         {
