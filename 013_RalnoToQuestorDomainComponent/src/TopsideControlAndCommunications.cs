@@ -91,8 +91,8 @@ namespace RalnoTo.Questor.Domain.Component
         private static QProperties _PropertyListForType = null;
 
         /// <summary>
-        /// This field stays null when the public constructor is used. LoadDefaults substitutes a
-        /// default adapter before any property below reads it.
+        /// This field stays null when the public constructor is used. LoadDefaults and Recalculate
+        /// substitute a default adapter before any property below reads it.
         /// </summary>
         private ITopsideControlAndCommunicationsAdapter _Adapter;
 
@@ -1099,6 +1099,9 @@ namespace RalnoTo.Questor.Domain.Component
         public QValueList Recalculate(QValue valueToRecalculate)
         {
             QValueList valueList = null;
+
+            if (_Adapter == null)
+                _Adapter = new DefaultTopsideControlAndCommunicationsAdapter();
 
             switch (valueToRecalculate.Name)
             {
