@@ -416,9 +416,9 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 PowerRequirements powerType = (PowerRequirements) _Topside.GetSubComponent(Topside.TopsidesSubComponent.Power);
-                // Unlike the other members, this does not check for null. It fails if the Power
-                // subcomponent is missing or is not a PowerRequirements.
-                return powerType.PowerGenerationAndDistribution.IsMicroturbine;
+                // A missing Power subcomponent reads as false. It fails if the Power
+                // subcomponent is not a PowerRequirements.
+                return powerType != null && powerType.PowerGenerationAndDistribution.IsMicroturbine;
             }
         }
         
