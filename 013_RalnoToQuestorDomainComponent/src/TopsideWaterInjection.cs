@@ -303,8 +303,8 @@ namespace RalnoTo.Questor.Domain.Component {
 				});
 			qValueList.Append(CalculateElectricDriverWeight());
 			qValueList.Append(CalculateTurbineWeight());
-			qValueList.Append(CalculateTotalWeight());
 			qValueList.Append(CalculatePumpWeight());
+			qValueList.Append(CalculateTotalWeight());
 			return qValueList;
 		}
 
@@ -358,6 +358,7 @@ namespace RalnoTo.Questor.Domain.Component {
 			qValueList.Append(CalculatePumpXCapPerPump());
 			qValueList.Append(CalculateVFDCoolerType());
 			qValueList.Append(CalculateVFDControllerWeight());
+			qValueList.Append(CalculateTotalWeight());
 			return qValueList;
 		}
 
