@@ -137,9 +137,16 @@ namespace RalnoTo.Questor.Domain.Component
                 else
                 {
                     double LGR = _projectProfile.Properties["LgrCalculated"].ToDouble(QUnitID.Volume_per_mass_Cubic_metre_per_te);
-                    // For gas the rate comes from dividing by LGR, so an LGR of zero gives
-                    // infinity or NaN.
-                    FlowRate = OilFlow / LGR * 1000.0;
+                    // For gas the rate comes from dividing by LGR; with an LGR of zero (dry gas)
+                    // it is the topsides' gas capacity.
+                    if (LGR > 0.0)
+                    {
+                        FlowRate = OilFlow / LGR * 1000.0;
+                    }
+                    else
+                    {
+                        FlowRate = _topsidesProperties["GasExportDisposeCapacity"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+                    }
                 }
                 QValue GLCapacity = _topsidesProperties["GLCapacity"];
                 // Gas lift capacity is added on top of the produced gas.
