@@ -1081,7 +1081,7 @@ namespace RalnoTo.Questor.Presentation
 					FindSnapConnectionPoints(nodUsing, ((FinalLocation - _szDragOffset) + ((Size)(nodUsing.Region.Location) - szDif)), out cp1, out cp2);
 		
 					// old position, will use for after docking to know how much to move other selected nodes
-					Point ptMutated = NodesToMove.GetRegion(NodeArea.DockedNode | NodeArea.InfoBox).Location;
+					Point ptMutated = NodesToMove.GetRegion(NodeArea.DockedNode | NodeArea.InfoBox | NodeArea.DockConnection).Location;
 
 					Point ptNewPos;
 					if(cp2 != null)
@@ -1623,7 +1623,7 @@ namespace RalnoTo.Questor.Presentation
 				if(cpClosest != null)
 				{
 					// check for final flagging
-					int nDist = DistanceBetweenPoints(cpClosest.Location, cpCandidate.Location);
+					int nDist = DistanceBetweenPoints(cpClosest.Location, NodeMovingLocation + (Size)cpCandidate.Offset);
 					if(nDist < nClosestDistance)
 					{
 						nClosestDistance = nDist;
