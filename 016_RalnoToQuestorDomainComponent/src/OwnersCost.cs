@@ -91,15 +91,15 @@ namespace RalnoTo.Questor.Domain.Component {
 			QValue capexCostMillions = Properties[ PropertyName.TotalCapexCostMillions ];
 			QValue costMillions = Properties[ PropertyName.OwnersCostMillions ];
 
-			// The enabled flag and calculation method are overwritten on every run, so the stored
-			// values only ever reflect the defaults, never an earlier edit.
-			flagEnabled.Parse( _defaultIsEnabled );
+			// The enabled flag and calculation method take the defaults on every run unless an
+			// earlier edit has locked them.
+			if ( !flagEnabled.IsLocked ) flagEnabled.Parse( _defaultIsEnabled );
 
 			double totalCapexCost = GetTotalCapexCost();
 			capexCost.Parse( totalCapexCost );
 			capexCostMillions.Parse( totalCapexCost / _millionMultiplier );
 
-			calcMethod.Parse( (int)CalculationMethod.Percentage );
+			if ( !calcMethod.IsLocked ) calcMethod.Parse( (int)CalculationMethod.Percentage );
 
 			// if the flag is disabled, reset all props and unlock them
 			if ( flagEnabled.ToBoolean() == false ) {
@@ -117,11 +117,11 @@ namespace RalnoTo.Questor.Domain.Component {
 						costMillions.IsLocked = false;
 						percentage.IsLocked = true;
 					} else {
-						// Percentage is reset to the default before use, so cost = capex * default
-						// / 100; with 10 % and capex 250,000,000 that gives 25,000,000, or 25 in
-						// millions.
+						// An unlocked percentage is reset to the default before use, so cost = capex
+						// * percentage / 100; with 10 % and capex 250,000,000 that gives 25,000,000,
+						// or 25 in millions.
 						double percentageValue = _defaultPercentage;
-						percentage.Parse(percentageValue);
+						if (!percentage.IsLocked) percentage.Parse(percentageValue);
 						percentageValue = percentage.ToDouble();
 						double calculatedCost = totalCapexCost * percentageValue / 100.0;
 						cost.Parse(calculatedCost);
