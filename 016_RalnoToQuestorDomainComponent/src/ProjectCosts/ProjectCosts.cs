@@ -76,13 +76,14 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
             get
             {
                 // The nullable cast makes Min return null instead of throwing when no item is
-                // enabled, so an empty group counts as 0.
-                double preStart = PreSanctionCosts.Where(i => i.Enabled).Min(i => (double?)i.Start) ?? 0.0;
-                double postStart = PostSanctionCosts.Where(i => i.Enabled).Min(i => (double?)i.Start) ?? 0.0;
+                // enabled, so an empty group is left out.
+                double? preStart = PreSanctionCosts.Where(i => i.Enabled).Min(i => (double?)i.Start);
+                double? postStart = PostSanctionCosts.Where(i => i.Enabled).Min(i => (double?)i.Start);
 
-                // Because an empty group yields 0, the result is 0 whenever either group has no
-                // enabled item, even if the other starts later.
-                return Math.Min(preStart, postStart);
+                // The result is 0 only when neither group has an enabled item.
+                if (preStart.HasValue && postStart.HasValue)
+                    return Math.Min(preStart.Value, postStart.Value);
+                return preStart ?? postStart ?? 0.0;
             }
         }
 
