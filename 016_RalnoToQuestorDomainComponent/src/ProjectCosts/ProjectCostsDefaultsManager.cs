@@ -180,8 +180,9 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
             toWrite.PreSanctionCostsDefaults.RemoveAll(i => _projectDefaults.PreSanctionCostsDefaults.Any(p => i.Name == p.Name));
             toWrite.PostSanctionCostsDefaults.RemoveAll(i => _projectDefaults.PostSanctionCostsDefaults.Any(p => i.Name == p.Name));
 
-            toWrite.DefaultPostSanctionCosts.AddRange(_combined.DefaultPostSanctionCosts);
-            toWrite.DefaultPreSanctionCosts.AddRange(_combined.DefaultPreSanctionCosts);
+            bool useCombined = Core.Application.UserData.GetProjectCostDefaults();
+            toWrite.DefaultPostSanctionCosts.AddRange(useCombined ? _combined.DefaultPostSanctionCosts : _userDefined.DefaultPostSanctionCosts);
+            toWrite.DefaultPreSanctionCosts.AddRange(useCombined ? _combined.DefaultPreSanctionCosts : _userDefined.DefaultPreSanctionCosts);
 
             toWrite.PreSanctionCostsDefaults.AddRange(_combined.DefaultPreSanctionCosts.Where(i => _projectDefaults.PreSanctionCostsDefaults.Any(d => d.Name == i.Name)));
             toWrite.PostSanctionCostsDefaults.AddRange(_combined.DefaultPostSanctionCosts.Where(i => _projectDefaults.PostSanctionCostsDefaults.Any(d => d.Name == i.Name)));
@@ -206,9 +207,10 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
             Initialize();
 
             // Passing true keeps these in memory only; AddUserDefault then skips saving, so this
-            // does not call back into SaveUserDefinedDefaults.
-            temp.PreSanctionCostsDefaults.ForEach(i => AddUserDefault(i, ProjectCostType.PreSanctionCost, true));
-            temp.PostSanctionCostsDefaults.ForEach(i => AddUserDefault(i, ProjectCostType.PostSanctionCost, true));
+            // does not call back into SaveUserDefinedDefaults. One written to the file above is
+            // already back.
+            temp.PreSanctionCostsDefaults.Where(i => !_combined.PreSanctionCostsDefaults.Any(d => d.Name == i.Name)).ToList().ForEach(i => AddUserDefault(i, ProjectCostType.PreSanctionCost, true));
+            temp.PostSanctionCostsDefaults.Where(i => !_combined.PostSanctionCostsDefaults.Any(d => d.Name == i.Name)).ToList().ForEach(i => AddUserDefault(i, ProjectCostType.PostSanctionCost, true));
         }
 
         public void Initialize()
@@ -220,8 +222,8 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
             _combined = new ProjectCostDefaults();
             _projectDefaults = new ProjectCostDefaults();
 
-            // When user defaults are off, the default lists stay as the new instance built them,
-            // and a later save writes those.
+            // When user defaults are off, the default lists stay as the new instance built them;
+            // a later save writes the stored ones instead.
             if (Core.Application.UserData.GetProjectCostDefaults())
             {
                 _combined.DefaultPostSanctionCosts = _userDefined.DefaultPostSanctionCosts;
