@@ -33,9 +33,13 @@ namespace RalnoTo.Questor.Domain.Project
                 if (component.Name.StartsWith(componentName))
                 {
                     // Strips every occurrence of the prefix and parses the rest; a matching name
-                    // whose remainder is not an integer makes Convert.ToInt32 throw. Example:
+                    // whose remainder is not an integer is skipped. Example:
                     // prefix "Topsides " with "Topsides 3" and "Topsides12" gives max 12.
-                    max = Math.Max(Convert.ToInt32(component.Name.Replace(componentName, "")), max);
+                    int number;
+                    if (int.TryParse(component.Name.Replace(componentName, ""), out number))
+                    {
+                        max = Math.Max(number, max);
+                    }
                 }
             }
             // The next number is one above the highest found, so gaps left by deleted components
@@ -312,17 +316,22 @@ namespace RalnoTo.Questor.Domain.Project
         {
             var currentCulture = System.Globalization.CultureInfo.InvariantCulture;
 
-            // Versions compare as decimal numbers with the invariant culture, so "8.10" equals
-            // "8.1" and is lower than "8.2"; non-numeric text throws FormatException.
-            var VersionNumber = Convert.ToDouble(ProjectVersion, currentCulture);
-            var VersionNumberToCompare = Convert.ToDouble(ComparisonVersion, currentCulture);
-            if (VersionNumber > VersionNumberToCompare)
+            // Versions compare part by part as integers with the invariant culture, missing parts
+            // counting as 0, so "8.10" is higher than "8.2"; non-numeric text throws FormatException.
+            var VersionParts = ProjectVersion.Split('.');
+            var VersionPartsToCompare = ComparisonVersion.Split('.');
+            for (int i = 0; i < Math.Max(VersionParts.Length, VersionPartsToCompare.Length); i++)
             {
-                return VersionComparison.ProjectVersionNewer;
-            }
-            if (VersionNumber < VersionNumberToCompare)
-            {
-                return VersionComparison.ProjectVersionOlder;
+                var VersionNumber = i < VersionParts.Length ? Convert.ToInt32(VersionParts[i], currentCulture) : 0;
+                var VersionNumberToCompare = i < VersionPartsToCompare.Length ? Convert.ToInt32(VersionPartsToCompare[i], currentCulture) : 0;
+                if (VersionNumber > VersionNumberToCompare)
+                {
+                    return VersionComparison.ProjectVersionNewer;
+                }
+                if (VersionNumber < VersionNumberToCompare)
+                {
+                    return VersionComparison.ProjectVersionOlder;
+                }
             }
 
             return VersionComparison.ProjectVersionEqual;
