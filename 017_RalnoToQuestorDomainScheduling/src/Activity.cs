@@ -583,9 +583,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
 							tmpStart = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble() - Duration.ToDouble() + ActivityLink.Lag;
 							break;
 						case ScheduleActivityLinkType.EndToEnd:
-							// Finish-finish uses the same formula as finish-start, so it also sets
-							// the start, not the end, to the linked end plus lag.
-							tmpStart = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble() + ActivityLink.Lag;
+							// Finish-finish places this activity's end at the linked activity's
+							// end plus lag, so its own duration is taken away to give the start.
+							tmpStart = linkedActivity.Start.ToDouble() + linkedActivity.Duration.ToDouble() - tmpDuration + ActivityLink.Lag;
 							break;
 					}
 					// The new start is written only when some upstream activity has a locked Start
