@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     }
                 }
 
-                return startDay;
+                return startDay == double.MaxValue ? 0 : startDay;
             }
             set 
             {
