@@ -87,13 +87,13 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 ScheduleFromComponent(qfdc, phases, scheduledComponents);
             }
 
-            // Schedulable components that are still unreached get a place in the order but no
-            // link.
+            // Schedulable components that are still unreached and present in phases get a place
+            // in the order but no link.
             foreach (QFieldDevComponent qfdc in qfdcArray)
             {
                 if (!AlreadyScheduled(qfdc, scheduledComponents))
                 {
-                    if (qfdc is IScheduleComponent)
+                    if (qfdc is IScheduleComponent && FindComponent(qfdc, phases) != null)
                     {
                         scheduledComponents.Add(qfdc);
                     }
