@@ -243,7 +243,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		public QValue Pump_PowerPerWell
 		{
-			get { return _Defaults["Pump_PowerPerWell"]; }
+			get { return _Defaults["Well_PumpPower"]; }
 		}
 		#endregion
 		#region Pump_AreaPerWell
