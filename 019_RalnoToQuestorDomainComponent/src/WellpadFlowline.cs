@@ -764,27 +764,25 @@ namespace RalnoTo.Questor.Domain.Component
             get
             {
                 double pipeTemp_C = _qPropTE[PropertyName.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
-                double pipePressure_bara = _qPropTE[PropertyName.PressureOut].ToDouble(QUnitID.Pressure_Bars_absolute);
                 double liquidDensity_kgPerCubicMetre = CoreUnitDatabase.Convert(QUnitCategoryID.DensityOil,
                                                                                 QUnitID.Liquid_density_Degrees_API,
                                                                                 QUnitID.Liquid_density_Kilograms_per_cubic_metre,
                                                                                 _Adapter.LiquidDensity_Api);
                 double gasMW = _Adapter.GasMolecularWeight;
-                double gasCompressibility = GasHCCompressibility.Calculate(gasMW, pipeTemp_C, pipePressure_bara, CompressibilityCalculationType.Default);
-                double gasDensity_Kg_Per_Cubic_Metre = GasDensity.Calculate(gasMW, pipeTemp_C, pipePressure_bara, gasCompressibility);
+                double gasDensity_Kg_Per_Standard_Cubic_Metre = FluidProperties.CalculateGasDensityAtStpKgPerM3(gasMW);
 
                 // At or below 0 °C the water density is taken at 2 °C instead of the actual pipe
                 // temperature.
                 double temp = pipeTemp_C < 0 ? 2.0 : pipeTemp_C;
                 double waterDensity_Kg_Per_Cubic_Metre = WaterDensity.Calculate(temp);
 
-                double hcLiquidFlowrate_barrels_per_day = _qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
-                double gasFlowrate_Mscfd = _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
-                double waterFlowrate_barrels_per_day = _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                double hcLiquidFlowrate_m3_per_day = _qPropTE[PropertyName.FlowrateHCLiquid].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                double gasFlowrate_Sm3_per_day = _qPropTE[PropertyName.FlowrateGas].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day) * 1000;
+                double waterFlowrate_m3_per_day = _qPropTE[PropertyName.FlowrateWater].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
 
-                // The sum is each flowrate multiplied by the matching density, using the units
-                // read just above.
-                return hcLiquidFlowrate_barrels_per_day * liquidDensity_kgPerCubicMetre + gasFlowrate_Mscfd * gasDensity_Kg_Per_Cubic_Metre + waterFlowrate_barrels_per_day * waterDensity_Kg_Per_Cubic_Metre;
+                // The sum is each daily volume multiplied by the matching density (the gas at its
+                // standard density), divided by the seconds in a day.
+                return (hcLiquidFlowrate_m3_per_day * liquidDensity_kgPerCubicMetre + gasFlowrate_Sm3_per_day * gasDensity_Kg_Per_Standard_Cubic_Metre + waterFlowrate_m3_per_day * waterDensity_Kg_Per_Cubic_Metre) / 86400d;
             }
         }
         
