@@ -1291,6 +1291,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         void IQTechnicalEngine.Calculate()
         {
+            this.EnsureAdapterReady();
             this.CalculateComponentTechnical();
         }
 
