@@ -270,11 +270,10 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 					foreach (IRecalculable lRecalcObject in _ComponentsForSynchronisation) 
 					{
 						lChangedList = lRecalcObject.Recalculate(lLockedValue); 
+						RefreshControls(this, lLockedValue, lChangedList); 
 					} // foreach
 
 					lSendingControl.RefreshValue(); 
-
-                    RefreshControls(this, lLockedValue, lChangedList); 
 				} // if
 
 				RaiseLockStatusChanged(lSendingControl); 
@@ -305,9 +304,8 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 						foreach (IRecalculable lRecalcObject in _ComponentsForSynchronisation) 
 						{
 							lChangedList = lRecalcObject.Recalculate(lValueChanged); 
+							RefreshControls(this, lValueChanged, lChangedList); 
 						} // foreach
-					
-                        RefreshControls(this, lValueChanged, lChangedList); 
 					} // if
 
 					RaiseValueChanged(lSendingControl); 
@@ -331,6 +329,10 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 
                 foreach (MultiQValueControl lOtherControl in controls)
                 {
+                    if (lOtherControl.QValueListIsNull())
+                    {
+                        continue;
+                    } // if
                     QValue lOtherQValue = lOtherControl.QValueList[0];
 
                     if (QValueChanged != lOtherQValue && IsQValueInList(ChangedList, lOtherQValue))
