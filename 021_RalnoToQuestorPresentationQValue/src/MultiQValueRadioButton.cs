@@ -129,6 +129,15 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 					radButton.TextAlign = this._TextAlign;
 					radButton.FlatStyle = FlatStyle.System;
 
+					// Buttons beyond the grid have no cell to occupy and are hidden
+					if ((cells == null) || (nIndex >= cells.Length))
+					{
+						radButton.Visible = false;
+						++nIndex;
+						continue;
+					}
+					radButton.Visible = true;
+
 					// Set button size
 					radButton.Size = cells[0].Size;
 
@@ -192,12 +201,15 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 			}
 
 			// Clear any comments for the potentially managed object
-			foreach (QValue qValue in this._QValueList)
+			if (!this.QValueListIsNull())
 			{
-				// Locked values keep their user comment; only unlocked ones lose it.
-				if (!qValue.IsLocked)
+				foreach (QValue qValue in this._QValueList)
 				{
-					((IUserComment)qValue).UserComment = null;
+					// Locked values keep their user comment; only unlocked ones lose it.
+					if (!qValue.IsLocked)
+					{
+						((IUserComment)qValue).UserComment = null;
+					}
 				}
 			}
 
