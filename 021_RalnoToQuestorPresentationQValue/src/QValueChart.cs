@@ -193,12 +193,12 @@ namespace RalnoTo.Questor.Presentation.QValueControls
             // Store series in the CFX chart.
             this.ChartInstance.OpenData(COD.Values, this.ChartInstance.NSeries, x.Length);
             this.ChartInstance.OpenData(COD.XValues, this.ChartInstance.NSeries, y.Length);
-            // Array elements 0..N-1 are written to points 1..N; for three values, x[0] goes to
-            // point 1 and x[2] to point 3. y must hold at least x.Length elements.
-            for(int i = 1; i <= x.Length; i++)
+            // Array elements 0..N-1 are written to points 0..N-1; for three values, x[0] goes to
+            // point 0 and x[2] to point 2. y must hold at least x.Length elements.
+            for(int i = 0; i < x.Length; i++)
             {
-                this.ChartInstance.XValue[series.SeriesIndex, i] = x[i - 1];
-                this.ChartInstance.Value[series.SeriesIndex, i] = y[i - 1];
+                this.ChartInstance.XValue[series.SeriesIndex, i] = x[i];
+                this.ChartInstance.Value[series.SeriesIndex, i] = y[i];
             }
 			
             this.ChartInstance.CloseData(COD.Values);
@@ -206,16 +206,16 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 
             // Label the axes as appropriate.
             this.ChartInstance.AxisX.Title.Text = this.GetAxisLabel(series.XData, series.XUnit);
-            SetAxisLimits(this.ChartInstance.AxisX, x);
+            SetAxisLimits(this.ChartInstance.AxisX, this.SeriesList.SelectMany(s => (double[])s.XData.ToArray()));
             if(series.SecondaryYAxis)
             {
                 this.ChartInstance.AxisY2.Title.Text = this.GetAxisLabel(series.YData, series.YUnit);
-                SetAxisLimits(this.ChartInstance.AxisY2, y);
+                SetAxisLimits(this.ChartInstance.AxisY2, this.SeriesList.Where(s => s.SecondaryYAxis).SelectMany(s => (double[])s.YData.ToArray()));
             }
             else
             {
                 this.ChartInstance.AxisY.Title.Text = this.GetAxisLabel(series.YData, series.YUnit);
-                SetAxisLimits(this.ChartInstance.AxisY, y);
+                SetAxisLimits(this.ChartInstance.AxisY, this.SeriesList.Where(s => !s.SecondaryYAxis).SelectMany(s => (double[])s.YData.ToArray()));
             }
         }
 
