@@ -328,13 +328,14 @@ namespace RalnoTo.Questor.Presentation.QValueControls
         private double[] ReadDataFromSheet(SheetView sht, DataSeries series)
         {
             List<double> data = new List<double>();
+            double[] current = (double[])series.Value.ToArray();
 
             for (int rIdx = 0; rIdx < ElementCount; rIdx++)
             {
                 Cell cell = GetCellData(sht, series, rIdx);
-                // The unboxing cast assumes every data cell holds a double; a cleared cell holds
-                // null and would throw here.
-                data.Add((double)cell.Value);
+                // The unboxing cast assumes every filled data cell holds a double; a cleared cell
+                // holds null and keeps the series' current value for that element.
+                data.Add(cell.Value == null ? current[rIdx] : (double)cell.Value);
             }
 
             return data.ToArray();
@@ -789,7 +790,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
             public int DisplayDecimalPlaces { get; set; }
             public double? MinimumValue { get; set; }
             public double? MaximumValue { get; set; }
-            public string Heading { get; }
+            public string Heading { get; set; }
             public string UnitText { get; set; }
             internal int SeriesIndex { get; set; }
         }
