@@ -72,8 +72,8 @@ namespace RalnoTo.Questor.Domain.Component
     }
 
     /// <summary>
-    /// The default adapter returns null for every headcount, so the calculations below rely on a
-    /// real adapter whenever housing is selected.
+    /// The default adapter returns null for every headcount, so without a real adapter the housing
+    /// figures are left empty.
     /// </summary>
     private void LoadDefaults()
     {
@@ -150,7 +150,7 @@ namespace RalnoTo.Questor.Domain.Component
     {
       QValue vl = _qPropTE.Items(PropertyName.PersonnelExpatAdmin);
       
-      if (IsHousingSelected())
+      if (IsHousingSelected() && _Adapter.OperationsCampPersonnel != null && _Adapter.ConstructionCampPersonnel != null)
       {
         double dMen=0;
         int opsCamp = _Adapter.OperationsCampPersonnel.ToInt();
