@@ -855,7 +855,7 @@ namespace RalnoTo.Questor.Domain.Component
 		private void CalculateHeaterTreaterOnly()
 		{
 			// Complete type conversion
-			double HTOperatingTemp = Math.Max(Adapter.InputStream.Temperature, GetHeaterTreaterOpTemp_degC(Adapter.InputStream.LiquidDensity));
+			double HTOperatingTemp = Math.Max(Adapter.InputStream.Temperature, GetHeaterTreaterOpTemp_degC(Adapter.InputStream.HCDensity));
 
 			_prop["OperatingTemperature"].Parse(HTOperatingTemp, QUnitID.Temperature_Degrees_Centigrade);
 			_prop["TemperatureIn"].Parse(subAdapter.InputStream.Temperature, QUnitID.Temperature_Degrees_Centigrade);
