@@ -1709,7 +1709,9 @@ namespace RalnoTo.Questor.Domain.Component
                     // The operating pressure is set from the stream where the separator will sit,
                     // which is either its streamlet or the main stream.
                     component = ((IContainerComponent)this).CreateSubComponent((int)OilProcessingSubComponentTypes.Separator, name);
-                    var streamletMixer = GetStreamletMixer(nextComponent);
+                    var streamletMixer = IsInsertionAtStreamletInletToMixer(insertionStream, nextComponent)
+                        ? nextComponent as OilProcessingMixer
+                        : GetStreamletMixer(nextComponent);
 
                     if (streamletMixer != null
                         || IsInsertionAtStreamletInletToMixer(insertionStream, nextComponent))
@@ -2859,7 +2861,8 @@ namespace RalnoTo.Questor.Domain.Component
 
             reb = null;
             QFieldDevSubComponent first;
-            // With no separators, the stabiliser is added unlinked.
+            // With no separators, the stabiliser replaces the equipment before the dehydrator or
+            // trailing cooler and becomes the first item of the stream.
             if (this.NumberOfProductionSeparatorStages == 0)
             {
                 upstream = null;
