@@ -268,9 +268,9 @@ internal static class BeggsBrillCorrelation {
             // bracket is 1 - 0.333 = 0.667.
             double SpecialA = 1 + pwa * (Math.Sin(1.8 * ElevationAngle * Math.PI / 180) - 0.333 * Math.Pow(Math.Sin(1.8 * ElevationAngle * Math.PI / 180), POWER));
             double SpecialB = 1 + pwi * (Math.Sin(1.8 * ElevationAngle * Math.PI / 180) - 0.333 * Math.Pow(Math.Sin(1.8 * ElevationAngle * Math.PI / 180), POWER));
-            // The downhill factor uses a fixed 0.3 in place of the angle term, so it does not
-            // change with the angle.
-            double SpecialC = 1 + 0.3 * pwd;
+            // The downhill factor uses the same angle term as the uphill factors, so it changes
+            // with the angle.
+            double SpecialC = 1 + pwd * (Math.Sin(1.8 * ElevationAngle * Math.PI / 180) - 0.333 * Math.Pow(Math.Sin(1.8 * ElevationAngle * Math.PI / 180), POWER));
 
             double AKSegregated = HL0Segregated * SpecialA;
             double AKIntermittent = HL0Intermittent * SpecialB;
