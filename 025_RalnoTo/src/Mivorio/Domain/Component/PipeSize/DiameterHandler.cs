@@ -105,9 +105,11 @@ public static class DiameterHandler {
 
     public static double GetDiameterInDefaultUnit(QValue diameterQValue, QValue materialQValue) {
         var material = (Material)materialQValue.ToInt();
-        // HDPE goes through the GRP list here, so HDPE diameters are snapped to GRP sizes.
-        return material == Material.Grp || material == Material.HDPE
+        // HDPE goes through the HDPE list here, so HDPE diameters are snapped to HDPE sizes.
+        return material == Material.Grp
             ? GrpDiameterList.GetDiameterForCostSheet(diameterQValue)
-            : Api5LDiameterList.GetDiameterForCostSheet(diameterQValue);
+            : material == Material.HDPE
+                ? HdpeDiameterList.GetDiameterForCostSheet(diameterQValue)
+                : Api5LDiameterList.GetDiameterForCostSheet(diameterQValue);
     }
 }
