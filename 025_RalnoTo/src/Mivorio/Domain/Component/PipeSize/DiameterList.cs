@@ -45,9 +45,9 @@ public abstract class DiameterList {
         if (!diameterQValue.IsNull) {
             double diameter = GetDiameter(diameterQValue, newUnitId);
 
-            // The value is snapped to the nearest listed size in newUnitId but stored in its
-            // current unit.
-            diameterQValue.ForceParse(diameter, diameterQValue.QUnit.ID);
+            // The value is snapped to the nearest listed size in newUnitId and stored in that
+            // unit.
+            diameterQValue.ForceParse(diameter, newUnitId);
         }
     }
 
