@@ -1708,10 +1708,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         double CalculateCostUnitRateMaterialDrillingUpgrade(Offshore.CostCalculationArgs args)
         {
-            var dataItem = CostDataItems.MaterialUnitRateDrillingRigLocatedOn;
+            var dataItem = CostDataItems.MaterialUnitRateDrillingRigRemoved;
             if (_qPropTE.Items(PropertyName.DrillingFacilities).ToBoolean())
             {
-                dataItem = CostDataItems.MaterialUnitRateDrillingRigRemoved;
+                dataItem = CostDataItems.MaterialUnitRateDrillingRigLocatedOn;
             }
             var unitRate = CostDatabase.GetItem(dataItem, args.RequiredUnit);
 
