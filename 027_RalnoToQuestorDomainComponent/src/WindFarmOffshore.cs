@@ -204,10 +204,10 @@ namespace RalnoTo.Questor.Domain.Component
             else if (IsOnSeabed(waterDepth_m))
             {
                 var totalDepth_m = 2 * waterDepth_m; // Most suspension is removed with this
-                // The result is doubled because a cable touches down once on each side. It never
-                // goes below 100 m in total. Example: 1000 m spacing in 30 m water gives max(50,
-                // 1000-60)*2 = 1880 m on the seabed.
-                return Math.Max(50, horizontalDistance_m - totalDepth_m) * 2; // Minimum 50m of cable length on seabed per side
+                // A cable touches down once on each side, with at least 50 m per side. It never
+                // goes below 100 m in total. Example: 1000 m spacing in 30 m water gives max(100,
+                // 1000-60) = 940 m on the seabed.
+                return Math.Max(50 * 2, horizontalDistance_m - totalDepth_m); // Minimum 50m of cable length on seabed per side
             }
             else
             {
