@@ -268,6 +268,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueStaticRangeValidator(QUnitID.Length_Kilometres, 0, "Must be #limit# or above.")]
             public const string DistanceToOperationsBase = nameof(DistanceToOperationsBase);
 
+            [QValueDefinition(nameof(WeatherDowntimePercentage), "Weather downtime percentage", QValueType.Real)]
             public const string WeatherDowntimePercentage = nameof(WeatherDowntimePercentage);
         }
     }
