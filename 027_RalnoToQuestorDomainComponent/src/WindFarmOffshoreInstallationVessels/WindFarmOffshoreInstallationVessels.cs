@@ -49,7 +49,7 @@ namespace RalnoTo.Questor.Domain.Component.WindFarmOffshoreInstallationVessels
                 double totalLengthOnSeabed_km = Adapter.ArrayCableList
                     .Sum(c => c.LengthOnSeabed_m) / 1000;
                 double duration_hrs_per_km = TechnicalDatabase.GetItem(DataItem.WFO_VESSELDATA_ROCKINSTALL__Rockinstallationprocess_hrsPERKM, QUnitID.Lay_rate_Days_per_kilometre) * 24;
-                return totalLengthOnSeabed_km * duration_hrs_per_km / 1000 / 24;
+                return totalLengthOnSeabed_km * duration_hrs_per_km / 24;
             }
         }
 
