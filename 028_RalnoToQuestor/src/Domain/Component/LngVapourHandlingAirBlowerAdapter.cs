@@ -148,7 +148,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         public bool SuppressNoExportGasPipelineWarning
             {
-            get { return false; }
+            get { return true; }
             }
         public QValue Stg2Q
         {
