@@ -361,9 +361,13 @@ namespace RalnoTo.Questor.Lng
         {
             // set default
             LngCompositionType compType = LngCompositionType.MolecularWeight;
+            if (compositionType.ToInt() == (int)LngCompositionType.Composition)
+            {
+                compType = LngCompositionType.Composition;
+            }
 
-            // The calculation mode is always reset to molecular weight here, so a recalculation on
-            // SpecifiedByType replaces any value the user chose.
+            // Any mode other than composition is set to molecular weight here, so a user's choice
+            // of composition is kept.
             compositionType.Parse((int)compType);
 
             QValueList valueList = new QValueList(compositionType);
@@ -391,15 +395,18 @@ namespace RalnoTo.Questor.Lng
             return valueList;
         }
         /// <summary>
-        /// The specified MW and inerts are overwritten with 18 and 0 before they are read, so the
-        /// composition always comes from an MW of 18.
+        /// When no specified MW has been given, the MW and inerts default to 18 and 0 before they
+        /// are read.
         /// </summary>
         private QValueList CalculateCompositionsFromMolecularWeight()
         {
             // set defaults
             // default to 18
-            _qPropTE[PropertyName.SpecifiedMW].Parse(18);
-            _qPropTE[PropertyName.SpecifiedMWInertsPercent].Parse(0.0);
+            if (_qPropTE[PropertyName.SpecifiedMW].ToDouble() <= 0.0)
+            {
+                _qPropTE[PropertyName.SpecifiedMW].Parse(18);
+                _qPropTE[PropertyName.SpecifiedMWInertsPercent].Parse(0.0);
+            }
 
             double molecularWeight = _qPropTE[PropertyName.SpecifiedMW].ToDouble();
 
@@ -588,8 +595,8 @@ namespace RalnoTo.Questor.Lng
             switch (valueToRecalculate.Name)
             {
                 case LngComposition.PropertyName.SpecifiedByType:
-                    // The value passed in is re-parsed to molecular weight inside
-                    // CalculateCompositionType.
+                    // The value passed in is re-parsed inside CalculateCompositionType, keeping
+                    // composition if chosen and otherwise molecular weight.
                     valueListToRecalculate = CalculateCompositionType(valueToRecalculate);
                     break;
                 case LngComposition.PropertyName.SpecifiedMW:
