@@ -392,6 +392,8 @@ namespace RalnoTo.Questor.Lng
 
         nglStream.Temperature_degC = 16.0;
         nglStream.Pressure_bara = 35.5;
+
+        nglStream.CalculateMeOnly();
       }
       else
       {
@@ -579,11 +581,17 @@ namespace RalnoTo.Questor.Lng
                                           QValue CondenserArea)
     {
       double totalInlet_m3 = GetInletFlowrate_kgPerHr();
+      int numberUnits = _qPropTE["NumberOfUnits"].ToInt();
+
+      if (numberUnits > 0)
+      {
+        totalInlet_m3 /= numberUnits;
+      }
       bool isEnabled = (this as ILngProcess).Enabled.ToBoolean();
 
       if ((totalInlet_m3 > 0.0) && isEnabled)
       {
-        // The inlet mass flow is used against a 180700 kg/h reference capacity. Example: at 180700
+        // The inlet mass flow per unit is used against a 180700 kg/h reference capacity. Example: at 180700
         // kg/h the area is 3.55 × 2.75 ≈ 9.76 m² and the weight is 2.72 te.
         double condenserArea_m2 = ((1.55 * (totalInlet_m3 / 180700.0)) + 2.0) *
                                   ((0.75 * (totalInlet_m3 / 180700.0)) + 2.0);
@@ -697,6 +705,13 @@ namespace RalnoTo.Questor.Lng
         // The pumped flow is the overheads plus the overheads scaled by 1.3, which is about 2.3
         // times the overheads.
         double totalFlowrate = overheadsFlowrate + overheadsFlowrateForReflux;
+
+        int numberUnits = _qPropTE["NumberOfUnits"].ToInt();
+
+        if (numberUnits > 0)
+        {
+          totalFlowrate /= numberUnits;
+        }
 
         double columnHeight = _qPropTE["ColumnHeight"].ToDouble(QUnitID.Length_Metres);
         double density = Overheads.LiquidDensity_kgm3;
