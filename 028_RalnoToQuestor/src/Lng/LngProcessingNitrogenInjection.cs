@@ -86,8 +86,9 @@ namespace RalnoTo.Questor.Lng
         public LngProcessingNitrogenInjection(string displayName)
             : base(displayName)
         {
-            // The single-argument constructor leaves _Adapter null, so the validator is built with
-            // a null adapter until LoadDefaults assigns the default one.
+            // The single-argument constructor uses the default adapter, so the validator and the
+            // inlet stream are built with it.
+            _Adapter = new DefaultLngProcessingNitrogenInjectionAdapter();
             Init(displayName);
         }
 
@@ -680,11 +681,13 @@ namespace RalnoTo.Questor.Lng
             {
                 case PropertyName.Enabled:
                     calculatedResults = CalculateEnabled(_qPropTE[PropertyName.Enabled], _qPropTE[PropertyName.IsSpecReachable]);
+                    CalculateStreamOutletLng();
                     break;
                 // A level edit reruns from CalculateEnabled, so the search is not repeated and the
                 // entered level is kept.
                 case PropertyName.NitrogenLevel:
                     calculatedResults = CalculateEnabled(_qPropTE[PropertyName.Enabled], _qPropTE[PropertyName.IsSpecReachable]);
+                    CalculateStreamOutletLng();
                     break;
             }
 
