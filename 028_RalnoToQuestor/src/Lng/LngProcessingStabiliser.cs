@@ -489,7 +489,13 @@ namespace RalnoTo.Questor.Lng
 				
 				// The pumped flow is the overheads flow plus the reflux flow, which is 1.5 times
 				// overheads. That makes 2.5 times the overheads flow in total.
-				double refluxFlowrate = overheadsFlowrate + overheadsFlowrateForReflux;
+				// This is split evenly over the columns, as the totals multiply by their number.
+				int noColumns = _qPropTE["NumberOfUnits"].ToInt();
+				double refluxFlowrate = 0.0;
+				if(noColumns > 0)
+				{
+					refluxFlowrate = (overheadsFlowrate + overheadsFlowrateForReflux) / noColumns;
+				}
 				double columnHeight_m = _qPropTE["ColumnHeight"].ToDouble(QUnitID.Length_Metres);
 				double gasolineDensity_kgPerM3 = Overheads.LiquidDensity_kgm3;
 
@@ -789,8 +795,8 @@ namespace RalnoTo.Questor.Lng
 					overallRatePerTe = (
 						weightColumn_te * baseRatePerTe +
 						weightCondenser_te * CondenserRatePerTe +
-						weightRefluxDrum_te * RefluxPumpRatePerTe +
-						weightRefluxPump_te * RefluxDrumRatePerTe +
+						weightRefluxDrum_te * RefluxDrumRatePerTe +
+						weightRefluxPump_te * RefluxPumpRatePerTe +
 						weightReboiler_te * ReboilerRatePerTe
 						) / totalWeight_te;
 				}
