@@ -148,6 +148,10 @@ namespace RalnoTo.Questor.Lng
 		/// </summary>
 		private QValueList CalculateLngPumping()
 		{
+			if (_Adapter == null)
+			{
+				_Adapter = new DefaultLngPumpingAdapter();
+			}
 			QFieldDevSubComponent subComponent = null;
 			// The export subcomponent is created only when the subproject has none, so repeated
 			// recalculation reuses the same instance instead of adding duplicates.
