@@ -176,11 +176,11 @@ namespace RalnoTo.Questor.Lng
             double StorageTime = _qPropTE.Items(PropertyName.StorageTime).ToDouble(QUnitID.Time_Days);
             double CapacityLng = _qPropTE.Items(PropertyName.CapacityLng).ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day);
             // Takes the larger of one full tanker load and the export held for StorageTime days.
-            // CapacityLng is read per day, divided by 365 and scaled by 1e6, and TankerSizeMm3 by
-            // 1e3, so the inputs are taken as yearly and tanker-size figures. Example: 5 per year
-            // over 10 days gives 5/365*10*1e6 ≈ 136,986 m3, and a tanker of 170 gives 170,000 m3,
+            // CapacityLng is read in cubic metres per day and multiplied by the StorageTime days,
+            // and TankerSizeMm3 is scaled by 1e3. Example: 13,700 m3 per day over 10 days gives
+            // 137,000 m3, and a tanker of 170 gives 170,000 m3,
             // so 170,000 m3 is kept.
-            double mCal = Math.Max(_Adapter.TankerSizeMm3 * 1000, CapacityLng / 365 * StorageTime * 1000000);
+            double mCal = Math.Max(_Adapter.TankerSizeMm3 * 1000, CapacityLng * StorageTime);
             minStorageCapacity.Parse(mCal, QUnitID.Liquid_volume_Cubic_metre);
             QValueList results = new QValueList(minStorageCapacity);
             results.Append(CalculateNumberOfTanks(_qPropTE.Items(PropertyName.NumberOfTanks)));
