@@ -97,18 +97,25 @@ namespace RalnoTo.Questor.Lng
             CalculateGasMetering(_qPropTE.Items(PropertyName.GasMetering));
         }
 
-        private QValueList CalculateDefaults()
+        private QValueList CalculateDefaults(bool regasProcessChosen = false)
         {
             QValue regasProcess = _qPropTE.Items(PropertyName.RegasProcess);
             QValue gasExportFlowrate = _qPropTE.Items(PropertyName.GasExportFlowrate);
 
             #region Regas process
+            int storedRegasProcess = regasProcess.ToInt();
+            bool regasProcessStored = storedRegasProcess == (int)LngRegasProcessType.OpenRack || storedRegasProcess == (int)LngRegasProcessType.SubmergedCombustion
+                || storedRegasProcess == (int)LngRegasProcessType.IntermediateFluid;
+            if (!regasProcessStored || regasProcessChosen)
             {
-                // The regas process is overwritten from the database default on every call, and
-                // Recalculate runs this method first. The three Required flags below always follow
-                // it, so exactly one vapouriser type is enabled when this method returns.
-                LngRegasProcessType regasProcessType = GetDefaultRegasProcessTypeFromDatabase();
-                regasProcess.Parse((int)regasProcessType);
+                // The regas process is taken from the database default only when no valid type is
+                // stored, and Recalculate runs this method first. The three Required flags below
+                // follow it when it is set or chosen, so exactly one vapouriser type is then enabled.
+                if (!regasProcessStored)
+                {
+                    LngRegasProcessType regasProcessType = GetDefaultRegasProcessTypeFromDatabase();
+                    regasProcess.Parse((int)regasProcessType);
+                }
 
                 switch (regasProcess.ToInt())
                 {
@@ -812,7 +819,7 @@ namespace RalnoTo.Questor.Lng
             // The defaults are always recalculated first, so capacity, duty and the regas process
             // are current before any section runs.
             QValueList values = null;
-            values = CalculateDefaults();
+            values = CalculateDefaults(ValueToRecalculate.Name == PropertyName.RegasProcess);
 
             switch (ValueToRecalculate.Name)
             {
