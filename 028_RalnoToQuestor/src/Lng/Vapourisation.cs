@@ -42,8 +42,8 @@ namespace RalnoTo.Questor.Lng
                                                                  QUnitID.Mass_flow_Kilograms_per_second,
                                                                  ValueToConvert);
 
-            //divide by the number of seconds in a day
-            double ValueInKgPerDay = ValueInKgPerSecond / (24.0 * 60.0 * 60.0);
+            //multiply by the number of seconds in a day
+            double ValueInKgPerDay = ValueInKgPerSecond * (24.0 * 60.0 * 60.0);
 
             //convert kg to the destination liquid flow unit
             double ValueInDestinationUnit = CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall,
