@@ -93,10 +93,9 @@ namespace RalnoTo.Questor.Domain.Factory
                             result = _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                             break;
                         case linkStatus.TopsidesLink:
-                            // This case takes the topsides from index 0, but LinkStatus finds it
-                            // by scanning from the end of the list. If the first inbound link is
-                            // not a Topside, the cast yields null and the result stays 0.
-                            Topside topsides = _offshoreLoading.InboundLinks[0] as Topside;
+                            // This case finds the topsides the same way LinkStatus does, by
+                            // scanning from the end of the list.
+                            Topside topsides = this.FindTopsides();
                             if (topsides != null) //this should always happen
                             {
                                 result = topsides.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
@@ -141,9 +140,8 @@ namespace RalnoTo.Questor.Domain.Factory
                             result = _project.FieldDevProfile.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
                             break;
                         case linkStatus.TopsidesLink:
-                            // This reads the topsides from index 0, the same as WaterDepth_m, so a
-                            // non-Topside first link leaves the result at 0.
-                            Topside topsides = _offshoreLoading.InboundLinks[0] as Topside;
+                            // This finds the topsides the same way as WaterDepth_m.
+                            Topside topsides = this.FindTopsides();
                             if (topsides != null) //this should always happen
                             {
                                 result = topsides.Properties["WaterDepth"].ToDouble(QUnitID.Length_Metres);
@@ -209,9 +207,8 @@ namespace RalnoTo.Questor.Domain.Factory
                             break;
                         case linkStatus.TopsidesLink: //platform export flow rates passed on by the top-sides
                             {
-                                // This reads the topsides from index 0, the same as WaterDepth_m,
-                                // so a non-Topside first link leaves the rate at 0.
-                                Topside topsides = _offshoreLoading.InboundLinks[0] as Topside;
+                                // This finds the topsides the same way as WaterDepth_m.
+                                Topside topsides = this.FindTopsides();
                                 if (topsides != null) //this should always happen
                                 {
                                     // GetSubComponent's result is cast directly, so a non-null
@@ -306,6 +303,18 @@ namespace RalnoTo.Questor.Domain.Factory
                 {
                     return 10;
                 }
+            }
+            private Topside FindTopsides()
+            {
+                for (int i = _offshoreLoading.InboundLinks.Count - 1; i >= 0; --i)
+                {
+                    Topside topside = _offshoreLoading.InboundLinks[i] as Topside;
+                    if (topside != null)
+                    {
+                        return topside;
+                    }
+                }
+                return null;
             }
             private linkStatus LinkStatus()
             {
