@@ -97,8 +97,8 @@ namespace RalnoTo.Questor.Domain.Factory
                 visited.Add(node);
 
                 // Only the first outbound link of each power cable is followed, and cables with no
-                // outbound link are skipped. The visited list is shared across all branches, so
-                // any node reached a second time makes this return true.
+                // outbound link are skipped. The visited list holds the nodes on the current path,
+                // so only a node reached again along that path makes this return true.
                 foreach (var node2 in node.OutboundLinks.OfType<PowerCableOffshore>(
                     ).Where(cable => cable.OutboundLinks.Count > 0
                     ).Select(cable => cable.OutboundLinks[0]))
@@ -107,6 +107,7 @@ namespace RalnoTo.Questor.Domain.Factory
                         return true;
                 }
 
+                visited.Remove(node);
                 return false;
             }
             private IEnumerable<PowerCableOffshore> IncomingPowerCables()
