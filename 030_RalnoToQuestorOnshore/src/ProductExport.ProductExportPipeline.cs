@@ -208,7 +208,7 @@ namespace RalnoTo.Questor.Onshore
             /// <summary>
             /// Looks up the engine-side property that matches controlQval by name, unlocks it, and
             /// runs the whole engine calculation again so the default value replaces the user's
-            /// value. Cladding thickness has no branch here.
+            /// value.
             /// </summary>
             public void Undo(QValue controlQval)
             {
@@ -269,6 +269,10 @@ namespace RalnoTo.Questor.Onshore
                 else if (controlQval.Name == _qvalWallThickness.Name)
                 {
                     undoQval = GetProductExportValueWallThickness(_Product);
+                }
+                else if (controlQval.Name == _qvalCladdingThickness.Name)
+                {
+                    undoQval = GetProductExportValueCladdingThickness(_Product);
                 }
 
                 // A name that matches none of the branches leaves undoQval null, and this line
