@@ -43,10 +43,10 @@ namespace RalnoTo.Questor.Core
 		                         double initialTemperature_K, double initialPressure_bar, double finalPressure_bar,
 		                         ref double finalTemperature_K,
 		                         ref double gasMoleFraction, ref double gasDensity_kgperm3,
-		                         ref double gasMolarWeight_kgpermol, ref double gasEnthalpy_kJperkg,
+		                         ref double gasMolarWeight_kgpermol, ref double gasEnthalpy_Jperkg,
 		                         double[] gasComposition,
 		                         ref double liquidMoleFraction, ref double liquidDensity_kgperm3,
-		                         ref double liquidMolarWeight_kgpermol, ref double liquidEnthalpy_kJperkg,
+		                         ref double liquidMolarWeight_kgpermol, ref double liquidEnthalpy_Jperkg,
 		                         double[] liquidComposition,
 		                         ref int errorStatus)
 		{
@@ -103,8 +103,8 @@ namespace RalnoTo.Questor.Core
 			for (int n = 0; n < nComponentsExcludingOil; n++)
 			{
 				int c = componentIDs[n];
-				// IDs outside 0 to 10 stop the flash with status 10.
-				if (c < 0 || c >= KnownComponentID.Length)
+				// IDs outside 0 to 9, including the oil ID 10, stop the flash with status 10.
+				if (c < 0 || c >= KnownComponentID.Length || KnownComponentID[c] == null)
 				{
 					errorStatus = 10;
 					return;
@@ -436,7 +436,7 @@ namespace RalnoTo.Questor.Core
 			// For an absent phase MWliq is 0, so its density is 0 as well.
 			liquidDensity_kgperm3 = qliqDensity;
 			liquidMolarWeight_kgpermol = MWliq;
-			liquidEnthalpy_kJperkg = liqEnthalpy;
+			liquidEnthalpy_Jperkg = liqEnthalpy;
 
 			if (Gasyes)
 			{
@@ -454,7 +454,7 @@ namespace RalnoTo.Questor.Core
 			}
 			gasDensity_kgperm3 = qgasDensity;
 			gasMolarWeight_kgpermol = MWgas;
-			gasEnthalpy_kJperkg = gasEnthalpy;
+			gasEnthalpy_Jperkg = gasEnthalpy;
 
 		}
 
