@@ -1022,16 +1022,16 @@ namespace RalnoTo.Questor.Core
 		{
 			double cost = 0;
 			// A direct child is matched exactly by key. The fallback search below ignores case and
-			// looks into nested groups. The cast fails if the cost is not a boxed double.
+			// looks into nested groups. A cost that was never assigned counts as zero.
 			QCostValue subItem = LineItems[ lineItem ] as QCostValue;
 
 			// Search for sub-sub LineItems
 			if ( null == subItem )
 			{
 				subItem = ExtractSubCost( this, lineItem );
-				if ( null != subItem ) cost = (double)subItem.CostValue;
+				if ( null != subItem ) cost = System.Convert.ToDouble( subItem.CostValue );
 			}
-			else cost = (double)subItem.CostValue;
+			else cost = System.Convert.ToDouble( subItem.CostValue );
 
 			// Return cost
 			return cost;
