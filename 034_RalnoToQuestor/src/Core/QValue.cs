@@ -1716,7 +1716,7 @@ namespace RalnoTo.Questor.Core
 						}
 					}
 				}
-				else
+				else if (_oValue != null)
 				{
 					_oValue = _quc.Convert(_qun.ID, qunidDst, Convert.ToDouble(_oValue));
 				}
