@@ -29,6 +29,6 @@ namespace RalnoTo.Questor.Core
 		/// Operator precedence makes this Text hash XOR (Level + 100). Statuses equal under ==
 		/// therefore hash alike.
 		/// </summary>
-		public override int GetHashCode() { return Text.GetHashCode() ^ (int)Level + 100; }
+		public override int GetHashCode() { return (Text == null ? 0 : Text.GetHashCode()) ^ (int)Level + 100; }
 	}
 }
