@@ -201,7 +201,7 @@ namespace RalnoTo.Questor.Core
 
 		public static string CreateMessage(string msgText, QUnitCategoryID unitCategory, QUnitID displayUnit, QUnitID comparisonValueUnit, double comparisonValue, QUnitID limitUnit, double limitValue)
 		{
-			string message_text = msgText;
+			string message_text = msgText ?? string.Empty;
 
 			string value;
 			string limit;
