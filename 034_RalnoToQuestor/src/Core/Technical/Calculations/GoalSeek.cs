@@ -22,8 +22,8 @@ namespace RalnoTo.Questor.Core.Technical.Calculations
             }
 
             // Compute x0 and x1
-            var p0 = f(initialEstimate);
-            var p1 = f(initialEstimate + 1.0);
+            var p0 = initialEstimate;
+            var p1 = initialEstimate + 1.0;
 
             // Compute x2
             var p2 = CalculateP2(f, p0, p1);
