@@ -107,11 +107,11 @@ namespace RalnoTo.Questor.Core.Technical
             double pseudocriticalPressure = 677 + 15 * gasSG - 37.5 * Math.Pow(gasSG, 2);
 
             var pCrritialCorrectedSum = (1.0 - concN2 - concCO2 - concH2S) * pseudocriticalPressure + 493.1 * concN2 + 1071.0 * concCO2 + 1300.0 * concH2S;
-            // Critical pressure is scaled by the same ratio as the temperature correction.
-            var critTotalSum = pCrritialCorrectedSum * (pCriticalSum - pseudocriticalCorrection) / pCriticalSum;
             double pseudocriticalCorrectionTotal = concH2S * (1.0 - concH2S) * pseudocriticalCorrection;
+            // Critical pressure is scaled by the corrected temperature over the uncorrected one plus the H2S term.
+            var critTotalSum = pCrritialCorrectedSum * (pCriticalSum - pseudocriticalCorrection) / (pCriticalSum + pseudocriticalCorrectionTotal);
             // Corrected critical pressure
-            double pCritCorrected = critTotalSum + pseudocriticalCorrectionTotal;
+            double pCritCorrected = critTotalSum;
             // Reduced pressure in psia against the corrected critical pressure.
             reducedPressure = pressurePsia / pCritCorrected;
         }
