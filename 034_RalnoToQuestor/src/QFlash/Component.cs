@@ -250,7 +250,7 @@ public class Component {
 		// cpLimit[0] is the low-temperature heat capacity over R and cpLimit[1] the
 		// high-temperature limit; a single atom has the constant value 5/2.
 		if (nAtom==1) {
-			cpLimit=new double[2]{5.0/2.0, 0};
+			cpLimit=new double[2]{5.0/2.0, 5.0/2.0};
 		} else if (isLinear) {
 			// For a linear molecule of n atoms the high limit is 3n-1.5, so for CO2 with 3 atoms
 			// the limits are 3.5 and 7.5.
