@@ -232,6 +232,7 @@ namespace QFlash
                         kValues[i] = y / x;
                     }
                 }
+                PhaseFraction = phaseFractionGuess;
                 internalGuessUsed = false;
             }
 
@@ -1337,6 +1338,7 @@ namespace QFlash
             {
                 internalGuessUsed = false;
                 Temperature_K = temperatureGuess_K;
+                PhaseFraction = phaseFractionGuess;
                 if (Temperature_K <= 0)
                 {
                     throw Exception.HPFLASH_1_BAD_INPUT;
