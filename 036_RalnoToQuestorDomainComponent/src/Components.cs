@@ -651,7 +651,7 @@ namespace RalnoTo.Questor.Domain.Component
                     + LngPumpingInTankPumpsWt_Te + LngPumpingLngProcessingPumpsWt_Te + LngPumpingSendOutPumpsWt_Te
                     + LiquidsStorageNglWt_Te + LiquidsStorageGasolineWt_Te
                     + LiquidsExportNglWt_Te + LiquidsExportLpgWt_Te + LiquidsExportGasolineWt_Te + LiquidsExportMeteringWt_Te
-                    + VapourHandlingTurbineDriversWt_Te + VapourHandlingElectricDriversWt_Te + VapourHandlingScrubbersWt_Te + VapourHandlingRecondensersWt_Te + VapourHandlingVapourReturnBlowersWt_Te
+                    + VapourHandlingTurbineDriversWt_Te + VapourHandlingElectricDriversWt_Te + VapourHandlingScrubbersWt_Te + VapourHandlingCoolersWt_Te + VapourHandlingRecondensersWt_Te + VapourHandlingVapourReturnBlowersWt_Te
                     + VapourisationORHeatExchangersWt_Te + VapourisationORWaterSupplyPumpWt_Te + VapourisationORIntAndTreatStationWt_Te
                     + VapourisationSCChambersWt_Te + VapourisationSCAirBlowersWt_Te
                     + VapourisationIFHeatExchangersWt_Te + VapourisationGasMeteringWt_Te
