@@ -83,7 +83,7 @@ namespace RalnoTo.Questor.Domain.Component
             AddBulkDataItem("EqpMarineVapourReturnArm", BulkType.Electrical, 30103101);
             AddBulkDataItem("EqpMarineVapourReturnArm", BulkType.Instruments, 30103201);
             AddBulkDataItem("EqpMarineVapourReturnArm", BulkType.Others, 30103301);
-            AddBulkDataItem("EqpMarineVapourReturnArm", BulkType.PipingCryo, 30103001);
+            AddBulkDataItem("EqpMarineVapourReturnArm", BulkType.PipingCryo, 30102801);
 
             AddBulkDataItem("EqpLngMeter", BulkType.Steelwork, 30103501);
             AddBulkDataItem("EqpLngMeter", BulkType.Piping, 30103601);
@@ -404,7 +404,7 @@ namespace RalnoTo.Questor.Domain.Component
             AddBulkDataItem("EqpPowerDistribution", BulkType.Electrical, 20221601);
             AddBulkDataItem("EqpPowerDistribution", BulkType.Instruments, 20221701);
             AddBulkDataItem("EqpPowerDistribution", BulkType.Others, 20221801);
-            AddBulkDataItem("EqpPowerDistribution", BulkType.PipingCryo, 20221501);
+            AddBulkDataItem("EqpPowerDistribution", BulkType.PipingCryo);
 
             AddBulkDataItem("EqpPowerEmergency", BulkType.Steelwork, 20222401);
             AddBulkDataItem("EqpPowerEmergency", BulkType.Piping, 20222001);
