@@ -237,7 +237,8 @@ namespace RalnoTo.Questor.Domain.Component
             var FuelGasRate = _qPropTE[PropertyName.FuelGasRate];
 
             // Default to FuelGasRate, in the absence of any values
-            FuelGasDefType.Parse((int)UtilitiesFuelGasSpecificationType.FuelGasRate);
+            if ((UtilitiesFuelGasSpecificationType)FuelGasDefType.ToInt() != UtilitiesFuelGasSpecificationType.Percent)
+                FuelGasDefType.Parse((int)UtilitiesFuelGasSpecificationType.FuelGasRate);
 
             var values = new QValueList(FuelGasDefType);
             values.Append(CalculateFuelGasRate());
