@@ -211,9 +211,9 @@ namespace RalnoTo.Questor.Domain.Component
 		private double CalculateCostQuantityReceivingEndAnodes(CostCalculationArgs args)
 		{
 			double riserLength_m = CalculateReceivingEndRiserLengthM();
-			QCostValue costValue = _qcvalRoot.ReturnQCostValue("ReceivingEndTerminationSESDVS");
+			QCostValue costValue = _qcvalRoot.ReturnQCostValue("RecEndRiser");
 			if (costValue != null && costValue.LockQuantity)
-				riserLength_m = costValue.Quantity;
+				riserLength_m = _costValueHandler.GetQuantityFromCostSheet("RecEndRiser", QUnitID.Length_Metres);
 
 			// The cathodic protection flag is passed to the anode calculator, which decides the
 			// weight from it together with the riser length and diameter.
