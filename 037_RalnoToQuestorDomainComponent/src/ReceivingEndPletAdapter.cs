@@ -132,7 +132,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                return ((IPletAdapter)this).MaximumPipelinePressure_bara;
+                return (((IPletAdapter)this).MaximumPipelinePressure_bara - 1.01325) * 14.5037738;
             }
         }
         double IPletAdapter.MaximumPipelinePressure_bara
