@@ -140,6 +140,7 @@ namespace RalnoTo.Questor.ProjectViewer {
             new KeyValuePair<string, IList<string>>("Mobile Drill Units", new string[] { "Cstdrilmob" }),
             new KeyValuePair<string, IList<string>>("Project Performance", new string[] { "Project_Performance" }),
             new KeyValuePair<string, IList<string>>("Non Destructive Analysis", new string[] { "Costs_of_Assurance", "Assurance_Measures_Percent_Cost" }),
+            new KeyValuePair<string, IList<string>>("Onshore Facilities", new string[] { "Structures", "OS_Predrilled_Piles" }),
             new KeyValuePair<string, IList<string>>("Subsurface Opex", new string[] { "Asstwoprd", "Cstingwat", "Subsea_Fix", "Additional_Tieback_Work" }),
             new KeyValuePair<string, IList<string>>("Offshore Pipelines", new string[] { "Cstflo_Oil", "Cstflo_Gas" }),
             new KeyValuePair<string, IList<string>>("Big Components", new string[] { "Lng_Regas_Terminal" }),
@@ -175,8 +176,8 @@ namespace RalnoTo.Questor.ProjectViewer {
         };
 
         /// <summary>
-        /// Some cost names in Surface Equipment appear twice, so anything that sums by this list
-        /// counts them twice.
+        /// Each cost name appears under one caption only, so anything that sums by this list
+        /// counts it once.
         /// </summary>
         private static List<KeyValuePair<string, IList<string>>> _combinedDecommCaptionsToCostnames = new List<KeyValuePair<string, IList<string>>> {
             new KeyValuePair<string, IList<string>>("Drilling Decommissioning", new string[] { "Decomm_Cstsubdec" }),
@@ -188,7 +189,7 @@ namespace RalnoTo.Questor.ProjectViewer {
             new KeyValuePair<string, IList<string>>("Onshore Facilities", new string[] { "Decomm_Structures", "Decomm_Onshore_Facilities", "Decomm_Onshore_Restoration", "Decomm_OS_Predrilled_Piles" }),
             new KeyValuePair<string, IList<string>>("Platforms", new string[] { "Decomm_PlatSteel", "Decomm_PlatTopsids", "Decomm_Flowline_Protection" }),
             new KeyValuePair<string, IList<string>>("Flowlines/Risers", new string[] { "Decomm_Subsea_Flowline" }),
-            new KeyValuePair<string, IList<string>>("Surface Equipment", new string[] { "Decomm_SS-Dredging", "Decomm_SS-Valve Modules (complete)", "Decomm_SS-Tie-in, base and module", "Decomm_SS-Valve Modules (complete)", "Decomm_SS-Tie-in, base and module", "Decomm_SS-Intervention", "Decomm_SS-Additional Decommissioning Costs", "Decomm_Structures" })
+            new KeyValuePair<string, IList<string>>("Surface Equipment", new string[] { "Decomm_SS-Dredging", "Decomm_SS-Valve Modules (complete)", "Decomm_SS-Tie-in, base and module", "Decomm_SS-Intervention", "Decomm_SS-Additional Decommissioning Costs" })
         };
 
         #endregion Fields
