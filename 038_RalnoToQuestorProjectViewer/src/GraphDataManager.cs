@@ -345,11 +345,10 @@ namespace RalnoTo.Questor.ProjectViewer
 
 			foreach (string category in categories)
 			{
-				// Assumes every non-null profile holds this category; the indexer is used without
-				// a presence check.
+				// Only profiles that hold this category contribute their names.
 				IEnumerable<string> keys =
 					_summaries.Select(s => s.InvestmentProfile)
-					.Where(i => i != null)
+					.Where(i => i != null && i.ContainsKey(category))
 					.SelectMany(i => i[category].Keys)
 					.Distinct();
 
