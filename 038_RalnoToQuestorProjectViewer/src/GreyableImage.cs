@@ -52,6 +52,11 @@ namespace RalnoTo.Questor.ProjectViewer
             else if (e.Property.Name.Equals("Source") && Source != _sourceC && Source != _sourceG)
             {
                 SetSources();
+                if (!IsEnabled)
+                {
+                    Source = _sourceG;
+                    OpacityMask = _opacityMaskG;
+                }
             }
             else if (e.Property.Name.Equals("OpacityMask") && OpacityMask != _opacityMaskC && OpacityMask != _opacityMaskG)
             {
