@@ -537,9 +537,10 @@ namespace RalnoTo.Questor.ProjectViewer
             section.Add(captionRow);
             captionRow.Add(new ReportSectionCell() { Colspan = 1, Style = "ColumnTitle", Value = "Name" });
             captionRow.Add(new ReportSectionCell() { Colspan = 2, Style = "ColumnTitle", Value = "Totals" });
-            // The year columns come from the first value of the Production category, so a project
-            // without a Production entry, or with an empty one, throws here.
-            int count = investmentProfile["Production"].Values.First().ValuePerYear.Count;
+            // The year columns come from the first value of the Production category, or of the
+            // first other category that has values; with none, no year columns are added.
+            int count = investmentProfile.Values.OrderBy(c => c.Category != "Production").SelectMany(c => c.Values)
+                .Select(v => v.ValuePerYear.Count).FirstOrDefault();
             for (int i = 1; i <= count; i++)
                 captionRow.Add(new ReportSectionCell() { Colspan = 1, Style = "ColumnTitle", Value = "Year " + i.ToString() });
 
@@ -565,7 +566,7 @@ namespace RalnoTo.Questor.ProjectViewer
             var rows = new List<ReportSectionRow>();
             foreach (string category in categories)
             {
-                if (_summary.InvestmentProfile.ContainsKey(category))
+                if (_summary.InvestmentProfile.ContainsKey(category) && _summary.InvestmentProfile[category].Values.Any())
                 {
                     InvestmentProfileCategory profileCategory = _summary.InvestmentProfile[category];
 
