@@ -221,10 +221,10 @@ namespace RalnoTo.Questor.ProjectViewer
                return -1 * currentOrderFactor;
             }
 
-            // Two missing values end the comparison as equal without trying later criteria.
+            // Two missing values tie on this criterion, so later criteria are tried.
             if (val1 == null && val2 == null)
             {
-               return 0;
+               continue;
             }
 
             int result = val1.Value.CompareTo(val2.Value) * currentOrderFactor;
