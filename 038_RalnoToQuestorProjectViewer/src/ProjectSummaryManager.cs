@@ -25,6 +25,9 @@ namespace RalnoTo.Questor.ProjectViewer
         private const String _projectDefaultsDatabaseFileName = "QUESTOR8ProjectDefaults.mdb";
         private const String _techGlobalDatabaseFileName = "TechGlobal.mdb";
 
+        // Signalled once the worker thread has set the working directory and database readers.
+        private static readonly ManualResetEvent _readersReady = new ManualResetEvent(false);
+
         /// <summary>
         /// Created on first use of the type, which also queues the database reader setup.
         /// </summary>
@@ -105,6 +108,7 @@ namespace RalnoTo.Questor.ProjectViewer
                     // In addition while we lock here the second time it comes through we don't delay (as they are statics they are set until changed)
                     JetDBReader.SetJetProjDefDBReader(ProjectSummaryManager._projectDefaultsDatabaseFileName);
                     JetDBReader.SetJetGlobalTechnicalDBReader(ProjectSummaryManager._techGlobalDatabaseFileName);
+                    ProjectSummaryManager._readersReady.Set();
                 }
             });
 
@@ -213,6 +217,7 @@ namespace RalnoTo.Questor.ProjectViewer
 
                 // The same lock guards the statics set on the worker thread in the constructor, so
                 // parsing cannot overlap that setup or another parse.
+                _readersReady.WaitOne();
                 lock (_locker)
                 {
                     projectSummary = ProjectSummary.Parse(parseableString, q10projectFileName, fileName);
