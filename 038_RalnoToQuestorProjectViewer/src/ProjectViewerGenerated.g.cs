@@ -239,6 +239,11 @@ namespace RalnoTo.Questor.ProjectViewer {
         /// </summary>
         protected override void OnDrop(System.Windows.DragEventArgs e) {
             base.OnDrop(e);
+            // only tab items of this control can be moved
+            if ((_movingTab == null)) {
+                _Arrow.Visibility = System.Windows.Visibility.Collapsed;
+                return;
+            }
             // if tab item found under cursor, change their position
             System.Windows.Controls.TabItem item = GetTabItemUnderCursor(e);
             if ((item != null)) {
