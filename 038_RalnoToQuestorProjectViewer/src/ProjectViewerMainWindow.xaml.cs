@@ -502,10 +502,10 @@ namespace RalnoTo.Questor.ProjectViewer
             onComplete = (c, d) =>
             {
                 // RunWorkerCompleted is raised on the UI thread, so tabs and spreads can be
-                // created here. Files that failed left a null summary and get no tab.
+                // created here. Files that failed left a null summary or report sheet and get no tab.
                 for (var i = 0; i < projectsToOpen.Count; i++)
                 {
-                    if (summaries[i] != null)
+                    if (summaries[i] != null && reportSheets[i] != null)
                     {
                         var newSpread = CreateTab(summaries[i].Title, reportSheets[i]);
                         // Layout is suspended while the sheet is filled, so the spread redraws
