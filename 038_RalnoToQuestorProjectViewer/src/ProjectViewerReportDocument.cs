@@ -34,6 +34,12 @@ namespace RalnoTo.Questor.ProjectViewer {
 
         #region Methods
 
+        protected override void OnBeginPrint(PrintEventArgs e) {
+            base.OnBeginPrint(e);
+            _previousSectionIndex = 0;
+            _Footer.Left = (_SectionList[_previousSectionIndex] as ProjectViewerReportSection).Title;
+        }
+
         protected override void OnPrintPage(PrintPageEventArgs e) {
             base.OnPrintPage(e);
             // The footer only changes when printing has moved on to a later section, and the
