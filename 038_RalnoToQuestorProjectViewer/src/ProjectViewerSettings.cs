@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows;
 
@@ -20,12 +19,12 @@ namespace RalnoTo.Questor.ProjectViewer {
         #region Methods
 
         /// <summary>
-        /// Only the folder of the report path is stored, not the file name.
+        /// The report path is already a folder (the main window keeps the folder of the last
+        /// export), so it is stored as it is.
         /// </summary>
         public override void Save() {
             if (!string.IsNullOrEmpty(ReportPath)) {
-                string dirName = Path.GetDirectoryName(ReportPath);
-                ProjectViewerQSettings.SetSetting(SettingNames.ReportPath, dirName);
+                ProjectViewerQSettings.SetSetting(SettingNames.ReportPath, ReportPath);
             }
 
             // An empty series set list is never written, so the previous saved value stays.
@@ -74,6 +73,7 @@ namespace RalnoTo.Questor.ProjectViewer {
             settings.Load();
 
             _settingsList.Add(settings);
+            window.Closing -= Window_Closing;
             window.Closing += Window_Closing;
         }
 
