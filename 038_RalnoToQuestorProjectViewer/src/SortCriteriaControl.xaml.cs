@@ -45,6 +45,9 @@ namespace RalnoTo.Questor.ProjectViewer
         {
             InitializeComponent();
 
+            // give each control its own SortCriteria instance
+            SortCriteria = new SortCriteria();
+
             // set UI settings
             SortCriteriaNamesCombobox.ItemsSource = ProjectSortSettings.CustomSortCreateriaNames;
             SortCriteriaNamesCombobox.SelectedIndex = 0;
