@@ -252,7 +252,7 @@ namespace RalnoTo.Questor.ProjectViewer
                 helper.AddChangeUnitSetButton();
             }
 
-            // Max throws InvalidOperationException if no section has any rows.
+            // If no section has any rows, the sheet gets only the two margin columns.
             helper.DimensionSheet();
             helper.PopulateSheet(purpose == SpreadSheetPurpose.Print, false);
             helper.SetUpColumnsAndRows();
@@ -333,7 +333,7 @@ namespace RalnoTo.Questor.ProjectViewer
             // The widest row's total colspan plus two margin columns. A widest span of 5 gives 7
             // columns.
             _spreadSheet.ColumnCount = 2
-                                       + _reportSheet.SelectMany(c => c).Max(r => r.Sum(c => c.Colspan));
+                                       + _reportSheet.SelectMany(c => c).Select(r => r.Sum(c => c.Colspan)).DefaultIfEmpty(0).Max();
         }
 
         private void PopulateSheet(bool forPrint, bool setColumnSpan)
