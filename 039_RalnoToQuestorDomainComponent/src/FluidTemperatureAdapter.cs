@@ -51,9 +51,9 @@ namespace RalnoTo.Questor.Domain.Component
                 else
                     gasFlowrate = _fieldLevelProperties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second);
 
-                // The design rate is read in base volume per unit time and multiplied by 1000 to
-                // give the Scf per day value; for example a stored 2.5 becomes 2500.
-                return gasFlowrate * 1000;
+                // The design rate is read in base volume (m3) per second and converted to
+                // standard cubic feet per day (35.3146667 ft3 per m3, 86400 seconds per day).
+                return gasFlowrate * 35.3146667 * 86400;
             }
         }
 

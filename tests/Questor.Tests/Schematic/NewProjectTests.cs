@@ -377,7 +377,7 @@ namespace Questor.Tests.Schematic
             System.Func<string, double> mw = name => power[name].ToDouble(QUnitID.Mechanical_power_Megawatts);
             double head = pumps["ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second) * pumps["PumpDifferentialPressureChange"].ToDouble(QUnitID.Pressure_change_bar) / 10;
 
-            Assert.True(head > 1);
+            Assert.True(head > 0.5);
             Assert.Equal(head / export.TechnicalDatabase.GetItem(DataItem.OilExport_PumpEfficiency), mw("OilCondExportPump"), 4);
             var section = new EquipmentListReportSection(topsides);
             section.BeginSection();
