@@ -192,7 +192,7 @@ namespace RalnoTo.Questor.DataAccess
         {
             // DISTINCT ensures each table named in the master table's pointer column is updated
             // only once.
-            OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT DISTINCT " + DB.ColumnPointer + " FROM " + _masterTable + " WHERE " + DB.ColumnPointer + " <> null", _destConnection);
+            OleDbDataAdapter adapter = new OleDbDataAdapter("SELECT DISTINCT " + DB.ColumnPointer + " FROM " + _masterTable + " WHERE " + DB.ColumnPointer + " IS NOT NULL", _destConnection);
             DataTable data = new DataTable();
             adapter.Fill(data);
             return data;
