@@ -804,11 +804,11 @@ namespace RalnoTo.Questor.DataAccess
                 {
                     dt.DefaultView.RowFilter = sFiltercolumn + "=" + nFilter.ToString();
                 }
-                DataView dv = dt.DefaultView;
+                DataView dv = new DataView(dt, dt.DefaultView.RowFilter, dt.DefaultView.Sort, DataViewRowState.CurrentRows);
 
                 // Here showLegacyEntries is always false, so the clause is
-                // DisallowProjectCreation=False. It is appended to any existing filter and also
-                // stays on the shared view.
+                // DisallowProjectCreation=False. It is appended to any existing filter on a copy
+                // of the shared view.
                 string legacyFilter = "DisallowProjectCreation=" + showLegacyEntries.ToString();
                 dv.RowFilter = String.IsNullOrEmpty(dv.RowFilter) ? legacyFilter : dv.RowFilter + " and " + legacyFilter;
 
@@ -1592,7 +1592,7 @@ namespace RalnoTo.Questor.DataAccess
             DataTable dt = this.qDataSets[DB.CostTable];
             // The view is sorted on the data ID column, which GetItem's Find relies on. It covers
             // current rows only, so deleted rows are excluded.
-            return (new DataView(dt, dt.Columns[DB.ColumnDataID].ColumnName, dt.Columns[DB.ColumnDataID].ColumnName, DataViewRowState.CurrentRows));
+            return (new DataView(dt, "", dt.Columns[DB.ColumnDataID].ColumnName, DataViewRowState.CurrentRows));
         }
 
         #endregion
