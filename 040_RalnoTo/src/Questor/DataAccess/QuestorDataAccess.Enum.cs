@@ -588,8 +588,8 @@ namespace RalnoTo.Questor.DataAccess
 
     public enum tblRtfOnLngFlowMount
     {
-        LngFlowlineOD = 10015431,
-        SpreadCost = 10015461
+        LngFlowlineOD = 10015531,
+        SpreadCost = 10015561
     }
 
     public enum tblRtfOnLngFlowSwamp
