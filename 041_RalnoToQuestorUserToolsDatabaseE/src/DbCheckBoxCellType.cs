@@ -39,7 +39,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 			// a number.
 			object o = base.GetEditorValue();
 			if (o is bool)
-				o = ToDouble((bool)o);
+				o = (double)ToDouble((bool)o);
 			return o;
 		}
 
