@@ -716,6 +716,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 				{
 					fpsTable.Visible = false;
 					_currentTable = null;
+					SetupStatusBar();
+					return;
 				}
 
 				// Get the value of the table id column in that row.
@@ -1578,7 +1580,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 					// separator is left as it is.
 					if ( strFileName.LastIndexOf( "\\" ) > 0 ) strFileName = strFileName.Substring( strFileName.LastIndexOf( "\\" ) + 1 );
 					if ( strFileName.LastIndexOf( "." ) > 0 ) strFileName = strFileName.Substring( 0, strFileName.LastIndexOf( "." ) );
-					_currentDatabase.SetDatabaseName( strFileName );
+					if ( strFileName.Length > 0 )
+						_currentDatabase.SetDatabaseName( strFileName );
 				}
 				else
 				{
