@@ -133,13 +133,13 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateSurfaceArea_m2()
         {
-            double temperatureAvgC = (Tout_t + Tin_t) / 2;
-            double temperatureAvgF = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Degrees_Fahrenheit, QUnitID.Temperature_Degrees_Centigrade, temperatureAvgC);
+            // The fluid temperatures are held in Kelvin.
+            double temperatureAvgC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Kelvin, QUnitID.Temperature_Degrees_Centigrade, (Tout_t + Tin_t) / 2);
             double temperatureDelta = Tout_t - Tin_t;
             // Q_s is divided by the capacity factor here and the area is multiplied by it again
             // below.
             double heatLoad = Q_s / DesignCapacityPerTrainFactor;
-            double overallHeatTransCoeffWPerM2K = CalculateOverallHeatTransCoeffWPerM2K(temperatureAvgF, temperatureDelta);
+            double overallHeatTransCoeffWPerM2K = CalculateOverallHeatTransCoeffWPerM2K(temperatureAvgC, temperatureDelta);
             // Abs makes heaters and coolers both give a positive area; 1.1 adds a 10% margin.
             return Math.Abs(heatLoad / (overallHeatTransCoeffWPerM2K * lmtd)) * 1.1 * DesignCapacityPerTrainFactor;
         }
