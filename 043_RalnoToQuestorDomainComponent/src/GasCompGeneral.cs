@@ -474,9 +474,13 @@ namespace RalnoTo.Questor.Domain.Component
             Power = 0.0;
             TempDischarge = 0.0;
 
-            // CompressorType is written as Centrifugal before the stage loop, so the switch below
-            // always takes the centrifugal branch for calls made through this method.
-            _qPropTE["CompressorType"].Parse((int)CompressorType.Centrifugal);
+            // CompressorType defaults to Centrifugal before the stage loop only when no known type
+            // is set, so the switch below follows the selected compressor type.
+            var currentCompressorType = (CompressorType)_qPropTE["CompressorType"].ToInt();
+            if (currentCompressorType != CompressorType.Centrifugal && currentCompressorType != CompressorType.Reciprocating)
+            {
+                _qPropTE["CompressorType"].Parse((int)CompressorType.Centrifugal);
+            }
 
             if (FlowRate > 0)
             {
