@@ -182,13 +182,16 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE["AftercoolerHeatDuty"].Parse((int)0);
 
             SetQValueRanges();
-            SetCustomDeratedPowerValidator();
+            if (_adapter != null)
+            {
+                SetCustomDeratedPowerValidator();
+            }
         }
 
         /// <summary>
         /// This dereferences the adapter, so calling it on an instance built without an adapter
-        /// throws a NullReferenceException. ResetProperties calls it, which means the internal
-        /// constructor reaches it while the adapter is still null.
+        /// throws a NullReferenceException. ResetProperties calls it only when an adapter is
+        /// present, so the internal constructor does not reach it while the adapter is null.
         /// </summary>
         internal void SetCustomDeratedPowerValidator()
         {
@@ -408,7 +411,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private HeatExchanger.HeatExchangerType GetDefaultHeatExchangerType()
         {
-            if (Adapter.AirCooler)
+            if (Adapter != null && Adapter.AirCooler)
             {
                 return HeatExchanger.HeatExchangerType.FinFan;
             }
