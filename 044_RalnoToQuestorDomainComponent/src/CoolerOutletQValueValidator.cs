@@ -25,8 +25,8 @@ namespace RalnoTo.Questor.Domain.Component
             if (cooler != null && !temperatureTest.IsNull)
             {
                 IQTechnicalEngine item = cooler;
-                // Any subtype other than the two handled ones leaves this empty, and the property
-                // lookup below then uses an empty name.
+                // Any subtype other than the two handled ones leaves this empty, and the check
+                // below then skips the comparison.
                 string propName = String.Empty;
                 HeatExchanger.HeatExchangerType sType =
                     (HeatExchanger.HeatExchangerType)item.Properties["HeatExchangerSubType"].ToInt();
@@ -40,6 +40,11 @@ namespace RalnoTo.Questor.Domain.Component
                     case HeatExchanger.HeatExchangerType.ShellAndTube:
                         propName = "SATTin_s";
                         break;
+                }
+
+                if (String.IsNullOrEmpty(propName))
+                {
+                    return;
                 }
 
                 var coolantInlet_deg = item.Properties[propName];
