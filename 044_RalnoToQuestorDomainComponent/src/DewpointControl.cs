@@ -292,17 +292,6 @@ namespace RalnoTo.Questor.Domain.Component
             _qPropTE.AddQValueByRef(_adapter.DesignCapPerTrain);
             // Text such as "2 x 50%", built from the adapter's trains and capacity values.
             _adapter.TrainsXCapPerTrain.Parse(_adapter.Trains.ToInt().ToString() + " x " + _adapter.DesignCapPerTrain.ToInt().ToString() + "%");
-            // The process is reset from the inlet pressure on every read: below 40 refrigeration,
-            // otherwise expander.
-            if (_adapter.InputStream.Pressure < 40.0)
-            {
-                _qPropTE["DewpointProcess"].Parse ((int) DewpointProcess.Refrigeration);
-            }
-            else
-            {
-                // If high pressure, assume we want an expander by default.
-                _qPropTE["DewpointProcess"].Parse((int)DewpointProcess.Expander);
-            }
         
         }
 
@@ -616,7 +605,7 @@ namespace RalnoTo.Questor.Domain.Component
                 else
                 {
                     ShellAndTubeWeights(pHeavyExchWeight, 1, GasProcessing.Material.CarbonSteel, GasProcessing.Material.CarbonSteel,
-                        DPLTin2, DPLTout, pInletT_deg_C, TempToDewpoint_C, pDewpointTemp, pInletT_deg_C - pChillerT,
+                        DPLTin2, DPLTout, pInletT_deg_C, pDewpointTemp, TempToDewpoint_C, pInletT_deg_C - pChillerT,
                         out AirSc1PWt, out thWidth, out thHeight, out thLength);
                 }
 
@@ -637,7 +626,7 @@ namespace RalnoTo.Questor.Domain.Component
                 else
                 {
                     ShellAndTubeWeights(pChillerDuty, 1.4, GasProcessing.Material.CarbonSteel, GasProcessing.Material.CarbonSteel,
-                    DPLTin3, DPLTout, TempToDewpoint_C, pChillerOutT, pDewpointTemp, pDPLTout,
+                    DPLTin3, DPLTout, TempToDewpoint_C, pDewpointTemp, pChillerOutT, pDPLTout,
                     out AirSc1PWt2, out thWidth, out thHeight, out thLength);
                 }
 
