@@ -2250,12 +2250,12 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// Rounds up to the next multiple of 5 °C after adding a 25 °C margin. For example, 40 °C
-        /// gives 0.99 + 0.2*65 = 13.99, which becomes 14, so 70 °C. The 0.99 offset makes
-        /// Convert.ToInt32's rounding act as a ceiling.
+        /// gives 0.99 + 0.2*65 = 13.99, which becomes 13, so 65 °C. The 0.99 offset makes
+        /// Math.Floor's truncation act as a ceiling.
         /// </summary>
         internal static Double DesignTemperatureC(Double operatingTemperatureC)
         {
-            return Convert.ToInt32(0.99 + 0.2 * (operatingTemperatureC + 25.0)) * 5.0;
+            return Math.Floor(0.99 + 0.2 * (operatingTemperatureC + 25.0)) * 5.0;
         }
 
         internal static Double GetCorrosionAllowance(Material material)
