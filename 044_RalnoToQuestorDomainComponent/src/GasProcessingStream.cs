@@ -263,7 +263,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     _outputStream = _adapter.InputStream.Clone();
                 }
-                else if ((mw == _inputGasMW) && (_adapter != null))
+                else if ((mw == _inputGasMW) && (_inputVolumeFlowStM3perS != 0.0) && (_adapter != null))
                 {
                     _outputStream = _adapter.InputStream.Clone();
                     double flowScaling = volumeFlow / _inputVolumeFlowStM3perS;
@@ -284,9 +284,9 @@ namespace RalnoTo.Questor.Domain.Component
                         // temperature, pressure, density, H2S, CO2 and flow.
                         _outputStream = new QStream(t, p, sg, 0, h2SPC, cO2Pc, 0, 0, volumeFlow, 0, _adapter.OilField);
                     }
-                    if ((volumeFlow == _inputVolumeFlowStM3perS) && (_adapter != null))
+                    if ((volumeFlow == _inputVolumeFlowStM3perS) && (volumeFlow != 0.0) && (_adapter != null))
                     {
-                        double flowScaling = _outputStream.LiquidVolumeFlow / _outputStream.LiquidVolumeFlow;
+                        double flowScaling = _outputStream.LiquidVolumeFlow / volumeFlow;
                         _outputStream.TotalMolarFlow = _outputStream.TotalMolarFlow / flowScaling;
                     }
                 }
@@ -303,7 +303,7 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     _outputStream = _adapter.InputStream.Clone();
                 }
-                else if ((mw == _inputGasMW) && (h2S == _inputH2S) && (cO2 == _inputCO2) && (_adapter != null))
+                else if ((mw == _inputGasMW) && (h2S == _inputH2S) && (cO2 == _inputCO2) && (_inputVolumeFlowStM3perS != 0.0) && (_adapter != null))
                 {
                     _outputStream = _adapter.InputStream.Clone();
                     double flowScaling = volumeFlow / _inputVolumeFlowStM3perS;
