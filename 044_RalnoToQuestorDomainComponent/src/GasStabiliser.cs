@@ -125,7 +125,7 @@ namespace RalnoTo.Questor.Domain.Component
                         }
                     }
 
-                    if (requestedStream == OutputProcessStream.Stream11)
+                    if (requestedStream == OutputProcessStream.Stream11 && _fuelGasStream != null)
                     {
                         outputStream = _fuelGasStream;
                         outputStream.Temperature = 35.0;
@@ -157,7 +157,7 @@ namespace RalnoTo.Questor.Domain.Component
                         outputStream.Pressure = 14;
                     }
 
-                    if (requestedStream == OutputProcessStream.Stream11)
+                    if (requestedStream == OutputProcessStream.Stream11 && _fuelGasStream != null)
                     {
                         outputStream = _fuelGasStream;
                         outputStream.Temperature = 35.0;
@@ -173,7 +173,7 @@ namespace RalnoTo.Questor.Domain.Component
                         outputStream.Pressure = 27;
                     }
 
-                    if (requestedStream == OutputProcessStream.Stream11)
+                    if (requestedStream == OutputProcessStream.Stream11 && _fuelGasStream != null)
                     {
                         outputStream = _fuelGasStream;
                         outputStream.Temperature = 35.0;
