@@ -1604,12 +1604,12 @@ namespace RalnoTo.Questor.Domain.Emissions
                 // The imported power is multiplied by 24 hours and by onstream days before
                 // conversion.
                 double offshorePower_kW = ExternalData.Opex.Offshore.ThirdPartyPowerImported_MW() * 24.0 * ExternalData.Onstream_days;
-                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Kilowatt_hour, offshorePower_kW);
+                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Megawatt_hour, QUnitID.Energy_Kilowatt_hour, offshorePower_kW);
                 string powerImportedString = powerImported_kWh.ToString(CultureInfo.InvariantCulture);
 
-                // If ticked: generation factor * power imported / 1000 * GWP of CO2
+                // If ticked: generation factor * power imported / 1000000 * GWP of CO2
                 combustionImportEmissionsTotal.Append(
-                      $"+IF({ColLetter_ColUnits}{titleRow+1}=TRUE, {CustomNames.EmissionsFactors.Common.Offshore.ElectricityGeneration_g_per_kWh}*{powerImportedString}/1000*{CustomNames.EmissionsFactors.Common.Offshore.GwpFromCO2}, 0)");
+                      $"+IF({ColLetter_ColUnits}{titleRow+1}=TRUE, {CustomNames.EmissionsFactors.Common.Offshore.ElectricityGeneration_g_per_kWh}*{powerImportedString}/1000000*{CustomNames.EmissionsFactors.Common.Offshore.GwpFromCO2}, 0)");
 
                 powerImportedTotalString.Append("+" + powerImportedString);
             }
@@ -1618,12 +1618,12 @@ namespace RalnoTo.Questor.Domain.Emissions
             if (ExternalData.Opex.IncludesOnshore)
             {
                 double onshorePower_kW = ExternalData.Opex.Onshore.ThirdPartyPowerImported_MW() * 24.0 * ExternalData.Onstream_days;
-                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Kilowatt_hour, onshorePower_kW);
+                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Megawatt_hour, QUnitID.Energy_Kilowatt_hour, onshorePower_kW);
                 string powerImportedString = powerImported_kWh.ToString(CultureInfo.InvariantCulture);
 
-                // If ticked: generation factor * power imported / 1000 * GWP of CO2
+                // If ticked: generation factor * power imported / 1000000 * GWP of CO2
                 combustionImportEmissionsTotal.Append(
-                      $"+IF({ColLetter_ColUnits}{titleRow + 1}=TRUE, {CustomNames.EmissionsFactors.Common.Onshore.ElectricityGeneration_g_per_kWh}*{powerImportedString}/1000*{CustomNames.EmissionsFactors.Common.Onshore.GwpFromCO2}, 0)");
+                      $"+IF({ColLetter_ColUnits}{titleRow + 1}=TRUE, {CustomNames.EmissionsFactors.Common.Onshore.ElectricityGeneration_g_per_kWh}*{powerImportedString}/1000000*{CustomNames.EmissionsFactors.Common.Onshore.GwpFromCO2}, 0)");
 
                 powerImportedTotalString.Append("+" + powerImportedString);
             }
