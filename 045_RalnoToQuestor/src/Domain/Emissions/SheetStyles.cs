@@ -178,7 +178,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             hrzContNum = new NamedStyle();
             hrzContNum.CopyFrom(hrzCont);
-            hrzContNum.Name = "EdtValue10KMax2dp";
+            hrzContNum.Name = "No10KMax2dp";
             hrzContNum.CellType = new NumberCellType(num2patM);
             hrzContNum.Border =
                 new LineBorder(Color.Black, 1, true, true, true, true);
@@ -326,12 +326,13 @@ namespace RalnoTo.Questor.Domain.Emissions
             editLNumericComment.Border = new LineBorder(Color.Black, 1, true, true, true, true);
             workBook.NamedStyles.Add(editLNumericComment);
             
-            // The pattern's range is 0 to 1,000 with two decimals. This style keeps whatever
-            // Locked value it inherits from the edit template.
+            // The pattern's range is 0 to 1,000 with two decimals. Locked is set explicitly, as
+            // the edit template leaves it unset.
             var editNumeric2dp = new NamedStyle();
             editNumeric2dp.CopyFrom(edit);
             editNumeric2dp.Name = "EdtValue2dp";
             editNumeric2dp.CellType = new NumberCellType(num2pat);
+            editNumeric2dp.Locked = false;
             editNumeric2dp.Border = new LineBorder(Color.Black, 1, true, true, true, true);
             workBook.NamedStyles.Add(editNumeric2dp);
 
@@ -351,11 +352,12 @@ namespace RalnoTo.Questor.Domain.Emissions
             editNumericComment2dpRO.Border = new LineBorder(Color.Black, 1, true, true, true, true);
             workBook.NamedStyles.Add(editNumericComment2dpRO);
 
-            // This style keeps whatever Locked value it inherits from the edit template.
+            // Locked is set explicitly, as the edit template leaves it unset.
             var editNumeric1_2dp = new NamedStyle();
             editNumeric1_2dp.CopyFrom(edit);
             editNumeric1_2dp.Name = "EdtValue10KMax2dp";
             editNumeric1_2dp.CellType = new NumberCellType(num2patM);
+            editNumeric1_2dp.Locked = false;
             editNumeric1_2dp.Border = new LineBorder(Color.Black, 1, true, true, true, true);
             workBook.NamedStyles.Add(editNumeric1_2dp);
 
