@@ -31,9 +31,9 @@ namespace GARRALIN.Licensing.Presentation.Infrastructure.Event
             {
                 if (!dispatcherObject.Dispatcher.CheckAccess())
                 {
-                    // BeginInvoke does not wait, so a subscriber on another thread may run after
-                    // Raise has returned.
-                    dispatcherObject.Dispatcher.BeginInvoke(del, new object[] { sender, args });
+                    // Invoke waits, so a subscriber on another thread has run before Raise
+                    // returns.
+                    dispatcherObject.Dispatcher.Invoke(del, new object[] { sender, args });
                 }
                 else
                 {
