@@ -32,7 +32,7 @@ namespace RalnoTo.Common.Persistence.Attribute.Xml
 			}
 		}
 		/// <summary>
-		/// Equality is by attribute name alone, using an ordinal-free CompareTo on the two strings.
+		/// Equality is by attribute name alone, using an ordinal-free string.Compare on the two strings.
 		/// GetHashCode hashes the same field, so both stay consistent.
 		/// </summary>
 		public override bool Equals(System.Object obj)
@@ -41,7 +41,7 @@ namespace RalnoTo.Common.Persistence.Attribute.Xml
 			if (obj != null && obj is XmlAttributeAttribute)
 			{
 				XmlAttributeAttribute attr = (XmlAttributeAttribute) obj;
-				if (attr.attributeName.CompareTo(attributeName) == 0)
+				if (string.Compare(attr.attributeName, attributeName) == 0)
 				{
 					equals = true;
 				}
@@ -50,7 +50,7 @@ namespace RalnoTo.Common.Persistence.Attribute.Xml
 		}
 		public override int GetHashCode()
 		{
-			return attributeName.GetHashCode();
+			return attributeName == null ? 0 : attributeName.GetHashCode();
 		}
 		public override string ToString() {
 			return new StringBuilder().Append('[').Append(GetType().FullName).Append('=').Append("[AttributeName=").Append(AttributeName).Append(']').Append(']').ToString();
@@ -148,7 +148,7 @@ namespace RalnoTo.Common.Persistence.Attribute.Xml
 			if (obj != null && obj is XmlElementAttribute)
 			{
 				XmlElementAttribute attr = (XmlElementAttribute) obj;
-				if (attr.elementName.CompareTo(elementName) == 0)
+				if (string.Compare(attr.elementName, elementName) == 0)
 				{
 					equals = true;
 				}
@@ -157,7 +157,7 @@ namespace RalnoTo.Common.Persistence.Attribute.Xml
 		}
 		public override int GetHashCode()
 		{
-			return elementName.GetHashCode();
+			return elementName == null ? 0 : elementName.GetHashCode();
 		}
 		public override string ToString() {
 			return new StringBuilder().Append('[').Append(GetType().FullName).Append('=').Append("[ElementName=").Append(ElementName).Append(']').Append(']').ToString();
@@ -230,7 +230,7 @@ namespace RalnoTo.Common.Persistence.Attribute.Xml
 			if (obj != null && obj is XmlRootAttribute)
 			{
 				XmlRootAttribute attr = (XmlRootAttribute) obj;
-				if (attr.elementName.CompareTo(elementName) == 0)
+				if (string.Compare(attr.elementName, elementName) == 0)
 				{
 					equals = true;
 				}
@@ -239,7 +239,7 @@ namespace RalnoTo.Common.Persistence.Attribute.Xml
 		}
 		public override int GetHashCode()
 		{
-			return elementName.GetHashCode();
+			return elementName == null ? 0 : elementName.GetHashCode();
 		}
 		public override string ToString() {
 			return new StringBuilder().Append('[').Append(GetType().FullName).Append('=').Append("[ElementName=").Append(ElementName).Append(']').Append(']').ToString();
