@@ -965,6 +965,7 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 								}
 								
 								key = DeserializeElement(reader, itemType, member);
+								reader.MoveToContent();
 							}
 							else
 							{
@@ -983,6 +984,7 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 								}
 								
 								value = DeserializeElement(reader, itemType, member);
+								reader.MoveToContent();
 							}
 							else
 							{
@@ -1148,7 +1150,7 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 			// create a new stream and writer
 			encrypting = true;
 			pipe = new MemoryStream();
-			xmlWriter = new XmlTextWriter(pipe,Encoding.Default);
+			xmlWriter = new XmlTextWriter(pipe,Encoding.UTF8);
 
 			// re-serialize the value
 			SerializeComplexElement(xmlWriter, elementName, value, member, includeType);
@@ -1668,7 +1670,7 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 			// fall back on the member or element name
 			if (name == null)
 			{
-				if (elementAttributes.Length > 0)
+				if (elementAttributes.Length > 0 && elementAttributes[0].ElementName != null)
 				{
 					name = elementAttributes[0].ElementName;
 				}
