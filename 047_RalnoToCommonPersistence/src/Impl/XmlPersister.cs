@@ -368,6 +368,10 @@ namespace RalnoTo.Common.Persistence.Impl {
 		public void Write(IPersistable persistable, ILocation location) {
 			// The existing document is loaded first so that content outside the target element
 			// survives the write.
+			long startPosition = -1;
+			if (location is StreamLocation && ((StreamLocation)location).Stream.CanSeek) {
+				startPosition = ((StreamLocation)location).Stream.Position;
+			}
 			XmlDocument rootDocument = GetDocumentNode(location);
 			XmlElement serialElement = GetSerialElement(location, rootDocument);
 			
@@ -403,8 +407,13 @@ namespace RalnoTo.Common.Persistence.Impl {
 				serialParent.AppendChild(newNode);
 			}
 
-			// For a file this overwrites the whole file. For a stream, writing starts at the
-			// current position, which after loading is the end.
+			// For a file this overwrites the whole file. For a seekable stream, writing starts
+			// where loading began and the old content from there on is cut off.
+			if (startPosition >= 0) {
+				Stream stream = ((StreamLocation)location).Stream;
+				stream.Position = startPosition;
+				stream.SetLength(startPosition);
+			}
 			XmlWriter locationWriter = GetXmlWriter(location);
 			rootDocument.WriteTo(locationWriter);
 
