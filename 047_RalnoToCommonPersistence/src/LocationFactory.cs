@@ -20,7 +20,7 @@ namespace RalnoTo.Common.Persistence {
             if(xmlRoots != null && xmlRoots.Length > 0) {
                 if(xmlRoots.Length == 1) {
                     XmlRootAttribute xmlRoot = (XmlRootAttribute)xmlRoots[0];
-                    rootName = xmlRoot.ElementName;
+                    rootName = String.IsNullOrEmpty(xmlRoot.ElementName) ? type.Name : xmlRoot.ElementName;
                 } else
                     throw new PersistenceException("More than one XmlRoot attribute found.");
             } else
