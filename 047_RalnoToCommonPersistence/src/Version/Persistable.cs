@@ -120,8 +120,8 @@ namespace RalnoTo.Common.Persistence.Version {
                     foreach (string version in directVersions) {
                         if (version == toVersion) {
                             success = true;
-                            // All recursive calls share one list, so a returned path can also hold
-                            // steps added on branches that were tried and failed.
+                            // Each recursive call works on its own copy of the path, so a returned
+                            // path holds only the steps of its own branch.
                             bestWorkingPath = existingPath;
                             break;
                         }
@@ -132,7 +132,7 @@ namespace RalnoTo.Common.Persistence.Version {
                         foreach (string version in usableMigration.GetSupportedVersions()) {
                             foreach (PreviousPersistable previous in this.previous) {
                                 if (previous.Version == version) {
-                                    ArrayList path = BuildMigrationPath(version, toVersion, existingPath);
+                                    ArrayList path = BuildMigrationPath(version, toVersion, new ArrayList(existingPath));
                                     if (path != null) {
                                         if (bestWorkingPath == null) {
                                             bestWorkingPath = path;
