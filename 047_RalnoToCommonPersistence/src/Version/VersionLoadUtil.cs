@@ -19,8 +19,8 @@ namespace RalnoTo.Common.Persistence.Version {
 
                 // One PreviousPersistable per configured older version, kept in configuration
                 // order.
-                PreviousPersistable[] previousPersistable = new PreviousPersistable[persistenceValue.Persistable[i].PreviousVersion.Length];
-                for(int j = 0; j < persistenceValue.Persistable[i].PreviousVersion.Length; j++) {
+                PreviousPersistable[] previousPersistable = new PreviousPersistable[persistenceValue.Persistable[i].PreviousVersion == null ? 0 : persistenceValue.Persistable[i].PreviousVersion.Length];
+                for(int j = 0; j < previousPersistable.Length; j++) {
                     previousPersistable[j] = new PreviousPersistable();
                     previousPersistable[j].Type = PersistenceUtil.GetType(persistenceValue.Persistable[i].PreviousVersion[j].AssemblyName, persistenceValue.Persistable[i].PreviousVersion[j].ClassName);
                     previousPersistable[j].Version = persistenceValue.Persistable[i].PreviousVersion[j].VersionNumber;
