@@ -31,7 +31,12 @@ namespace RalnoTo.Questor.Offshore
                 costValue.Quantity = flowlinePlets.PletCount;
             }
 
-            costValue.CostValue = (linkComponent as IQCostEngine).RootCostValue.CostValue;
+            var costEngine = linkComponent as IQCostEngine;
+
+            if (costEngine != null)
+            {
+                costValue.CostValue = costEngine.RootCostValue.CostValue;
+            }
         }
 
 
