@@ -12,11 +12,11 @@ namespace RalnoTo.Questor.Offshore
     {
 
         /// <summary>
-        /// Converts the water depth into the water depth unit option before calculating.
+        /// Converts the water depth into metres before calculating.
         /// </summary>
         public static double ConductorsWeight(QValue numberOfConductors, QValue waterDepth, DBReader GlobalTech)
         {
-            double waterDepth_m = waterDepth.ToDouble(CoreUnitDatabase.Option_WaterDepth);
+            double waterDepth_m = waterDepth.ToDouble(CoreUnitDatabase.Option_LocalCoordinates_m);
 
             return ConductorsWeight(numberOfConductors.ToInt(), waterDepth_m, GlobalTech);
         }
