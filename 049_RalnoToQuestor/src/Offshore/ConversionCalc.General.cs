@@ -66,7 +66,7 @@ namespace RalnoTo.Questor.Offshore
             // of lines that are not reused, e.g. 8000 over 8 lines gives 1000 per line.
             double userChainLength_oneLine = userChainLength / numberOfLines;
             double userWireLength_oneLine = userWireLength / numberOfLines;
-            int numLine = 0;
+            int numLine = numberOfLines;
             _existingTotalChainLength_metres = 0;
             _existingTotalWireLength_metres = 0;
 
@@ -75,8 +75,8 @@ namespace RalnoTo.Questor.Offshore
             // user's full chain and wire lengths are costed.
             if (_bSemiConversion && _mooringAdapter.SizeOfChain.ToDouble(QUnitID.Length_Inches) <= _existingChainSize_inches)
             {
-                _existingTotalChainLength_metres = existingChainNumberOfLines * existingChainLinkLength;
-                _existingTotalWireLength_metres = existingChainNumberOfLines * existingWireStretchingAllowance;
+                _existingTotalChainLength_metres = existingChainNumberOfLines * existingChainLinkLength / 1000.0;
+                _existingTotalWireLength_metres = existingChainNumberOfLines * existingWireStretchingAllowance / 1000.0;
 
                 // Clamped so that a generation with more existing lines than requested yields zero
                 // new lines rather than a negative count. With 8 requested and 4 existing this
@@ -98,17 +98,17 @@ namespace RalnoTo.Questor.Offshore
                 userWireLength = userWireLength_new;
             }
 
-            _chainQuantity_metres = userChainLength;
+            _chainQuantity_metres = userChainLength / 1000.0;
 
             // Only an exact "Chain & wire" match sets the wire quantity; any other mooring type is
             // costed as poly rope, and the quantity not set stays at its default of zero.
             if (_mooringAdapter.MooringType.ToString() == "Chain & wire")
             {
-                _wireQuantity_metres = userWireLength;
+                _wireQuantity_metres = userWireLength / 1000.0;
             }
             else // Chain & poly rope
             {
-                _polyQuantity_metres = userPolyLength;
+                _polyQuantity_metres = userPolyLength / 1000.0;
             }
 
             _numberOfCostedLines = numLine;
