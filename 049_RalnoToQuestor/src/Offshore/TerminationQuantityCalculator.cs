@@ -56,8 +56,8 @@ namespace RalnoTo.Questor.Offshore
                 // 2, about 1596 m2.
                 double riserSurfaceArea_m2 = PI * (outerDiameter_in * 25.4 * riserInLength_km);
                 double massOfAnode_kg_m2 = JetDBReader.Technical.GetItem(DataItem.RiserAnodeMassPerSqM_kg_m2, QUnitID.Weight_per_area_Kilograms_per_square_metre);
-                // The stored item is divided into the area, so a zero table value gives infinity.
-                weightOfAnode_Kg = riserSurfaceArea_m2 / massOfAnode_kg_m2;
+                // The stored item is multiplied by the area, so a zero table value gives zero.
+                weightOfAnode_Kg = riserSurfaceArea_m2 * massOfAnode_kg_m2;
             }
             return weightOfAnode_Kg;
         }
