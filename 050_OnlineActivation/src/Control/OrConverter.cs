@@ -17,9 +17,9 @@ namespace OnlineActivation.Control
         {
             foreach (var x in values)
             {
-                // The cast throws on any value that is not a bool, including UnsetValue while
-                // bindings resolve.
-                if ((bool) x)
+                // Any value that is not a bool, including UnsetValue while
+                // bindings resolve, counts as false.
+                if (x is bool && (bool) x)
                     return true;
             }
             return false;
