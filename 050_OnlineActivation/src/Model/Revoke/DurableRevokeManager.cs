@@ -65,7 +65,10 @@ namespace OnlineActivation.Model.Revoke
             {
                 _serializer.Serialize(writer, journal);
             }
-            _partialRevocations.Add(Tuple.Create(revokeFile, journal));
+            lock (_partialRevocations)
+            {
+                _partialRevocations.Add(Tuple.Create(revokeFile, journal));
+            }
             PartialRevocationsUpdated?.Raise(this, new EventArgs());
         }
 
@@ -88,11 +91,14 @@ namespace OnlineActivation.Model.Revoke
         {
             // Request ids are matched ignoring case; only the first match is removed, which is
             // enough because recording keeps ids unique.
-            var partialFileToDelete = _partialRevocations.FirstOrDefault(pr => string.Equals(pr.Item2.Rid, journal.Rid, StringComparison.OrdinalIgnoreCase));
-            if (partialFileToDelete != null)
+            lock (_partialRevocations)
             {
-                partialFileToDelete.Item1.Delete();
-                _partialRevocations.Remove(partialFileToDelete);
+                var partialFileToDelete = _partialRevocations.FirstOrDefault(pr => string.Equals(pr.Item2.Rid, journal.Rid, StringComparison.OrdinalIgnoreCase));
+                if (partialFileToDelete != null)
+                {
+                    partialFileToDelete.Item1.Delete();
+                    _partialRevocations.Remove(partialFileToDelete);
+                }
             }
             // The update event is raised even when nothing matched.
             PartialRevocationsUpdated?.Raise(this, new EventArgs());
@@ -107,7 +113,10 @@ namespace OnlineActivation.Model.Revoke
         {
             // Clears and notifies before checking the connection, so going offline leaves the list
             // empty rather than stale.
-            _partialRevocations.Clear();
+            lock (_partialRevocations)
+            {
+                _partialRevocations.Clear();
+            }
             PartialRevocationsUpdated?.Raise(this, new EventArgs());
 
             //file based
@@ -126,8 +135,12 @@ namespace OnlineActivation.Model.Revoke
                             // its id, so files whose ids the server no longer lists stay on disk
                             // but are not loaded.
                             var emsRids = revocations.Select(rr => rr.activation[0].RevocationRequest.Rid).ToArray();
-                            _partialRevocations.Populate(LoadFileBasedPartialRevocations()
-                                .Where(partial => emsRids.Contains(partial.Item2.Rid)));
+                            var loaded = LoadFileBasedPartialRevocations()
+                                .Where(partial => emsRids.Contains(partial.Item2.Rid)).ToList();
+                            lock (_partialRevocations)
+                            {
+                                _partialRevocations.Populate(loaded);
+                            }
                             PartialRevocationsUpdated?.Raise(this, new EventArgs());
                         }
                     });
