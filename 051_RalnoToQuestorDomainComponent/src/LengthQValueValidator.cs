@@ -48,9 +48,9 @@ namespace RalnoTo.Questor.Domain.Component
 
                 // Both elevations are read in the same unit, so their difference does not depend
                 // on how each was entered.
-                double InletElevationInM = _InletElevation.ToDouble(QUnitID.kUnitOfLength_Centimeter);
+                double InletElevationInM = _InletElevation.ToDouble(QUnitID.UnitOfLength_Meter);
                 // Abs makes the bounds the same whether the outlet is above or below the inlet.
-                double ElevationChangeInM = System.Math.Abs(_OutletElevation.ToDouble(QUnitID.kUnitOfLength_Centimeter) - InletElevationInM);
+                double ElevationChangeInM = System.Math.Abs(_OutletElevation.ToDouble(QUnitID.UnitOfLength_Meter) - InletElevationInM);
                 double pllReducebyChangeInElevationMinimumInKM = ElevationChangeInM / 1000;
                 // The hypotenuse of a run ten times the rise is d·√101, about 10.05·d. For d = 200
                 // this gives √(40000 + 4000000) ≈ 2010, then 2.010 after dividing by 1000.
@@ -59,16 +59,16 @@ namespace RalnoTo.Questor.Domain.Component
                 // The proposed bound is always at least the minimum bound, so the error test must
                 // run before the warning test. Otherwise a too-short length would only ever get
                 // the weaker warning.
-                if (dblLengthInM < pllReducebyChangeInElevationMinimumInKM)
+                if (dblLengthInM < pllReducebyChangeInElevationMinimumInKM * 1000)
                 {
-                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationMinimumInKM);
+                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationMinimumInKM * 1000);
                     e.StatusLevel = QValueStatusLevel.Error;
                     e.StatusText = "Pipeline section length is less than the change in elevation (" + Maths.Round(pllReducebyChangeInElevationMinimumInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr + ").";
                     return;
                 }
-                if (dblLengthInM < pllReducebyChangeInElevationProposedInKM)
+                if (dblLengthInM < pllReducebyChangeInElevationProposedInKM * 1000)
                 {
-                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationProposedInKM);
+                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationProposedInKM * 1000);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Pipeline section length should to be at least " + Maths.Round(pllReducebyChangeInElevationMinimumInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr + " to achieve the change in elevation with a 10% slope";
                 }
