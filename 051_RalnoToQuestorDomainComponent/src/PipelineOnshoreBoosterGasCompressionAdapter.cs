@@ -373,7 +373,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // Suction pressure follows the upstream section's outlet pressure, or 80 barg when
                 // that property is missing.
-                var temp = ((IQTechnicalEngine)Station.UpstreamSection).Properties[PropertyName.PressureOut];
+                var temp = FeedProperties?[PropertyName.PressureOut];
                 if (temp == null)
                     _prop[PropertyName.ExportGasSuctionPressure].Parse(80, QUnitID.Design_pressure_Bar_gauge);
                 else
