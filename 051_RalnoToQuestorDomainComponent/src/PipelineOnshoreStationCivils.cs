@@ -383,11 +383,11 @@ namespace RalnoTo.Questor.Domain.Component
             var powerDistributionRate = CostOnshoreDatabase.GetItem((DataItem)tblPL_CosRelatedDrivers.PowerDistributionRebar, unit);
             var totalFoundationRate = CostOnshoreDatabase.GetItem((DataItem)tblPL_CosRelatedDrivers.FoundationSteel, unit);
 
-            // All three areas are read in the same unit that is used for the rates, so the units
-            // cancel in the weighted average below.
-            var totalArea = TotalFoundationArea(unit);
-            var vehicularAccess = VehicularAccessArea(unit);
-            var buildings = BuildingsArea(unit);
+            // All three areas are read in square metres, so the area units cancel in the weighted
+            // average below and the result stays in the requested rate unit.
+            var totalArea = TotalFoundationArea(QUnitID.Area_Square_metre);
+            var vehicularAccess = VehicularAccessArea(QUnitID.Area_Square_metre);
+            var buildings = BuildingsArea(QUnitID.Area_Square_metre);
             var overallFactor = 1.0D;
             // The factor stays 1.0 unless the adapter asks for increased foundations. In that case
             // 1.7 is used, and a value found in the technical database replaces it.
