@@ -1083,9 +1083,10 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                // This has no null guard. A facility without a Power subcomponent makes this
-                // getter throw, unlike the other members, which fall back to zero.
-                return ((ProductionFacilityPowerGeneration)this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Power)).PowerGenerationAndDistribution.IsMicroturbine;
+                // A facility without a Power subcomponent reports false, in line with the other
+                // members, which fall back to zero.
+                ProductionFacilityPowerGeneration powerGeneration = (ProductionFacilityPowerGeneration)this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Power);
+                return powerGeneration != null && powerGeneration.PowerGenerationAndDistribution.IsMicroturbine;
             }
         }
 
