@@ -758,6 +758,11 @@ namespace RalnoTo.Questor.UserTools.QProjectEditor
 				if (result == DialogResult.Yes) 
 				{
 					SaveProject();
+					// A save that did not complete leaves the project dirty, so callers must not go on.
+					if (_ProjEditor.IsDirty)
+					{
+						result = DialogResult.Cancel;
+					}
 				}
 			}
 			return result;
@@ -961,7 +966,14 @@ namespace RalnoTo.Questor.UserTools.QProjectEditor
 		{
 			// Save goes through PromptToSave, so the user confirms first, and nothing happens when
 			// the project is clean.
-			PromptToSave();
+			try
+			{
+				PromptToSave();
+			}
+			catch
+			{
+				// The error has already been shown by SaveProject.
+			}
 		}
 
 		private void mnuFileExit_Click(object sender, System.EventArgs e)
@@ -983,7 +995,14 @@ namespace RalnoTo.Questor.UserTools.QProjectEditor
 		private void cmdSave_Click(object sender, System.EventArgs e)
 		{
 			// The Save button uses the same confirm-then-save path as the menu item.
-			PromptToSave();
+			try
+			{
+				PromptToSave();
+			}
+			catch
+			{
+				// The error has already been shown by SaveProject.
+			}
 		}
 
 		private void cmdCancel_Click(object sender, System.EventArgs e)
