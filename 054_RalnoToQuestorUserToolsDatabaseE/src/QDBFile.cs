@@ -219,13 +219,9 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 
         public double VersionNumber()
         {
-            // This requires a table stored under the key "Overall". _dataTables is keyed by
-            // list-row IDs, so the lookup only succeeds if such an entry exists.
-            DataTable dtOvr = (_dataTables["Overall"] as QDBTable).DataTable;
-            int major = (int)dtOvr.Rows[0]["VersionMajor"];
-            int minor = (int)dtOvr.Rows[0]["VersionMinor"];
-
-            return double.Parse(major.ToString() + "." + minor.ToString(), CultureInfo.InvariantCulture);
+            // The Overall table is read from the temporary copy, since _dataTables is keyed by
+            // list-row IDs.
+            return VersionNumber(_tempPath);
         }
 
         public IEnumerable<Modification> Modifications(DateTime dtStart, DateTime dtEnd)
@@ -324,6 +320,8 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
                 // Doubling the quotes escapes any quote inside the name for the SQL string
                 // literal. An empty name leaves the stored name unchanged.
                 QDBConnection.ExecuteQuery(_tempPath, "UPDATE Overall SET ContractingStrategyName = \"" + nameValue.Replace("\"", "\"\"") + "\"");
+                _headerInfo._contractingStrategyName = nameValue;
+                _changed = true;
             }
         }
         /// <summary>
@@ -743,12 +741,13 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 
                             DataTable metaData = QDBConnection.QueryDatabase(connection, "SELECT * FROM " + dataPointerMeta);
 
-                            // The first meta column whose DataTypeID is neither 1000 nor 800
-                            // orders the rows below. First throws if every meta column has one of
-                            // those two types.
+                            // The first meta column whose DataTypeID is 1000 orders the rows
+                            // below; without one, the first column whose type is not 800 is used.
+                            // First throws if every meta column has type 800.
                             string timeColumn = (from r in metaData.AsEnumerable()
                                                  let dataType = r.Field<int>("DataTypeID")
-                                                 where dataType != 1000 && dataType != 800
+                                                 where dataType != 800
+                                                 orderby dataType == 1000 descending
                                                  select r.Field<string>("ColumnName")).First();
 
                             // The number of value columns equals the number of rows in the
