@@ -117,6 +117,7 @@ namespace RalnoTo.Questor.Presentation {
                 string ExcelFilePath = System.IO.Path.Combine(ExportPath, fileName);
 
                 FpSpread ExcelBook = null;
+                FailureReport = new List<string>();
 
                 try {
                     ExcelBook = null;
