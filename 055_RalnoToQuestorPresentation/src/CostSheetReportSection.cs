@@ -270,15 +270,18 @@ namespace RalnoTo.Questor.Presentation
                     _currentSubSection = _subSections[_currentSubSectionIndex] as CostSheetReportSection;
                     _currentSubSection.BeginSection();
                 }
-                // Once all sub-sections have printed, _currentSubSection still refers to the last
-                // one, so the extra section is only reached when there are no sub-sections.
+                // Once all sub-sections have printed, _currentSubSection is cleared, so the extra
+                // section follows them.
                 if (_currentSubSection != null)
                 {
                     _currentSubSection.QueryPageSettings(settings);
                 }
                 else if (_extraSectionReport != null)
                 {
-                    _extraSectionReport.BeginSection();
+                    if (_PreviousPageSubSectionIndex != _currentSubSectionIndex)
+                    {
+                        _extraSectionReport.BeginSection();
+                    }
                     _extraSectionReport.QueryPageSettings(settings);
                 }
 
@@ -305,18 +308,20 @@ namespace RalnoTo.Questor.Presentation
                     {
                         _currentSubSection.EndSection();
                         // When a sub-section ends, the section continues while more remain; after
-                        // the last one it reports completion.
+                        // the last one it reports completion unless the extra sheet follows.
                         if (++_currentSubSectionIndex < _subSections.Length)
                         {
                             ret = false;
                         }else
                         {
-                            ret = true;
+                            _currentSubSection = null;
+                            ret = _extraSectionReport == null;
                         }
                     }
                 }
                 else if (_extraSectionReport != null)
                 {
+                    _PreviousPageSubSectionIndex = _currentSubSectionIndex;
                     ret = _extraSectionReport.PrintPage(gfx);
                     if (ret)
                     {
