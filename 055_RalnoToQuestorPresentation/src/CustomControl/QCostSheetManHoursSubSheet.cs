@@ -525,11 +525,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			_ScaleForScreenDpi = true;
 			_qfdc = fieldDevComponent;
 			_subSectionTitle = subSectionTitle;
-			// If no matching section is found the panel is closed, but the sheet is still built
-			// after that.
+			// If no matching section is found the panel is closed and no sheet is built.
 			if (!FindFabConQValue())
 			{
 				this.Cancel();
+				return;
 			}
 			this.CreateCostSheetStyles(fpCost);
 			SheetView s = this.CreateCostSheet();
@@ -886,6 +886,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 _sections[section].Units.Add("");
                                 _sections[section].Indent.Add(0);
                                 _sections[section].UserComments.Add(null);
+                                _sections[section].UnitRateDecimalPlaces.Add(0);
                                 _sections[section].PageBreak.Add(System.Convert.ToBoolean(false));
 
 
@@ -933,11 +934,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                                 _sections[section].Indent.Add(qcvalChild.IndentLevel);
                                 _sections[section].UserComments.Add(qcvalChild.UserComments);
                                 _sections[section].UnitRateDecimalPlaces.Add(qcvalChild.UnitRateDecimalPlaces);
+                                _sections[section].PageBreak.Add(qcvalChild.PageBreak);
                                 break;
                             }
                     }
-
-                    _sections[section].PageBreak.Add(qcvalChild.PageBreak);
                 }
 
             }
