@@ -135,8 +135,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			qvalcboTerrain.QValue = Props.Items("Terrain");
 
 
-			// Geography
-			qvaltxtElevation.QValue = Props.Items("Elevation");
+			// Capacities
+			qvaltxtInletGasCapacity.QValue = Props.Items("InletCapacityGas");
 
 
 			// Functions
