@@ -123,7 +123,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				}
 
 				// Check there is not an existing user defined component with the same name.
-				foreach (string fileName in _userdefinedComponents)
+				foreach (string fileName in _userdefinedComponents ?? new string[0])
 				{
 					// The compare ignores case, so "Pump" and "PUMP" count as the same library
 					// entry.
