@@ -273,7 +273,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 }
 
                 // Check whether the user defined component already exists in the library.
-                foreach (String user in _userdefinedComponents)
+                foreach (String user in _userdefinedComponents ?? new String[0])
                 {
                     String namefromusd = System.IO.Path.GetFileNameWithoutExtension(user);
                     // Compared without case because Windows file names ignore case, so "Pump" and
