@@ -366,7 +366,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             chartDrillCurve.AxisY.Title.Text = "Drilled depth ( " + displayUnit.Abbr + " )";
 
             // In learning mode, well count is plotted on X and factor on Y. Points are written at
-            // i + 1, not i as in the depth branch.
+            // i - 1, not i as in the depth branch.
             if (_learn)
             {
                 chartDrillCurve.AxisX.Position = AxisPosition.Near;
@@ -376,12 +376,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
                 for (int i = 1; i < _sheet.ColumnCount; i++)
                 {
-                    chartDrillCurve.XValue[series, i + 1] = (int)_wellNos[i - 1];
-                    chartDrillCurve.Value[series, i + 1] = (double)_sheet.Cells[1, i].Value;
+                    chartDrillCurve.XValue[series, i - 1] = (int)_wellNos[i - 1];
+                    chartDrillCurve.Value[series, i - 1] = Convert.ToDouble(_sheet.Cells[1, i].Value);
 
-                    if ((double)_sheet.Cells[1, i].Value > maxValue)
+                    if (Convert.ToDouble(_sheet.Cells[1, i].Value) > maxValue)
                     {
-                        maxValue = (double)_sheet.Cells[1, i].Value;
+                        maxValue = Convert.ToDouble(_sheet.Cells[1, i].Value);
                     }
                 }
 
