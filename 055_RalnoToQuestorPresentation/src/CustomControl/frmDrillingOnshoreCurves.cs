@@ -480,12 +480,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 // holds the row labels.
                 for (int i = 1; i < _sheet.ColumnCount; i++)
                 {
-                    chartDrillCurve.XValue[seriesNumber, i + 1] = (int)_wellNos[i - 1];
-                    chartDrillCurve.Value[seriesNumber, i + 1] = (double)_sheet.Cells[1, i].Value;
+                    chartDrillCurve.XValue[seriesNumber, i - 1] = (int)_wellNos[i - 1];
+                    chartDrillCurve.Value[seriesNumber, i - 1] = Convert.ToDouble(_sheet.Cells[1, i].Value);
 
-                    if ((double)_sheet.Cells[1, i].Value > dMax)
+                    if (Convert.ToDouble(_sheet.Cells[1, i].Value) > dMax)
                     {
-                        dMax = (double)_sheet.Cells[1, i].Value;
+                        dMax = Convert.ToDouble(_sheet.Cells[1, i].Value);
                     }
                 }
                 //Format X axis
