@@ -1370,11 +1370,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				default :
 					return true;
 			}
-			// This walks SubComponents in collection order, not in OrderList order, counting from
-			// _FirstDataRow to reach Row.
+			// This walks SubComponents to find the well stored in the Tag of the row's well type
+			// cell, so the displayed row order is respected.
 			foreach(QFieldDevSubComponent drill in _DrillingOnshore.SubProject.SubComponents)
 			{
-				if (i == Row)
+				if ((object)drill == DrillSheet.Cells[Row, cWellType].Tag)
 				{
 					QProperties p = drill.Properties;
 					QPrecision qp = new QPrecision(QPrecisionType.DecimalPlaces, 3);
@@ -2858,17 +2858,16 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				MessageBox.Show(this, "Select a well to remove.", "QUE$TOR", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			if (_DrillingOnshore.SubProject.SubComponents.Length != 0)
-			{
-				max = _DrillingOnshore.SubProject.SubComponents.Length - 1;
-				prop["AllWells"].Parse(max);
-			}
-
 			if(MessageBox.Show(this, "Do you want to remove well " + (index + 1).ToString() + "?"
 				, "QUE$TOR", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2)
 				== DialogResult.No)
 			{
 				return;
+			}
+			if (_DrillingOnshore.SubProject.SubComponents.Length != 0)
+			{
+				max = _DrillingOnshore.SubProject.SubComponents.Length - 1;
+				prop["AllWells"].Parse(max);
 			}
 			CheckTranching(max, prop);
 
