@@ -1490,8 +1490,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     {
                         PipelineSectionControl tram = (cnt as PipelineSectionControl);
                         // The edited section keeps the value just typed; every other active
-                        // section, locked or not, receives the shared length.
-                        if (tram.IsActive && tram.Name != LengthControlName)
+                        // section that is not locked receives the shared length.
+                        if (tram.IsActive && !tram.LengthLocked && tram.Name != LengthControlName)
                         {
                             tram.SetLength(tram_LengthInSec, PolengthUnit);
                             tram.Refresh();
