@@ -122,6 +122,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                         tc.LastTerrain = true;
                     }
                     tc.DimensionSheet(t, _PipelineOnshoreSection, _LengthUnit);
+                    tc.LengthChanged -= new LengthChangedEvent(tc_LengthChanged);
                     tc.LengthChanged += new LengthChangedEvent(tc_LengthChanged);
                     tc.Visible = true;
                     panTerrainControls.Refresh();
@@ -500,7 +501,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 // Adjust terrain lengths to compensate for unlocked fields
                 int n1 = n;
                 var TerrainDefnSection1 = _PipelineOnshoreSection.Properties["Length"].QUnit.ID;
-                var SectionLength1 = _PipelineOnshoreSection.Properties["Length"].ToDouble(TerrainDefnSection1);
+                var SectionLength1 = _PipelineOnshoreSection.Properties["Length"].ToDouble(LengthUnit);
 
                 double remain = 0;
                 double TerrainDefnCount = 0;
