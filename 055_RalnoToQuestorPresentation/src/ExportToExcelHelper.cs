@@ -604,9 +604,9 @@ namespace RalnoTo.Questor.Presentation
             string Postfix = "";
 
             // Acceptable but unwanted ways of appending a number to a worksheet name
-            if (DesiredWorksheetName.Substring(OrigNameLength - 6, 6).ToLower().CompareTo(" costs") == 0) { Postfix = " cost"; }
-            else if (DesiredWorksheetName.Substring(OrigNameLength - 7, 7).ToLower().CompareTo(" inputs") == 0) { Postfix = " input"; }
-            else if (DesiredWorksheetName.Substring(OrigNameLength - 7, 7).ToLower().CompareTo(" detail") == 0) { Postfix = " detail"; }
+            if (OrigNameLength >= 6 && DesiredWorksheetName.Substring(OrigNameLength - 6, 6).ToLower().CompareTo(" costs") == 0) { Postfix = " cost"; }
+            else if (OrigNameLength >= 7 && DesiredWorksheetName.Substring(OrigNameLength - 7, 7).ToLower().CompareTo(" inputs") == 0) { Postfix = " input"; }
+            else if (OrigNameLength >= 7 && DesiredWorksheetName.Substring(OrigNameLength - 7, 7).ToLower().CompareTo(" detail") == 0) { Postfix = " detail"; }
 
             int PostfixLength = Postfix.Length;
 
