@@ -1668,7 +1668,8 @@ namespace RalnoTo.Questor.Presentation
 
             if (!_enableExports || _existingPF)
             {
-                qvalcboGas.QValue.ResetToNull();
+                if (!_existingPF)
+                    qvalcboGas.QValue.ResetToNull();
                 qvalcboNGL.QValue.ResetToNull();
                 qvalcboLPG.QValue.ResetToNull();
                 qvalcboGasoline.QValue.ResetToNull();
@@ -1790,10 +1791,10 @@ namespace RalnoTo.Questor.Presentation
             if (cboConcept.SelectedIndex != 0) // avoid splat screen
             {
                 QValue selectionType = _qPropProfile["FieldLevelPrimaryDistanceToDP"];
-                // With exports disabled, all three liquid distances are first reset to their
+                // With exports enabled, all three liquid distances are first reset to their
                 // database defaults. The field-level distance is then copied to whichever one
                 // matches the chosen oil route.
-                if (_oil && !_enableExports)
+                if (_oil && _enableExports)
                 // Same situation for MP1 4b and 6b
                 {
                     _distanceToInlandTerminal.Parse(JetDBReader.TechnicalOnshore.GetItem
@@ -1820,7 +1821,7 @@ namespace RalnoTo.Questor.Presentation
                     qvaltxtDistancePFToCoastalTerminal.RefreshControl();
                     qvaltxtPFToLiquidExportLocation.RefreshControl();
                 }
-                else if (_oil == false && !_enableExports)
+                else if (_oil == false && _enableExports)
                 {
                     _distanceToGasExport.Parse(JetDBReader.TechnicalOnshore.GetItem(DataItem.ANewOnshoreConceptDistanceToGasExportSite, QUnitID.Length_Metres), QUnitID.Length_Metres);
                     if ((int)qvalcboGas.SelectedItemKey == (int)OnshoreSelector.OnshoreGasExportMethods.Export)
