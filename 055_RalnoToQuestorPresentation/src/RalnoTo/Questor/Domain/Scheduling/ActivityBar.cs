@@ -54,9 +54,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
 		internal void ResetActivity()
 		{
 			_activity.Start.Parse(defaultStart);
-			// The duration is cut to a whole number before reuse, so a fractional default duration
-			// is not restored exactly.
-			_activity.Duration.Parse((int)defaultDuration);
+			// The duration is restored exactly, including any fractional part.
+			_activity.Duration.Parse(defaultDuration);
 			// End is worked out from the restored start and duration, for example start 10 and
 			// duration 5 gives end 15.
 			_activity.End.Parse(_activity.Start.ToDouble() + _activity.Duration.ToDouble());
