@@ -490,7 +490,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			// SetComponentType must run before this point, because NumberInSeries() counts
 			// componentList. If it ran later, the series count would come from the previous
 			// grouping.
-			cfxCapex.OpenData(SoftwareFX.ChartFX.COD.Values, NumberInSeries(), _numberOfPoints);			
+			cfxCapex.OpenData(SoftwareFX.ChartFX.COD.Values, NumberInSeries() + 1, _numberOfPoints);			
 					
 			//populate series for each component
 			foreach (Component component in _components)
