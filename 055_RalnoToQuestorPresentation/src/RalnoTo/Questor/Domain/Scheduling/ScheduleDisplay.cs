@@ -1797,11 +1797,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
             foreach (ActivityBar actbar in component.BarActivities)
             {
                 Activity activityChild = (Activity)actbar.BarActivity;
-                // The loop stops at the first activity with no link. It therefore assumes all
-                // linked activities come before any unlinked ones in BarActivities.
+                // Activities with no link are skipped, so linked activities may appear anywhere
+                // in BarActivities.
                 if (activityChild.ActivityLink == null)
                 {
-                    break;
+                    continue;
                 }
                 if (ReferenceEquals(activityChild.ActivityLink.LinkedToActivity, activity))
                 {
@@ -3185,7 +3185,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             object objectType;
             this.cfxSchedule.HitTest(e.X, e.Y, out seriesIndex, out pointIndex, out objectType);
 
-            if (pointIndex > -1)
+            if ((pointIndex > -1) && ((GetBarObjectByPoint(pointIndex) ?? GetBarObjectByPoint(pointIndex + 1)) != null))
             {
                 this._selectedBar = GetBarObjectByPoint(pointIndex);
                 if (this._selectedBar == null)
