@@ -65,6 +65,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
 			int numvalues;
 			int first;
+			bool found = false;
 
 			numvalues = _chart.NValues; 
 			first = 0;
@@ -81,10 +82,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
 				{
 					double doub = _chart.Value[0,i];
 					Console.WriteLine(doub.ToString());
-					// A visible point at index 0 leaves first at zero, so a later visible point is
-					// taken as the start instead.
-					if (first == 0)
+					// Only the first visible point is taken as the start.
+					if (!found)
 					{
+						found = true;
 						_startPoint = i;
 						first = i;
 					}
