@@ -34,6 +34,8 @@ namespace RalnoTo.Questor.Presentation
     private StringCollection _cFileList;
     // The tooltips are shared across all instances.
     private static readonly ToolTip _tooltip = new ToolTip();
+    // The radio buttons created by the last refresh of a group box.
+    private System.Collections.Generic.List<RadioButton> _cOptions = new System.Collections.Generic.List<RadioButton>();
 
 
  
@@ -257,13 +259,20 @@ namespace RalnoTo.Questor.Presentation
       }
       else if (_oGroupBox != null)
       {
+        foreach (RadioButton poOld in _cOptions)
+        {
+          _oGroupBox.Controls.Remove(poOld);
+          poOld.Dispose();
+        }
+        _cOptions.Clear();
+
         // Peek the tab index out from the first control
         int nTabIndex = 1;
         if (_oGroupBox.Controls.Count > 0)
           nTabIndex = _oGroupBox.Controls[0].TabIndex;
 
-        // Radio buttons are only added here, never removed, so each refresh appends to what the
-        // group box already holds.
+        // Radio buttons from the previous refresh were removed above, so the group box holds only
+        // the current list.
         int nCount = Math.Min(_nMaximumNoToShow, _cFileList.Count);
         for (int n = 0; n < nCount; n++)
         {
@@ -273,9 +282,8 @@ namespace RalnoTo.Questor.Presentation
           {
             // Position under the last created control
           poOption.Left = _oGroupBox.Controls[0].Left;
-          // Uses Controls[n] as the row above; this relies on the group box already holding n or
-          // more controls.
-          poOption.Top = _oGroupBox.Controls[n].Top + (int)(_oGroupBox.Controls[n].Height * 1.25);
+          // Uses the last control in the group box as the row above.
+          poOption.Top = _oGroupBox.Controls[_oGroupBox.Controls.Count - 1].Top + (int)(_oGroupBox.Controls[_oGroupBox.Controls.Count - 1].Height * 1.25);
           }
           else
           {
@@ -308,6 +316,7 @@ namespace RalnoTo.Questor.Presentation
           if (!System.IO.File.Exists(_cFileList[n])) poOption.Enabled = false;
 
           _oGroupBox.Controls.Add(poOption);
+          _cOptions.Add(poOption);
         }
       }
     }
@@ -324,9 +333,10 @@ namespace RalnoTo.Questor.Presentation
         QSettings oSettings = new QSettings(QSettingType.User, UserData.QuestorSettingsFilename);
         oSettings.SetSetting(_sSettingPrefix + ".Maximum", _nMaximum);
 
-        // Highest never shrinks here, so slots written earlier are not re-read past the current
-        // count.
-        if (_cFileList.Count > _nHighest) _nHighest = _cFileList.Count;
+        // Slots beyond the current count are removed, so Highest matches the stored list.
+        for (i = _cFileList.Count; i < _nHighest; i++)
+          oSettings.RemoveSetting(String.Format(_sSettingPrefix + ".File{0:00}", i + 1));
+        _nHighest = _cFileList.Count;
         oSettings.SetSetting(_sSettingPrefix + ".Highest", _nHighest);
 
         _nUpperLimit = _cFileList.Count;
@@ -527,11 +537,12 @@ namespace RalnoTo.Questor.Presentation
         oSettings.RemoveSetting(sFile);
       }
 
-      // The in-memory values are reset but not saved; the removals above are not written either,
-      // since WriteSettings is never called.
-      _nHighest = 9;
+      oSettings.WriteSettings();
+
+      // The in-memory values are reset to match what a fresh load would give.
+      _nHighest = 0;
       _nUpperLimit = 0;
-      _nMaximum = 9;
+      _nMaximum = _nMaximumNoToShow;
 
       _cFileList.Clear();
 
