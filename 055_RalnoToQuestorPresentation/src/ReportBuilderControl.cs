@@ -973,7 +973,7 @@ namespace RalnoTo.Questor.Presentation
 
         private void cmdRemoveCurrentAll_Click(object sender, EventArgs e)
         {
-            TreeListMultiSelection q = new TreeListMultiSelection(this.xtlAvailable);
+            List<TreeListNode> q = new List<TreeListNode>();
 
             // The nodes are copied first because each removal shrinks xtlCurrent.Nodes during the
             // loop.
