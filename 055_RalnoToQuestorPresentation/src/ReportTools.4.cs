@@ -528,6 +528,14 @@ namespace RalnoTo.Questor.Presentation
 
                 sheet.Cells[firstRow, 0].Value = wellpadAliases[0];
                 int WellpadCountTemp = 1;
+                // Done only once, so the template placeholder is resolved before it is
+                // copied down.
+                for (int colTemp = 0; colTemp < sheet.ColumnCount; colTemp++)
+                {
+                    Cell firstCell = sheet.Cells[firstRow, colTemp];
+                    if (firstCell.Note != null)
+                        firstCell.Note = firstCell.Note.Replace(templateText, componentName);
+                }
 
                 nextFirstRow = firstRow + 1;
                 for (; nextFirstRow < firstRow + WellpadCount; nextFirstRow++)
@@ -543,10 +551,6 @@ namespace RalnoTo.Questor.Presentation
                             newCell.Value = wellpadAliases[WellpadCountTemp];
                         else
                             newCell.Value = oldCell.Value;
-                        // Done only once, so the template placeholder is resolved before it is
-                        // copied down.
-                        if (WellpadCountTemp == 1 && oldCell.Note != null)
-                            oldCell.Note = oldCell.Note.Replace(templateText, componentName);
 
                         newCell.Note = oldCell.Note;
                         if (newCell.Note != null)
