@@ -91,7 +91,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     }
                 }
 
-                return endDay;
+                return endDay == double.MinValue ? 0 : endDay;
             }
         }
     }
