@@ -137,7 +137,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 			double earliestTime = Double.MaxValue;
 
 			// Project management activities are skipped so that the span covers the other
-			// activities only. With no other activities the result stays at Double.MaxValue.
+			// activities only. With no other activities the result is 0.
 			foreach(Activity activity in _component.Activities)
 			{
 				if(activity.activityType != SchedulingActivityCode.ProjManage)
@@ -147,7 +147,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 						earliestTime = actStart;
 				}
 			}
-			return earliestTime;
+			return earliestTime == Double.MaxValue ? 0 : earliestTime;
 		}
 
 		private double ComponentLatestEnd()
@@ -164,7 +164,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
 						lastestTime = actEnd;
 				}
 			}
-			return lastestTime;
+			return lastestTime == Double.MinValue ? 0 : lastestTime;
 		}
 
 		#region Implementation of IActivity
