@@ -258,6 +258,27 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void ATopsideOnAJacketsBargeIsOutForOneTripPerBarge()
+        {
+            ProductionProfile profile = DomainManager.Instance().CreateProductionProfile();
+            profile.Properties["OffOn"].Parse(true);
+            profile.RetrieveFieldLevelDefaults(1);
+            profile.Recalculate();
+            _project = new QFieldDevProject("Field", profile);
+            var topside = (Topside)Place(ComponentType.TOPSIDES);
+            Assert.True(_project.CreateLink(topside, Place(ComponentType.JACKET)));
+            topside.ApplyChanges();
+
+            double Days(string name) => ((IQTechnicalEngine)topside).Properties[name].ToDouble(QUnitID.Time_Days);
+            // Its heavy lift goes with three large AHTS out, two on site and two back:
+            // 3 x 10 + 2 x (3 + 1.5 x 1.5) + 2 x 3 days a barge.
+            double barges = System.Math.Round(Days("InstallLargeAhtsActivityDays") / 46.5);
+            Assert.True(barges >= 1.0);
+            // The barge itself is out 10 + 3 + 1.5 x 1.5 + 3 days.
+            Assert.Equal(System.Math.Ceiling(18.25 * barges), Days("InstallBargeActivityDays"));
+        }
+
+        [Fact]
         public void ATopsideOnAJacketLinksToASinkAndALandfallForItsExportPipelines()
         {
             var topside = Place(ComponentType.TOPSIDES);
