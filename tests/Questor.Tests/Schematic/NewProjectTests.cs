@@ -158,6 +158,25 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// Electric + VFD chosen as a new offshore oil project's water injection driver: its total weight takes the
+        /// pumps and the VFD controllers recalculated with it.
+        /// </summary>
+        [Fact]
+        public void AWaterInjectionDriverChangedToAVfdWeighsItsControllersInTheTotal()
+        {
+            IQTechnicalEngine injection = (IQTechnicalEngine)DefaultTopsides(true, out _).GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
+            QValue driver = injection.Properties["DriverType"];
+            driver.IsLocked = true;
+            driver.ForceParse((int)TopsideWaterInjection.DriverTypes.ElectricVFD);
+            ((IRecalculable)injection).Recalculate(driver);
+            double Weight(string name) => injection.Properties[name].ToDouble(QUnitID.Mass_Tonnes);
+
+            Assert.True(Weight("VFDControllerWeight") > 0);
+            Assert.Equal(new[] { "FineFilterWeight", "VacuumDeaeratorWeight", "PumpDriverWeight", "PumpWeight", "SulphateRemovalWeight",
+                "SulphateRemovalFilterWeight", "VFDControllerWeight" }.Sum(Weight), Weight("TotalWeight"), 6);
+        }
+
+        /// <summary>
         /// Project > Field level data (water depth 150 m, max. ambient 25 C, reservoir 3500 m) or Project > Production profile
         /// (6000 m3/d for 5 years) taken with OK shows the figures of any later full calculation (Options > Contingency OK, or Save and Open).
         /// </summary>
