@@ -534,6 +534,32 @@ namespace Questor.Tests.Schematic
             Assert.True(ten > one, one + " / " + ten);
         }
 
+        [Fact]
+        public void AnOffshoreWindFarmsArrayCableOnTheSeabedRunsTheTurbineSpacing()
+        {
+            var farm = (WindFarmOffshore)Place(ComponentType.WINDFARMOFFSHORE);
+            Changed(farm, "TurbineCount", 3, QUnitID.Dimensionless_Dimensionless);
+            Changed(farm, "WaterDepth", 30.0, QUnitID.Length_Metres);
+            double spacing_m = ((IQTechnicalEngine)farm).Properties["TurbineSpacing"].ToDouble(QUnitID.Length_Metres);
+
+            // In 30 m of water the cable to the next turbine lies on the seabed for the spacing less
+            // its two 60 m touchdowns, and its two freespan drops add 2.8 times the depth.
+            ArrayCable next = farm.ArrayCableList.ElementAt(1);
+            Assert.Equal(spacing_m - 60.0, next.LengthOnSeabed_m, 6);
+            Assert.Equal(spacing_m - 60.0 + 84.0, next.Length_m, 6);
+        }
+
+        [Fact]
+        public void AnOffshoreWindFarmsInstallationTakesTheDefaultWeatherDowntime()
+        {
+            var farm = (WindFarmOffshore)Place(ComponentType.WINDFARMOFFSHORE);
+            IQTechnicalEngine installation = farm.InstallationSubComponent;
+
+            installation.Calculate();
+
+            Assert.False(installation.Properties["WeatherDowntimePercentage"].IsNull);
+        }
+
         /// <summary>An onshore pipeline as the link's pipeline dialog adds it (on the given cost data, else North America's): forward, calculation on, then into the project.</summary>
         private PipelineOnshore OnshorePipeline(string costDatabase = null)
         {
