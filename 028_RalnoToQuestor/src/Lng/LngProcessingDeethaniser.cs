@@ -530,6 +530,13 @@ namespace RalnoTo.Questor.Lng
 
                 double Flow_m3PerHr = dColumnTops_m3PerHr + dRefluxFlow_m3PerHr;
 
+                // The flow is split evenly across the units, as the totals multiply by their number.
+                int iUnits = _qPropTE[PropertyName.NumberOfUnits].ToInt();
+                if (iUnits > 0)
+                {
+                    Flow_m3PerHr /= iUnits;
+                }
+
                 double dHeight = _qPropTE[PropertyName.ColumnHeight].ToDouble(QUnitID.Length_Millimetres);
 
                 // density should be the liquid density
