@@ -97,6 +97,27 @@ namespace Questor.Tests.UserTools
         }
 
         [Fact]
+        public void ARenamedStrategyIsAnUnsavedChangeUnderItsNewName()
+        {
+            QDBFile database = new QDBFile(new QDBFileDetails(_file));
+
+            database.SetDatabaseName("Gulf of Mexico");
+
+            Assert.False(database.Saved);
+            Assert.Equal("Gulf of Mexico", database.ContractingStrategyName);
+        }
+
+        [Fact]
+        public void AnOpenedDatabaseReportsItsFilesVersion()
+        {
+            QDBFileDetails details = new QDBFileDetails(QDBType.Technical, QDBLocation.Offshore);
+            details.QDBFileSpec = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TechData", "OffTechNorthSea.qft");
+            QDBFile database = new QDBFile(details);
+
+            Assert.Equal(8.0, database.VersionNumber());
+        }
+
+        [Fact]
         public void SaveWritesACopyThatIsNoLongerATemplate()
         {
             QDBFile database = new QDBFile(new QDBFileDetails(_file));
