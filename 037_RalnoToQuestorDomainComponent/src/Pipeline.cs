@@ -576,9 +576,9 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateCostQuantityExportEndAnodes(CostCalculationArgs args)
         {
             double riserLength_m = CalculateExportEndRiserLengthM();
-            QCostValue costValue = _qcvalRoot.ReturnQCostValue("ExportEndTerminationSESDVS");
+            QCostValue costValue = _qcvalRoot.ReturnQCostValue("ExpEndRiser");
             if (costValue != null && costValue.LockQuantity)
-                riserLength_m = costValue.Quantity;
+                riserLength_m = _costValueHandler.GetQuantityFromCostSheet("ExpEndRiser", QUnitID.Length_Metres);
 
             bool applyCathodicProtection = _qPropTE["CathodicProtection"].ToBoolean();
             double riserOuterDiameter_m = _exportEndRiserProperties["StandardOD"].ToDouble(QUnitID.Length_Millimetres);
