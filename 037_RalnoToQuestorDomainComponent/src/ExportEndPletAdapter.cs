@@ -166,9 +166,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                // Returns the inlet pressure in bara despite the psig name, with no unit
-                // conversion.
-                return ((IPletAdapter)this).MaximumPipelinePressure_bara;
+                return (((IPletAdapter)this).MaximumPipelinePressure_bara - 1.01325) * 14.5037738;
             }
         }
 
