@@ -41,6 +41,17 @@ namespace Questor.Tests.Core
         }
 
         [Fact]
+        public void AnEmptyTemperatureStaysEmptyWhenItsUnitChanges()
+        {
+            QValue temperature = Real(QUnitCategoryID.Temperature);
+
+            temperature.ChangeUnit(QUnitID.Temperature_Degrees_Fahrenheit);
+
+            Assert.True(temperature.IsNull);
+            Assert.Equal(QUnitID.Temperature_Degrees_Fahrenheit, temperature.UnitID);
+        }
+
+        [Fact]
         public void AnOilDensityConvertsToAndFromApiGravity()
         {
             QValue density = Real(QUnitCategoryID.DensityOil);
