@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.DataAccess.Exceptions;
@@ -21,7 +22,9 @@ namespace Questor.Tests.DataAccess
             "CREATE TABLE FlareWeightTableMeta (EnumValue INT, enumName TEXT, ColumnName TEXT, UnitTypeID INT, UnitID INT, LookUpID INT, IsCurrency BIT);\n" +
             "INSERT INTO FlareWeightTableMeta VALUES (1, 'Depth', 'Depth', 2000, 1000, 3, 0), (2, 'Weight', 'Weight', 2000, 1000, 3, 0);\n" +
             "CREATE TABLE FlareWeightTable (LookUpRowID INT, Depth DOUBLE, Weight DOUBLE);\n" +
-            "INSERT INTO FlareWeightTable VALUES (1, 10, 100), (2, 20, 200);\n";
+            "INSERT INTO FlareWeightTable VALUES (1, 10, 100), (2, 20, 200);\n" +
+            "CREATE TABLE Region (RegionID INT, RegionName TEXT, DisallowProjectCreation BIT);\n" +
+            "INSERT INTO Region VALUES (1, 'Europe', 0), (2, 'Legacy', 1);\n";
 
         private readonly string _file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mdb");
         private readonly JetDBReader _reader;
@@ -59,6 +62,14 @@ namespace Questor.Tests.DataAccess
             double weight = _reader.GetItemFromTable<int>(DataItem.FlareWeights, 0.015, 1, QUnitID.Length_Kilometres, 2, QUnitID.Length_Metres);
 
             Assert.Equal(150.0, weight, 10);
+        }
+
+        [Fact]
+        public void AListWithoutLegacyEntriesLeavesThemInTheNextFullList()
+        {
+            // Listed without the legacy entries, as for a new project, then with them, as a production profile looks its region up.
+            Assert.Equal(new object[] { "Europe" }, _reader.GetFilteredList("Region", 1, -1, "", false).Values.Cast<object>());
+            Assert.Equal(new object[] { "Europe", "Legacy" }, _reader.GetFilteredList("Region", 1, -1, "", true).Values.Cast<object>());
         }
 
         [Fact]
