@@ -93,6 +93,23 @@ namespace Questor.Tests.UserTools
         }
 
         [Fact]
+        public void AProjectWithoutProductionOrCo2GetsItsSheetAndItsGraphValues()
+        {
+            string file = SaveProject();
+            ProjectSummary full = ProjectSummaryManager.Instance.AddProject(file);
+            ProjectSummary partial = ProjectSummaryManager.Instance.AddProject(file);
+            // A project with no production, saved before CO2 quantities were written.
+            partial.InvestmentProfile["Production"].Clear();
+            partial.InvestmentProfile.Remove("CO2 emitted");
+
+            ReportSheet sheet = new ReportSheetManager().AddSummary(partial);
+            GraphDataList values = new GraphDataManager(new[] { full, partial }).AvailableGraphDataList;
+
+            Assert.Contains(sheet.SelectMany(section => section), row => "Facilities costs".Equals(row[0].Value));
+            Assert.Null(values.Single(v => v.DisplayName == "Investment profile - CO2 emitted").Values[1]);
+        }
+
+        [Fact]
         public void ThePredefinedGraphValueSetsNameValuesOfASavedProject()
         {
             ProjectSummary summary = ProjectSummaryManager.Instance.AddProject(SaveProject());
