@@ -78,6 +78,8 @@ namespace RalnoTo.Questor.ProjectViewer {
 
         public GraphDataSelector() {
             InitializeComponent();
+            // each selector gets its own Y axis, so a new graph window does not start with the last one's
+            AxisYDataCollection = new GraphDataTreeViewItemCollection();
         }
 
         public bool ListMode {
