@@ -1692,7 +1692,7 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
             
 			if (type.GetCustomAttributes(typeof(XmlRootAttribute), true).Length > 0)
 			{
-				rootElementName = ((XmlRootAttribute) type.GetCustomAttributes(typeof(XmlRootAttribute), true)[0]).ElementName;
+				rootElementName = ((XmlRootAttribute) type.GetCustomAttributes(typeof(XmlRootAttribute), true)[0]).ElementName ?? type.Name;
 			}
 			else
 			{
