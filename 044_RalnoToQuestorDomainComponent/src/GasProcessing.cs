@@ -1824,6 +1824,9 @@ namespace RalnoTo.Questor.Domain.Component
                 SafeRemoveLink(Stream5, Stream10);
                 SafeCreateLink(Stream5, _dewpoint);
                 SafeCreateLink(_dewpoint, Stream10);
+                // A new unit's process defaults from its inlet pressure: below 40 bara refrigeration,
+                // otherwise expander. The user's choice is kept from then on.
+                _qPropTE["DewpointProcess"].Parse((int)(Stream5.OutputStream().Pressure < 40.0 ? DewpointProcess.Refrigeration : DewpointProcess.Expander));
 
                 // Onshore, the dewpoint liquids go through Stream 6 towards the deethaniser.
                 // Offshore they go straight to Stream 7. When NGL is exported, Stream 7 is not
