@@ -143,7 +143,10 @@ namespace RalnoTo.Questor.Domain.Component
 			// Ranges and the derated power validator are set at creation and again after each
 			// Calculate.
 			SetQValueRanges();
-			SetCustomDeratedPowerValidator();
+			if (_adapter != null)
+			{
+				SetCustomDeratedPowerValidator();
+			}
 		}
 
 		private void ReadAdapterValues()
@@ -436,7 +439,7 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private HeatExchanger.HeatExchangerType GetDefaultHeatExchangerType()
 		{
-			if(Adapter.AirCooler) return HeatExchanger.HeatExchangerType.FinFan;
+			if(Adapter != null && Adapter.AirCooler) return HeatExchanger.HeatExchangerType.FinFan;
 			return HeatExchanger.HeatExchangerType.ShellAndTube;
 		}
 
