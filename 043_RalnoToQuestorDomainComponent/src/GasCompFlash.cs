@@ -198,7 +198,10 @@ namespace RalnoTo.Questor.Domain.Component
       _qPropTE["PipelineInputPressure"].Parse(0.0, _PressureCalculationUnit);
       _qPropTE["NumberOfCompressionStages"].Parse(1, QUnitID.Dimensionless_Dimensionless);
       SetQValueRanges();
-      SetCustomDeratedPowerValidator();
+      if (_adapter != null)
+      {
+        SetCustomDeratedPowerValidator();
+      }
     }
 
     internal void SetCustomDeratedPowerValidator()
@@ -599,7 +602,7 @@ namespace RalnoTo.Questor.Domain.Component
 
     private HeatExchanger.HeatExchangerType GetDefaultHeatExchangerType()
     {
-      if (Adapter.AirCooler)
+      if (Adapter != null && Adapter.AirCooler)
       {
         return HeatExchanger.HeatExchangerType.FinFan;
       }
