@@ -382,6 +382,27 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// Topsides 1 > Gas compression of a new offshore gas project, Compression ticked: Reciprocating picked for its export
+        /// compressor is the type the next calculation sizes, with a reciprocating driver.
+        /// </summary>
+        [Fact]
+        public void NewOffshoreProjectsExportCompressorKeepsTheReciprocatingTypePickedForIt()
+        {
+            Topside topsides = DefaultTopsides(false, out QFieldDevProject project);
+            ((IQTechnicalEngine)topsides).Properties["Compression"].Parse(true);
+            project.CalculateAll();
+            var compressor = (GasCompGeneral)topsides.SubProject.SubComponents.OfType<GasCompression>().Single().GetCompressionSystem(GasCompression.GasCompressionSubType.ExportGasCompressor);
+            QProperties properties = ((IQTechnicalEngine)compressor).Properties;
+            // What the form's compressor type list leaves on the value.
+            properties["CompressorType"].ForceParse((int)GasCompGeneral.CompressorType.Reciprocating);
+            project.CalculateAll();
+
+            Assert.Equal(GasCompGeneral.CompressorType.Reciprocating, compressor.CompressorTypeSelected);
+            Assert.False(properties["DriverTypeReciprocating"].IsNull);
+            Assert.True(properties["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts) > 0);
+        }
+
+        /// <summary>
         /// Topsides 1 > Power > Power requirement of a new offshore oil project, in MW: its oil export line is the electric
         /// export pumps' flow times head over their efficiency (m3/s x bar / 10 is MW), a custom equipment item drawing 2 MW
         /// (Custom equipment > Add) adds 2 MW, and Reports > Project equipment list shows the quarters' power as it does.
