@@ -309,6 +309,30 @@ namespace Questor.Tests.Project
 			Assert.Equal(total, (double)((IQCostEngine)read).RootCostValue.CostValue, 6);
 		}
 
+		/// <summary>
+		/// A new offshore oil project's topsides, Gas processing: JT valve picked as its dewpoint process, recalculated, saved and
+		/// opened: the process stays the JT valve through both calculations.
+		/// </summary>
+		[Fact]
+		public void ADewpointProcessPickedOnGasProcessingIsKeptByACalculationAndBySaveAndOpen()
+		{
+			DomainManager dm = DomainManager.Instance();
+			QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+			Func<QFieldDevProject, QValue> process = p => ((IQTechnicalEngine)p.ComponentsSorted.OfType<Topside>().Single().SubProject.SubComponents.OfType<GasProcessing>().Single()).Properties["DewpointProcess"];
+			// What the form's dewpoint process list leaves on the value.
+			process(project).ForceParse((int)DewpointProcess.JTValue);
+			project.CalculateAll();
+			Assert.Equal(DewpointProcess.JTValue, (DewpointProcess)process(project).ToInt());
+			string file = Path.Combine(_dir, "Sea.qpr");
+			dm.SaveProject(project, null, null, null, file, "{X=0,Y=0}", out _);
+
+			string topLeft = string.Empty;
+			QFieldDevProject opened = dm.OpenProject(file, ref topLeft, out _, out _, out _, out _, true);
+			opened.CalculateAll();
+
+			Assert.Equal(DewpointProcess.JTValue, (DewpointProcess)process(opened).ToInt());
+		}
+
 		[Fact]
 		public void AnOffshoreProjectKeepsItsProjectCostItemOpexDecommissioningAndScheduleValues()
 		{
