@@ -102,6 +102,30 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ThirdPartyPowerTypedIntoTheOpexIsChargedInTonnesOfCO2()
+        {
+            Place(ComponentType.JACKET);
+            var workbook = new FpSpread();
+            new OpexModel(_project).Create(workbook);
+            SheetView opex = workbook.Sheets[0];
+            // What frmOpex.GetEdits keeps of 10 MW typed into the first year.
+            var edits = new OpexStore();
+            edits.Add(new OpexValue(OpexModel.GetOpexNode(opex.Cells[RowOf(opex, "Third party power imported"), 6]).Path.ToString(), 10.0));
+            _project.Opex = edits;
+
+            SheetView ghg = new GhgEmissions(_project).GetReportWorksheet();
+            int table = RowOf(ghg, "Third party power");
+            int total = Enumerable.Range(table, ghg.RowCount - table).First(r => ghg.Cells[r, 1].Text == "Total emissions");
+            System.Func<string, double> factor = label => System.Convert.ToDouble(ghg.Cells[RowOf(ghg, label), 4].Value);
+            // 10 MW for a year's onstream days in kWh, at the grid's g/kWh, in tonnes.
+            double kWh = 10.0 * 1000.0 * 24.0 * _project.FieldDevProfile.Properties["OnstreamDays"].ToInt();
+            double tonnes = factor("Electricity generation (CO2)") * kWh / 1e6 * factor("GWP of CO2 (100 year)");
+
+            Assert.True(tonnes > 0);
+            Assert.Equal(tonnes, System.Convert.ToDouble(ghg.Cells[total, 4].Value), 6);
+        }
+
+        [Fact]
         public void APercentageProjectCostItemAddsItsShareOfTheComponentCapex()
         {
             Place(ComponentType.GBS);
