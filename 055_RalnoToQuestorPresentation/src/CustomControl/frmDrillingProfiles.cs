@@ -1421,8 +1421,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
         /// <summary>
         /// Row here is a sheet row. It returns true when the cell differs from the well's rounded
-        /// value, or when the column is not numeric. Wells are matched by their position in
-        /// SubComponents, so this assumes the collection order equals the sheet order.
+        /// value, or when the column is not numeric. Wells are matched by the well stored in the Tag
+        /// of the row's well type cell.
         /// </summary>
         private bool ConfirmChange(int Row, int Col)
         {
@@ -1485,7 +1485,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             }
             foreach (RalnoTo.Questor.Domain.Component.QFieldDevSubComponent q in _Drilling.SubProject.SubComponents)
             {
-                if (x == Row)
+                if ((object)q == DrillSheet.Cells[Row, cWellType].Tag)
                 {
                     RalnoTo.Questor.Core.QProperties QP = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine)q).Properties;
                     RalnoTo.Questor.Core.QPrecision Precision1 = new QPrecision(QPrecisionType.SignificantFigures, 3);
@@ -2961,12 +2961,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 eprDrill.SetError(btnRemoveWell, "Select a well to remove.");
                 return;
             }
+            if (MessageBox.Show(this, "Do you want to remove well " + (wellNo + 1).ToString() + "?", "Remove well", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
             if (_Drilling.SubProject.SubComponents.Length != 0)
             { //safety method to give AllWells correct value
                 allWells = _Drilling.SubProject.SubComponents.Length - 1;
                 dQP["AllWells"].Parse(allWells);
             }
-            if (MessageBox.Show(this, "Do you want to remove well " + (wellNo + 1).ToString() + "?", "Remove well", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
             CheckTranching(allWells, dQP);
             // Removes the chosen well and moves every later well down one number. Example:
             // removing well 3 of 5 turns wells 4 and 5 into 3 and 4.
