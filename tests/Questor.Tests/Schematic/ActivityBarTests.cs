@@ -77,5 +77,19 @@ namespace Questor.Tests.Schematic
         {
             Assert.False(PeriodsLockedAfterReset(Activity.DistributionType.UNI));
         }
+
+        [Fact]
+        public void ResetRestoresAFractionalDuration()
+        {
+            var activity = new ActivityValues(Activity.DistributionType.UNI);
+            activity.Duration.Parse(5.5);
+            var bar = new ActivityBar(activity, null);
+            activity.Duration.Parse(8.0);
+
+            bar.ResetActivity();
+
+            Assert.Equal(5.5, activity.Duration.ToDouble());
+            Assert.Equal(15.5, activity.End.ToDouble());
+        }
     }
 }
