@@ -172,6 +172,15 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void TwoSheetsWithAShortNameGetUniqueNames()
+        {
+            var workbook = new FpSpread();
+            ExportToExcelHelper.AddSheetToWorkbook(workbook, new SheetView("Notes"));
+            int second = ExportToExcelHelper.AddSheetToWorkbook(workbook, new SheetView("Notes"));
+            Assert.Equal("Notes (1)", workbook.Sheets[second].SheetName);
+        }
+
+        [Fact]
         public void TheExportedScheduleCapexBreakdownAddsUpToTheCapex()
         {
             // A new offshore oil project with its default concept (a topsides on its jacket), as NewProject makes it behind its licence line.
