@@ -1880,8 +1880,7 @@ namespace RalnoTo.Questor.Domain.Component
       int number;
       if ( Offshore() )
       {
-        // Water depth below 200 m uses the platform tables, and deeper water uses the
-        // semi-submersible tables.
+        // Water depth below 200 m and deeper water both read the platform learning table.
         if ( _qProp[ "WaterDepth" ].ToDouble( QUnitID.Length_Metres ) < _platformFloaterTransitionDepth_m )
         {
           di = DataItem.Op_PlatDevLearningPP;
@@ -1890,11 +1889,11 @@ namespace RalnoTo.Questor.Domain.Component
         }
         else
         {
-          // Deep water also reads the platform learning item and learn column. Only the well-count
-          // column comes from the semi-submersible table.
+          // Deep water also reads the platform learning item with its own learn and well-count
+          // columns.
           di = DataItem.Op_PlatDevLearningPP;
           learn = (int)TabPPDRPlatDevDrill.Learn;
-          number = (int)TabPPDRSemiDevDrill.NumberOfWellsPerRig;
+          number = (int)TabPPDRPlatDevDrill.NumberOfWellsPerRig;
         }
       }
       else
