@@ -348,14 +348,9 @@ namespace RalnoTo.Questor.Domain.Factory
                         // This scan is reached only when no infield pipeline is linked. Pipelines
                         // of any other flow type are ignored, so if nothing else is linked the
                         // status stays NotLinked.
-                        for (int i = count - 1; i >= 0; --i)
+                        if (FindTopsides() != null)
                         {
-                            Topside topside = _offshoreLoading.InboundLinks[i] as Topside;
-                            if (topside != null)
-                            {
-                                result = linkStatus.TopsidesLink;
-                                break;
-                            }
+                            result = linkStatus.TopsidesLink;
                         }
                     }
                 }
