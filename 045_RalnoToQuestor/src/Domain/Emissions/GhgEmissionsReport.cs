@@ -1603,8 +1603,8 @@ namespace RalnoTo.Questor.Domain.Emissions
             {
                 // The imported power is multiplied by 24 hours and by onstream days before
                 // conversion.
-                double offshorePower_kW = ExternalData.Opex.Offshore.ThirdPartyPowerImported_MW() * 24.0 * ExternalData.Onstream_days;
-                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Megawatt_hour, QUnitID.Energy_Kilowatt_hour, offshorePower_kW);
+                double offshorePower_MWh = ExternalData.Opex.Offshore.ThirdPartyPowerImported_MW() * 24.0 * ExternalData.Onstream_days;
+                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Megawatt_hour, QUnitID.Energy_Kilowatt_hour, offshorePower_MWh);
                 string powerImportedString = powerImported_kWh.ToString(CultureInfo.InvariantCulture);
 
                 // If ticked: generation factor * power imported / 1000000 * GWP of CO2
@@ -1617,8 +1617,8 @@ namespace RalnoTo.Questor.Domain.Emissions
             // Onshore part
             if (ExternalData.Opex.IncludesOnshore)
             {
-                double onshorePower_kW = ExternalData.Opex.Onshore.ThirdPartyPowerImported_MW() * 24.0 * ExternalData.Onstream_days;
-                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Megawatt_hour, QUnitID.Energy_Kilowatt_hour, onshorePower_kW);
+                double onshorePower_MWh = ExternalData.Opex.Onshore.ThirdPartyPowerImported_MW() * 24.0 * ExternalData.Onstream_days;
+                double powerImported_kWh = CoreUnitDatabase.Convert(QUnitCategoryID.Energy, QUnitID.Energy_Megawatt_hour, QUnitID.Energy_Kilowatt_hour, onshorePower_MWh);
                 string powerImportedString = powerImported_kWh.ToString(CultureInfo.InvariantCulture);
 
                 // If ticked: generation factor * power imported / 1000000 * GWP of CO2
