@@ -51,9 +51,9 @@ namespace RalnoTo.Questor.Presentation
 					}
 					else if (cmt.IsProperty)
 					{
-						// "Name" is read for any property note, including project costs, before
-						// the other checks.
-						if (cmt.GetComponentPart(0).Equals("Name"))
+						// "Name" is read for any property note on a field development component,
+						// before the other checks.
+						if (cmt.GetComponentPart(0).Equals("Name") && component is QFieldDevComponent)
 							cell.Value = ((QFieldDevComponent)component).Name;
 						if (cmt.IsProjectCosts == false)
 						{
