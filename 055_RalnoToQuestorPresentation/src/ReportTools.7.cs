@@ -1065,8 +1065,11 @@ namespace RalnoTo.Questor.Presentation
                   // The cast is outside the try, so path[1] must name LNG processing. Otherwise it
                   // throws.
                   QFieldDevComponent nitrogenInjection = ((LngProcessing)_subComponent).NitrogenInjection;
-                  // The null check covers only depth three. The stream branches below dereference
-                  // nitrogenInjection directly.
+                  // A missing nitrogen injection gives null at every depth.
+                  if (nitrogenInjection == null)
+                  {
+                    break;
+                  }
                   if (path.Length == 3)
                   {
                     if (nitrogenInjection == null)
@@ -1106,7 +1109,11 @@ namespace RalnoTo.Questor.Presentation
                 {
                   //get demethaniser component from lng processing
                   QFieldDevComponent LngDemethaniser = ((LngProcessing)_subComponent).Demethaniser;
-                  // At depth four the demethaniser is used without a null check.
+                  // A missing demethaniser gives null at every depth.
+                  if (LngDemethaniser == null)
+                  {
+                    break;
+                  }
                   if (path.Length == 3)
                   {
                     if (LngDemethaniser == null)
