@@ -116,7 +116,7 @@ namespace RalnoTo.Questor.Presentation
             }
             else
             {
-                result = ((IQTechnicalEngine)chemicalInjection).Properties[qvalueName];
+                result = ((IQTechnicalEngine)chemicalInjection)?.Properties[qvalueName];
             }
 
             return result;
