@@ -417,7 +417,8 @@ namespace RalnoTo.Questor.Presentation
 			pi.RowStart = 0;
 			pi.RowEnd = sheet.RowCount;
 			pi.PageStart = 1;
-			// Printing is limited to page 1.
+			// Not a limit on the printout: the report sections split the sheet into row ranges, one a
+			// page, and draw each as page 1; a cell-range print does not use the page range.
 			pi.PageEnd = 1;
 			pi.UseSmartPrint = false;
 			pi.BestFitCols = false;
