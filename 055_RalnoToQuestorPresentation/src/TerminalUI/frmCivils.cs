@@ -77,6 +77,8 @@ namespace RalnoTo.Questor.Presentation.TerminalUI
 			// This must run after InitializeComponent, because it assigns QValues to text boxes
 			// that InitializeComponent creates.
 			InitializeQValueControls();
+
+			qvalcntMain.LockStatusChanged += qvalcntMain_LockStatusChanged;
 		}
 
 		/// <summary>
