@@ -2315,14 +2315,15 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 
 		/// <summary>
 		/// The list of choices comes from the first bundle's flowline only. The other selected
-		/// bundles are assumed to offer the same diameters. With no bundles, the combo box keeps
-		/// its previous list.
+		/// bundles are assumed to offer the same diameters. With no bundles, or when the first
+		/// has no flowline of this type, the combo box keeps its previous list.
 		/// </summary>
 		private static void UpdateDiameterComboBox(WellpadFlowlineBundle[] bundleList, DiameterMultiQValueComboBox mqvalcboNominalDiameter, WellpadFlowlineBundle.WellpadFlowlineBundleSubComponent flowlineType)
 		{
 			if (bundleList.Length > 0)
 			{
 				WellpadFlowline flowline = bundleList[0].GetFlowline(flowlineType);
+				if (flowline == null) { return; }
 				QProperties props = flowline.Properties;
 				mqvalcboNominalDiameter.Initialize(flowline.DiameterList, props["Diameter"]);
 			}
@@ -2449,7 +2450,9 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
 						{
 							// With no change list, every control except the edited one is
 							// refreshed. When QValueChanged is null, all controls are refreshed.
-							if (currMQValCtl.QValueList[0].Name != QValueChanged.Name)
+							if ((currMQValCtl.QValueList != null) && (currMQValCtl.QValueList.Length > 0) &&
+								(currMQValCtl.QValueList[0] != null) &&
+								(currMQValCtl.QValueList[0].Name != QValueChanged.Name))
 							{
 								currMQValCtl.RefreshValue();
 							}
