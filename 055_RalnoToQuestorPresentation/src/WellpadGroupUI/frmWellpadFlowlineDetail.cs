@@ -232,7 +232,10 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
                     {
                         // On "No", the wall thickness is unlocked and rebound from the flowline
                         // properties, so the entered value is no longer held.
-                        mqvaltxtWallThickness.QValueList[0].IsLocked = false;
+                        for( int i = 0; i < mqvaltxtWallThickness.QValueList.Length; i++ )
+                        {
+                            mqvaltxtWallThickness.QValueList[i].IsLocked = false;
+                        }
                         InitialiseFlowlineControl( _FlowlineList, mqvaltxtWallThickness, "WallThickness" );
                     }
                 }
