@@ -791,9 +791,9 @@ namespace RalnoTo.Questor.Presentation
                 // per sheet.
                 sheet.AutoCalculation = false;
                 
-                for (int r = 0; r < sheet.RowCount - 1; ++r)
+                for (int r = 0; r < sheet.RowCount; ++r)
                 {
-                    for (int c = 0; c < sheet.ColumnCount - 1; ++c)
+                    for (int c = 0; c < sheet.ColumnCount; ++c)
                     {
                         if (Opex.IsCellLocked(sheet.Cells[r, c]))
                         {
