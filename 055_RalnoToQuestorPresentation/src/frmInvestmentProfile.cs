@@ -686,6 +686,7 @@ namespace RalnoTo.Questor.Presentation
 
 				if (!CtxMenuItem.Checked)
 				{
+					_FormulaBeforeEditing = string.Empty;
 					string RestoredFormula = SpreadHelper.GetFormula(ClickedCell);
 
 					if (RestoredFormula != string.Empty)
