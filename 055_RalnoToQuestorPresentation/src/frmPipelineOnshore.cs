@@ -774,6 +774,15 @@ namespace RalnoTo.Questor.Presentation
                         this.RemovePipelineFromProject(pipeline);
                         circular = true;
                     }
+                    catch (System.ApplicationException e)
+                    {
+                        // A pipeline whose links cannot be created is taken out of the project
+                        // again. Its grid row stays, and the save reports failure.
+                        MessageBox.Show("Cannot add pipeline '" + pipeline.Alias + "'. [" + e.Message + "]");
+
+                        this.RemovePipelineFromProject(pipeline);
+                        circular = true;
+                    }
                 }
                 else
                 {
