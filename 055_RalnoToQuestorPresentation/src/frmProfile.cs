@@ -1782,9 +1782,9 @@ namespace RalnoTo.Questor.Presentation
         private void updateGraphData(SoftwareFX.ChartFX.Chart chart, SheetView sheet, bool isGrossLiquids, bool isCartesian)
         {
             chart.ClearData(SoftwareFX.ChartFX.ClearDataFlag.Values);
-            // One series is opened here. The gross-liquid daily and annual charts also write to
-            // series 1, which relies on the chart providing that series beyond what is requested.
-            chart.OpenData(SoftwareFX.ChartFX.COD.Values, 1, sheet.ColumnCount - 2);
+            // One series is opened here, or two for the gross-liquid daily and annual charts,
+            // which write oil to series 0 and water to series 1.
+            chart.OpenData(SoftwareFX.ChartFX.COD.Values, (isGrossLiquids && _rowGraph != ROW_CUMULATIVE) ? 2 : 1, sheet.ColumnCount - 2);
 
             switch(_rowGraph)
             {
