@@ -568,9 +568,13 @@ namespace RalnoTo.Questor.Presentation
                 {
                     case DialogResult.Yes:
                         Cursor.Current = Cursors.WaitCursor;
-                        // The result of the save is ignored, so a cancelled or failed save still
-                        // goes on to open the chosen project.
-                        SaveProject();
+                        // The chosen project opens only when the save completed. A cancelled or
+                        // failed save leaves the current project open.
+                        if (SaveProject() != DialogResult.OK)
+                        {
+                            Cursor.Current = Cursors.Default;
+                            return;
+                        }
                         Cursor.Current = Cursors.Default;
                         break;
                     case DialogResult.Cancel:
@@ -770,6 +774,7 @@ namespace RalnoTo.Questor.Presentation
                 {
                     panInputs.Controls.RemoveAt(i);
                     ctrl.Dispose();
+                    i--;
                 }
             }
 
