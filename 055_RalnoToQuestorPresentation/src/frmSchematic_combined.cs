@@ -36,8 +36,8 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
         qsbrMain.RefreshMessages(_qproject);
         if (_qproject != null)
         {
-            // The message list is rebuilt from the project after the status bar refresh, so the
-            // next refresh works on current messages.
+            // The status bar reads each component's own messages, not this list. The list is
+            // rebuilt from the project for the message report.
             _qproject.MessageList = new QMessageList(_qproject);
         }
     }
@@ -235,7 +235,7 @@ internal partial class frmSchematic : RalnoTo.Questor.CoreUI.QuestorForm
                     }
                     // Sections that failed during workbook creation are reported once, after the
                     // save loop has finished, rather than on each retry.
-                    if (exportFailedFor.Length > 0)
+                    if (exportFailedFor != null && exportFailedFor.Length > 0)
                     {
                         string failureMsg = "The following sections failed to export:" + Environment.NewLine;
                         foreach (string problem in exportFailedFor)
