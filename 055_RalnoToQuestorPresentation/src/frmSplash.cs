@@ -50,7 +50,12 @@ namespace RalnoTo.Questor.Presentation
 		public static void EndSplash()
 		{
 			if(_SplashInstance != null)
-				_SplashInstance.FinishSplash();
+			{
+				if(_SplashInstance.InvokeRequired)
+					_SplashInstance.Invoke(new MethodInvoker(_SplashInstance.FinishSplash));
+				else
+					_SplashInstance.FinishSplash();
+			}
 		}
 
 		public static void WaitForSplashEnd()
