@@ -880,10 +880,10 @@ namespace RalnoTo.Questor.QuestorShared
             var tonsForCarrierPipe = Weight.Calculate(carrierPipeAndPackingDimensions.OuterDiameterIn,
                 carrierPipeAndPackingDimensions.WallThicknessIn, carrierPipeAndPackingDimensions.CladThicknessIn,
                 fluidLineLengthKm, carrierPipeAndPackingDimensions.IsBuckleArrested, carrierPipeAndPackingDimensions.Material);
-            // The price is looked up by wall thickness against the carbon-steel diameter column,
+            // The price is looked up by nominal diameter against the carbon-steel diameter column,
             // in price per ton. It is then multiplied by the total tonnage for the whole line
             // length.
-            var costInDefaultUnit = offshoreCostDatabase.GetItemFromTable(DataItem.OffshorePipelinesPrice, carrierPipeAndPackingDimensions.WallThicknessIn,
+            var costInDefaultUnit = offshoreCostDatabase.GetItemFromTable(DataItem.OffshorePipelinesPrice, carrierPipeAndPackingDimensions.NominalDiameterIn,
                                                 (int)DataItem.OffshorePipelinesCarbonSteelPipeDiameter, QUnitID.Length_Inches,
                                                 (int)DataItem.OffshorePipelinesCarbonSteelPipePricePerTons, QUnitID.Mass_Tonnes) * tonsForCarrierPipe;
             // The cost is spread over the line length to give a rate per km, converted to the cost
@@ -1292,7 +1292,8 @@ namespace RalnoTo.Questor.QuestorShared
 
                 PipelineSizing.Calculate(_properties, false, true, LineUsage.Offshore,
                     IncludeWallThicknessCalculatedForInternalPressure.Yes,
-                    IncludeWallThicknessCalculatedForExternalPressure.No, IncludeBuckleStress.Yes, false);
+                    IncludeWallThicknessCalculatedForExternalPressure.No,
+                    isItpIzoflexInsulation ? IncludeBuckleStress.NoForInternalStrength : IncludeBuckleStress.Yes, false);
             }
 
             private void CreateProperties()
