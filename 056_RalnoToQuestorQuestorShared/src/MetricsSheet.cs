@@ -54,8 +54,8 @@ namespace RalnoTo.Questor.QuestorShared
             // Now create metrics report
             SheetView sheet = CreateMetricsReport(metricsReport);
 
-            // Add metrics report and select it
-            _Workbook.Sheets.Add(sheet);
+            // Select metrics report
+            _Workbook.ActiveSheet = sheet;
 
             return _Workbook;
         }
@@ -645,7 +645,7 @@ namespace RalnoTo.Questor.QuestorShared
                     }
                     else
                     {
-                        _currentPageStartIndex = _lastSubSystemIndex;
+                        _currentPageStartIndex = _lastSubSystemIndex > _currentPageStartIndex ? _lastSubSystemIndex : _currentRow;
                     }
                     // The break flag goes on the row before the new page start, so the heading row
                     // becomes the first row of the next page.
@@ -692,7 +692,7 @@ namespace RalnoTo.Questor.QuestorShared
 
             if (metricsReport.Headings != null)
             {
-                rows += metricsReport.Headings.Count();
+                rows += metricsReport.Headings.Count() + 2;
             }
             if (metricsReport.Items != null)
             {
@@ -701,8 +701,8 @@ namespace RalnoTo.Questor.QuestorShared
 
             if (metricsReport.Sections != null)
             {
-                // an extra following header for each section
-                rows += metricsReport.Sections.Count() * 2;
+                // the thin spacer row that follows each section
+                rows += metricsReport.Sections.Count();
 
                 foreach (MetricsSection section in metricsReport.Sections)
                 {
