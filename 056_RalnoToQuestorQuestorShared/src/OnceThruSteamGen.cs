@@ -342,7 +342,7 @@ namespace RalnoTo.Questor.QuestorShared
                 var designPowerRecoveredPerUnit = args.LocalInputs[PropertyName.DesignElectricalPowerRecovered].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
                 //[((OtsgUnitN x MW) + (OtsgPlantN x MW) + (SteamGenerationN x MW))]
-                var unitAreaSum = OtsgLookups.LookupOnshoreCivilsAreaPerUnit_m2(designPowerRecoveredPerUnit / NumberOfUnits) * NumberOfUnits;
+                var unitAreaSum = OtsgLookups.LookupOnshoreCivilsAreaPerUnit_m2(designPowerRecoveredPerUnit) * NumberOfUnits;
                 var plantAreaSum = OtsgLookups.LookupOnshoreCivilsAreaPerPlant_m2(designPowerRecoveredPerUnit);
                 var steamTurbineAreaSum = OtsgLookups.LookupOnshoreCivilsAreaPerSteamTurbine_m2(designPowerRecoveredPerUnit);
 
