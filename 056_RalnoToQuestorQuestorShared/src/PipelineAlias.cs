@@ -13,11 +13,11 @@ namespace RalnoTo.Questor.QuestorShared
         {
             if (alias == name)
             {
-                // If the name has no space, LastIndexOf returns -1 and Substring throws.
+                // If the name has no space, LastIndexOf returns -1 and the whole name is used.
                 int index = name.LastIndexOf(" ");
                 // The suffix keeps the leading space, which is why the default strings end in
                 // "(offshore " with no trailing space.
-                string Suffix = name.Substring(index) + ")"; // Ensure closing bracket "...)"
+                string Suffix = (index < 0 ? " " + name : name.Substring(index)) + ")"; // Ensure closing bracket "...)"
                 string defaultStringToSet = !isOffshorePipeline ? ONSHORE_PIPELINE_DEFAULT_STRING : OFFSHORE_PIPELINE_DEFAULT_STRING;
                 return currentFlowType + defaultStringToSet + Suffix;
             }
