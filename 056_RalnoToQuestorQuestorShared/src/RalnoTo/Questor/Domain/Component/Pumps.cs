@@ -27,11 +27,13 @@ namespace RalnoTo.Questor.Domain.Component
 		
 		/// <summary>
 		/// The max differential pressure is assigned only after the chained constructor has already
-		/// run the calculations, so training there used a max of zero.
+		/// run the calculations, so training and sparing are calculated again here.
 		/// </summary>
 		public Pumps (RalnoTo.Questor.DataAccess.DBReader dbTechGlobal, double PumpDiffPressure_bar, double Capacity_barrels_per_day, double pumpEfficiency, bool GasEngine, double MaxDifferentialPressure_bar) : this(dbTechGlobal, PumpDiffPressure_bar, Capacity_barrels_per_day, pumpEfficiency, GasEngine)
 		{
 			_maxDifferentialPressure_bar = MaxDifferentialPressure_bar;
+			this.CalculateTraining();
+			this.CalculateSparing();
 		}
 		
 		
