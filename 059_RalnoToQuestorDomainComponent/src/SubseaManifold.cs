@@ -816,7 +816,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             if (_qPropTE["GasLiftService"].ToBoolean())
             {
-                return 6;
+                return CoreUnitDatabase.Convert(QUnitCategoryID.MassLarge, QUnitID.Mass_Tonnes, args.RequiredUnit, 6);
             }
 
             return 0;
@@ -1354,6 +1354,12 @@ namespace RalnoTo.Questor.Domain.Component
                 (FlowConnTwentyinCount > 0) ||
                 (FlowConnTwentyTwoinCount > 0) ||
                 (FlowConnTwentyFourinCount > 0) ||
+                (FlowConnTwentySixinCount > 0) ||
+                (FlowConnTwentyEightinCount > 0) ||
+                (FlowConnThirtyinCount > 0) ||
+                (FlowConnThirtyTwoinCount > 0) ||
+                (FlowConnThirtyFourinCount > 0) ||
+                (FlowConnThirtySixinCount > 0) ||
                 (FlowConnUmbilicalConnectorsCount > 0))
             {
                 return true;
