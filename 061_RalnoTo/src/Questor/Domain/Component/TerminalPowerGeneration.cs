@@ -35,6 +35,8 @@ namespace RalnoTo.Questor.Domain.Component
 		public TerminalPowerGeneration(string DisplayName)
 			: base(DisplayName)
 			{
+			_Adapter = new DefaultTerminalPowerGenerationAdapter();
+
 			this.Init(DisplayName);
 			}
 
@@ -58,9 +60,8 @@ namespace RalnoTo.Questor.Domain.Component
 
 		private void LoadDefaults()
 			{
-			// The public constructor leaves the adapter null, so the default adapter is only put
-			// in place on the first Calculate. Calculation methods called before then would
-			// dereference a null adapter.
+			// The public constructor sets the default adapter. It is also put in place here if
+			// the adapter is still null on Calculate.
 			if (_Adapter == null)
 				{
 				_Adapter = new DefaultTerminalPowerGenerationAdapter();
