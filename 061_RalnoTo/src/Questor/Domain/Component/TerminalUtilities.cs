@@ -234,8 +234,8 @@ namespace RalnoTo.Questor.Domain.Component
             // it.
             double TotalSystemWeight_te = CalculateTotalSystemWeight();
 
-            // weightProperty is rebound to the sum but never written back into
-            // _qPropTE[TotalWeight], so the stored TotalWeight keeps the zero parsed above. Each
+            // weightProperty and tempWeight are _qPropTE[TotalWeight] itself: QValue's + adds
+            // into its first operand and returns it, so the sum is stored there. Each
             // Calculate* call below also writes its own weight property as a side effect, and
             // those properties are what GetQuantity reads when the cost sheet is filled.
             weightProperty = tempWeight
