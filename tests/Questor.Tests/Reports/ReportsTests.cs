@@ -203,6 +203,19 @@ namespace Questor.Tests.Reports
             }
         }
 
+        [Fact]
+        public void ALongMetricsReportWithoutSubsectionsPrintsOnSeveralPages()
+        {
+            // The project metrics print (MetricsReportSection) of 60 metrics in no section: its one
+            // sheet breaks after rows 29 and 53, 24 metrics a page below the 6 heading rows.
+            var report = new RalnoTo.Questor.Domain.Component.Metrics.MetricsReport();
+            for (int i = 0; i < 60; i++)
+                report.AddMetricItem("M" + i, "Metric " + i, i, "m", "");
+            FpSpread workbook = new RalnoTo.Questor.QuestorShared.MetricsSheet().CreateWorkbook(report, true);
+            Assert.Equal(1, workbook.Sheets.Count);
+            Assert.Equal(new[] { 29, 53 }, Enumerable.Range(0, workbook.ActiveSheet.RowCount).Where(r => workbook.ActiveSheet.Rows[r].PageBreak));
+        }
+
         // A subsea development of 4 oil wells tied back to a sink, as the concept places it.
         private QFieldDevComponent PlaceSubseaDevelopment()
         {
