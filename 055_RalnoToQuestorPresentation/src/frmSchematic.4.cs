@@ -665,9 +665,13 @@ namespace RalnoTo.Questor.Presentation {
                 // save the current project
                 if (result == DialogResult.Yes) {
                     Cursor.Current = Cursors.WaitCursor;
-                    SaveProject();
+                    DialogResult saveResult = SaveProject();
 
                     Cursor.Current = Cursors.Default;
+                    // A cancelled or failed save leaves the current project open.
+                    if (saveResult != DialogResult.OK) {
+                        return;
+                    }
                 }
             }            
 
@@ -714,9 +718,13 @@ namespace RalnoTo.Questor.Presentation {
 
                 if (result == DialogResult.Yes) {
                     Cursor.Current = Cursors.WaitCursor;
-                    SaveProject();
+                    DialogResult saveResult = SaveProject();
 
                     Cursor.Current = Cursors.Default;
+                    // A cancelled or failed save leaves the current project open.
+                    if (saveResult != DialogResult.OK) {
+                        return;
+                    }
                 }
             }
 
