@@ -1355,6 +1355,17 @@ namespace RalnoTo.Questor.Presentation
                         RemoveComponentFromProject(component);
                         isError = true;
                     }
+                    catch (ApplicationException ex)
+                    {
+                        // A component whose links cannot be created is taken out of the project
+                        // again in the same way.
+                        if (!suppressMessages)
+                        {
+                            MessageBox.Show(string.Format("Cannot add {0} '{1}'. [{2}]", componentTypeText, component.Alias, ex.Message));
+                        }
+                        RemoveComponentFromProject(component);
+                        isError = true;
+                    }
                 }
                 else
                 {
