@@ -2,6 +2,7 @@ using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.QuestorShared;
 using Xunit;
 
 namespace Questor.Tests.Components
@@ -70,6 +71,41 @@ namespace Questor.Tests.Components
             Assert.Equal(825.0, properties["TotalOilCond"].ToDouble(m3PerHour), 6);
             Assert.True(sheet.ReturnQCostValue("EqpOPSeparation").Quantity > 1.5 * separation);
             Assert.True((double)sheet.CostValue > 1.3 * cost);
+        }
+
+        /// <summary>
+        /// On the facility's power form the once-through steam generation box ticked, each generator's
+        /// duty typed as 100% and the number of generators as 1, 2, then 3: each generator has its OTSG
+        /// unit of the same power, so each further one adds the same civils area.
+        /// </summary>
+        [Fact]
+        public void EachFurtherOnshoreOtsgUnitAddsTheSameCivilsArea()
+        {
+            PowerShared power = NewFacility().PowerGeneration.PowerGenerationAndDistribution;
+            OnceThruSteamGen otsg = power.OnceThruSteamGen;
+            QValue selected = ((IQTechnicalEngine)otsg).Properties[OnceThruSteamGen.PropertyName.Selected];
+            Assert.False(selected.ToBoolean());
+            // A box locks what it is given, then its container recalculates the component behind it.
+            selected.IsLocked = true;
+            selected.ForceParse(true);
+            otsg.Recalculate(selected);
+            void Type(string name, string text)
+            {
+                QValue box = ((IQTechnicalEngine)power).Properties[name];
+                box.IsLocked = true;
+                box.ForceParse(text);
+                power.Recalculate(box);
+            }
+
+            Type(PowerShared.PropertyName.CapacitySparing, "100");
+            double[] areas = new[] { "1", "2", "3" }.Select(generators =>
+            {
+                Type(PowerShared.PropertyName.CapacityTraining, generators);
+                return otsg.TotalCivilsAreaQValue.ToDouble(QUnitID.Area_Square_metre);
+            }).ToArray();
+
+            Assert.True(areas[1] > areas[0]);
+            Assert.Equal(areas[1] - areas[0], areas[2] - areas[1], 6);
         }
     }
 }
