@@ -47,8 +47,8 @@ namespace RalnoTo.Questor.Presentation
 
       QValue value = properties["Rigs"];
       ListDictionary rigs = value.EnumOptions.ToListDictionary();
-      // The row count is the option count, so the grid grows with the enumeration; for example, 3
-      // options give 3 by 1.
+      // The column count is the option count, so the options stand in one row that grows with the
+      // enumeration; for example, 3 options give 3 columns of 1.
       optDrillRigs.DimensionQRadioButton( rigs, rigs.Count, 1, 120, 20, 120, 20, value );
 
       qvaltxtDrillStringLength.QValue = properties["DrillStringLength"];
