@@ -118,12 +118,12 @@ namespace RalnoTo.Questor.Presentation
 
 			// Fuel gas specification type
 			ListDictionary itemListFuelGasDefType = LngRegasOnshoreUtilities.UIFuelGasDefinitionTypeEN();
-			// The list from UIFuelGasDefinitionTypeEN is laid out as one row of two options, and
+			// The list from UIFuelGasDefinitionTypeEN is laid out as one column of two options, and
 			// the choice is bound to FuelGasDefType.
-			qvalradRatePercent.DimensionQRadioButton(itemListFuelGasDefType,1,//Number of rows in group
-				2,//Number of columns
-				100,24,//Col1 left/width
-				200,24,//Col2 left/width
+			qvalradRatePercent.DimensionQRadioButton(itemListFuelGasDefType,1,//Number of columns
+				2,//Number of rows in each column
+				100,24,//Column/row spacing
+				200,24,//Button width/height
 				props["FuelGasDefType"]);
 
 			// Fuel gas rate
