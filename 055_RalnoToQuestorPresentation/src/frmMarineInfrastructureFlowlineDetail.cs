@@ -146,8 +146,8 @@ namespace RalnoTo.Questor.Presentation
         {
         case Domain.Component.PipeSize.PipelinePressureLocked.Inlet :
           qvaltxtPressureIn.ReadOnly = false;
-                    // A non-null default inlet pressure overwrites the flowline's inlet pressure
-                    // every time this runs, including after a user edit that triggers a refresh.
+                    // A non-null default inlet pressure is assigned to the flowline's inlet pressure
+                    // each time this runs. A typed pressure is locked, and Assign leaves it as it is.
                     if (defaultInletPressure != null && !defaultInletPressure.IsNull)
                     {
             _Flowline.PressureIn.Assign(defaultInletPressure);
@@ -164,7 +164,7 @@ namespace RalnoTo.Questor.Presentation
         case Domain.Component.PipeSize.PipelinePressureLocked.Outlet :
           qvaltxtPressureOut.ReadOnly = false;
                     // This is the mirror of the inlet case: a non-null default outlet pressure
-                    // replaces the current value on each refresh.
+                    // replaces the current value on each refresh, unless it is locked.
                     if (defaultOutletPressure != null && !defaultOutletPressure.IsNull)
                       {
             _Flowline.PressureOut.Assign(defaultOutletPressure);
