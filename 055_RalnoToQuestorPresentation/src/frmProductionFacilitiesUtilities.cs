@@ -96,9 +96,9 @@ namespace RalnoTo.Questor.Presentation
 
 		private void InitializeControls()
 		{
-			// The designer places OK and Cancel at negative offsets, so their real positions are
-			// set only here: Cancel's right edge lines up with the plant-air check box's Right,
-			// and OK sits 4 pixels to its left.
+			// The designer places OK and Cancel at negative offsets. Here Cancel's right edge lines
+			// up with the plant-air check box's Right, and OK sits 4 pixels to its left; the base
+			// dialog's OnLoad then places both at the right of the button panel.
 			this.cmdCancel.Left = qvalchkPlantAir.Right - cmdCancel.Width;
 			// This depends on cmdCancel.Left being set first; swapping the two lines would
 			// position OK from the designer's offset.
