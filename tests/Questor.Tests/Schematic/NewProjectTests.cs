@@ -437,6 +437,18 @@ namespace Questor.Tests.Schematic
             Assert.Equal(2, mw("CustomEquipment"), 6);
         }
 
+        /// <summary>The topsides editor's Drilling facilities button: its dialog opens on the rigs, power source and rig type to choose from.</summary>
+        [Fact]
+        public void NewOffshoreProjectsTopsidesOpensItsDrillingFacilitiesDialog()
+        {
+            Topside topsides = DefaultTopsides(true, out _);
+            using (var dialog = new frmDrillingFacilities(topsides.DrillingFacilities, topsides))
+            {
+                var rigs = (System.Windows.Forms.Control)typeof(frmDrillingFacilities).GetField("optDrillRigs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                Assert.Equal(new[] { "One rig", "Two rigs" }, rigs.Controls.OfType<System.Windows.Forms.RadioButton>().Select(b => b.Text));
+            }
+        }
+
         /// <summary>A new offshore project's default concept calculated (its topsides), in metric units.</summary>
         private static Topside DefaultTopsides(bool oil, out QFieldDevProject project)
         {
