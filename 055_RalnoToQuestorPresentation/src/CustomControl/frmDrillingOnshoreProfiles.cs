@@ -1330,7 +1330,6 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 		/// </summary>
 		private bool ConfirmChange(int Row, int Col)
 		{
-			int i = _FirstDataRow;
 			QUnitID qun = _qvalTVD.QUnit.ID;
 			string PrName = cTVDTitle_en;
 			switch (Col)
@@ -1389,7 +1388,6 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 						return false;
 					}
 				}
-				i++;
 			}
 			return false;
 		}

@@ -1426,7 +1426,6 @@ namespace RalnoTo.Questor.Presentation.CustomControl
         /// </summary>
         private bool ConfirmChange(int Row, int Col)
         {
-            int x = _FirstDataRow;
             QUnitID qun = _qvalTVD.QUnit.ID;
             string depComp = "TVD";
             switch (Col)
@@ -1500,9 +1499,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                         return false;
                     }
                 }
-                x++;
             }
-            // False when the row is past the last well.
+            // False when the row holds no well.
             return false;
         }
 
