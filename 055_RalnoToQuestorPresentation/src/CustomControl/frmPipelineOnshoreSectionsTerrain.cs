@@ -500,7 +500,6 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             {
                 // Adjust terrain lengths to compensate for unlocked fields
                 int n1 = n;
-                var TerrainDefnSection1 = _PipelineOnshoreSection.Properties["Length"].QUnit.ID;
                 var SectionLength1 = _PipelineOnshoreSection.Properties["Length"].ToDouble(LengthUnit);
 
                 double remain = 0;
