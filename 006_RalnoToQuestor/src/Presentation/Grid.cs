@@ -47,6 +47,9 @@ namespace RalnoTo.Questor.Presentation
                     Int32 ColWidth = GetColWidth(gfx);
                     Int32 RowHeight = GetRowHeight(gfx);
                     Rectangle GridArea = GetGridArea(gfx);
+                    // The row heading strip pushes every body column right one column, and the
+                    // column heading strip every body row down one row, so that the body does not
+                    // overlap them. Both are set before either strip is drawn.
                     Int32 RowOffset = _ShowColHeadings ? 1 : 0;
                     Int32 ColOffset = _ShowRowHeadings ? 1 : 0;
 
@@ -56,10 +59,6 @@ namespace RalnoTo.Questor.Presentation
                     {
                         // Draw the vertical line separating the row headings from the grid
                         gfx.DrawLine(ThickPen, ColWidth, GridArea.Top, ColWidth, GridArea.Bottom);
-
-                        // Pushes every body column right one column so the body does not overlap
-                        // the row heading strip.
-                        ColOffset = 1;
 
                         // Draw the row headings
                         for (Int32 i = 0; i < _NumRows; i++)
@@ -92,10 +91,6 @@ namespace RalnoTo.Questor.Presentation
                     {
                         // Draw the horizontal line separating the col headings from the grid
                         gfx.DrawLine(ThickPen, GridArea.Left, RowHeight, GridArea.Right, RowHeight);
-
-                        // Pushes every body row down one row so the body does not overlap the
-                        // column heading strip.
-                        RowOffset = 1;
 
                         // Draw the col headings
                         for (Int32 i = 0; i < _NumCols; i++)
