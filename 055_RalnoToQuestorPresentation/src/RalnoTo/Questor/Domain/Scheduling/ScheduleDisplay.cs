@@ -3185,14 +3185,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
             object objectType;
             this.cfxSchedule.HitTest(e.X, e.Y, out seriesIndex, out pointIndex, out objectType);
 
-            if ((pointIndex > -1) && ((GetBarObjectByPoint(pointIndex) ?? GetBarObjectByPoint(pointIndex + 1)) != null))
+            // A hit between bars falls back to the point above.
+            object bar = (pointIndex > -1) ? (GetBarObjectByPoint(pointIndex) ?? GetBarObjectByPoint(pointIndex + 1)) : null;
+            if (bar != null)
             {
-                this._selectedBar = GetBarObjectByPoint(pointIndex);
-                if (this._selectedBar == null)
-                {
-                    // A hit between bars falls back to the point above.
-                    this._selectedBar = GetBarObjectByPoint(pointIndex + 1);
-                }
+                this._selectedBar = bar;
 
                 var lineObject = this._selectedBar as ScheduleLineItem;
                 double mouseUnits = cfxSchedule.AxisY.PixelToValue(e.X);
