@@ -1580,8 +1580,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 					// separator is left as it is.
 					if ( strFileName.LastIndexOf( "\\" ) > 0 ) strFileName = strFileName.Substring( strFileName.LastIndexOf( "\\" ) + 1 );
 					if ( strFileName.LastIndexOf( "." ) > 0 ) strFileName = strFileName.Substring( 0, strFileName.LastIndexOf( "." ) );
-					if ( strFileName.Length > 0 )
-						_currentDatabase.SetDatabaseName( strFileName );
+					_currentDatabase.SetDatabaseName( strFileName );
 				}
 				else
 				{
