@@ -1085,7 +1085,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 // A facility without a Power subcomponent reports false, in line with the other
                 // members, which fall back to zero.
-                ProductionFacilityPowerGeneration powerGeneration = (ProductionFacilityPowerGeneration)this._ProductionFacility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.Power);
+                ProductionFacilityPowerGeneration powerGeneration = this._ProductionFacility.PowerGeneration;
                 return powerGeneration != null && powerGeneration.PowerGenerationAndDistribution.IsMicroturbine;
             }
         }
