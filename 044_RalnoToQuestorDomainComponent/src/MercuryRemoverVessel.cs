@@ -120,6 +120,11 @@ namespace RalnoTo.Questor.Domain.Component
         private double CrossSectionalAreaPerVessel_m2 => VesselsPerTrain > 0 ? MinimumVesselCrossSectionalArea_m2 / VesselsPerTrain : 0;
 
         /// <summary>
+        /// Gas flow through a single vessel of the train.
+        /// </summary>
+        private double GasFlowPerVessel_m3_sec => GasFlowAtOperatingConditions_m3_sec / Math.Max(VesselsPerTrain, 1);
+
+        /// <summary>
         /// Diameter of the vessel based on the number of vessels.
         /// </summary>
         private double DiameterPerVessel_m => Math.Sqrt((4 * CrossSectionalAreaPerVessel_m2) / Math.PI);
@@ -176,7 +181,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         private double OperatingVelocity_m_sec => Math.Min(InterstitialVelocity_m_sec, OptimalSuperficialVelocity_m_sec);
 
-        private double CalculatedDiameter_m => OperatingVelocity_m_sec > 0.0 ? Math.Sqrt((GasFlowAtOperatingConditions_m3_sec / Math.Max(VesselsPerTrain, 1) * 4.0) / OperatingVelocity_m_sec / Math.PI) : 0;
+        private double CalculatedDiameter_m => OperatingVelocity_m_sec > 0.0 ? Math.Sqrt((GasFlowPerVessel_m3_sec * 4.0) / OperatingVelocity_m_sec / Math.PI) : 0;
 
         /// <summary>
         /// Vessel diameter in m
@@ -188,7 +193,7 @@ namespace RalnoTo.Questor.Domain.Component
         /// <summary>
         /// The superficial velocity of the gas in the vessel.
         /// </summary>
-        private double SuperficialVelocityOfGasInPiping_m_sec => CrossSectionalArea_m2 > 0.0 ? GasFlowAtOperatingConditions_m3_sec / Math.Max(VesselsPerTrain, 1) / CrossSectionalArea_m2 : 0;
+        private double SuperficialVelocityOfGasInPiping_m_sec => CrossSectionalArea_m2 > 0.0 ? GasFlowPerVessel_m3_sec / CrossSectionalArea_m2 : 0;
 
         /// <summary>
         /// Height of the top or bottom section of the vessel in m.
