@@ -804,13 +804,13 @@ namespace RalnoTo.Questor.DataAccess
                 {
                     dt.DefaultView.RowFilter = sFiltercolumn + "=" + nFilter.ToString();
                 }
-                DataView dv = new DataView(dt, dt.DefaultView.RowFilter, dt.DefaultView.Sort, DataViewRowState.CurrentRows);
 
                 // Here showLegacyEntries is always false, so the clause is
-                // DisallowProjectCreation=False. It is appended to any existing filter on a copy
-                // of the shared view.
+                // DisallowProjectCreation=False. It is appended to any existing filter of the shared
+                // view, in a view of its own.
                 string legacyFilter = "DisallowProjectCreation=" + showLegacyEntries.ToString();
-                dv.RowFilter = String.IsNullOrEmpty(dv.RowFilter) ? legacyFilter : dv.RowFilter + " and " + legacyFilter;
+                string filter = dt.DefaultView.RowFilter;
+                DataView dv = new DataView(dt, String.IsNullOrEmpty(filter) ? legacyFilter : filter + " and " + legacyFilter, dt.DefaultView.Sort, DataViewRowState.CurrentRows);
 
                 for (int i = 0; i < dv.Count; i++)
                 {
