@@ -1567,15 +1567,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             //Can only insert a stage before a streamlet if there are less than 3 stages in that streamlet
-            OilProcessingMixer streamletMixer;
-            if (IsInsertionAtStreamletInletToMixer(insertionStream, equipmentAfter))
-            {
-                streamletMixer = equipmentAfter as OilProcessingMixer;
-            }
-            else
-            {
-                streamletMixer = GetStreamletMixer(equipmentAfter);
-            }
+            OilProcessingMixer streamletMixer = GetTargetStreamletMixer(insertionStream, equipmentAfter);
             // Counts only separators already in the target streamlet. The new one makes at most
             // the third.
             return streamletMixer == null
@@ -1670,6 +1662,18 @@ namespace RalnoTo.Questor.Domain.Component
             return mixerAfter != null && mixerAfter.StreamletInput == insertionStream;
         }
 
+        /// <summary>
+        /// The mixer of the streamlet that equipment inserted before equipmentAfter joins: that mixer
+        /// itself when the insertion is at its streamlet inlet, else the streamlet equipmentAfter is
+        /// part of, or null on the main stream.
+        /// </summary>
+        private OilProcessingMixer GetTargetStreamletMixer(QStream insertionStream, QFieldDevSubComponent equipmentAfter)
+        {
+            return IsInsertionAtStreamletInletToMixer(insertionStream, equipmentAfter)
+                ? (OilProcessingMixer)equipmentAfter
+                : GetStreamletMixer(equipmentAfter);
+        }
+
         ///<summary>
         /// Inserts a new piec of equipment of a specified type in the Oil Processing stream after the specified piece of 'previous' equipment.
         /// 
@@ -1709,12 +1713,9 @@ namespace RalnoTo.Questor.Domain.Component
                     // The operating pressure is set from the stream where the separator will sit,
                     // which is either its streamlet or the main stream.
                     component = ((IContainerComponent)this).CreateSubComponent((int)OilProcessingSubComponentTypes.Separator, name);
-                    var streamletMixer = IsInsertionAtStreamletInletToMixer(insertionStream, nextComponent)
-                        ? nextComponent as OilProcessingMixer
-                        : GetStreamletMixer(nextComponent);
+                    var streamletMixer = GetTargetStreamletMixer(insertionStream, nextComponent);
 
-                    if (streamletMixer != null
-                        || IsInsertionAtStreamletInletToMixer(insertionStream, nextComponent))
+                    if (streamletMixer != null)
                     {
                         SetSeparatorOperatingPressure(component as Separator, previousComponent, GetStreamletEquipment(streamletMixer));
                     }
