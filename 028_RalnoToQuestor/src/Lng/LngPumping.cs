@@ -118,12 +118,6 @@ namespace RalnoTo.Questor.Lng
 
 		private void LoadDefaults()
 		{
-			// A component built with only a display name gets the default adapter on its first
-			// calculation; an adapter passed to the constructor is kept.
-			if (_Adapter == null)
-			{
-				_Adapter = new DefaultLngPumpingAdapter();
-			}
 			CalculateLngPumping();
 		}
 		#endregion
@@ -148,6 +142,8 @@ namespace RalnoTo.Questor.Lng
 		/// </summary>
 		private QValueList CalculateLngPumping()
 		{
+			// A component built with only a display name gets the default adapter on its first
+			// calculation; an adapter passed to the constructor is kept.
 			if (_Adapter == null)
 			{
 				_Adapter = new DefaultLngPumpingAdapter();
