@@ -232,10 +232,7 @@ namespace RalnoTo.Questor.Presentation.WellpadGroupUI
                     {
                         // On "No", the wall thickness is unlocked and rebound from the flowline
                         // properties, so the entered value is no longer held.
-                        for( int i = 0; i < mqvaltxtWallThickness.QValueList.Length; i++ )
-                        {
-                            mqvaltxtWallThickness.QValueList[i].IsLocked = false;
-                        }
+                        mqvaltxtWallThickness.LockStatus = MultiLockStatus.Unlocked;
                         InitialiseFlowlineControl( _FlowlineList, mqvaltxtWallThickness, "WallThickness" );
                     }
                 }
