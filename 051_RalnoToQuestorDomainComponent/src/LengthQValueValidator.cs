@@ -51,24 +51,24 @@ namespace RalnoTo.Questor.Domain.Component
                 double InletElevationInM = _InletElevation.ToDouble(QUnitID.UnitOfLength_Meter);
                 // Abs makes the bounds the same whether the outlet is above or below the inlet.
                 double ElevationChangeInM = System.Math.Abs(_OutletElevation.ToDouble(QUnitID.UnitOfLength_Meter) - InletElevationInM);
-                double pllReducebyChangeInElevationMinimumInKM = ElevationChangeInM / 1000;
+                double pllReducebyChangeInElevationMinimumInM = ElevationChangeInM;
                 // The hypotenuse of a run ten times the rise is d·√101, about 10.05·d. For d = 200
-                // this gives √(40000 + 4000000) ≈ 2010, then 2.010 after dividing by 1000.
-                double pllReducebyChangeInElevationProposedInKM = System.Math.Pow(System.Math.Pow(ElevationChangeInM, 2) + System.Math.Pow(ElevationChangeInM * 10.0, 2), 0.5) / 1000;
+                // this gives √(40000 + 4000000) ≈ 2010 m.
+                double pllReducebyChangeInElevationProposedInM = System.Math.Pow(System.Math.Pow(ElevationChangeInM, 2) + System.Math.Pow(ElevationChangeInM * 10.0, 2), 0.5);
 
                 // The proposed bound is always at least the minimum bound, so the error test must
                 // run before the warning test. Otherwise a too-short length would only ever get
                 // the weaker warning.
-                if (dblLengthInM < pllReducebyChangeInElevationMinimumInKM * 1000)
+                if (dblLengthInM < pllReducebyChangeInElevationMinimumInM)
                 {
-                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationMinimumInKM * 1000);
+                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationMinimumInM);
                     e.StatusLevel = QValueStatusLevel.Error;
                     e.StatusText = "Pipeline section length is less than the change in elevation (" + Maths.Round(pllReducebyChangeInElevationMinimumInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr + ").";
                     return;
                 }
-                if (dblLengthInM < pllReducebyChangeInElevationProposedInKM * 1000)
+                if (dblLengthInM < pllReducebyChangeInElevationProposedInM)
                 {
-                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationProposedInKM * 1000);
+                    double pllReducebyChangeInElevationMinimumInCurrentUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.UnitCategoryOfLength, QUnitID.UnitOfLength_Meter, length_qunit.ID, pllReducebyChangeInElevationProposedInM);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = "Pipeline section length should to be at least " + Maths.Round(pllReducebyChangeInElevationMinimumInCurrentUnit, qPrecision).ToString() + " " + length_qunit.Abbr + " to achieve the change in elevation with a 10% slope";
                 }
