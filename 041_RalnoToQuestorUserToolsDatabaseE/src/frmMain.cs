@@ -1144,14 +1144,14 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 			for ( int columnIndex = 0; columnIndex < mySheetView.Columns.Count; columnIndex++ )
 			{
 				// Example: a preferred width of 80 queues 130, or 80 for the currency column.
-				int paddik = 50;
+				int padding = 50;
 				if ( columnIndex == _CURRENCY_DATA_COLUMN )
-					paddik = 0;
+					padding = 0;
 				// Widths are only queued here, not applied. This method is static, so it reaches
 				// the form's dictionary through _Instance, and the singleton must exist before any
 				// table is displayed. UpdateColumnsWidth applies the queued widths later. Example:
 				// a preferred width of 80 queues 130, or 80 for the currency column.
-				_Instance._deferredColumnWidths[ mySheetView.Columns[ columnIndex ] ] = mySheetView.GetPreferredColumnWidth( columnIndex, false, false, false ) + paddik;
+				_Instance._deferredColumnWidths[ mySheetView.Columns[ columnIndex ] ] = mySheetView.GetPreferredColumnWidth( columnIndex, false, false, false ) + padding;
 
 				switch ( columnIndex )
 				{
@@ -2537,15 +2537,15 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
             private void SetUnitColumnWidth( SheetView sheetView )
             {
                 //Get the width of the unit column
-                float paddik = 16;
+                float paddingPercent = 16;
 
                 // Units columns get at least 50, plus 16 percent. Example: a preferred width of 40
                 // gives 58, and 100 gives 116.
                 float newWidth = sheetView.GetPreferredColumnWidth( _UNITS_DATA_COLUMN, false );
                 if ( newWidth < 50 )
-                    _deferredColumnWidths[ sheetView.Columns[ _UNITS_DATA_COLUMN ] ] = 50 * ( 1 + paddik / 100 );
+                    _deferredColumnWidths[ sheetView.Columns[ _UNITS_DATA_COLUMN ] ] = 50 * ( 1 + paddingPercent / 100 );
                 else
-                    _deferredColumnWidths[ sheetView.Columns[ _UNITS_DATA_COLUMN ] ] = newWidth * ( 1 + paddik / 100 );
+                    _deferredColumnWidths[ sheetView.Columns[ _UNITS_DATA_COLUMN ] ] = newWidth * ( 1 + paddingPercent / 100 );
             }
 
             private void SetBaseDataColumnWidth()
@@ -3571,7 +3571,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 		/// </summary>
 		private void MatchPrintOptionsRowHeight( SheetView printSheetView )
 		{
-			float paddik = 15;
+			float paddingPercent = 15;
 
 			//We want to calc all the rows' preferred width and add the top empty
 			//rows so that they display correctly, first display one row down the 
@@ -3601,7 +3601,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 
 				// Data rows get 15 percent extra height, but at least 20 when the preferred height
 				// is over 20. Example: 16 gives 18.4, and 30 gives 50.
-				float extra = preferredRowHeight * paddik / 100;
+				float extra = preferredRowHeight * paddingPercent / 100;
 
 				// now, we don't want this - small fonts seem to benefit from more space,
 				// large fonts less - has to scale
