@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.ProjectViewer
     public sealed class ProjectSummaryManager
     {
         private const String _projectSummaryFileName = "qprojectsummary.xml";
-        private const String _q10ProjectFileName = "q8project.xml";
+        private const String _projectXmlFileName = "q8project.xml";
         private const String _unitsFileName = "units.xml";
 
         private const String _projectDefaultsDatabaseFileName = "QUESTOR8ProjectDefaults.mdb";
@@ -196,7 +196,7 @@ namespace RalnoTo.Questor.ProjectViewer
                 CoreUnitDatabase.LoadUnitSet(Path.Combine(tempDir, _unitsFileName));
 
                 string projectSummaryFileName = Path.Combine(tempDir, _projectSummaryFileName);
-                string q10projectFileName = Path.Combine(tempDir, _q10ProjectFileName);
+                string projectXmlFileName = Path.Combine(tempDir, _projectXmlFileName);
 
                 if (!File.Exists(projectSummaryFileName))
                 {
@@ -220,7 +220,7 @@ namespace RalnoTo.Questor.ProjectViewer
                 _readersReady.WaitOne();
                 lock (_locker)
                 {
-                    projectSummary = ProjectSummary.Parse(parseableString, q10projectFileName, fileName);
+                    projectSummary = ProjectSummary.Parse(parseableString, projectXmlFileName, fileName);
                 }
 
                 // The summary is added only after a successful parse. Nothing here rejects a file
