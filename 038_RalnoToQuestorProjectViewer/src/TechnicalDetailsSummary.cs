@@ -109,7 +109,7 @@ namespace RalnoTo.Questor.ProjectViewer
     /// </summary>
     private static IEnumerable<XElement> GetPropertyElements(XmlReader reader)
     {
-      reader.ReadToFollowing(ProjectXmlNames.FieldLevel);
+      reader.ReadToFollowing(ProjectXmlNames.ProductionProfile);
       reader.ReadToFollowing(ProjectXmlNames.Properties);
 
       using (reader = reader.ReadSubtree())
@@ -335,7 +335,7 @@ namespace RalnoTo.Questor.ProjectViewer
     /// </summary>
     private static class ProjectXmlNames
     {
-      public const string FieldLevel = "ProductionProfile";
+      public const string ProductionProfile = "ProductionProfile";
       public const string Properties = "Properties";
       public const string Item = "item";
       public const string QValue = "QValue";
