@@ -188,8 +188,7 @@ namespace RalnoTo.Questor.ProjectViewer
                 case Commands.PrintPreview:
                 case Commands.GraphData:
                     // These commands only make sense when at least one project sheet exists.
-                    var i = _reportSheetManager.Sheets.Count;
-                    e.CanExecute = i > 0;
+                    e.CanExecute = _reportSheetManager.Sheets.Count > 0;
                     break;
                 default:
                     e.CanExecute = true;
