@@ -447,7 +447,7 @@ namespace RalnoTo.Questor.UserTools.DatabaseEditor
 				{                
 					// Counts 12 tabs per 595 pixels; for example 100 pixels left gives about 2.02,
 					// rounded up to 3.
-					double tabsPerColumn	= (double)(remainingPixelsForColumn/595F*12F); 
+					double tabsPerColumn	= remainingPixelsForColumn/595F*12F; 
 					adjust = Maths.RoundUp(tabsPerColumn);
 				}
 				else
