@@ -217,7 +217,7 @@ VALUES={'OffshoreOnstreamDays':(350,'Time_Days'),'OnshoreOnstreamDays':(350,'Tim
  'tblConstant.TrenchDiameterLowerBound':(2,'Length_Inches'),'tblConstant.TrenchDiameterUpperBound':(36,'Length_Inches'),
  'TechDb.hp_oil':(35,'Pressure_Bars_absolute'),'TechDb.hp_gas':(80,'Pressure_Bars_absolute'),  # the topside's default production (oil processing inlet) pressure, 1 bara being below atmospheric: the arrival pressures TopsidesOilProcessingAdaptor falls back to
  # the production facility's design pressures, oil and gas case, which cap its oil processing's arrival pressure where no production manifold is
- # selected (ProductionFacility.5.cs ArrivalPressureBar): at a plain 1 barg every onshore inlet lay below one atmosphere; as the topside's above
+ # selected (ProductionFacility.SubComponentAdapters.cs ArrivalPressureBar): at a plain 1 barg every onshore inlet lay below one atmosphere; as the topside's above
  'TechnicalGlobalGlobalGlobalNumberValues.OilDesignPressureBarg':(35,'Design_pressure_Bar_gauge'),'TechnicalGlobalGlobalGlobalNumberValues.GasDesignPressureBarg':(80,'Design_pressure_Bar_gauge'),
  # LNG regas: a pump for each barrel a day of send-out, a berth for each cubic metre of tanker, boil-off for each cubic metre of tank
  'LngPumpingMaxUnitCapacity':(60000,'Liquid_volume_flow_Barrels_per_day'),'LngMarineInfrastructureLngTankerSize':(160000,'Liquid_volume_Cubic_metre'),'LngMarineInfrastructureUnloadingTime':(16,'Time_Hours'),

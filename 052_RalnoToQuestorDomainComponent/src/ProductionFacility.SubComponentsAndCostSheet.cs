@@ -19,8 +19,8 @@ namespace RalnoTo.Questor.Domain.Component
     /// <summary>
     /// The onshore production facility: names, sub-component configuration, the facility's own
     /// flows and functions, its cost sheet and the interfaces the rest of the program reads it
-    /// through. The process calculation sequence stands in ProductionFacility.2.cs, the cost line
-    /// engine in ProductionFacility.4.cs and the sub-component adapters in ProductionFacility.5.cs.
+    /// through. The process calculation sequence stands in ProductionFacility.Calculation.cs, the cost line
+    /// engine in ProductionFacility.CostLineEngine.cs and the sub-component adapters in ProductionFacility.SubComponentAdapters.cs.
     /// </summary>
     public partial class ProductionFacility
     {
