@@ -20,7 +20,7 @@ namespace RalnoTo.Questor.Domain.Component
     /// storage, pumping, processing, vapour handling, vapourisation, liquids storage and export,
     /// control and communications, utilities, power and civils), and a cost sheet built from
     /// them. The man-hours per cost line stand in LngRegasOnshore.cs, the metrics and the civils,
-    /// control and communications and liquid export adapters in LngRegasOnshore.2.cs.
+    /// control and communications and liquid export adapters in LngRegasOnshore.MetricsAndAdapters.cs.
     /// </summary>
     public partial class LngRegasOnshore
         : ProcurementAndConstructionComponent, IQTechnicalEngine, IQCostEngine, IQDecommDefaultCostEngine, IRecalculable,
