@@ -297,7 +297,7 @@ namespace RalnoTo.Questor.Domain.Component
             // Derated power is shaft power divided by the derating factor, so 4 MW at a factor
             // of 0.8 gives 5 MW. A derating factor of zero yields an infinite or NaN value
             // rather than an exception.
-            _qPropTE["DeratedPower"].Parse((double)(StagePower / nDeratingFactor), _PowerCalculationUnit);
+            _qPropTE["DeratedPower"].Parse(StagePower / nDeratingFactor, _PowerCalculationUnit);
             _TemperatureOut = StageDischargeTemperature;
 
             int pow_alloc_me = (int)this.TechnicalGlobalDatabase.GetItem(DataItem.COMPS_PER_TRAIN);

@@ -178,11 +178,11 @@ namespace RalnoTo.Questor.Domain.Component
         private void RetreiveQValues() {
             double? flow = _qPropTE[FeedPropertyNames.Flow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             _flow = double.IsNaN(flow.Value) ? 0 : flow.Value;
-            _temperature = (double)_qPropTE[FeedPropertyNames.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
-            _pressure = (double)_qPropTE[FeedPropertyNames.Pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
-            _CO2Content = (double)_qPropTE[FeedPropertyNames.CO2].ToDouble(QUnitID.Gas_concentration_Percentage);
-            _H2SContent = (double)_qPropTE[FeedPropertyNames.H2S].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
-            _molWeight = (double)_qPropTE[FeedPropertyNames.MolWeight].ToDouble(QUnitID.Dimensionless_Dimensionless);
+            _temperature = _qPropTE[FeedPropertyNames.Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            _pressure = _qPropTE[FeedPropertyNames.Pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
+            _CO2Content = _qPropTE[FeedPropertyNames.CO2].ToDouble(QUnitID.Gas_concentration_Percentage);
+            _H2SContent = _qPropTE[FeedPropertyNames.H2S].ToDouble(QUnitID.Gas_concentration_Parts_per_million);
+            _molWeight = _qPropTE[FeedPropertyNames.MolWeight].ToDouble(QUnitID.Dimensionless_Dimensionless);
             _process = (SulphurRemovalProcess)_qPropTE[PropertyName.Process].ToInt();
             Normalize(ref _CO2Content, ref _H2SContent);
         }
@@ -463,7 +463,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (!_qPropTE[PropertyName.SulphurPlantSelection].ToBoolean()) {
                     return null;
                 }
-                return new RalnoTo.Questor.Domain.Component.SulphurHandling.SulphurPlant((double)_qPropTE[PropertyName.SulphurProductionQuantity].ToDouble(QUnitID.Mass_per_time_tonne_per_day));
+                return new RalnoTo.Questor.Domain.Component.SulphurHandling.SulphurPlant(_qPropTE[PropertyName.SulphurProductionQuantity].ToDouble(QUnitID.Mass_per_time_tonne_per_day));
             }
         }
 

@@ -256,7 +256,7 @@ namespace RalnoTo.Questor.Lng
 
             for (int i = 0; i < CompositionArray.Length; i++)
             {
-                double PercentOfCurrentCarbon = (double)CompositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                double PercentOfCurrentCarbon = CompositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 MoleFraction = MolecularWeights[i];
                 Component = PercentOfCurrentCarbon / 100.0 * MoleFraction;
                 MMWgas += Component;
@@ -286,7 +286,7 @@ namespace RalnoTo.Questor.Lng
 
             for (int i = 0; i < CompositionArray.Length; i++)
             {
-                double PercentOfCurrentCarbon = (double)CompositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
+                double PercentOfCurrentCarbon = CompositionArray[i].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 MoleFraction = GrossESLGasHeatingValue[i];
                 HeatingValuePercentCarbon = PercentOfCurrentCarbon / 100.0 * MoleFraction;
                 HeatingValueGas += HeatingValuePercentCarbon;
