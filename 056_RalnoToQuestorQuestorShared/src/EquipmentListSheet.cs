@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Queston = FarPoint.Win.Spread.DefaultSpreadSkins;
 using Spread = FarPoint.Win.Spread;
 using Core = RalnoTo.Questor.Core;
 
@@ -183,7 +182,7 @@ namespace RalnoTo.Questor.QuestorShared
 			wbk.CellNoteIndicatorVisible = false;
 
 			// The built-in Classic skin is applied to the whole control.
-			wbk.Skin = Queston.Classic;
+			wbk.Skin = Spread.DefaultSpreadSkins.Classic;
 			wbk.VisualStyles = FarPoint.Win.VisualStyles.Auto;
 
 			// Freeze columns up to the Equipment Name column, and rows above the data block
