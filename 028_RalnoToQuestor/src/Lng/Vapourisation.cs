@@ -738,11 +738,11 @@ namespace RalnoTo.Questor.Lng
             QVHeatExchangerType.Parse(1);
 
             QVMediumFlowRate.IsLocked = false;
-            double tcrw = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
+            double lngDensity_kgm3 = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGDensity, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             double capacity = _qPropTE["Capacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
             // Density / 1000 times m3/d gives the mass rate, then it is scaled by the per-unit
             // duty share.
-            double flowRate = tcrw / 1000 * capacity;
+            double flowRate = lngDensity_kgm3 / 1000 * capacity;
             double dutyPerUnit = _qPropTE["DesignDutyPerHeatExchanger"].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
             QVMediumFlowRate.Parse(flowRate * dutyPerUnit / 100, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
