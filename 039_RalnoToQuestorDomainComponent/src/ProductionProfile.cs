@@ -190,13 +190,13 @@ namespace RalnoTo.Questor.Domain.Component
     {
       get
       {
-        IDictionary dies = new Hashtable();
+        IDictionary values = new Hashtable();
         foreach ( QValue qv in _qProp )
         {
-          QValueProxy qvew = new QValueProxy( qv );
-          dies.Add( qv.Name, qvew );
+          QValueProxy proxy = new QValueProxy( qv );
+          values.Add( qv.Name, proxy );
         }
-        return dies;
+        return values;
       }
 
       set
