@@ -1,5 +1,4 @@
 using System;
-using Queues = System.Collections.Generic;
 using Dbr = RalnoTo.Questor.DataAccess;
 using QShr = RalnoTo.Questor.QuestorShared;
 using Core = RalnoTo.Questor.Core;
