@@ -104,7 +104,7 @@ namespace RalnoTo.Questor.Domain.Component
                         {
                             // The export gas subcomponent must be a technical engine, since its
                             // compressor count is read from its properties.
-                            var GasCompExpTe = (QTECH.IQTechnicalEngine)(exportGas as QTECH.IQTechnicalEngine);
+                            var GasCompExpTe = exportGas as QTECH.IQTechnicalEngine;
                             var uptimeCompressors = GasCompExpTe.Properties["NumberOfCompressors"].ToInt();
                             if (exportGas.CompressorDriverType == GasCompression.DriverType.Turbine)
                             {
