@@ -1999,7 +1999,7 @@ namespace RalnoTo.Questor.Domain.Component
 		/// </summary>
 		public class GasCompressionPipeline
 		{
-			private QProperties _qPropTEerties;
+			private QProperties _qProperties;
 			private IQTechnicalEngine _GasCompressionTE;
 			private GasCompression _GasCompression;
 			private QValue _qvalDiameter;
@@ -2025,15 +2025,15 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				_GasCompressionTE = gasComp;
 				_GasCompression = gasComp;
-				_qPropTEerties = new QProperties();
-				_qvalDiameter = _qPropTEerties.CreateProperty( "Diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter );
-				_qvalLength = _qPropTEerties.CreateProperty( "Length", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qvalHCLiquidFlowrate = _qPropTEerties.CreateProperty( "HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
-				_qvalWaterFlowrate = _qPropTEerties.CreateProperty( "WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
-				_qvalGasFlowrate = _qPropTEerties.CreateProperty( "GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow );
+				_qProperties = new QProperties();
+				_qvalDiameter = _qProperties.CreateProperty( "Diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter );
+				_qvalLength = _qProperties.CreateProperty( "Length", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalHCLiquidFlowrate = _qProperties.CreateProperty( "HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
+				_qvalWaterFlowrate = _qProperties.CreateProperty( "WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow );
+				_qvalGasFlowrate = _qProperties.CreateProperty( "GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow );
 				QValueEnumOption[] pipelineMaterials = PipelineMaterialList.EnumOptionArray( PipelineMaterialList.All() );
-				_qvalMaterial = _qPropTEerties.CreateProperty( "Material", pipelineMaterials );
-				_qvalTemperature = _qPropTEerties.CreateProperty( "PipelineTemperature", QValueType.Real, QUnitCategoryID.Temperature );
+				_qvalMaterial = _qProperties.CreateProperty( "Material", pipelineMaterials );
+				_qvalTemperature = _qProperties.CreateProperty( "PipelineTemperature", QValueType.Real, QUnitCategoryID.Temperature );
 
 				DBReader technicalOnshoreDatabase = JetDBReader.TechnicalOnshore;
 				DBReader technicalDatabase = JetDBReader.Technical;
@@ -2050,24 +2050,24 @@ namespace RalnoTo.Questor.Domain.Component
 				}
 				_qvalTemperature.Parse( temperature, QUnitID.Temperature_Degrees_Centigrade );
 
-				_qvalPressureIn = _qPropTEerties.CreateProperty( "PressureIn", QValueType.Real, QUnitCategoryID.Pressure );
-				_qvalPressureOut = _qPropTEerties.CreateProperty( "PressureOut", QValueType.Real, QUnitCategoryID.Pressure );
+				_qvalPressureIn = _qProperties.CreateProperty( "PressureIn", QValueType.Real, QUnitCategoryID.Pressure );
+				_qvalPressureOut = _qProperties.CreateProperty( "PressureOut", QValueType.Real, QUnitCategoryID.Pressure );
 				QValueEnumOption[] lockedPressureColumns = new QValueEnumOption[]
 				{
 					new QValueEnumOption( (Int32)PipelinePressureLocked.Inlet, "Inlet pressure" ),
 					new QValueEnumOption( (Int32)PipelinePressureLocked.Outlet, "Outlet pressure" )
 				};
-				_qvalLockedPressure = _qPropTEerties.CreateProperty( PropertyName.LockedPressure, lockedPressureColumns );
+				_qvalLockedPressure = _qProperties.CreateProperty( PropertyName.LockedPressure, lockedPressureColumns );
 				_qvalLockedPressure.DisplayName = "Fixed pressure when sizing";
-				_qvalCorrosionAllowance = _qPropTEerties.CreateProperty( "CorrosionAllowance", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qvalCladdingThickness = _qPropTEerties.CreateProperty( "CladdingThickness", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qvalWallThickness = _qPropTEerties.CreateProperty( "WallThickness", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qvalGasMW = _qPropTEerties.CreateProperty( "GasMW", QValueType.Real, QUnitCategoryID.Dimensionless );
+				_qvalCorrosionAllowance = _qProperties.CreateProperty( "CorrosionAllowance", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalCladdingThickness = _qProperties.CreateProperty( "CladdingThickness", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalWallThickness = _qProperties.CreateProperty( "WallThickness", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qvalGasMW = _qProperties.CreateProperty( "GasMW", QValueType.Real, QUnitCategoryID.Dimensionless );
 				_qvalGasMW.DisplayName = "Gas molecular weight";
 				_qvalGasMW.Assign( _GasCompression.Adapter.GasMW );
-				_qPropTEerties.CreateProperty( "API", QValueType.Real, QUnitCategoryID.DensityLiquid ).
+				_qProperties.CreateProperty( "API", QValueType.Real, QUnitCategoryID.DensityLiquid ).
 					Parse( GetLiquidDensity_API( gasComp.Adapter ), QUnitID.Liquid_density_Degrees_API );
-				_qPropTEerties.CreateProperty( "BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless ).
+				_qProperties.CreateProperty( "BuckleArrestors", QValueType.Boolean, QUnitCategoryID.Dimensionless ).
 					Parse( false );
 
 				QValueEnumOption[] flowTypeOptions =
@@ -2090,23 +2090,23 @@ namespace RalnoTo.Questor.Domain.Component
 					new QValueEnumOption((Int32)FlowType.Condensate, "Condensate"),
 					new QValueEnumOption((Int32)FlowType.LNG, "LNG")
 				};
-				_qPropTEerties.CreateProperty( "FlowType", flowTypeOptions ).Parse( (Int32)FlowType.Gas );
-				_qPropTEerties.CreateProperty( "WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium ).
+				_qProperties.CreateProperty( "FlowType", flowTypeOptions ).Parse( (Int32)FlowType.Gas );
+				_qProperties.CreateProperty( "WaterDepth", QValueType.Real, QUnitCategoryID.LengthMedium ).
 					Parse( _GasCompression.Adapter.WaterDepth_m, QUnitID.Length_Metres );
-				_qPropTEerties.CreateProperty( "StandardOD", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qPropTEerties.CreateProperty( "PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qPropTEerties.CreateProperty( "SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid );
-				_qPropTEerties.CreateProperty( "SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid );
-				_qPropTEerties.CreateProperty( "GasDensity", QValueType.Real, QUnitCategoryID.DensityGas );
-				_qPropTEerties.CreateProperty( "LiquidDensity", QValueType.Real, QUnitCategoryID.DensityLiquid );
-				_qPropTEerties.CreateProperty( "GasViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid );
-				_qPropTEerties.CreateProperty( "LiquidViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid );
-				_qPropTEerties.CreateProperty( "StartPressure", QValueType.Real, QUnitCategoryID.Pressure );
-				_qPropTEerties.CreateProperty( "InletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qPropTEerties.CreateProperty( "OutletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qPropTEerties.CreateProperty( "BBInputPipelength", QValueType.Real, QUnitCategoryID.LengthMedium );
-				_qPropTEerties.CreateProperty( "InclinationAngle", QValueType.Real, QUnitCategoryID.Dimensionless );
-				_qPropTEerties.CreateProperty( "CalculateInlet", QValueType.Boolean, QUnitCategoryID.Dimensionless );
+				_qProperties.CreateProperty( "StandardOD", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qProperties.CreateProperty( "PLIDinMetres", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qProperties.CreateProperty( "SuperficialGasVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid );
+				_qProperties.CreateProperty( "SuperficialLiquidVelocity", QValueType.Real, QUnitCategoryID.SpeedFluid );
+				_qProperties.CreateProperty( "GasDensity", QValueType.Real, QUnitCategoryID.DensityGas );
+				_qProperties.CreateProperty( "LiquidDensity", QValueType.Real, QUnitCategoryID.DensityLiquid );
+				_qProperties.CreateProperty( "GasViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid );
+				_qProperties.CreateProperty( "LiquidViscosity", QValueType.Real, QUnitCategoryID.ViscosityLiquid );
+				_qProperties.CreateProperty( "StartPressure", QValueType.Real, QUnitCategoryID.Pressure );
+				_qProperties.CreateProperty( "InletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qProperties.CreateProperty( "OutletElevationm", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qProperties.CreateProperty( "BBInputPipelength", QValueType.Real, QUnitCategoryID.LengthMedium );
+				_qProperties.CreateProperty( "InclinationAngle", QValueType.Real, QUnitCategoryID.Dimensionless );
+				_qProperties.CreateProperty( "CalculateInlet", QValueType.Boolean, QUnitCategoryID.Dimensionless );
 
 				// The constructor writes the default gas delivery pressure into the parent's
 				// Pipeline_PressureOut before SetDefaults copies the parent values in. Creating a
@@ -2119,27 +2119,27 @@ namespace RalnoTo.Questor.Domain.Component
 
 			private void InitStaticValidators()
 			{
-				_qPropTEerties["GasFlow"].Validator = new GasFlowQValueValidator();
-				_qPropTEerties["Length"].Validator = new LengthQValueValidator();
-				_qPropTEerties["WallThickness"].Validator = new WallThicknessQValueValidator();
+				_qProperties["GasFlow"].Validator = new GasFlowQValueValidator();
+				_qProperties["Length"].Validator = new LengthQValueValidator();
+				_qProperties["WallThickness"].Validator = new WallThicknessQValueValidator();
 				// Offshore validators do not depend on the material, so they are set once here.
 				// The onshore ones are added at sizing time.
 				if ( _GasCompression.IsParentComponentOffshore )
 				{
-					_qPropTEerties["PipelineTemperature"].Validator = new FluidTemperatureQValueValidator();
-					_qPropTEerties["PressureIn"].Validator = new PressureQValueValidator();
-					_qPropTEerties["PressureOut"].Validator = new PressureQValueValidator();
+					_qProperties["PipelineTemperature"].Validator = new FluidTemperatureQValueValidator();
+					_qProperties["PressureIn"].Validator = new PressureQValueValidator();
+					_qProperties["PressureOut"].Validator = new PressureQValueValidator();
 				}
 			}
 
 			private void InitDynamicValidators()
 			{
-				_qPropTEerties["CorrosionAllowance"].Validator = new CorrosionAllowanceQValueValidator( _qPropTEerties["Material"], _qPropTEerties["WallThickness"] );
+				_qProperties["CorrosionAllowance"].Validator = new CorrosionAllowanceQValueValidator( _qProperties["Material"], _qProperties["WallThickness"] );
 				if ( !_GasCompression.IsParentComponentOffshore )
 				{
-					_qPropTEerties["PipelineTemperature"].Validator = new OnshoreFluidTemperatureQValueValidator( _qPropTEerties["Material"], _qPropTEerties["FlowType"] );
-					_qPropTEerties["PressureIn"].Validator = new OnshoreLinePressureQValueValidator( _qPropTEerties["Material"] );
-					_qPropTEerties["PressureOut"].Validator = new OnshoreLinePressureQValueValidator( _qPropTEerties["Material"] );
+					_qProperties["PipelineTemperature"].Validator = new OnshoreFluidTemperatureQValueValidator( _qProperties["Material"], _qProperties["FlowType"] );
+					_qProperties["PressureIn"].Validator = new OnshoreLinePressureQValueValidator( _qProperties["Material"] );
+					_qProperties["PressureOut"].Validator = new OnshoreLinePressureQValueValidator( _qProperties["Material"] );
 				}
 			}
 
@@ -2155,10 +2155,10 @@ namespace RalnoTo.Questor.Domain.Component
 				// rather than in the constructor.
 				InitDynamicValidators();
 				LineUsage lineUsage = CalculateLineUsage();
-				PipelineSizing.Calculate( _qPropTEerties, false, false, lineUsage );
+				PipelineSizing.Calculate( _qProperties, false, false, lineUsage );
 				if ( lineUsage == LineUsage.OffshorePipeline )
 				{
-					DiameterSizingHelper.ResizeOffshorePipelineIfMaximumExceeded( _qPropTEerties, DiameterList );
+					DiameterSizingHelper.ResizeOffshorePipelineIfMaximumExceeded( _qProperties, DiameterList );
 				}
 			}
 
@@ -2167,8 +2167,8 @@ namespace RalnoTo.Questor.Domain.Component
 			/// </summary>
 			public void CreateDiameterList()
 			{
-				DiameterList diameters = DiameterHandler.CreateDiameterList( _qPropTEerties["Material"] );
-				diameters.ForceUnlockInvalidDiameter( _qPropTEerties["Diameter"] );
+				DiameterList diameters = DiameterHandler.CreateDiameterList( _qProperties["Material"] );
+				diameters.ForceUnlockInvalidDiameter( _qProperties["Diameter"] );
 				DiameterList = diameters;
 			}
 
@@ -2186,7 +2186,7 @@ namespace RalnoTo.Questor.Domain.Component
 			/// </summary>
 			public void CreateDefaultPressures()
 			{
-				PipelineSizing.CreateDefaultPressures( _qPropTEerties );
+				PipelineSizing.CreateDefaultPressures( _qProperties );
 			}
 
 			/// <summary>
@@ -2194,7 +2194,7 @@ namespace RalnoTo.Questor.Domain.Component
 			/// </summary>
 			public void SetDefaultPressures()
 			{
-				PipelineSizing.SetDefaultPressures( _qPropTEerties );
+				PipelineSizing.SetDefaultPressures( _qProperties );
 			}
 
 			/// <summary>
@@ -2484,7 +2484,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				get
 				{
-					return _qPropTEerties["DefaultInletPressure"];
+					return _qProperties["DefaultInletPressure"];
 				}
 			}
 
@@ -2492,7 +2492,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				get
 				{
-					return _qPropTEerties["DefaultOutletPressure"];
+					return _qProperties["DefaultOutletPressure"];
 				}
 			}
 
@@ -2501,11 +2501,11 @@ namespace RalnoTo.Questor.Domain.Component
 				get
 				{
 					// The default pressures are created on first access when they are missing.
-					if ( !_qPropTEerties.ItemExists( "DefaultPressureLocked" ) )
+					if ( !_qProperties.ItemExists( "DefaultPressureLocked" ) )
 					{
-						PipelineSizing.SetDefaultPressures( _qPropTEerties );
+						PipelineSizing.SetDefaultPressures( _qProperties );
 					}
-					return _qPropTEerties["DefaultPressureLocked"];
+					return _qProperties["DefaultPressureLocked"];
 				}
 			}
 
@@ -2513,7 +2513,7 @@ namespace RalnoTo.Questor.Domain.Component
 			{
 				get
 				{
-					return _qPropTEerties["GasMW"];
+					return _qProperties["GasMW"];
 				}
 			}
 
