@@ -258,9 +258,9 @@ namespace RalnoTo.Questor.Onshore
                     // CalculateExportRate overwrites it. A zero combined import rate gives a
                     // division by zero, and the NaN lasts only until the zero-rate reset a few
                     // lines below.
-                    double dblLiquidfractultORATE = _qPropTE["OilAndWaterExportPipeline_LiquidFlowrate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) / dblImportRate_Mbbld;
-                    double dblHCLiquidFlowrate = _Adapter.ImportRateOil_Mbbld * dblLiquidfractultORATE;
-                    double dblWaterFlowrate = _Adapter.ImportRateWater_Mbbld * dblLiquidfractultORATE;
+                    double dblLiquidFraction = _qPropTE["OilAndWaterExportPipeline_LiquidFlowrate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) / dblImportRate_Mbbld;
+                    double dblHCLiquidFlowrate = _Adapter.ImportRateOil_Mbbld * dblLiquidFraction;
+                    double dblWaterFlowrate = _Adapter.ImportRateWater_Mbbld * dblLiquidFraction;
                     _qPropTE["OilAndWaterExportPipeline_LiquidFlowrate"].Parse(dblHCLiquidFlowrate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                     _qPropTE["OilAndWaterExportPipeline_WaterFlowrate"].Parse(dblWaterFlowrate, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                     _qvalueManager.ResetProductQValuesToNull(ProductType.Oil);
