@@ -654,12 +654,12 @@ namespace RalnoTo.Questor.Domain.Component
             else
             {
                 CalculateContactorWeight(actualFlow, lowPressure, gasDensity, liquidDensity, 14.0, out sweetContactorArea);
-                double adequacy = _qPropTE[PropertyName.DesignCapPerTrain].ToDouble();
+                double designCapacityPercent = _qPropTE[PropertyName.DesignCapPerTrain].ToDouble();
 
                 // The argument order differs from the parameter names. Circulation mass goes to
                 // AmineMW, density to SolventRho, pickup to AmineSol, material factor to
                 // AminePickup, and solution rate to RegenDuty.
-                CalculateAmineRegenerator(_process, _column, _offshore, (int)_trains, adequacy, _flow, _pressure, _temperature,
+                CalculateAmineRegenerator(_process, _column, _offshore, (int)_trains, designCapacityPercent, _flow, _pressure, _temperature,
                                                             _CO2Content, _CO2Left, _H2SContent, _H2SLeft,
                                                             circulationMass, solventDensity, percentagePickup,
                                                             materialFactor, amineSolutionRate, _contactorHeight,
