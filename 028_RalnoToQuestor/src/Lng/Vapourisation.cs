@@ -348,10 +348,10 @@ namespace RalnoTo.Questor.Lng
                 ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerSeaChestPressure, seawaterPumpDifferentialPressure);
                 double dSeaWaterFlowRateOpenRackLps = seawaterFlowrate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second) * 1000.0;
                 double dVapouriserFudgeFactorPump = ((DBReader)JetDBReader.TechnicalGlobal).GetItem(DataItem.LNGVaporizerPumpDifferential, QUnitID.Dimensionless_Dimensionless);
-                double dSeaChestPressureNewtons = seawaterPumpDifferentialPressure.ToDouble(QUnitID.Pressure_Millimetres_water) / 1000.0;
+                double dSeaChestHeadMetresWater = seawaterPumpDifferentialPressure.ToDouble(QUnitID.Pressure_Millimetres_water) / 1000.0;
                 // Flow in L/s times head in m water column / 36 gives the pump power figure. The
                 // database factor divides it as a further factor.
-                double dSeaWaterPumpPower = dSeaWaterFlowRateOpenRackLps * dSeaChestPressureNewtons / (36 * dVapouriserFudgeFactorPump);
+                double dSeaWaterPumpPower = dSeaWaterFlowRateOpenRackLps * dSeaChestHeadMetresWater / (36 * dVapouriserFudgeFactorPump);
 
                 seawaterTotalPumpPower.Parse(dSeaWaterPumpPower, QUnitID.Mechanical_power_Kilowatts);
                 // One pump per 5 MW plus two, truncated by the int cast, and never fewer than 2.
