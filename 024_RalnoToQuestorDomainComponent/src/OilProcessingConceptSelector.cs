@@ -85,13 +85,13 @@ namespace RalnoTo.Questor.Domain.Component
 		{	 
 			// Reads the target output water percentage for this concept from the technical data
 			// table, using the concept's numeric value as the row key.
-			return _techGlobal.GetItemFromTable<int>((DataItem)131000, (double)concept, 131003, 131002, QUnitID.Dimensionless_Dimensionless );
+			return _techGlobal.GetItemFromTable<int>((DataItem)131000, (double)concept, (int)TabOilProcessingProductionSpec.OP_ProductSpecID, (int)TabOilProcessingProductionSpec.OP_ProductSpecDehydration, QUnitID.Dimensionless_Dimensionless );
 		}
 		private bool GetDesaltRequired(Concepts concept)
 		{	 
 			// The table stores the desalt flag as an integer, and any non-zero value reads as
 			// true.
-			return Convert.ToBoolean(_techGlobal.GetItemFromTable<int>((DataItem)131000, (double)concept, 131003, 131004, QUnitID.Dimensionless_Dimensionless));
+			return Convert.ToBoolean(_techGlobal.GetItemFromTable<int>((DataItem)131000, (double)concept, (int)TabOilProcessingProductionSpec.OP_ProductSpecID, (int)TabOilProcessingProductionSpec.OP_ProductSpecDesaltReq, QUnitID.Dimensionless_Dimensionless));
 		}
 
 		/// <summary>
