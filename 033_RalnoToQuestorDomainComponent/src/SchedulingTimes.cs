@@ -94,11 +94,11 @@ namespace RalnoTo.Questor.Domain.Component
                 case SchedulingActivityCode.WorkoverText:
                     if (predrilling)
                     {                      
-                        dataItem = 502815;
+                        dataItem = (int)tblDRSchedulePlatPreDrill.DesignDur;
                     }
                     else
                     {                        
-                        dataItem = 502615;
+                        dataItem = (int)tblDRSchedulePlat.DesignDur;
                     }
 
                     break;
@@ -150,11 +150,11 @@ namespace RalnoTo.Questor.Domain.Component
                 case SchedulingActivityCode.WorkoverText:
                     if (predrilling)
                     {
-                        dataItem = 502915;
+                        dataItem = (int)tblDRScheduleSSPreDrill.DesignDur;
                     }
                     else
                     {                       
-                        dataItem = 502715;
+                        dataItem = (int)tblDRScheduleSS.DesignDur;
                     }
 
                     break;
@@ -202,7 +202,7 @@ namespace RalnoTo.Questor.Domain.Component
             switch (activityCode)
             {
                 case SchedulingActivityCode.WorkoverText:
-                    dataItem = 502615;
+                    dataItem = (int)tblDRScheduleExplo.DesignDur;
 
                     break;
                 case SchedulingActivityCode.ConductorSetupText:
@@ -243,7 +243,7 @@ namespace RalnoTo.Questor.Domain.Component
             switch (activityCode)
             {
                 case SchedulingActivityCode.WorkoverText:
-                    dataItem = 502615;
+                    dataItem = (int)tblDRScheduleExplo.DesignDur;
 
                     break;
                 case SchedulingActivityCode.ConductorSetupText:
@@ -560,38 +560,38 @@ namespace RalnoTo.Questor.Domain.Component
                 case SchedulingActivityCode.WorkoverText:
                     if (predrilling)
                     {                        
-                        dataItem = 502805;
+                        dataItem = (int)tblDRSchedulePlatPreDrill.DesignLag;
                     }
                     else
                     {                       
-                        dataItem = 502605;
+                        dataItem = (int)tblDRSchedulePlat.DesignLag;
                     }
                     break;
                 case SchedulingActivityCode.ConductorSetupText:
                     if (predrilling)
                     {                        
-                        dataItem = 502825;
+                        dataItem = (int)tblDRSchedulePlatPreDrill.EquipmentLag;
                     }
                     else
                     {                       
-                        dataItem = 502625;
+                        dataItem = (int)tblDRSchedulePlat.EquipmentLag;
                     }
                     break;
                 case SchedulingActivityCode.DrillingText:
                     if (predrilling)
                     {                       
-                        dataItem = 502835;
+                        dataItem = (int)tblDRSchedulePlatPreDrill.MaterialsLag;
                     }
                     else
                     {                       
-                        dataItem = 502635;
+                        dataItem = (int)tblDRSchedulePlat.MaterialsLag;
                     }
                     break;
                 // Without predrilling, casing returns no data item, leaving -1 as the lookup key.
                 case SchedulingActivityCode.CasingText:
                     if (predrilling)
                     {                       
-                        dataItem = 502855;
+                        dataItem = (int)tblDRSchedulePlatPreDrill.PreDrillLag;
                     }
                     break;
                 case SchedulingActivityCode.CompletionText:
@@ -605,11 +605,11 @@ namespace RalnoTo.Questor.Domain.Component
                         {
                             if (predrilling)
                             {
-                                dataItem = 502845;
+                                dataItem = (int)tblDRSchedulePlatPreDrill.DrillLag;
                             }
                             else
                             {
-                                dataItem = 502645;
+                                dataItem = (int)tblDRSchedulePlat.DrillLag;
                             }
                         }
                         else
@@ -632,16 +632,16 @@ namespace RalnoTo.Questor.Domain.Component
             switch (activityCode)
             {
                 case SchedulingActivityCode.WorkoverText:                   
-                    dataItem = 502605;
+                    dataItem = (int)tblDRScheduleExplo.DesignLag;
                     break;
                 case SchedulingActivityCode.ConductorSetupText:
-                    dataItem = 502625;
+                    dataItem = (int)tblDRScheduleExplo.EquipmentLag;
                     break;
                 case SchedulingActivityCode.DrillingText:
-                    dataItem = 502635;
+                    dataItem = (int)tblDRScheduleExplo.MaterialsLag;
                     break;
                 case SchedulingActivityCode.CompletionText:
-                    dataItem = 502645;
+                    dataItem = (int)tblDRScheduleExplo.DrillLag;
                     break;
                 default:
                     break;
@@ -660,40 +660,40 @@ namespace RalnoTo.Questor.Domain.Component
                 case SchedulingActivityCode.WorkoverText:
                     if (predrilling)
                     {                       
-                        dataItem = 502905;
+                        dataItem = (int)tblDRScheduleSSPreDrill.DesignLag;
                     }
                     else
                     {                        
-                        dataItem = 502705;
+                        dataItem = (int)tblDRScheduleSS.DesignLag;
                     }
 
                     break;
                 case SchedulingActivityCode.ConductorSetupText:
                     if (predrilling)
                     {                       
-                        dataItem = 502925;
+                        dataItem = (int)tblDRScheduleSSPreDrill.EquipmentLag;
                     }
                     else
                     {                      
-                        dataItem = 502725;
+                        dataItem = (int)tblDRScheduleSS.EquipmentLag;
                     }
 
                     break;
                 case SchedulingActivityCode.DrillingText:
                     if (predrilling)
                     {                        
-                        dataItem = 502935;
+                        dataItem = (int)tblDRScheduleSSPreDrill.MaterialsLag;
                     }
                     else
                     {                       
-                        dataItem = 502735;
+                        dataItem = (int)tblDRScheduleSS.MaterialsLag;
                     }
 
                     break;
                 case SchedulingActivityCode.CasingText:
                     if (predrilling)
                     {                        
-                        dataItem = 502945;
+                        dataItem = (int)tblDRScheduleSSPreDrill.PreDrillLag;
                     }
 
                     break;
@@ -706,11 +706,11 @@ namespace RalnoTo.Questor.Domain.Component
                         {
                             if (predrilling)
                             {
-                                dataItem = 502955;
+                                dataItem = (int)tblDRScheduleSSPreDrill.DrillLag;
                             }
                             else
                             {                               
-                                dataItem = 502745;
+                                dataItem = (int)tblDRScheduleSS.DrillLag;
                             }
                         }
                         else
