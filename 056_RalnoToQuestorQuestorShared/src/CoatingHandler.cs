@@ -25,13 +25,13 @@ namespace RalnoTo.Questor.QuestorShared
                 (DataItem) 311701,
                 nominalDiameterIn,
                 300102,
-                (QUnitID) QUnitID.Length_Inches,
+                QUnitID.Length_Inches,
                 301102,
-                (QUnitID) QUnitID.Area_Square_metre);
+                QUnitID.Area_Square_metre);
             var coatingCostSheetUnitRate = CoreUnitDatabase.Convert(
-                (CoreUnitCategoryID) CoreUnitCategoryID.Area,
+                CoreUnitCategoryID.Area,
                 coatingCostSheetQuantityUnitId,
-                (QUnitID) QUnitID.Area_Square_metre,
+                QUnitID.Area_Square_metre,
                 coatingModelUnitRate);
 
             return coatingCostSheetUnitRate;
@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.QuestorShared
                 (DataItem) 7100401,
                 lineDiameterIn,
                 7100401,
-                (QUnitID) QUnitID.Length_Inches,
+                QUnitID.Length_Inches,
                 7100431,
                 coatingCostSheetQuantityUnitId);
         }

@@ -26,7 +26,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             // The diameter number is printed unconverted next to the default length unit
             // abbreviation, so the caller must pass it in that unit.
-            string diameterValueUnitString = $"{diameter} {UnitHandler.DefaultUnitAbbreviation((QUnitCategoryID)QUnitCategoryID.LengthMedium)}";
+            string diameterValueUnitString = $"{diameter} {UnitHandler.DefaultUnitAbbreviation(QUnitCategoryID.LengthMedium)}";
             string materialString = PipelineSizing.MaterialTypeStringEn(pipelineMaterial);
 
 
@@ -43,7 +43,7 @@ namespace RalnoTo.Questor.QuestorShared
                 default:
                     // Wall thickness is given in inches and shown converted to the default wall
                     // thickness unit.
-                    string tString = UnitHandler.ValueInDefaultUnitDisplayString( wallThickness_in, (QUnitID)QUnitID.Length_Inches, (QUnitCategoryID)QUnitCategoryID.PipelineWalls);
+                    string tString = UnitHandler.ValueInDefaultUnitDisplayString( wallThickness_in, QUnitID.Length_Inches, QUnitCategoryID.PipelineWalls);
                     return $@"Linepipe (D = {diameterValueUnitString}, t = {tString}, {materialString})";
             }
         }

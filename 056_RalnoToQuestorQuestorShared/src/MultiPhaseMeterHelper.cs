@@ -48,7 +48,7 @@ namespace RalnoTo.Questor.QuestorShared
                         // Onshore and topsides switch between low and high pressure rates at the
                         // production design pressure; subsea does not set a switch pressure and
                         // uses four pressure columns instead.
-                        var dblProductionStudyDesignPressure_psig = _dbThisCostReader.GetItem((DataItem) 9605801, (QUnitID) QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
+                        var dblProductionStudyDesignPressure_psig = _dbThisCostReader.GetItem((DataItem) 9605801, QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
                         var dblProductionStudyDesignPressure_barg = DesignPressure.CalculateProductionDesignPressure_barg(dblProductionStudyDesignPressure_psig);
                         _switchPressure_barg = dblProductionStudyDesignPressure_barg;
                         _MFMCostTable = (DataItem) 9605901;
@@ -70,7 +70,7 @@ namespace RalnoTo.Questor.QuestorShared
                     break;
                 case MultiPhaseMeterLocation.Topsides:
                     {
-                        var dblProductionStudyDesignPressure_psig = dbCostReader.GetItem((DataItem) 5041, (QUnitID) QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
+                        var dblProductionStudyDesignPressure_psig = dbCostReader.GetItem((DataItem) 5041, QUnitID.Design_pressure_Pounds_per_square_inch_gauge);
                         var dblProductionStudyDesignPressure_barg = DesignPressure.CalculateProductionDesignPressure_barg(dblProductionStudyDesignPressure_psig);
                         _switchPressure_barg = dblProductionStudyDesignPressure_barg;
                         _MFMCostTable = (DataItem) 5051;
@@ -85,15 +85,15 @@ namespace RalnoTo.Questor.QuestorShared
 
             //the information above sets up the specifics of the logic to find the unit rate. Now setup the
             // flow boundaries that define the rate boundaries for each cost
-            QUnitCategory ucFlowUnits = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID) QUnitCategoryID.LiquidVolumeFlow);
+            QUnitCategory ucFlowUnits = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow);
             string cUnitAbbrev_bbl_per_day = ucFlowUnits.DefaultQUnit.Abbr;
             // Mbblpd to default-unit factor for the range text only; stored bounds stay in Mbblpd.
-            double cMbbld_factor = ucFlowUnits.Convert((QUnitID) QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, ucFlowUnits.DefaultQUnit.ID, 1);
+            double cMbbld_factor = ucFlowUnits.Convert(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, ucFlowUnits.DefaultQUnit.ID, 1);
             QPrecision Precision3Digits = new QPrecision(QPrecisionType.SignificantFigures, 3);
             string cActualRangeFormat = " ({0}-{1} {2})";
 
             //note: MultiPhaseCostSheet has range from low to high Mbpd; but Production Study has more than one row of each location; test on flow 
-            var MFMCostFlows = _dbThisCostReader.GetList<int>(_MFMCostTable,_LiquidFlowRateColumn,(QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            var MFMCostFlows = _dbThisCostReader.GetList<int>(_MFMCostTable,_LiquidFlowRateColumn,QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             double LowFlow_Mbblpd = 0;
             int MeterRangeCounter = 1;
             var lastCostItemName = string.Empty;
@@ -238,7 +238,7 @@ namespace RalnoTo.Questor.QuestorShared
                 int pressureID = GetPressureColumnID(designPressure_barg);
                 // Each meter is priced at its own flow and pressure, and the range rate is their
                 // plain average.
-                var rate = _dbThisCostReader.GetItemFromTable(_MFMCostTable,flow_Mbblpd,_LiquidFlowRateColumn,(QUnitID) QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
+                var rate = _dbThisCostReader.GetItemFromTable(_MFMCostTable,flow_Mbblpd,_LiquidFlowRateColumn,QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
                 unitRateSum += rate;
             }
 
@@ -247,7 +247,7 @@ namespace RalnoTo.Questor.QuestorShared
             if (numMeters == 0)
             {
                 int pressureID = GetPressureColumnID(defaultDesignPressure_barg);
-                unitRate = _dbThisCostReader.GetItemFromTable(_MFMCostTable, Math.Abs(flow_Mbblpd_high), _LiquidFlowRateColumn, (QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
+                unitRate = _dbThisCostReader.GetItemFromTable(_MFMCostTable, Math.Abs(flow_Mbblpd_high), _LiquidFlowRateColumn, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
             }
             else
             {
@@ -266,8 +266,8 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 // The subsea column selector takes a pressure property, so the barg value is
                 // wrapped before choosing among 3000, 5000, 10000 and 15000 psig columns.
-                var dp = new QProperties().CreateProperty(@"DesignPressure",QValueType.Real,(QUnitCategoryID) QUnitCategoryID.Pressure);
-                dp.Parse(designPressure_barg, (QUnitID) QUnitID.Design_pressure_Bar_gauge);
+                var dp = new QProperties().CreateProperty(@"DesignPressure",QValueType.Real,QUnitCategoryID.Pressure);
+                dp.Parse(designPressure_barg, QUnitID.Design_pressure_Bar_gauge);
                 idx = DesignPressure.SelectDesignPressureDataColumn(dp, _UnitCost3000psig, _UnitCost5000psig, _UnitCost10000psig, _UnitCost15000psig);
             }
             else if (designPressure_barg > _switchPressure_barg)
@@ -288,7 +288,7 @@ namespace RalnoTo.Questor.QuestorShared
             double flow_Mbblpd_high = _meterRange[costItemName].HighFlow_Mbblpd;
             int pressureID = GetPressureColumnID(designPressure_barg);
             // Same lookup as the no-meters case of GetMultiPhaseMeterUnitRate.
-            return _dbThisCostReader.GetItemFromTable(_MFMCostTable, Math.Abs(flow_Mbblpd_high), _LiquidFlowRateColumn, (QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
+            return _dbThisCostReader.GetItemFromTable(_MFMCostTable, Math.Abs(flow_Mbblpd_high), _LiquidFlowRateColumn, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, pressureID, QUnitID.Dimensionless_Dimensionless);
         }
 
         public string GetMultiPhaseMeterRangeText(double flow_Mbblpd)

@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.QuestorShared
         {
             _liquidFlow = liquidFlow;
             // The largest flow in the table is taken as the capacity of a single meter.
-            _MaxFlowrate_Mbblpd = dbThisCostReader.GetMaxFromTable(DataTable,LiquidFlowColumn,LiquidFlowColumn,(QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            _MaxFlowrate_Mbblpd = dbThisCostReader.GetMaxFromTable(DataTable,LiquidFlowColumn,LiquidFlowColumn,QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
         }
 
         public void Validate(QValueValidatorOptions e)
@@ -30,10 +30,10 @@ namespace RalnoTo.Questor.QuestorShared
                 // Flow equal to the maximum does not warn.
                 if (flow_Mbblpd > _MaxFlowrate_Mbblpd)
                 {
-                    var ucFlowUnits = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID)QUnitCategoryID.LiquidVolumeFlow);
+                    var ucFlowUnits = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LiquidVolumeFlow);
                     e.StatusLevel = QValueStatusLevel.Warning;
                     e.StatusText = StaticRangeQValueValidator.CreateMessage(@"Gross liquid flowrate (#qvalue#) is greater than the maximum recommended flow for a single multiphase meter (#limit#)",
-                        ucFlowUnits.ID, (QUnitID)ucFlowUnits.DefaultQUnit.ID, (QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flow_Mbblpd, (QUnitID)QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, _MaxFlowrate_Mbblpd);
+                        ucFlowUnits.ID, ucFlowUnits.DefaultQUnit.ID, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flow_Mbblpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, _MaxFlowrate_Mbblpd);
                 }
             }
         }
