@@ -52,9 +52,9 @@ namespace RalnoTo.Questor.QuestorShared
                         var dblProductionStudyDesignPressure_barg = DesignPressure.CalculateProductionDesignPressure_barg(dblProductionStudyDesignPressure_psig);
                         _switchPressure_barg = dblProductionStudyDesignPressure_barg;
                         _MFMCostTable = (DataItem) 9605901;
-                        _LiquidFlowRateColumn = 9605931;
-                        _UnitCostLowPColumn = 9605951;
-                        _UnitCostHighPColumn = 9605971;
+                        _LiquidFlowRateColumn = (int)tblOnMfmUnitCost.LiquidFlowrate;
+                        _UnitCostLowPColumn = (int)tblOnMfmUnitCost.MfmUnitCostLowP;
+                        _UnitCostHighPColumn = (int)tblOnMfmUnitCost.MfmUnitCostHighP;
                     }
                     break;
                 case MultiPhaseMeterLocation.Subsea:

@@ -34,7 +34,7 @@ namespace RalnoTo.Questor.QuestorShared
                 // range.
                 _qPropTE["MultiphaseMeterSelected"].Validator =
                     new MultiphaseMeterSelectedQValueValidator(CostOnshoreDatabase, (DataItem)9605901,
-                    9605931, delegate()
+                    (int)tblOnMfmUnitCost.LiquidFlowrate, delegate()
                     {
                         return MultiphaseMeterLiquidFlow_Mbblpd;
                     });
