@@ -21,22 +21,22 @@ namespace RalnoTo.Questor.Domain.Component
 			_Defaults = new QProperties();
 			_Defaults.CreateProperty("MainProduct", QValueType.Boolean, 0).Parse(true);
 			// Elevation defaults to 100 in the unit given here.
-			_Defaults.CreateProperty("Elevation", QValueType.Real, (QUnitCategoryID)2000).Parse(100.0, (QUnitID)1000);
+			_Defaults.CreateProperty("Elevation", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(100.0, QUnitID.Length_Metres);
 			// Distance defaults to 150 in the unit given here.
-			_Defaults.CreateProperty("DistancePFToTF", QValueType.Real, (QUnitCategoryID)1000).Parse(150.0, (QUnitID)1010);
-			_Defaults.CreateProperty("DistancePFToWG", QValueType.Real, (QUnitCategoryID)1000).Parse(150.0, (QUnitID)1010);
+			_Defaults.CreateProperty("DistancePFToTF", QValueType.Real, QUnitCategoryID.LengthLong).Parse(150.0, QUnitID.Length_Kilometres);
+			_Defaults.CreateProperty("DistancePFToWG", QValueType.Real, QUnitCategoryID.LengthLong).Parse(150.0, QUnitID.Length_Kilometres);
 			_Defaults.CreateProperty("PowerFromGridRequired", QValueType.Boolean, 0).Parse(false);
 			// Line and manhour figures default to zero, so they add nothing to an estimate unless
 			// set elsewhere.
-			_Defaults.CreateProperty("LinesPF", QValueType.Real, (QUnitCategoryID)1000).Parse(0.0);
-			_Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Real, (QUnitCategoryID)28000).Parse(0.0);
-			_Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Real, (QUnitCategoryID)28000).Parse(0.0);			
+			_Defaults.CreateProperty("LinesPF", QValueType.Real, QUnitCategoryID.LengthLong).Parse(0.0);
+			_Defaults.CreateProperty("ProductionFacilityManhours", QValueType.Real, QUnitCategoryID.ManHours).Parse(0.0);
+			_Defaults.CreateProperty("TerminalFacilityManhours", QValueType.Real, QUnitCategoryID.ManHours).Parse(0.0);			
 			// Facility counts are stored as doubles and converted with ToInt in their getters, so
 			// the default of 0.0 comes out as 0.
-			_Defaults.CreateProperty("NumberOfRegasificationFacilities", QValueType.Real, (QUnitCategoryID)1000).Parse(0.0);
-			_Defaults.CreateProperty("DistributionOnlyRegasificationFacilities", QValueType.Real, (QUnitCategoryID)1000).Parse(0.0);
-			_Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Real, (QUnitCategoryID)28000).Parse(0.0);
-			_Defaults.CreateProperty("WellManhours", QValueType.Real, (QUnitCategoryID)28000).Parse(0.0);
+			_Defaults.CreateProperty("NumberOfRegasificationFacilities", QValueType.Real, QUnitCategoryID.LengthLong).Parse(0.0);
+			_Defaults.CreateProperty("DistributionOnlyRegasificationFacilities", QValueType.Real, QUnitCategoryID.LengthLong).Parse(0.0);
+			_Defaults.CreateProperty("RegasificationFacilityManhours", QValueType.Real, QUnitCategoryID.ManHours).Parse(0.0);
+			_Defaults.CreateProperty("WellManhours", QValueType.Real, QUnitCategoryID.ManHours).Parse(0.0);
 			_Defaults.CreateProperty("RailExportRequired", QValueType.Boolean, 0).Parse(false);
 		}
 

@@ -46,7 +46,7 @@ namespace RalnoTo.Questor.Domain.Component
         // Plot area uses the turbine chosen, power in unit 7020, the train count and the scrubber
         // area.
         var area = CalculateArea(CompressorDriverType, _qPropTE["TurbineID"].ToInt(),
-          _qPropTE["Power"].ToDouble((QUnitID)7020), NumberOfTrains, _qPropTE["ScrubberArea"].ToDouble((QUnitID)2000));
+          _qPropTE["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts), NumberOfTrains, _qPropTE["ScrubberArea"].ToDouble(QUnitID.Area_Square_metre));
 
         // Add foundation area to the main area
         area += _qPropTE["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
@@ -91,16 +91,16 @@ namespace RalnoTo.Questor.Domain.Component
     private void ResetProperties()
     {
       _qPropTE.CreateProperty("CompressorType", _enumOptionListCompressorType);
-      _qPropTE.CreateProperty("Power", (QValueType)1, (QUnitCategoryID)15000);
-      _qPropTE.CreateProperty("DeratedPower", (QValueType)1, (QUnitCategoryID)15000).DisplayName = "Derated power";
-      _qPropTE.CreateProperty("DeratingFactor", (QValueType)1, (QUnitCategoryID)0);
+      _qPropTE.CreateProperty("Power", (QValueType)1, QUnitCategoryID.PowerLarge);
+      _qPropTE.CreateProperty("DeratedPower", (QValueType)1, QUnitCategoryID.PowerLarge).DisplayName = "Derated power";
+      _qPropTE.CreateProperty("DeratingFactor", (QValueType)1, QUnitCategoryID.Dimensionless);
       _qPropTE.CreateProperty("DriverType", _enumOptionListDriverTypeCentrifugal);
       _qPropTE.CreateProperty("DriverTypeReciprocating", _enumOptionListDriverTypeReciprocating);
 
       QValueEnumOption[] turbineID = ((TurbineData)Turbine).GetTurbineEnumOptionsList();
       _qPropTE.CreateProperty("TurbineID", turbineID);
-      _qPropTE.CreateProperty("CompressorWeight", (QValueType)1, (QUnitCategoryID)13000);
-      _qPropTE.CreateProperty("ScrubbersWeight", (QValueType)1, (QUnitCategoryID)13000);
+      _qPropTE.CreateProperty("CompressorWeight", (QValueType)1, QUnitCategoryID.MassLarge);
+      _qPropTE.CreateProperty("ScrubbersWeight", (QValueType)1, QUnitCategoryID.MassLarge);
 
       QValueEnumOption[] coolerOptions = new QValueEnumOption[]
       {
@@ -109,43 +109,43 @@ namespace RalnoTo.Questor.Domain.Component
       };
       _qPropTE.CreateProperty("CoolerType", coolerOptions);
 
-      _qPropTE.CreateProperty("CoolersWeight", (QValueType)1, (QUnitCategoryID)13000);
+      _qPropTE.CreateProperty("CoolersWeight", (QValueType)1, QUnitCategoryID.MassLarge);
       _qPropTE["CoolersWeight"].DisplayName = "Shell & tube cooler weight";
 
-      _qPropTE.CreateProperty("CoolersACHEWeight", (QValueType)1, (QUnitCategoryID)13000);
+      _qPropTE.CreateProperty("CoolersACHEWeight", (QValueType)1, QUnitCategoryID.MassLarge);
       _qPropTE["CoolersACHEWeight"].DisplayName = "Fin fan cooler weight";
 
-      _qPropTE.CreateProperty("CoolersElectricalLoad", (QValueType)1, (QUnitCategoryID)15000);
-      _qPropTE.CreateProperty("CoolersFoundationArea", (QValueType)1, (QUnitCategoryID)7000);
-      _qPropTE.CreateProperty("TotalWeight", (QValueType)1, (QUnitCategoryID)13000);
-      _qPropTE.CreateProperty("TurbineCost", (QValueType)1, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("NumberOfCompressors", (QValueType)2, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("DutyPerCompressor", (QValueType)1, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("CompressorsXCapPerCompressor", (QValueType)4, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("ResevoirPressure", (QValueType)1, (QUnitCategoryID)18000);
-      _qPropTE.CreateProperty("OPStage1Pressure", (QValueType)1, (QUnitCategoryID)18000);
-      _qPropTE.CreateProperty("OPStage2Pressure", (QValueType)1, (QUnitCategoryID)18000);
-      _qPropTE.CreateProperty("OPStage3Pressure", (QValueType)1, (QUnitCategoryID)18000);
-      _qPropTE.CreateProperty("OPStage2Temperature", (QValueType)1, (QUnitCategoryID)17000);
-      _qPropTE.CreateProperty("OPStage3Temperature", (QValueType)1, (QUnitCategoryID)17000);
-      _qPropTE.CreateProperty("OPStage2FlowRate", (QValueType)1, (QUnitCategoryID)37000);
-      _qPropTE.CreateProperty("OPStage3FlowRate", (QValueType)1, (QUnitCategoryID)37000);
-      _qPropTE.CreateProperty("OPStage2MW", (QValueType)1, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("OPStage3MW", (QValueType)1, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("NumberOfSeparationStages", (QValueType)2, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("AmbiantTemperature", (QValueType)1, (QUnitCategoryID)17000);
-      _qPropTE.CreateProperty("Elevation", (QValueType)1, (QUnitCategoryID)2000);
-      _qPropTE.CreateProperty("OilField", (QValueType)8, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("GasMetering", (QValueType)8, (QUnitCategoryID)0);
-      _qPropTE.CreateProperty("GasProOutletPressure", (QValueType)1, (QUnitCategoryID)18000);
-      _qPropTE.CreateProperty("ExportGasSuctionPressure", (QValueType)1, (QUnitCategoryID)18000);
-      _qPropTE.CreateProperty("GasPipelineCapacity", (QValueType)1, (QUnitCategoryID)37000);
-      _qPropTE.CreateProperty("GasInjectionCapacity", (QValueType)1, (QUnitCategoryID)37000);
-      _qPropTE.CreateProperty("GasLiftCapacity", (QValueType)1, (QUnitCategoryID)37000);
-      _qPropTE.CreateProperty("PipelineInputPressure", (QValueType)1, (QUnitCategoryID)18000);
-      _qPropTE.CreateProperty("Area", (QValueType)1, (QUnitCategoryID)7000);
-      _qPropTE.CreateProperty("ScrubberArea", (QValueType)1, (QUnitCategoryID)7000);
-      _qPropTE.CreateProperty("NumberOfCompressionStages", (QValueType)2, (QUnitCategoryID)0).DisplayName = "Number of stages";
+      _qPropTE.CreateProperty("CoolersElectricalLoad", (QValueType)1, QUnitCategoryID.PowerLarge);
+      _qPropTE.CreateProperty("CoolersFoundationArea", (QValueType)1, QUnitCategoryID.AreaMedium);
+      _qPropTE.CreateProperty("TotalWeight", (QValueType)1, QUnitCategoryID.MassLarge);
+      _qPropTE.CreateProperty("TurbineCost", (QValueType)1, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("NumberOfCompressors", (QValueType)2, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("DutyPerCompressor", (QValueType)1, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("CompressorsXCapPerCompressor", (QValueType)4, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("ResevoirPressure", (QValueType)1, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("OPStage1Pressure", (QValueType)1, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("OPStage2Pressure", (QValueType)1, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("OPStage3Pressure", (QValueType)1, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("OPStage2Temperature", (QValueType)1, QUnitCategoryID.Temperature);
+      _qPropTE.CreateProperty("OPStage3Temperature", (QValueType)1, QUnitCategoryID.Temperature);
+      _qPropTE.CreateProperty("OPStage2FlowRate", (QValueType)1, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("OPStage3FlowRate", (QValueType)1, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("OPStage2MW", (QValueType)1, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("OPStage3MW", (QValueType)1, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("NumberOfSeparationStages", (QValueType)2, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("AmbiantTemperature", (QValueType)1, QUnitCategoryID.Temperature);
+      _qPropTE.CreateProperty("Elevation", (QValueType)1, QUnitCategoryID.LengthMedium);
+      _qPropTE.CreateProperty("OilField", (QValueType)8, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("GasMetering", (QValueType)8, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("GasProOutletPressure", (QValueType)1, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("ExportGasSuctionPressure", (QValueType)1, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("GasPipelineCapacity", (QValueType)1, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("GasInjectionCapacity", (QValueType)1, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("GasLiftCapacity", (QValueType)1, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("PipelineInputPressure", (QValueType)1, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("Area", (QValueType)1, QUnitCategoryID.AreaMedium);
+      _qPropTE.CreateProperty("ScrubberArea", (QValueType)1, QUnitCategoryID.AreaMedium);
+      _qPropTE.CreateProperty("NumberOfCompressionStages", (QValueType)2, QUnitCategoryID.Dimensionless).DisplayName = "Number of stages";
 
       _qPropTE["Power"].Parse(0.0);
       _qPropTE["DeratedPower"].Parse(0.0);
@@ -160,8 +160,8 @@ namespace RalnoTo.Questor.Domain.Component
       _qPropTE["NumberOfCompressors"].Parse(0);
       _qPropTE["DutyPerCompressor"].Parse(0.0);
       _qPropTE["CompressorsXCapPerCompressor"].Parse("-");
-      _qPropTE["Area"].Parse(0, (QUnitID)2000);
-      _qPropTE["ScrubberArea"].Parse(0, (QUnitID)2000);
+      _qPropTE["Area"].Parse(0, QUnitID.Area_Square_metre);
+      _qPropTE["ScrubberArea"].Parse(0, QUnitID.Area_Square_metre);
 
       // If a GasCompFlash object is created with an adapter object
       // then read information from the adapter object.
@@ -172,7 +172,7 @@ namespace RalnoTo.Questor.Domain.Component
         _qPropTE.AddQValueByRef(_adapter.DeratingFactor);
       }    
 
-      _qPropTE.CreateProperty("AftercoolerHeatDuty", (QValueType)1, (QUnitCategoryID)51000);
+      _qPropTE.CreateProperty("AftercoolerHeatDuty", (QValueType)1, QUnitCategoryID.HeatDuty);
       _qPropTE["AftercoolerHeatDuty"].Parse(0.0);
 
       _qPropTE["ResevoirPressure"].Parse(0.0, _PressureCalculationUnit);
@@ -187,7 +187,7 @@ namespace RalnoTo.Questor.Domain.Component
       _qPropTE["OPStage3FlowRate"].Parse(0.0, _GasFlowCalculationUnit);
       _qPropTE["NumberOfSeparationStages"].Parse(1, QUnitID.Dimensionless_Dimensionless);
       _qPropTE["AmbiantTemperature"].Parse(0.0, _TemperatureCalculationUnit);
-      _qPropTE["Elevation"].Parse(0.0, (QUnitID)1000);
+      _qPropTE["Elevation"].Parse(0.0, QUnitID.Length_Metres);
       _qPropTE["OilField"].Parse(true);
       _qPropTE["GasMetering"].Parse(false);
       _qPropTE["GasProOutletPressure"].Parse(0.0, _PressureCalculationUnit);
@@ -230,7 +230,7 @@ namespace RalnoTo.Questor.Domain.Component
       // A missing elevation is taken as 0.0 rather than failing.
       if (_adapter.Elevation == null || _adapter.Elevation.IsNull)
       {
-        _qPropTE["Elevation"].Parse(0.0, (QUnitID)1000);
+        _qPropTE["Elevation"].Parse(0.0, QUnitID.Length_Metres);
       }
       else
       {
@@ -258,11 +258,11 @@ namespace RalnoTo.Questor.Domain.Component
       var OPStage1Pressure = _qPropTE["OPStage1Pressure"].ToDouble(_PressureCalculationUnit);
       var OPStage2FlowRate = _qPropTE["OPStage2FlowRate"].ToDouble(_GasFlowCalculationUnit);
       var OPStage2Pressure = _qPropTE["OPStage2Pressure"].ToDouble(_PressureCalculationUnit);
-      var OPStage2MW = _qPropTE["OPStage2MW"].ToDouble((QUnitID)0);
+      var OPStage2MW = _qPropTE["OPStage2MW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
       var OPStage2Temperature = _qPropTE["OPStage2Temperature"].ToDouble(_TemperatureCalculationUnit);
       var OPStage3FlowRate = _qPropTE["OPStage3FlowRate"].ToDouble(_GasFlowCalculationUnit);
       var OPStage3Pressure = _qPropTE["OPStage3Pressure"].ToDouble(_PressureCalculationUnit);
-      var OPStage3MW = _qPropTE["OPStage3MW"].ToDouble((QUnitID)0);
+      var OPStage3MW = _qPropTE["OPStage3MW"].ToDouble(QUnitID.Dimensionless_Dimensionless);
       var OPStage3Temperature = _qPropTE["OPStage3Temperature"].ToDouble(_TemperatureCalculationUnit);
       var NumberOfSeparationStages = _qPropTE["NumberOfSeparationStages"].ToInt();
       var AmbiantTemperature = _qPropTE["AmbiantTemperature"].ToDouble(_TemperatureCalculationUnit);
@@ -349,13 +349,13 @@ namespace RalnoTo.Questor.Domain.Component
       totalHeatDutyRequired = _qPropTE["Power"].ToDouble(_PowerCalculationUnit);
       // Derated power is power divided by the derating factor, for example 2000 / 0.9 = 2222. A
       // derating factor of zero gives an infinite double here rather than an exception.
-      _qPropTE["DeratedPower"].Parse(totalHeatDutyRequired / _qPropTE["DeratingFactor"].ToDouble(), (QUnitID)7020);
+      _qPropTE["DeratedPower"].Parse(totalHeatDutyRequired / _qPropTE["DeratingFactor"].ToDouble(), QUnitID.Mechanical_power_Megawatts);
 
       var minCompressorSize = 0;
       var maxFlow = Math.Max(OPStage2FlowRate, OPStage3FlowRate);
 
       // Trains and sparing are set from Power in unit 7020, with no minimum compressor size.
-      var deratedPower = _qPropTE["Power"].ToDouble((QUnitID)7020);
+      var deratedPower = _qPropTE["Power"].ToDouble(QUnitID.Mechanical_power_Megawatts);
 
       SetNumberOfTrainsAndSparing(deratedPower, maxFlow, minCompressorSize);
       var compressorType = (CompressorType)_qPropTE["CompressorType"].ToInt();
@@ -490,13 +490,13 @@ namespace RalnoTo.Questor.Domain.Component
       // overwritten by the second call, so the first cooler's values are read out before that
       // call.
       var qAttr = new QProperties();
-      qAttr.CreateProperty("CoolersWeight", (QValueType)1, (QUnitCategoryID)13000);
+      qAttr.CreateProperty("CoolersWeight", (QValueType)1, QUnitCategoryID.MassLarge);
       qAttr["CoolersWeight"].DisplayName = "Shell & tube cooler weight";
-      qAttr.CreateProperty("CoolersACHEWeight", (QValueType)1, (QUnitCategoryID)13000);
+      qAttr.CreateProperty("CoolersACHEWeight", (QValueType)1, QUnitCategoryID.MassLarge);
       qAttr["CoolersACHEWeight"].DisplayName = "Fin fan cooler weight";
-      qAttr.CreateProperty("AftercoolerHeatDuty", (QValueType)1, (QUnitCategoryID)51000);
-      qAttr.CreateProperty("CoolersElectricalLoad", (QValueType)1, (QUnitCategoryID)15000);
-      qAttr.CreateProperty("CoolersFoundationArea", (QValueType)1, (QUnitCategoryID)7000);
+      qAttr.CreateProperty("AftercoolerHeatDuty", (QValueType)1, QUnitCategoryID.HeatDuty);
+      qAttr.CreateProperty("CoolersElectricalLoad", (QValueType)1, QUnitCategoryID.PowerLarge);
+      qAttr.CreateProperty("CoolersFoundationArea", (QValueType)1, QUnitCategoryID.AreaMedium);
 
       qAttr["CoolersWeight"].Parse(0.0);
       qAttr["CoolersACHEWeight"].Parse(0.0);
@@ -524,8 +524,8 @@ namespace RalnoTo.Questor.Domain.Component
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
         coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
         coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
-        totalAftercoolerHeatDuty = qAttr["AftercoolerHeatDuty"].ToDouble((QUnitID)31020);
-        coolersTotalElectricalLoad = qAttr["CoolersElectricalLoad"].ToDouble((QUnitID)7020);
+        totalAftercoolerHeatDuty = qAttr["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
+        coolersTotalElectricalLoad = qAttr["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
         coolersTotalFoundationArea = qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
       }
       else if (_NumFGStages == 2)    // 1 Inter Coolers + 1 Aftercooler
@@ -540,8 +540,8 @@ namespace RalnoTo.Questor.Domain.Component
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
         coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
         coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
-        totalAftercoolerHeatDuty = qAttr["AftercoolerHeatDuty"].ToDouble((QUnitID)31020);
-        coolersTotalElectricalLoad = qAttr["CoolersElectricalLoad"].ToDouble((QUnitID)7020);
+        totalAftercoolerHeatDuty = qAttr["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
+        coolersTotalElectricalLoad = qAttr["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
         coolersTotalFoundationArea = qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
 
         // The aftercooler duty and results are added to the intercooler's, so the published values
@@ -556,8 +556,8 @@ namespace RalnoTo.Questor.Domain.Component
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
         coolersTotalWeight += qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
         coolersTotalACHEWeight += qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
-        totalAftercoolerHeatDuty += qAttr["AftercoolerHeatDuty"].ToDouble((QUnitID)31020);
-        coolersTotalElectricalLoad += qAttr["CoolersElectricalLoad"].ToDouble((QUnitID)7020);
+        totalAftercoolerHeatDuty += qAttr["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
+        coolersTotalElectricalLoad += qAttr["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
         coolersTotalFoundationArea += qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
       }
 
@@ -566,7 +566,7 @@ namespace RalnoTo.Questor.Domain.Component
       if (_qPropTE["CoolerType"].ToInt() == 0)  // if fin fan
       {
         _qPropTE["AftercoolerHeatDuty"].ResetToNull();
-        _qPropTE["CoolersElectricalLoad"].Parse(coolersTotalElectricalLoad, (QUnitID)7020);
+        _qPropTE["CoolersElectricalLoad"].Parse(coolersTotalElectricalLoad, QUnitID.Mechanical_power_Megawatts);
         // A weight the user has locked on the other cooler type carries over, still locked, when
         // the cooler type changes.
         if (_qPropTE["CoolersWeight"].IsLocked)
@@ -576,13 +576,13 @@ namespace RalnoTo.Questor.Domain.Component
         }
         else
         {
-          _qPropTE["CoolersACHEWeight"].Parse(coolersTotalACHEWeight, (QUnitID)4010);
+          _qPropTE["CoolersACHEWeight"].Parse(coolersTotalACHEWeight, QUnitID.Mass_Tonnes);
         }
         _qPropTE["CoolersWeight"].ResetToNull();
       }
       else
       {
-        _qPropTE["AftercoolerHeatDuty"].Parse(totalAftercoolerHeatDuty, (QUnitID)31020);
+        _qPropTE["AftercoolerHeatDuty"].Parse(totalAftercoolerHeatDuty, QUnitID.Heat_duty_Megawatts);
         _qPropTE["CoolersElectricalLoad"].ResetToNull();
         if (_qPropTE["CoolersACHEWeight"].IsLocked)
         {
@@ -591,13 +591,13 @@ namespace RalnoTo.Questor.Domain.Component
         }
         else
         {
-          _qPropTE["CoolersWeight"].Parse(coolersTotalWeight, (QUnitID)4010);
+          _qPropTE["CoolersWeight"].Parse(coolersTotalWeight, QUnitID.Mass_Tonnes);
         }
         _qPropTE["CoolersACHEWeight"].ResetToNull();
       }
 
       // The foundation area is added to the plot area in Calculate.
-      _qPropTE["CoolersFoundationArea"].Parse(coolersTotalFoundationArea, (QUnitID)2000);
+      _qPropTE["CoolersFoundationArea"].Parse(coolersTotalFoundationArea, QUnitID.Area_Square_metre);
     }
 
     private HeatExchanger.HeatExchangerType GetDefaultHeatExchangerType()

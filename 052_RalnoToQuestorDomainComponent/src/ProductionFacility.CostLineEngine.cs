@@ -76,7 +76,7 @@ namespace RalnoTo.Questor.Domain.Component
 					qcvalChild.CostValue = qcvalChild.Quantity * qcvalChild.UnitRate;
 					break;
 				case QCostValue.QCostValueType.Percent:
-					qcvalChild.Percentage = GetUnitRate(strItemCategory, (QUnitID)0);
+					qcvalChild.Percentage = GetUnitRate(strItemCategory, QUnitID.Dimensionless_Dimensionless);
 					// CR 194: If the PercentageOf is null, search Cost Sheet instead of using 0
                 	QCostValue qcval = null;
 					// The base item is looked up in the root sheet first, then in the parent. If

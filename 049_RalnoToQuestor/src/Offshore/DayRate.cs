@@ -54,7 +54,7 @@ namespace RalnoTo.Questor.Offshore {
                     dayRateColumn = 900126;
                     break;
             }
-            return this._costRegionalDatabase.GetItemFromTable(dataItem, massTe, massColumn, (QUnitID)4010, dayRateColumn, (QUnitID)6030);
+            return this._costRegionalDatabase.GetItemFromTable(dataItem, massTe, massColumn, QUnitID.Mass_Tonnes, dayRateColumn, QUnitID.Time_Days);
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace RalnoTo.Questor.Offshore {
         private double CalculateLayBargeVesselDayRate(LinePipeLayVessel layVessel) {
             double item;
             if (this.LaybargeVesselDayRateExists(layVessel)) {
-                item = this._costRegionalDatabase.GetItem(DayRate.GetLaybargeVesselDayRateDataItem(layVessel), (QUnitID)6030);
+                item = this._costRegionalDatabase.GetItem(DayRate.GetLaybargeVesselDayRateDataItem(layVessel), QUnitID.Time_Days);
             }
             else {
                 item = 0.0;
@@ -81,7 +81,7 @@ namespace RalnoTo.Questor.Offshore {
         }
 
         internal bool LaybargeVesselDayRateExists(LinePipeLayVessel layVessel) {
-            return this._costRegionalDatabase.IsDataItemPresent(DayRate.GetLaybargeVesselDayRateDataItem(layVessel), (QUnitID)6030);
+            return this._costRegionalDatabase.IsDataItemPresent(DayRate.GetLaybargeVesselDayRateDataItem(layVessel), QUnitID.Time_Days);
         }
 
         /// <summary>
@@ -130,23 +130,23 @@ namespace RalnoTo.Questor.Offshore {
                 default:
                     throw new OffshoreInstallationInvalidLayVesselException("Invalid vessel type for CalculateLayTrenchVesselDayRate : " + layVessel.ToString());
             }
-            return this._costRegionalDatabase.GetItem(dataItem, (QUnitID)6030);
+            return this._costRegionalDatabase.GetItem(dataItem, QUnitID.Time_Days);
         }
 
         internal double CalculateSemiTankerSeaTrialDayRate() {
-            return this._costRegionalDatabase.GetItem((DataItem)910160, (QUnitID)6030);
+            return this._costRegionalDatabase.GetItem((DataItem)910160, QUnitID.Time_Days);
         }
 
         internal double CalculateSemiTankerTowOutDayRate() {
-            return this._costRegionalDatabase.GetItem((DataItem)910150, (QUnitID)6030);
+            return this._costRegionalDatabase.GetItem((DataItem)910150, QUnitID.Time_Days);
         }
 
         internal double CalculateMsvDayRate() {
-            return this._costRegionalDatabase.GetItem((DataItem)910400, (QUnitID)6030);
+            return this._costRegionalDatabase.GetItem((DataItem)910400, QUnitID.Time_Days);
         }
 
         internal double CalculateLargeAhtsRate() {
-            return this._costRegionalDatabase.GetItem((DataItem)910300, (QUnitID)6030);
+            return this._costRegionalDatabase.GetItem((DataItem)910300, QUnitID.Time_Days);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Offshore {
         internal double GetDayRateForLargest(InstallVesselType vesselType) {
             double item;
             if (vesselType == InstallVesselType.Barge) {
-                item = this._costRegionalDatabase.GetMaxFromTable<tblInsBarge>((DataItem)900120, (tblInsBarge)900125, (tblInsBarge)900126, (QUnitID)6030);
+                item = this._costRegionalDatabase.GetMaxFromTable<tblInsBarge>((DataItem)900120, (tblInsBarge)900125, (tblInsBarge)900126, QUnitID.Time_Days);
             }
             else {
                 throw new OffshoreInstallationInvalidVesselException(string.Format("Unknown vessel type {0} in Costs.GetDayRateForLargest", vesselType));

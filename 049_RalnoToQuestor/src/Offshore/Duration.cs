@@ -338,8 +338,8 @@ namespace RalnoTo.Questor.Offshore {
             // For None the depth bounds stay 0, so the interpolation below divides 0 by 0 and the
             // duration is NaN.
             if (layVessel != LinePipeLayVessel.None) {
-                lowerDepthLayRate = this._technicalGlobalDatabase.GetItemFromTable(dataItem, nominalDiameterInch, diameterColumn, (QUnitID)1070, lowerDepthColumn, (QUnitID)27010);
-                upperDepthLayRate = this._technicalGlobalDatabase.GetItemFromTable(dataItem, nominalDiameterInch, diameterColumn, (QUnitID)1070, upperDepthColumn, (QUnitID)27010);
+                lowerDepthLayRate = this._technicalGlobalDatabase.GetItemFromTable(dataItem, nominalDiameterInch, diameterColumn, QUnitID.Length_Inches, lowerDepthColumn, QUnitID.Lay_rate_Days_per_kilometre);
+                upperDepthLayRate = this._technicalGlobalDatabase.GetItemFromTable(dataItem, nominalDiameterInch, diameterColumn, QUnitID.Length_Inches, upperDepthColumn, QUnitID.Lay_rate_Days_per_kilometre);
             }
             // Strictly greater than, so a depth equal to the maximum raises no warning; the
             // duration is still calculated either way.
@@ -358,28 +358,28 @@ namespace RalnoTo.Questor.Offshore {
                         materialFactor = 1.0;
                         break;
                     case PipeSize.Material.CarbonSteelX70:
-                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30367, (QUnitID)0);
+                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30367, QUnitID.Dimensionless_Dimensionless);
                         break;
                     case PipeSize.Material.CarbonSteelX80:
-                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30407, (QUnitID)0);
+                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30407, QUnitID.Dimensionless_Dimensionless);
                         break;
                     case PipeSize.Material.X90:
-                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30447, (QUnitID)0);
+                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30447, QUnitID.Dimensionless_Dimensionless);
                         break;
                     case PipeSize.Material.X42:
-                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30101, (QUnitID)0);
+                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30101, QUnitID.Dimensionless_Dimensionless);
                         break;
                     case PipeSize.Material.CarbonSteelX60:
-                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30111, (QUnitID)0);
+                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30111, QUnitID.Dimensionless_Dimensionless);
                         break;
                     case PipeSize.Material.X65ExtraThick:
                         materialFactor = 1.0;
                         break;
                     case PipeSize.Material.CarbonSteelX65:
-                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30137, (QUnitID)0);
+                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30137, QUnitID.Dimensionless_Dimensionless);
                         break;
                     case PipeSize.Material.CarbonSteelX52:
-                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30327, (QUnitID)0);
+                        materialFactor = this._technicalRegionalDatabase.GetItem((DataItem)30327, QUnitID.Dimensionless_Dimensionless);
                         break;
                     default:
                         // Reached only inside the RockwoolR branch, so an unlisted material throws
@@ -389,7 +389,7 @@ namespace RalnoTo.Questor.Offshore {
             }
             double layRateDivisor = this._technicalRegionalDatabase.GetItem((DataItem)30009);
             double insulationFactor = InsulationHandler.LayRateFactor(material, insulationSpecificType);
-            double wallThicknessFactor = this._technicalGlobalDatabase.GetItemFromTable((DataItem)30104700, wallThicknessInch, 30104701, (QUnitID)1070, 30104711, (QUnitID)0);
+            double wallThicknessFactor = this._technicalGlobalDatabase.GetItemFromTable((DataItem)30104700, wallThicknessInch, 30104701, QUnitID.Length_Inches, 30104711, QUnitID.Dimensionless_Dimensionless);
             // E.g. rate 2.5 with all factors 1.0, divisor 10 and 40 km gives 2.5 / 10 * 40 = 10.
             double duration = layRate * materialFactor * insulationFactor * wallThicknessFactor / layRateDivisor * pipelengthKm;
             if (layVessel == LinePipeLayVessel.ReelShipSteel) {
@@ -425,12 +425,12 @@ namespace RalnoTo.Questor.Offshore {
             if (warningType != OffshoreInstallation.OffshoreInstallMessage.OffshoreInstallWarningType.OffshoreInstallWaterDepthExceededWarning) {
                 throw new ArgumentOutOfRangeException("warningType", warningType, "Warning type must be WaterDepthExceeded.");
             }
-            QUnit defaultQUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory((QUnitCategoryID)2000).DefaultQUnit;
+            QUnit defaultQUnit = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.LengthMedium).DefaultQUnit;
             QUnitID iD = defaultQUnit.ID;
             string abbr = defaultQUnit.Abbr;
             // The limit is converted from the unit the caller passes, 1000, to the default unit of
             // category 2000, so the message follows the user's unit setting.
-            double value = CoreUnitDatabase.Convert((CoreUnitCategoryID)1000, (QUnitID)1000, iD, highWaterM);
+            double value = CoreUnitDatabase.Convert(CoreUnitCategoryID.Length, QUnitID.Length_Metres, iD, highWaterM);
             string str = OffshoreInstallation.LayVesselTypeStringEn(layVessel);
             string text = "Water too deep for vessel " + str;
             // Rounded to three significant figures for display.

@@ -117,7 +117,7 @@ namespace RalnoTo.Questor.Offshore {
             /// </summary>
             public double CalculateSemiTankerSeaTrialRate(QUnitID qunid) {
                 double val = this.CalculateSemiTankerSeaTrialRate();
-                return CoreUnitDatabase.ConvertUnitRate((CoreUnitCategoryID)6000, (QUnitID)6030, qunid, val);
+                return CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Time, QUnitID.Time_Days, qunid, val);
             }
 
             private double CalculateSemiTankerTowOutRate() {
@@ -137,17 +137,17 @@ namespace RalnoTo.Questor.Offshore {
 
             public double CalculateSemiTankerTowOutRate(QUnitID qunid) {
                 double val = this.CalculateSemiTankerTowOutRate();
-                return CoreUnitDatabase.ConvertUnitRate((CoreUnitCategoryID)6000, (QUnitID)6030, qunid, val);
+                return CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Time, QUnitID.Time_Days, qunid, val);
             }
 
             public double CalculateMsvRate(QUnitID qunid) {
                 double val = this.CalculateMsvRate();
-                return CoreUnitDatabase.ConvertUnitRate((CoreUnitCategoryID)6000, (QUnitID)6030, qunid, val);
+                return CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Time, QUnitID.Time_Days, qunid, val);
             }
 
             public double CalculateLargeAhtsRate(QUnitID qunid) {
                 double val = this.CalculateLargeAhtsRate();
-                return CoreUnitDatabase.ConvertUnitRate((CoreUnitCategoryID)6000, (QUnitID)6030, qunid, val);
+                return CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Time, QUnitID.Time_Days, qunid, val);
             }
         }
 
@@ -213,7 +213,7 @@ namespace RalnoTo.Questor.Offshore {
             /// </summary>
             public bool IsDiverlessConnectionNecessaryDueToWaterDepth(double waterDepthM) {
                 // Read in the unit 1000, so waterDepthM is compared in that same unit.
-                double maximumWaterDepthWhenDiverRequired = this._regionalTechnical.GetItem((DataItem)15501, (QUnitID)1000);
+                double maximumWaterDepthWhenDiverRequired = this._regionalTechnical.GetItem((DataItem)15501, QUnitID.Length_Metres);
                 bool needDiverless;
                 if (waterDepthM > maximumWaterDepthWhenDiverRequired) {
                     needDiverless = true;
