@@ -91,16 +91,16 @@ namespace RalnoTo.Questor.Domain.Component
     private void ResetProperties()
     {
       _qPropTE.CreateProperty("CompressorType", _enumOptionListCompressorType);
-      _qPropTE.CreateProperty("Power", (QValueType)1, QUnitCategoryID.PowerLarge);
-      _qPropTE.CreateProperty("DeratedPower", (QValueType)1, QUnitCategoryID.PowerLarge).DisplayName = "Derated power";
-      _qPropTE.CreateProperty("DeratingFactor", (QValueType)1, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("Power", QValueType.Real, QUnitCategoryID.PowerLarge);
+      _qPropTE.CreateProperty("DeratedPower", QValueType.Real, QUnitCategoryID.PowerLarge).DisplayName = "Derated power";
+      _qPropTE.CreateProperty("DeratingFactor", QValueType.Real, QUnitCategoryID.Dimensionless);
       _qPropTE.CreateProperty("DriverType", _enumOptionListDriverTypeCentrifugal);
       _qPropTE.CreateProperty("DriverTypeReciprocating", _enumOptionListDriverTypeReciprocating);
 
       QValueEnumOption[] turbineID = ((TurbineData)Turbine).GetTurbineEnumOptionsList();
       _qPropTE.CreateProperty("TurbineID", turbineID);
-      _qPropTE.CreateProperty("CompressorWeight", (QValueType)1, QUnitCategoryID.MassLarge);
-      _qPropTE.CreateProperty("ScrubbersWeight", (QValueType)1, QUnitCategoryID.MassLarge);
+      _qPropTE.CreateProperty("CompressorWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+      _qPropTE.CreateProperty("ScrubbersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
 
       QValueEnumOption[] coolerOptions = new QValueEnumOption[]
       {
@@ -109,43 +109,43 @@ namespace RalnoTo.Questor.Domain.Component
       };
       _qPropTE.CreateProperty("CoolerType", coolerOptions);
 
-      _qPropTE.CreateProperty("CoolersWeight", (QValueType)1, QUnitCategoryID.MassLarge);
+      _qPropTE.CreateProperty("CoolersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
       _qPropTE["CoolersWeight"].DisplayName = "Shell & tube cooler weight";
 
-      _qPropTE.CreateProperty("CoolersACHEWeight", (QValueType)1, QUnitCategoryID.MassLarge);
+      _qPropTE.CreateProperty("CoolersACHEWeight", QValueType.Real, QUnitCategoryID.MassLarge);
       _qPropTE["CoolersACHEWeight"].DisplayName = "Fin fan cooler weight";
 
-      _qPropTE.CreateProperty("CoolersElectricalLoad", (QValueType)1, QUnitCategoryID.PowerLarge);
-      _qPropTE.CreateProperty("CoolersFoundationArea", (QValueType)1, QUnitCategoryID.AreaMedium);
-      _qPropTE.CreateProperty("TotalWeight", (QValueType)1, QUnitCategoryID.MassLarge);
-      _qPropTE.CreateProperty("TurbineCost", (QValueType)1, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("NumberOfCompressors", (QValueType)2, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("DutyPerCompressor", (QValueType)1, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("CompressorsXCapPerCompressor", (QValueType)4, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("ResevoirPressure", (QValueType)1, QUnitCategoryID.Pressure);
-      _qPropTE.CreateProperty("OPStage1Pressure", (QValueType)1, QUnitCategoryID.Pressure);
-      _qPropTE.CreateProperty("OPStage2Pressure", (QValueType)1, QUnitCategoryID.Pressure);
-      _qPropTE.CreateProperty("OPStage3Pressure", (QValueType)1, QUnitCategoryID.Pressure);
-      _qPropTE.CreateProperty("OPStage2Temperature", (QValueType)1, QUnitCategoryID.Temperature);
-      _qPropTE.CreateProperty("OPStage3Temperature", (QValueType)1, QUnitCategoryID.Temperature);
-      _qPropTE.CreateProperty("OPStage2FlowRate", (QValueType)1, QUnitCategoryID.GasStandardFlow);
-      _qPropTE.CreateProperty("OPStage3FlowRate", (QValueType)1, QUnitCategoryID.GasStandardFlow);
-      _qPropTE.CreateProperty("OPStage2MW", (QValueType)1, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("OPStage3MW", (QValueType)1, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("NumberOfSeparationStages", (QValueType)2, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("AmbiantTemperature", (QValueType)1, QUnitCategoryID.Temperature);
-      _qPropTE.CreateProperty("Elevation", (QValueType)1, QUnitCategoryID.LengthMedium);
-      _qPropTE.CreateProperty("OilField", (QValueType)8, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("GasMetering", (QValueType)8, QUnitCategoryID.Dimensionless);
-      _qPropTE.CreateProperty("GasProOutletPressure", (QValueType)1, QUnitCategoryID.Pressure);
-      _qPropTE.CreateProperty("ExportGasSuctionPressure", (QValueType)1, QUnitCategoryID.Pressure);
-      _qPropTE.CreateProperty("GasPipelineCapacity", (QValueType)1, QUnitCategoryID.GasStandardFlow);
-      _qPropTE.CreateProperty("GasInjectionCapacity", (QValueType)1, QUnitCategoryID.GasStandardFlow);
-      _qPropTE.CreateProperty("GasLiftCapacity", (QValueType)1, QUnitCategoryID.GasStandardFlow);
-      _qPropTE.CreateProperty("PipelineInputPressure", (QValueType)1, QUnitCategoryID.Pressure);
-      _qPropTE.CreateProperty("Area", (QValueType)1, QUnitCategoryID.AreaMedium);
-      _qPropTE.CreateProperty("ScrubberArea", (QValueType)1, QUnitCategoryID.AreaMedium);
-      _qPropTE.CreateProperty("NumberOfCompressionStages", (QValueType)2, QUnitCategoryID.Dimensionless).DisplayName = "Number of stages";
+      _qPropTE.CreateProperty("CoolersElectricalLoad", QValueType.Real, QUnitCategoryID.PowerLarge);
+      _qPropTE.CreateProperty("CoolersFoundationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+      _qPropTE.CreateProperty("TotalWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+      _qPropTE.CreateProperty("TurbineCost", QValueType.Real, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("NumberOfCompressors", QValueType.Integer, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("DutyPerCompressor", QValueType.Real, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("CompressorsXCapPerCompressor", QValueType.Text, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("ResevoirPressure", QValueType.Real, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("OPStage1Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("OPStage2Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("OPStage3Pressure", QValueType.Real, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("OPStage2Temperature", QValueType.Real, QUnitCategoryID.Temperature);
+      _qPropTE.CreateProperty("OPStage3Temperature", QValueType.Real, QUnitCategoryID.Temperature);
+      _qPropTE.CreateProperty("OPStage2FlowRate", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("OPStage3FlowRate", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("OPStage2MW", QValueType.Real, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("OPStage3MW", QValueType.Real, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("NumberOfSeparationStages", QValueType.Integer, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("AmbiantTemperature", QValueType.Real, QUnitCategoryID.Temperature);
+      _qPropTE.CreateProperty("Elevation", QValueType.Real, QUnitCategoryID.LengthMedium);
+      _qPropTE.CreateProperty("OilField", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("GasMetering", QValueType.Boolean, QUnitCategoryID.Dimensionless);
+      _qPropTE.CreateProperty("GasProOutletPressure", QValueType.Real, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("ExportGasSuctionPressure", QValueType.Real, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("GasPipelineCapacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("GasInjectionCapacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("GasLiftCapacity", QValueType.Real, QUnitCategoryID.GasStandardFlow);
+      _qPropTE.CreateProperty("PipelineInputPressure", QValueType.Real, QUnitCategoryID.Pressure);
+      _qPropTE.CreateProperty("Area", QValueType.Real, QUnitCategoryID.AreaMedium);
+      _qPropTE.CreateProperty("ScrubberArea", QValueType.Real, QUnitCategoryID.AreaMedium);
+      _qPropTE.CreateProperty("NumberOfCompressionStages", QValueType.Integer, QUnitCategoryID.Dimensionless).DisplayName = "Number of stages";
 
       _qPropTE["Power"].Parse(0.0);
       _qPropTE["DeratedPower"].Parse(0.0);
@@ -172,7 +172,7 @@ namespace RalnoTo.Questor.Domain.Component
         _qPropTE.AddQValueByRef(_adapter.DeratingFactor);
       }    
 
-      _qPropTE.CreateProperty("AftercoolerHeatDuty", (QValueType)1, QUnitCategoryID.HeatDuty);
+      _qPropTE.CreateProperty("AftercoolerHeatDuty", QValueType.Real, QUnitCategoryID.HeatDuty);
       _qPropTE["AftercoolerHeatDuty"].Parse(0.0);
 
       _qPropTE["ResevoirPressure"].Parse(0.0, _PressureCalculationUnit);
@@ -490,13 +490,13 @@ namespace RalnoTo.Questor.Domain.Component
       // overwritten by the second call, so the first cooler's values are read out before that
       // call.
       var qAttr = new QProperties();
-      qAttr.CreateProperty("CoolersWeight", (QValueType)1, QUnitCategoryID.MassLarge);
+      qAttr.CreateProperty("CoolersWeight", QValueType.Real, QUnitCategoryID.MassLarge);
       qAttr["CoolersWeight"].DisplayName = "Shell & tube cooler weight";
-      qAttr.CreateProperty("CoolersACHEWeight", (QValueType)1, QUnitCategoryID.MassLarge);
+      qAttr.CreateProperty("CoolersACHEWeight", QValueType.Real, QUnitCategoryID.MassLarge);
       qAttr["CoolersACHEWeight"].DisplayName = "Fin fan cooler weight";
-      qAttr.CreateProperty("AftercoolerHeatDuty", (QValueType)1, QUnitCategoryID.HeatDuty);
-      qAttr.CreateProperty("CoolersElectricalLoad", (QValueType)1, QUnitCategoryID.PowerLarge);
-      qAttr.CreateProperty("CoolersFoundationArea", (QValueType)1, QUnitCategoryID.AreaMedium);
+      qAttr.CreateProperty("AftercoolerHeatDuty", QValueType.Real, QUnitCategoryID.HeatDuty);
+      qAttr.CreateProperty("CoolersElectricalLoad", QValueType.Real, QUnitCategoryID.PowerLarge);
+      qAttr.CreateProperty("CoolersFoundationArea", QValueType.Real, QUnitCategoryID.AreaMedium);
 
       qAttr["CoolersWeight"].Parse(0.0);
       qAttr["CoolersACHEWeight"].Parse(0.0);
