@@ -38,20 +38,20 @@ namespace RalnoTo.Questor.Offshore {
             switch (vesselType) {
                 case InstallVesselType.SSCV:
                     dataItem = (DataItem)900090;
-                    massColumn = 900095;
-                    dayRateColumn = 900096;
+                    massColumn = (int)tblInsSSCV.InsHeavyLiftCapacityWeight;
+                    dayRateColumn = (int)tblInsSSCV.InsHeavyLiftRate;
                     break;
                 case InstallVesselType.Barge:
                     dataItem = (DataItem)900120;
-                    massColumn = 900125;
-                    dayRateColumn = 900126;
+                    massColumn = (int)tblInsBarge.InsBargeCapacityWeight;
+                    dayRateColumn = (int)tblInsBarge.InsBargeRate;
                     break;
                 // Unreachable through CalculateMassDependent, which admits only SSCV and Barge;
                 // other callers would get the Barge table.
                 default:
                     dataItem = (DataItem)900120;
-                    massColumn = 900125;
-                    dayRateColumn = 900126;
+                    massColumn = (int)tblInsBarge.InsBargeCapacityWeight;
+                    dayRateColumn = (int)tblInsBarge.InsBargeRate;
                     break;
             }
             return this._costRegionalDatabase.GetItemFromTable(dataItem, massTe, massColumn, QUnitID.Mass_Tonnes, dayRateColumn, QUnitID.Time_Days);
@@ -155,7 +155,7 @@ namespace RalnoTo.Questor.Offshore {
         internal double GetDayRateForLargest(InstallVesselType vesselType) {
             double item;
             if (vesselType == InstallVesselType.Barge) {
-                item = this._costRegionalDatabase.GetMaxFromTable<tblInsBarge>((DataItem)900120, (tblInsBarge)900125, (tblInsBarge)900126, QUnitID.Time_Days);
+                item = this._costRegionalDatabase.GetMaxFromTable<tblInsBarge>((DataItem)900120, tblInsBarge.InsBargeCapacityWeight, tblInsBarge.InsBargeRate, QUnitID.Time_Days);
             }
             else {
                 throw new OffshoreInstallationInvalidVesselException(string.Format("Unknown vessel type {0} in Costs.GetDayRateForLargest", vesselType));

@@ -36,58 +36,58 @@ namespace RalnoTo.Questor.Offshore {
             // bracketing the water depth in 500 m bands.
             switch (layVessel) {
                 case LinePipeLayVessel.ReelShipSteel:
-                    diameterColumn = 5030101;
+                    diameterColumn = (int)TabPLReelLayRates.PL_ReelLayDiameter;
                     if (waterDepthM < 500.0) {
-                        lowerDepthColumn = 5030111;
-                        upperDepthColumn = 5030121;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD0;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD500;
                         lowerDepthM = 0.0;
                         upperDepthM = 500.0;
                     }
                     else if (waterDepthM < 1000.0) {
-                        lowerDepthColumn = 5030121;
-                        upperDepthColumn = 5030131;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD500;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD1000;
                         lowerDepthM = 500.0;
                         upperDepthM = 1000.0;
                     }
                     else if (waterDepthM < 1500.0) {
-                        lowerDepthColumn = 5030131;
-                        upperDepthColumn = 5030141;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD1000;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD1500;
                         lowerDepthM = 1000.0;
                         upperDepthM = 1500.0;
                     }
                     else if (waterDepthM < 2000.0) {
-                        lowerDepthColumn = 5030141;
-                        upperDepthColumn = 5030151;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD1500;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD2000;
                         lowerDepthM = 1500.0;
                         upperDepthM = 2000.0;
                     }
                     else if (waterDepthM < 2500.0) {
-                        lowerDepthColumn = 5030151;
-                        upperDepthColumn = 5030161;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD2000;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD2500;
                         lowerDepthM = 2000.0;
                         upperDepthM = 2500.0;
                     }
                     else if (waterDepthM < 3000.0) {
-                        lowerDepthColumn = 5030161;
-                        upperDepthColumn = 5030171;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD2500;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD3000;
                         lowerDepthM = 2500.0;
                         upperDepthM = 3000.0;
                     }
                     else if (waterDepthM < 3500.0) {
-                        lowerDepthColumn = 5030171;
-                        upperDepthColumn = 5030181;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD3000;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD3500;
                         lowerDepthM = 3000.0;
                         upperDepthM = 3500.0;
                     }
                     else if (waterDepthM < 4000.0) {
-                        lowerDepthColumn = 5030181;
-                        upperDepthColumn = 5030191;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD3500;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
                     else {
-                        lowerDepthColumn = 5030181;
-                        upperDepthColumn = 5030191;
+                        lowerDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD3500;
+                        upperDepthColumn = (int)TabPLReelLayRates.PL_ReelLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
@@ -97,58 +97,58 @@ namespace RalnoTo.Questor.Offshore {
                     maxWaterDepthM = 3000.0;
                     break;
                 case LinePipeLayVessel.SLay:
-                    diameterColumn = 5030136;
+                    diameterColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayDiameter;
                     if (waterDepthM < 500.0) {
-                        lowerDepthColumn = 5030146;
-                        upperDepthColumn = 5030156;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD0;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD500;
                         lowerDepthM = 0.0;
                         upperDepthM = 500.0;
                     }
                     else if (waterDepthM < 1000.0) {
-                        lowerDepthColumn = 5030156;
-                        upperDepthColumn = 5030166;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD500;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD1000;
                         lowerDepthM = 500.0;
                         upperDepthM = 1000.0;
                     }
                     else if (waterDepthM < 1500.0) {
-                        lowerDepthColumn = 5030166;
-                        upperDepthColumn = 5030176;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD1000;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD1500;
                         lowerDepthM = 1000.0;
                         upperDepthM = 1500.0;
                     }
                     else if (waterDepthM < 2000.0) {
-                        lowerDepthColumn = 5030176;
-                        upperDepthColumn = 5030186;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD1500;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD2000;
                         lowerDepthM = 1500.0;
                         upperDepthM = 2000.0;
                     }
                     else if (waterDepthM < 2500.0) {
-                        lowerDepthColumn = 5030186;
-                        upperDepthColumn = 5030196;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD2000;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD2500;
                         lowerDepthM = 2000.0;
                         upperDepthM = 2500.0;
                     }
                     else if (waterDepthM < 3000.0) {
-                        lowerDepthColumn = 5030196;
-                        upperDepthColumn = 5030206;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD2500;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD3000;
                         lowerDepthM = 2500.0;
                         upperDepthM = 3000.0;
                     }
                     else if (waterDepthM < 3500.0) {
-                        lowerDepthColumn = 5030206;
-                        upperDepthColumn = 5030216;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD3000;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD3500;
                         lowerDepthM = 3000.0;
                         upperDepthM = 3500.0;
                     }
                     else if (waterDepthM < 4000.0) {
-                        lowerDepthColumn = 5030216;
-                        upperDepthColumn = 5030226;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD3500;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
                     else {
-                        lowerDepthColumn = 5030216;
-                        upperDepthColumn = 5030226;
+                        lowerDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD3500;
+                        upperDepthColumn = (int)TabPLSLayVesselLayRates.PL_SLayLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
@@ -156,58 +156,58 @@ namespace RalnoTo.Questor.Offshore {
                     maxWaterDepthM = 1000.0;
                     break;
                 case LinePipeLayVessel.SLayDP:
-                    diameterColumn = 5030115;
+                    diameterColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayDiameter;
                     if (waterDepthM < 500.0) {
-                        lowerDepthColumn = 5030125;
-                        upperDepthColumn = 5030135;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD0;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD500;
                         lowerDepthM = 0.0;
                         upperDepthM = 500.0;
                     }
                     else if (waterDepthM < 1000.0) {
-                        lowerDepthColumn = 5030135;
-                        upperDepthColumn = 5030145;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD500;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD1000;
                         lowerDepthM = 500.0;
                         upperDepthM = 1000.0;
                     }
                     else if (waterDepthM < 1500.0) {
-                        lowerDepthColumn = 5030145;
-                        upperDepthColumn = 5030155;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD1000;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD1500;
                         lowerDepthM = 1000.0;
                         upperDepthM = 1500.0;
                     }
                     else if (waterDepthM < 2000.0) {
-                        lowerDepthColumn = 5030155;
-                        upperDepthColumn = 5030165;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD1500;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD2000;
                         lowerDepthM = 1500.0;
                         upperDepthM = 2000.0;
                     }
                     else if (waterDepthM < 2500.0) {
-                        lowerDepthColumn = 5030165;
-                        upperDepthColumn = 5030175;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD2000;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD2500;
                         lowerDepthM = 2000.0;
                         upperDepthM = 2500.0;
                     }
                     else if (waterDepthM < 3000.0) {
-                        lowerDepthColumn = 5030175;
-                        upperDepthColumn = 5030185;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD2500;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD3000;
                         lowerDepthM = 2500.0;
                         upperDepthM = 3000.0;
                     }
                     else if (waterDepthM < 3500.0) {
-                        lowerDepthColumn = 5030185;
-                        upperDepthColumn = 5030195;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD3000;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD3500;
                         lowerDepthM = 3000.0;
                         upperDepthM = 3500.0;
                     }
                     else if (waterDepthM < 4000.0) {
-                        lowerDepthColumn = 5030195;
-                        upperDepthColumn = 5030205;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD3500;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
                     else {
-                        lowerDepthColumn = 5030195;
-                        upperDepthColumn = 5030205;
+                        lowerDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD3500;
+                        upperDepthColumn = (int)TabPLSLayDPVesselLayRates.PL_SLayDPLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
@@ -215,58 +215,58 @@ namespace RalnoTo.Questor.Offshore {
                     maxWaterDepthM = 2000.0;
                     break;
                 case LinePipeLayVessel.JLay:
-                    diameterColumn = 5030110;
+                    diameterColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayDiameter;
                     if (waterDepthM < 500.0) {
-                        lowerDepthColumn = 5030120;
-                        upperDepthColumn = 5030130;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD0;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD500;
                         lowerDepthM = 0.0;
                         upperDepthM = 500.0;
                     }
                     else if (waterDepthM < 1000.0) {
-                        lowerDepthColumn = 5030130;
-                        upperDepthColumn = 5030140;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD500;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD1000;
                         lowerDepthM = 500.0;
                         upperDepthM = 1000.0;
                     }
                     else if (waterDepthM < 1500.0) {
-                        lowerDepthColumn = 5030140;
-                        upperDepthColumn = 5030150;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD1000;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD1500;
                         lowerDepthM = 1000.0;
                         upperDepthM = 1500.0;
                     }
                     else if (waterDepthM < 2000.0) {
-                        lowerDepthColumn = 5030150;
-                        upperDepthColumn = 5030160;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD1500;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD2000;
                         lowerDepthM = 1500.0;
                         upperDepthM = 2000.0;
                     }
                     else if (waterDepthM < 2500.0) {
-                        lowerDepthColumn = 5030160;
-                        upperDepthColumn = 5030170;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD2000;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD2500;
                         lowerDepthM = 2000.0;
                         upperDepthM = 2500.0;
                     }
                     else if (waterDepthM < 3000.0) {
-                        lowerDepthColumn = 5030170;
-                        upperDepthColumn = 5030180;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD2500;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD3000;
                         lowerDepthM = 2500.0;
                         upperDepthM = 3000.0;
                     }
                     else if (waterDepthM < 3500.0) {
-                        lowerDepthColumn = 5030180;
-                        upperDepthColumn = 5030190;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD3000;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD3500;
                         lowerDepthM = 3000.0;
                         upperDepthM = 3500.0;
                     }
                     else if (waterDepthM < 4000.0) {
-                        lowerDepthColumn = 5030190;
-                        upperDepthColumn = 5030200;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD3500;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
                     else {
-                        lowerDepthColumn = 5030190;
-                        upperDepthColumn = 5030200;
+                        lowerDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD3500;
+                        upperDepthColumn = (int)TabPLJLayVesselLayRates.PL_JLayLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
@@ -274,58 +274,58 @@ namespace RalnoTo.Questor.Offshore {
                     maxWaterDepthM = 4000.0;
                     break;
                 case LinePipeLayVessel.Solitaire:
-                    diameterColumn = 5030217;
+                    diameterColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayDiameter;
                     if (waterDepthM < 500.0) {
-                        lowerDepthColumn = 5030227;
-                        upperDepthColumn = 5030237;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD0;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD500;
                         lowerDepthM = 0.0;
                         upperDepthM = 500.0;
                     }
                     else if (waterDepthM < 1000.0) {
-                        lowerDepthColumn = 5030237;
-                        upperDepthColumn = 5030247;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD500;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD1000;
                         lowerDepthM = 500.0;
                         upperDepthM = 1000.0;
                     }
                     else if (waterDepthM < 1500.0) {
-                        lowerDepthColumn = 5030247;
-                        upperDepthColumn = 5030257;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD1000;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD1500;
                         lowerDepthM = 1000.0;
                         upperDepthM = 1500.0;
                     }
                     else if (waterDepthM < 2000.0) {
-                        lowerDepthColumn = 5030257;
-                        upperDepthColumn = 5030267;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD1500;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD2000;
                         lowerDepthM = 1500.0;
                         upperDepthM = 2000.0;
                     }
                     else if (waterDepthM < 2500.0) {
-                        lowerDepthColumn = 5030267;
-                        upperDepthColumn = 5030277;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD2000;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD2500;
                         lowerDepthM = 2000.0;
                         upperDepthM = 2500.0;
                     }
                     else if (waterDepthM < 3000.0) {
-                        lowerDepthColumn = 5030277;
-                        upperDepthColumn = 5030287;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD2500;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD3000;
                         lowerDepthM = 2500.0;
                         upperDepthM = 3000.0;
                     }
                     else if (waterDepthM < 3500.0) {
-                        lowerDepthColumn = 5030287;
-                        upperDepthColumn = 5030297;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD3000;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD3500;
                         lowerDepthM = 3000.0;
                         upperDepthM = 3500.0;
                     }
                     else if (waterDepthM < 4000.0) {
-                        lowerDepthColumn = 5030297;
-                        upperDepthColumn = 5030307;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD3500;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
                     else {
-                        lowerDepthColumn = 5030297;
-                        upperDepthColumn = 5030307;
+                        lowerDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD3500;
+                        upperDepthColumn = (int)TabPLSolitaireVesselLayRates.PL_SolitaireLayWD4000;
                         lowerDepthM = 3500.0;
                         upperDepthM = 4000.0;
                     }
@@ -389,7 +389,7 @@ namespace RalnoTo.Questor.Offshore {
             }
             double layRateDivisor = this._technicalRegionalDatabase.GetItem((DataItem)30009);
             double insulationFactor = InsulationHandler.LayRateFactor(material, insulationSpecificType);
-            double wallThicknessFactor = this._technicalGlobalDatabase.GetItemFromTable((DataItem)30104700, wallThicknessInch, 30104701, QUnitID.Length_Inches, 30104711, QUnitID.Dimensionless_Dimensionless);
+            double wallThicknessFactor = this._technicalGlobalDatabase.GetItemFromTable((DataItem)30104700, wallThicknessInch, (int)TabPLLayRateWallThicknessFactor.WallThickness, QUnitID.Length_Inches, (int)TabPLLayRateWallThicknessFactor.LayRateFactor, QUnitID.Dimensionless_Dimensionless);
             // E.g. rate 2.5 with all factors 1.0, divisor 10 and 40 km gives 2.5 / 10 * 40 = 10.
             double duration = layRate * materialFactor * insulationFactor * wallThicknessFactor / layRateDivisor * pipelengthKm;
             if (layVessel == LinePipeLayVessel.ReelShipSteel) {
