@@ -314,16 +314,16 @@ namespace RalnoTo.Questor.Offshore
                 // Clamps are priced only for fixed and retrofit steel risers. The numeric
                 // arguments are table column identifiers, and the strake lookup below shares the
                 // same key column.
-                return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameter, riserNominalDiameter_in, 312361,
-                                                         QUnitID.Length_Inches, 313361, clampLengthUnitId);
+                return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameter, riserNominalDiameter_in, (int)TabPLSteelRiser.PL_RiserDiam,
+                                                         QUnitID.Length_Inches, (int)TabPLSteelRiser.PL_SteelRiserClamps, clampLengthUnitId);
             }
             return 0.0;
         }
 
         public static double CalculateRiserStrakesUnitRate(double riserNominalDiameter_in, QUnitID strakeLengthUnitId)
         {
-            return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameter, riserNominalDiameter_in, 312361, 
-                                                     QUnitID.Length_Inches, 314361, strakeLengthUnitId);
+            return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameter, riserNominalDiameter_in, (int)TabPLSteelRiser.PL_RiserDiam, 
+                                                     QUnitID.Length_Inches, (int)TabPLSteelRiser.PL_SteelScrStrakes, strakeLengthUnitId);
         }
 
         public static double CalculateRiserBuoyancyUnitRate()
@@ -368,9 +368,9 @@ namespace RalnoTo.Questor.Offshore
             // differ only in the value column.
             double sizeingFactor = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                                      riserNominalDiameter_in,
-                                                                     311961,
+                                                                     (int)TabPLJointsEtc.PL_PipelineDiam,
                                                                      QUnitID.Length_Inches,
-                                                                     307137,
+                                                                     (int)TabPLJointsEtc.PL_MatScrFlexJoint,
                                                                      QUnitID.Dimensionless_Dimensionless);
 
             // Base cost times size factor. For example, a base of 100000 with a factor of 1.5
@@ -384,9 +384,9 @@ namespace RalnoTo.Questor.Offshore
             // unlike the assemblies.
             return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                      riserNominalDiameter_in,
-                                                     311961,
+                                                     (int)TabPLJointsEtc.PL_PipelineDiam,
                                                      QUnitID.Length_Inches,
-                                                     307167,
+                                                     (int)TabPLJointsEtc.PL_MatTtrTension,
                                                      QUnitID.Dimensionless_Dimensionless);
         }
 
@@ -422,9 +422,9 @@ namespace RalnoTo.Questor.Offshore
 
             double sizeingFactor = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                                      riserNominalDiameter_in,
-                                                                     311961,
+                                                                     (int)TabPLJointsEtc.PL_PipelineDiam,
                                                                      QUnitID.Length_Inches,
-                                                                     307287,
+                                                                     (int)TabPLJointsEtc.PL_MatSlhrUpper,
                                                                      QUnitID.Dimensionless_Dimensionless);
 
             return riserUpperAssemblyBaseCost * sizeingFactor;
@@ -484,9 +484,9 @@ namespace RalnoTo.Questor.Offshore
 
             double sizeingFactor = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                                      riserNominalDiameter_in,
-                                                                     311961,
+                                                                     (int)TabPLJointsEtc.PL_PipelineDiam,
                                                                      QUnitID.Length_Inches,
-                                                                     307197,
+                                                                     (int)TabPLJointsEtc.PL_MatTtrLower,
                                                                      QUnitID.Dimensionless_Dimensionless);
 
             return lowerAssemblyBaseCost * sizeingFactor;
@@ -526,9 +526,9 @@ namespace RalnoTo.Questor.Offshore
 
             double sizeingFactor = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                                      riserNominalDiameter_in,
-                                                                     311961,
+                                                                     (int)TabPLJointsEtc.PL_PipelineDiam,
                                                                      QUnitID.Length_Inches,
-                                                                     307317,
+                                                                     (int)TabPLJointsEtc.PL_MatSlhrLower,
                                                                      QUnitID.Dimensionless_Dimensionless);
 
             return lowerAssemblyBaseCost * sizeingFactor;
@@ -551,14 +551,14 @@ namespace RalnoTo.Questor.Offshore
             {
                 // Column for a standard-pressure hot tap, which is replaced when the line is high
                 // pressure.
-                int costDataItemTablePhrase = 307227;
+                int costDataItemTablePhrase = (int)TabPLJointsEtc.PL_MatHotTapValveAnsi900;
                 if (isHighPressureLine)
                 {
-                    costDataItemTablePhrase = 307257;
+                    costDataItemTablePhrase = (int)TabPLJointsEtc.PL_MatHotTapValveAnsi1500;
                 }
                 return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivRiserDiameterSizeFactorTable,
                                                          riserNominalDiameter_in,
-                                                         311961,
+                                                         (int)TabPLJointsEtc.PL_PipelineDiam,
                                                          QUnitID.Length_Inches,
                                                          costDataItemTablePhrase,
                                                          QUnitID.Dimensionless_Dimensionless);
@@ -568,8 +568,8 @@ namespace RalnoTo.Questor.Offshore
 
         public static double CalculateRiserSystemsUnitRate(TerminationTypeSpecific terminationTypeSpecific, double nominalRiserDiameter_in)
         {
-            return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivCost_pipRiserDiameter, nominalRiserDiameter_in, 308108,
-                                                     QUnitID.Length_Inches, 310108, QUnitID.Dimensionless_Dimensionless);
+            return JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivCost_pipRiserDiameter, nominalRiserDiameter_in, (int)TabRiserFlex.PL_FlexRiserDiam,
+                                                     QUnitID.Length_Inches, (int)TabRiserFlex.PL_FlexRiserSystem, QUnitID.Dimensionless_Dimensionless);
         }
 
         public static double CalculateSpoolsFlangesAndFittingsUnitRate(TerminationTypeGeneral terminationTypeGeneral, double riserNominalDiameter_in,
@@ -590,7 +590,7 @@ namespace RalnoTo.Questor.Offshore
         private static double CalculateSpoolsFlangesAndFittingsUnitRate(double riserNominalDiameter_in, Material riserMaterial, bool isHighPressurePipeline,
                                                                          bool isDiverlessConnection)
         {
-            int dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost = 26001;
+            int dataItemFieldToLookupForSpoolFlangeAndFittingsMaterialCost = (int)TabPLFittings.PL_FittingsDiameter;
             // Every combination of the two flags is covered by one of the four checks below, so
             // this 0 is always overwritten. The non-short-circuit & evaluates both flags, which
             // gives the same result here.
@@ -598,22 +598,22 @@ namespace RalnoTo.Questor.Offshore
 
             if (!isHighPressurePipeline && !isDiverlessConnection)
             {
-                dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate = 30001;
+                dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate = (int)TabPLFittings.PL_ESDVFittingsDiverLoP;
             }
 
             if (!isHighPressurePipeline & isDiverlessConnection)
             {
-                dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate = 32001;
+                dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate = (int)TabPLFittings.PL_ESDVFittingsDiverlessL;
             }
 
             if (isHighPressurePipeline & isDiverlessConnection)
             {
-                dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate = 31001;
+                dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate = (int)TabPLFittings.PL_ESDVFittingsDiverlessH;
             }
 
             if (isHighPressurePipeline & !isDiverlessConnection)
             {
-                dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate = 29001;
+                dataItemFieldToLookupForSpoolFlangeAndFittingUnitRate = (int)TabPLFittings.PL_ESDVFittingsDiverHiP;
             }
 
             // Column 26001 is the diameter key column, and the value column depends on pressure
@@ -664,17 +664,17 @@ namespace RalnoTo.Questor.Offshore
         {
             // Uses the same spools table and key column as the spools calculation, with separate
             // value columns for shut-down valves.
-            int dataItemFieldToLookupForEmergencyShutDownValueMaterialCost = 26001;
+            int dataItemFieldToLookupForEmergencyShutDownValueMaterialCost = (int)TabPLFittings.PL_FittingsDiameter;
             int dataItemFieldToLookupForEmergencyShutDownValueUnitRate;
 
             // Standard pressure reads 28001 and high pressure reads 27001.
             if (!isHighPressurePipeline)
             {
-                dataItemFieldToLookupForEmergencyShutDownValueUnitRate = 28001;
+                dataItemFieldToLookupForEmergencyShutDownValueUnitRate = (int)TabPLFittings.PL_ESDVLoP;
             }
             else
             {
-                dataItemFieldToLookupForEmergencyShutDownValueUnitRate = 27001;
+                dataItemFieldToLookupForEmergencyShutDownValueUnitRate = (int)TabPLFittings.PL_ESDVHiP;
             }
 
             double spoolsFlangesAndFittingsUnitRate = JetDBReader.Cost.GetItemFromTable(DataItem.Cost_pivSpoolsFlangesAndFittingsDiameterTable,
