@@ -24,9 +24,9 @@ namespace RalnoTo.Questor.QuestorShared
             double coatingModelUnitRate = offshoreCostDatabase.GetItemFromTable(
                 (DataItem) 311701,
                 nominalDiameterIn,
-                300102,
+                (int)TabPL3LPP.PL_3LPPDiam,
                 QUnitID.Length_Inches,
-                301102,
+                (int)TabPL3LPP.PL_3LPPCost,
                 QUnitID.Area_Square_metre);
             var coatingCostSheetUnitRate = CoreUnitDatabase.Convert(
                 CoreUnitCategoryID.Area,
@@ -45,9 +45,9 @@ namespace RalnoTo.Questor.QuestorShared
             return onshoreCostDatabase.GetItemFromTable(
                 (DataItem) 7100401,
                 lineDiameterIn,
-                7100401,
+                (int)tblOnLPCoat.LinePipeDiam,
                 QUnitID.Length_Inches,
-                7100431,
+                (int)tblOnLPCoat.LinePipeCoatWrap,
                 coatingCostSheetQuantityUnitId);
         }
 
