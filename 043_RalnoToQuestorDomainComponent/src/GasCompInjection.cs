@@ -232,7 +232,7 @@ namespace RalnoTo.Questor.Domain.Component
             QUnitID PressureUnit = _PressureCalculationUnit;
 
             //DESIGN PRESSURE AND DISCHARGE TEMPERATURES
-            double paout = _qPropTE["ResevoirPressure"].ToDouble(_PressureCalculationUnit);
+            double reservoirPressure = _qPropTE["ResevoirPressure"].ToDouble(_PressureCalculationUnit);
             double st1temp = _qPropTE["OPStage1Temperature"].ToDouble(_TemperatureCalculationUnit);
             bool wellhead = _qPropTE["Wellhead"].ToBoolean();
             double InieactionManifoldPressure = _qPropTE["ManifoldingOPPressureGasInjection"].ToDouble(_PressureCalculationUnit); ;
@@ -245,8 +245,8 @@ namespace RalnoTo.Questor.Domain.Component
             double ambiant_term = _qPropTE["AmbiantTemperature"].ToDouble(_TemperatureCalculationUnit);
 
             double Gas_MW_for_cap_to_vol = _adapter.GasMW.ToDouble(QUnitID.Dimensionless_Dimensionless);
-            double gasden = GasHCDensity.Calculate(Gas_MW_for_cap_to_vol, st1temp, paout, CompressibilityCalculationType.CZRK);
-            double GVF = GasVolumetricFlow.ConvertStandardToActual(0, st1temp, paout, Gas_MW_for_cap_to_vol, CompressibilityCalculationType.CZRK);
+            double gasden = GasHCDensity.Calculate(Gas_MW_for_cap_to_vol, st1temp, reservoirPressure, CompressibilityCalculationType.CZRK);
+            double GVF = GasVolumetricFlow.ConvertStandardToActual(0, st1temp, reservoirPressure, Gas_MW_for_cap_to_vol, CompressibilityCalculationType.CZRK);
 
             // Wellhead injection uses the manifold pressure only when it is positive and either a
             // manifold pressure is set or the injection capacity is zero; in every other case, and
