@@ -538,7 +538,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         #endregion
 
-        #region Export end cost lines (the receiving end has the same set in Pipeline.3 and Pipeline.4)
+        #region Export end cost lines (the receiving end has the same set in Pipeline.CostQuantities and Pipeline.CostUnitRates)
 
         private double CalculateCostQuantityExportEndSingleLegHybridFlexiblePipe(CostCalculationArgs args)
         {

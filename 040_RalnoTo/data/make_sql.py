@@ -288,7 +288,7 @@ VALUES.update({k:(0.05,'Dimensionless_Dimensionless') for k in ('ReliefFlare_Atm
 # the least bore a subsea line's flow allows is ten times too wide, so its production and test lines are sized at the 60 in bound
 VALUES.update({'ErosionalVelocity_Ce2':(100,'Dimensionless_Dimensionless')})
 # the offshore pipeline's installation vessels' day rates (DayRate: reel lay, S-lay, S-lay with DP, J-lay and the global high specification
-# vessel, then the trenching vessel beside each; the supply vessel and medium AHTS; Pipeline.4.cs: the DSV and CSV a day, and the testing and
+# vessel, then the trenching vessel beside each; the supply vessel and medium AHTS; Pipeline.CostUnitRates.cs: the DSV and CSV a day, and the testing and
 # commissioning equipment, dredge, rock installation and survey vessels per item a day): a plain 1 $ a day is rounded away on their cost lines
 LAYTRENCH={'DataItem%d' % n:(v,'Time_Days') for n,v in ((910000,180000),(910010,150000),(910020,220000),(910030,250000),(910040,300000),
  (910100,100000),(910110,100000),(910120,100000),(910130,100000),(910140,100000))}
