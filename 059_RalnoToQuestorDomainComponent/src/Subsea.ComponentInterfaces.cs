@@ -28,8 +28,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             var nLines = CalculateNumberOfFlowlinesToShoreApproachType(shoreApproachType);
             var approachMat = Lookup.NextLargest(nLinesReference, approachReference, nLines);
-            var result = GetShoreApproachMaterialsCost(shoreApproachType) * approachMat;
-            return result;
+            return GetShoreApproachMaterialsCost(shoreApproachType) * approachMat;
         }
 
         private double GetShoreApproachMaterialsCost(TerminationTypeSpecific shoreApproachType)
@@ -77,8 +76,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             var nLines = CalculateNumberOfFlowlinesToShoreApproachType(shoreApproachType);
             var approachConstr = Lookup.NextLargest(nLinesReference, approachReference, nLines);
-            var result = GetShoreApproachOnshoreConstructionCost(shoreApproachType) * approachConstr;
-            return result;
+            return GetShoreApproachOnshoreConstructionCost(shoreApproachType) * approachConstr;
         }
 
         private double GetShoreApproachOnshoreConstructionCost(TerminationTypeSpecific terminationTypeSpecific)

@@ -1376,8 +1376,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityProductionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
-                return quantity;
+                return CalculateCostQuantityProductionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
             }
         }
 
@@ -1385,8 +1384,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityTestServicePipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
-                return quantity;
+                return CalculateCostQuantityTestServicePipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
             }
         }
 
@@ -1394,8 +1392,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityWellGasLiftPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
-                return quantity;
+                return CalculateCostQuantityWellGasLiftPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
             }
         }
 
@@ -1403,8 +1400,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityRiserBaseGasLiftPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
-                return quantity;
+                return CalculateCostQuantityRiserBaseGasLiftPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
             }
         }
 
@@ -1412,8 +1408,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityGasInjectionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
-                return quantity;
+                return CalculateCostQuantityGasInjectionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
             }
         }
 
@@ -1421,8 +1416,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                double quantity = CalculateCostQuantityWaterInjectionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
-                return quantity;
+                return CalculateCostQuantityWaterInjectionPipingAndValves(new CostCalculationArgs(QUnitID.Mass_Tonnes, string.Empty));
             }
         }
 
@@ -1766,8 +1760,7 @@ namespace RalnoTo.Questor.Domain.Component
             double fabricationRateMetric = CostDatabase.GetItem(fabricationRateDataItem, QUnitID.Mass_Tonnes) ;
             double hoursPerHundred = fabricationRateMetric * labourRate;
             double preferenceValue = CoreUnitDatabase.Convert(CoreUnitCategoryID.Mass, requiredUnit, QUnitID.Mass_Tonnes, hoursPerHundred);
-            double result = materialRate + preferenceValue;
-            return result;
+            return materialRate + preferenceValue;
         }
 
         double CalculateCostUnitRateProductionPipingAndValves(CostCalculationArgs args)
@@ -1884,38 +1877,32 @@ namespace RalnoTo.Questor.Domain.Component
 
         double CalculateCostUnitRateMppPumpStationFrame(CostCalculationArgs args)
         {
-            double result = SubseaMultiphasePump?.FrameUnitRate_perstation(args.RequiredUnit) ?? 0;
-            return result;
+            return SubseaMultiphasePump?.FrameUnitRate_perstation(args.RequiredUnit) ?? 0;
         }
 
         double CalculateCostUnitRateMppPumpStationPipingAndValves(CostCalculationArgs args)
         {
-            double result = SubseaMultiphasePump?.PipingAndValvesUnitRate_perstation(args.RequiredUnit) ?? 0;
-            return result;
+            return SubseaMultiphasePump?.PipingAndValvesUnitRate_perstation(args.RequiredUnit) ?? 0;
         }
 
         double CalculateCostUnitRateMppPumpsAndMotors(CostCalculationArgs args)
         {
-            double result = SubseaMultiphasePump?.PumpAndMotorUnitRate_perpump(args.RequiredUnit) ?? 0;
-            return result;
+            return SubseaMultiphasePump?.PumpAndMotorUnitRate_perpump(args.RequiredUnit) ?? 0;
         }
 
         double CalculateCostUnitRateMppSubseaControlModule(CostCalculationArgs args)
         {
-            double result = SubseaMultiphasePump?.SubseaControlModuleUnitRate_permodule(args.RequiredUnit) ?? 0;
-            return result;
+            return SubseaMultiphasePump?.SubseaControlModuleUnitRate_permodule(args.RequiredUnit) ?? 0;
         }
 
         double CalculateCostUnitRateMppSubseaStepDownTransformer(CostCalculationArgs args)
         {
-            double result = SubseaMultiphasePump?.StepDownTransformerUnitRate_pertransformer(args.RequiredUnit) ?? 0;
-            return result;
+            return SubseaMultiphasePump?.StepDownTransformerUnitRate_pertransformer(args.RequiredUnit) ?? 0;
         }
 
         double CalculateCostUnitRateMppSubseaVariableSpeedDrive(CostCalculationArgs args)
         {
-            double result = SubseaMultiphasePump?.VariableSpeedDriveUnitRate_perdrive(args.RequiredUnit) ?? 0;
-            return result;
+            return SubseaMultiphasePump?.VariableSpeedDriveUnitRate_perdrive(args.RequiredUnit) ?? 0;
         }
 
 
