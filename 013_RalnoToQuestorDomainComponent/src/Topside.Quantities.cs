@@ -481,34 +481,28 @@ namespace RalnoTo.Questor.Domain.Component
                 case "InstallBargeMobDemobDays":
                     // When the cost sheet shows zero barge activity days, this returns zero days
                     // instead of the stored value.
-                    var InstallArgeMobDemobDaysQ = GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallBargeMobDemobDays"];
-                    return InstallArgeMobDemobDaysQ;
+                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallBargeMobDemobDays"];
                 case "InstallLargeAhtsActivityDays":
                     // This is gated on the barge activity days on the cost sheet, not on its own
                     // activity days. Zero barge days gives zero.
-                    var ihlAhsTActivityDays = GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallLargeAhtsActivityDays"];
-                    return ihlAhsTActivityDays;
+                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallLargeAhtsActivityDays"];
                 case "InstallLargeAhtsMobDemobDays":
                     // This is gated on the large AHTS activity days on the cost sheet. Zero there
                     // gives zero days.
-                    var ilhAhsTMobDemobDays = GetInstallDaysFromCostSheet("InstallLargeAhtsActivityDays") == 0 ? testNum3 : this._qPropTE["InstallLargeAhtsMobDemobDays"];
-                    return ilhAhsTMobDemobDays;
+                    return GetInstallDaysFromCostSheet("InstallLargeAhtsActivityDays") == 0 ? testNum3 : this._qPropTE["InstallLargeAhtsMobDemobDays"];
                 case "InstallMediumAhtsActivityDays":
                     // This is gated on the barge activity days on the cost sheet. Zero barge days
                     // gives zero.
-                    var medAhsTActivityDays = GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallMediumAhtsActivityDays"];
-                    return medAhsTActivityDays;
+                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallMediumAhtsActivityDays"];
                 case "InstallMediumAhtsMobDemobDays":
                     // This is gated on the medium AHTS activity days on the cost sheet.
-                    var medAhsTMobDemobDays = GetInstallDaysFromCostSheet("InstallMediumAhtsActivityDays") == 0 ? testNum3 : this._qPropTE["InstallMediumAhtsMobDemobDays"];
-                    return medAhsTMobDemobDays;
+                    return GetInstallDaysFromCostSheet("InstallMediumAhtsActivityDays") == 0 ? testNum3 : this._qPropTE["InstallMediumAhtsMobDemobDays"];
                 case "InstallHeavyLiftVesselActivityDays":
                     return this._qPropTE["InstallHeavyLiftVesselActivityDays"];
                 case "InstallHeavyLiftVesselMobDemobDays":
                     // This is gated on the heavy lift vessel activity days on the cost sheet. Zero
                     // there gives zero days.
-                    var heavyLiftMobDemobDays = GetInstallDaysFromCostSheet("InstallHeavyLiftVesselActivityDays") == 0 ? testNum3 : this._qPropTE["InstallHeavyLiftVesselMobDemobDays"];
-                    return heavyLiftMobDemobDays;
+                    return GetInstallDaysFromCostSheet("InstallHeavyLiftVesselActivityDays") == 0 ? testNum3 : this._qPropTE["InstallHeavyLiftVesselMobDemobDays"];
                 default:
                     // Names that parse as a GUID are treated as custom equipment ids. This check
                     // runs before the multiphase meter check.
