@@ -18,22 +18,22 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // Each call builds its own property set, so the zero defaults below start fresh and
             // are not shared between calls.
-            var qPropertiesTEST = new QProperties();
-            /*QValue Test1*/
-            var testNum1 = qPropertiesTEST.CreateProperty("test", QValueType.Real, QUnitCategoryID.MassLarge);
+            var quantityProperties = new QProperties();
+            /*QValue massQuantity*/
+            var massQuantity = quantityProperties.CreateProperty("test", QValueType.Real, QUnitCategoryID.MassLarge);
             // Zero tonnes is the fallback for every weight case, including names that match no
             // case and subcomponents that are absent.
-            testNum1.Parse(0, QUnitID.Mass_Tonnes);
-            /*QValue Test2*/
-            var testNum2 = qPropertiesTEST.CreateProperty("test2", QValueType.Real, QUnitCategoryID.MassLarge);
-            testNum2.Parse(0, QUnitID.Mass_Tonnes);
-            /*QValue Test3*/
-            var testNum3 = qPropertiesTEST.CreateProperty("test3", QValueType.Real, QUnitCategoryID.DurationDays);
+            massQuantity.Parse(0, QUnitID.Mass_Tonnes);
+            /*QValue unusedMassQuantity*/
+            var unusedMassQuantity = quantityProperties.CreateProperty("test2", QValueType.Real, QUnitCategoryID.MassLarge);
+            unusedMassQuantity.Parse(0, QUnitID.Mass_Tonnes);
+            /*QValue durationQuantity*/
+            var durationQuantity = quantityProperties.CreateProperty("test3", QValueType.Real, QUnitCategoryID.DurationDays);
             // Zero days is the fallback for the installation cases, returned when the related
             // activity days on the cost sheet are zero.
-            testNum3.Parse(0, QUnitID.Time_Days);
-            /*QValue Test4*/
-            qPropertiesTEST.CreateProperty("Dimensionless", QValueType.Real, QUnitCategoryID.Dimensionless);
+            durationQuantity.Parse(0, QUnitID.Time_Days);
+            /*QValue Dimensionless*/
+            quantityProperties.CreateProperty("Dimensionless", QValueType.Real, QUnitCategoryID.Dimensionless);
 
             // Names are matched exactly and are case-sensitive, so a name that differs in spelling
             // or spacing falls through to the default branch and gives zero tonnes.
@@ -41,19 +41,19 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case "EqpPlatXmasTreesAndSpools":
                     var xmasTreesAndSpoolsWeight = CalculatePlatformXmasTreesAndSpoolsWeightTe();
-                    testNum1.Parse(xmasTreesAndSpoolsWeight, QUnitID.Mass_Tonnes);
-                    return testNum1;
+                    massQuantity.Parse(xmasTreesAndSpoolsWeight, QUnitID.Mass_Tonnes);
+                    return massQuantity;
                 case "Manifolds":
                     // When the Manifolding subcomponent is absent, the zero-tonne default comes
                     // back instead of a property lookup.
-                    var manifoldsQ = GetQuantityFromSubComponent(TopsidesSubComponent.Manifolding, "ManifoldsWeight", testNum1);
+                    var manifoldsQ = GetQuantityFromSubComponent(TopsidesSubComponent.Manifolding, "ManifoldsWeight", massQuantity);
                     return manifoldsQ;
                 case "Accessories":
-                    var accessoriesQ = GetQuantityFromSubComponent(TopsidesSubComponent.Manifolding, "AccessoriesWeight", testNum1);
+                    var accessoriesQ = GetQuantityFromSubComponent(TopsidesSubComponent.Manifolding, "AccessoriesWeight", massQuantity);
                     return accessoriesQ;
                 case "EqpMultiphaseMetering":
                     // This is an integer count with no unit, unlike the weight cases.
-                    var multiphaseMeteringQ = qPropertiesTEST.CreateProperty("MultiphaseMeteringCount", QValueType.Integer, QUnitCategoryID.Dimensionless);
+                    var multiphaseMeteringQ = quantityProperties.CreateProperty("MultiphaseMeteringCount", QValueType.Integer, QUnitCategoryID.Dimensionless);
                     var manifold = GetSubComponent(TopsidesSubComponent.Manifolding);
                     if (manifold != null)
                     {
@@ -69,192 +69,192 @@ namespace RalnoTo.Questor.Domain.Component
                     }
                     return multiphaseMeteringQ;
                 case "ManifoldPigging":
-                    testNum1.Parse(PiggingManifoldWeight_te, QUnitID.Mass_Tonnes);
-                    return testNum1;
+                    massQuantity.Parse(PiggingManifoldWeight_te, QUnitID.Mass_Tonnes);
+                    return massQuantity;
                 case "CommsControl":
-                    var commsControlQ = GetQuantityFromSubComponent(TopsidesSubComponent.CommsControl, "TotalWeight", testNum1);
+                    var commsControlQ = GetQuantityFromSubComponent(TopsidesSubComponent.CommsControl, "TotalWeight", massQuantity);
                     return commsControlQ;
                 case "DrillingFacilities":
-                    var drillingFacilitiesQ = GetQuantityFromSubComponent(TopsidesSubComponent.DrillingFacilities, "TotalWeight", testNum1);
+                    var drillingFacilitiesQ = GetQuantityFromSubComponent(TopsidesSubComponent.DrillingFacilities, "TotalWeight", massQuantity);
                     return drillingFacilitiesQ;
                 case "Process utilities":
-                    var utilitiesQ = GetQuantityFromSubComponent(TopsidesSubComponent.Utilities, "Weight", testNum1);
+                    var utilitiesQ = GetQuantityFromSubComponent(TopsidesSubComponent.Utilities, "Weight", massQuantity);
                     return utilitiesQ;
                 case "FlareStructure":
-                    var flareStructureQ = GetQuantityFromSubComponent(TopsidesSubComponent.FlareStructure, "Weight", testNum1);
+                    var flareStructureQ = GetQuantityFromSubComponent(TopsidesSubComponent.FlareStructure, "Weight", massQuantity);
                     return flareStructureQ;
                 case "Quarters":
-                    var accommodationQ = GetQuantityFromSubComponent(TopsidesSubComponent.Quarters, "TotalWeight", testNum1);
+                    var accommodationQ = GetQuantityFromSubComponent(TopsidesSubComponent.Quarters, "TotalWeight", massQuantity);
                     return accommodationQ;
                 case "BlastWall":
-                    var blastWallQ = GetQuantityFromSubComponent(TopsidesSubComponent.Quarters, "BlastWallWeight", testNum1);
+                    var blastWallQ = GetQuantityFromSubComponent(TopsidesSubComponent.Quarters, "BlastWallWeight", massQuantity);
                     return blastWallQ;
                 case "FFCooling":
-                    var ffCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "FFCoolerWeight", testNum1);
+                    var ffCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "FFCoolerWeight", massQuantity);
                     return ffCoolingQ;
                 case "SATCooling":
-                    var satCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SATCoolerWeight", testNum1);
+                    var satCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SATCoolerWeight", massQuantity);
                     return satCoolingQ;
                 case "Heating":
-                    var satHeatingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SATHeaterWeight", testNum1);
+                    var satHeatingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SATHeaterWeight", massQuantity);
                     return satHeatingQ;
                 case "PheHeating":
-                    var pheHeatingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "PHEHeaterWeight", testNum1);
+                    var pheHeatingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "PHEHeaterWeight", massQuantity);
                     return pheHeatingQ;
                 case "PheCooling":
-                    var pheCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "PHECoolerWeight", testNum1);
+                    var pheCoolingQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "PHECoolerWeight", massQuantity);
                     return pheCoolingQ;
                 case "Separation":
-                    var separationQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SeparationWeight", testNum1);
+                    var separationQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "SeparationWeight", massQuantity);
                     return separationQ;
                 case "Dehyration":
                     // The sum starts from a zero-tonne value, so the first addition takes the
                     // tonne unit before the subcomponent values are added.
-                    var dehydrationTotalQ = qPropertiesTEST.CreateProperty("DehyTotalWeight", QValueType.Real, QUnitCategoryID.MassLarge);
+                    var dehydrationTotalQ = quantityProperties.CreateProperty("DehyTotalWeight", QValueType.Real, QUnitCategoryID.MassLarge);
                     dehydrationTotalQ.Parse(0d, QUnitID.Mass_Tonnes);
-                    var dehydrationQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DehydrationWeight", testNum1);
+                    var dehydrationQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DehydrationWeight", massQuantity);
                     dehydrationTotalQ = dehydrationTotalQ + dehydrationQ;
-                    var desalterQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DesalterWeight", testNum1);
+                    var desalterQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilProcessing, "DesalterWeight", massQuantity);
                     // The result is the dehydration weight plus the desalter weight, both read
                     // from OilProcessing. For example, 12 te plus 8 te gives 20 te.
                     return dehydrationTotalQ + desalterQ;
                 case "OilExport":
-                    var oilExportQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "TotalWeight", testNum1);
+                    var oilExportQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "TotalWeight", massQuantity);
                     return oilExportQ;
                 case "ExportOilPigLauncher":
-                    testNum1.Parse(PiggingOilExportWeight_te, QUnitID.Mass_Tonnes);
-                    return testNum1;
+                    massQuantity.Parse(PiggingOilExportWeight_te, QUnitID.Mass_Tonnes);
+                    return massQuantity;
                 case "OilExportDryOilTank":
-                    var dryOilTankQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "DryOilTankWeight", testNum1);
+                    var dryOilTankQ = GetQuantityFromSubComponent(TopsidesSubComponent.OilExport, "DryOilTankWeight", massQuantity);
                     return dryOilTankQ;
                 case "GasCompressionFlashCompressorsAndDrivers":
-                    var gasCompFlashCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, testNum1);
+                    var gasCompFlashCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, massQuantity);
                     return gasCompFlashCompressorsAndDriversQ;
                 case "GasCompressionFlashScrubbers":
-                    var gasCompFlashScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, testNum1);
+                    var gasCompFlashScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, massQuantity);
                     return gasCompFlashScrubbersQ;
                 case "GasCompressionFlashCoolers":
-                    var gasCompFlashCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, testNum1);
+                    var gasCompFlashCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.FlashGasCompressor, massQuantity);
                     return gasCompFlashCoolersQ;
                 case "GasCompressionExportCompressorsAndDrivers":
-                    var gasCompExportCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, testNum1);
+                    var gasCompExportCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, massQuantity);
                     return gasCompExportCompressorsAndDriversQ;
                 case "GasCompressionExportScrubbers":
-                    var gasCompExportScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, testNum1);
+                    var gasCompExportScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, massQuantity);
                     return gasCompExportScrubbersQ;
                 case "GasCompressionExportCoolers":
-                    var gasCompExportCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, testNum1);
+                    var gasCompExportCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.ExportGasCompressor, massQuantity);
                     return gasCompExportCoolersQ;
                 case "GasCompressionExportPigLauncher":
-                    testNum1.Parse(PiggingGasExportWeight_te, QUnitID.Mass_Tonnes);
-                    return testNum1;
+                    massQuantity.Parse(PiggingGasExportWeight_te, QUnitID.Mass_Tonnes);
+                    return massQuantity;
                 case "GasCompressionLiftCompressorsAndDrivers":
-                    var gasCompLiftCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, testNum1);
+                    var gasCompLiftCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, massQuantity);
                     return gasCompLiftCompressorsAndDriversQ;
                 case "GasCompressionLiftScrubbers":
-                    var gasCompLiftScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, testNum1);
+                    var gasCompLiftScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, massQuantity);
                     return gasCompLiftScrubbersQ;
                 case "GasCompressionLiftCoolers":
-                    var gasCompLiftCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, testNum1);
+                    var gasCompLiftCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.LiftGasCompressor, massQuantity);
                     return gasCompLiftCoolersQ;
                 case "GasCompressionInjectionCompressorsAndDrivers":
-                    var gasCompInjectionCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, testNum1);
+                    var gasCompInjectionCompressorsAndDriversQ = GetGasCompressionCompressorsAndDriversQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, massQuantity);
                     return gasCompInjectionCompressorsAndDriversQ;
                 case "GasCompressionInjectionScrubbers":
-                    var gasCompInjectionScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, testNum1);
+                    var gasCompInjectionScrubbersQ = GetGasCompressionScrubbersQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, massQuantity);
                     return gasCompInjectionScrubbersQ;
                 case "GasCompressionInjectionCoolers":
-                    var gasCompInjectionCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, testNum1);
+                    var gasCompInjectionCoolersQ = GetGasCompressionCoolersQuantity(GasCompression.GasCompressionSubType.InjectionGasCompressor, massQuantity);
                     return gasCompInjectionCoolersQ;
                 case "DehydrationGlycol":
-                    var dehyGlycolWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyGlycolWeight", testNum1);
+                    var dehyGlycolWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyGlycolWeight", massQuantity);
                     return dehyGlycolWeightQ;
                 case "DehydrationMolSieveBed":
-                    var dehyMolSieveBedWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyMolecularSieveBedWeight", testNum1);
+                    var dehyMolSieveBedWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyMolecularSieveBedWeight", massQuantity);
                     return dehyMolSieveBedWeightQ;
                 case "DehydrationMolSieveVessel":
-                    var dehyMolSieveVesselWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyMolecularSieveVesselWeight", testNum1);
+                    var dehyMolSieveVesselWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DehyMolecularSieveVesselWeight", massQuantity);
                     return dehyMolSieveVesselWeightQ;
                 case "GasCoolingAir":
-                    var airCoolerQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AirCoolerWeight", testNum1);
+                    var airCoolerQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AirCoolerWeight", massQuantity);
                     return airCoolerQ;
                 case "GasCoolingWater":
-                    var waterCoolerQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "WaterCoolerWeight", testNum1);
+                    var waterCoolerQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "WaterCoolerWeight", massQuantity);
                     return waterCoolerQ;
                 case "MercuryRemoval":
                     // When there is no gas processing, or no mercury remover unit, the
                     // null-conditionals make this zero tonnes.
-                    testNum1.Parse(GasProcessing?.MercuryRemoverUnit()?.Weight_te ?? 0, QUnitID.Mass_Tonnes);
-                    return testNum1;
+                    massQuantity.Parse(GasProcessing?.MercuryRemoverUnit()?.Weight_te ?? 0, QUnitID.Mass_Tonnes);
+                    return massQuantity;
                 case "AcidGasRemovalMemPre":
                     // The value is reset to zero first, so a missing remover or an unselected CO2
                     // membrane returns zero.
-                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                    massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     var acidGasRemoverMemPre = GetAcidGasRemover();
                     // The pre-treatment weight counts only when the CO2 membrane option is
                     // selected.
                     if (acidGasRemoverMemPre != null && acidGasRemoverMemPre.IsCO2MembraneSelected)
                     {
-                        testNum1.Assign(((IQTechnicalEngine)acidGasRemoverMemPre).Properties["CO2MembranePreTreatWeight"]);
+                        massQuantity.Assign(((IQTechnicalEngine)acidGasRemoverMemPre).Properties["CO2MembranePreTreatWeight"]);
                     }
-                    return testNum1;
+                    return massQuantity;
                 case "AcidGasRemovalMemMem":
-                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                    massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     var acidGasRemoverMem = GetAcidGasRemover();
                     if (acidGasRemoverMem != null && acidGasRemoverMem.IsCO2MembraneSelected)
                     {
-                        testNum1.Assign(((IQTechnicalEngine)acidGasRemoverMem).Properties["CO2MembraneWeight"]);
+                        massQuantity.Assign(((IQTechnicalEngine)acidGasRemoverMem).Properties["CO2MembraneWeight"]);
                     }
-                    return testNum1;
+                    return massQuantity;
                 case "AcidGasRemovalMemCompressorsAndDrivers":
-                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                    massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     var interstageMem = GetCO2MembraneInterstageCompression();
                     if (interstageMem != null)
                     {
                         // The helper's result replaces the zero default. When there is no
                         // interstage compression, zero tonnes is kept.
-                        testNum1 = GetGasCompressionCompressorsAndDriversQuantity(interstageMem, testNum1);
+                        massQuantity = GetGasCompressionCompressorsAndDriversQuantity(interstageMem, massQuantity);
                     }
-                    return testNum1;
+                    return massQuantity;
                 case "AcidGasRemovalMemScrubbers":
-                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                    massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     var interstageMem2 = GetCO2MembraneInterstageCompression();
                     if (interstageMem2 != null)
                     {
-                        testNum1 = GetGasCompressionScrubbersQuantity(interstageMem2, testNum1);
+                        massQuantity = GetGasCompressionScrubbersQuantity(interstageMem2, massQuantity);
                     }
-                    return testNum1;
+                    return massQuantity;
                 case "AcidGasRemovalMemCoolers":
-                    testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                    massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     var interstageMem3 = GetCO2MembraneInterstageCompression();
                     if (interstageMem3 != null)
                     {
-                        testNum1 = GetGasCompressionCoolersQuantity(interstageMem3, testNum1);
+                        massQuantity = GetGasCompressionCoolersQuantity(interstageMem3, massQuantity);
                     }
-                    return testNum1;
+                    return massQuantity;
                 case "AcidGasRemovalAmine":
-                    var acidGasAminePhysicalSolvWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasAminePhysicalSolvWeight", testNum1);
+                    var acidGasAminePhysicalSolvWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasAminePhysicalSolvWeight", massQuantity);
                     return acidGasAminePhysicalSolvWeightQ;
                 case "AcidGasRemovalZincOxideBed":
-                    var acidGasZincOxideBedWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasZincOxideBedWeight", testNum1);
+                    var acidGasZincOxideBedWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasZincOxideBedWeight", massQuantity);
                     return acidGasZincOxideBedWeightQ;
                 case "AcidGasRemovalZincOxideVessel":
-                    var acidGasZincOxideVesselWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasZincOxideVesselWeight", testNum1);
+                    var acidGasZincOxideVesselWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "AcidGasZincOxideVesselWeight", massQuantity);
                     return acidGasZincOxideVesselWeightQ;
                 case "DewpointingLTS":
-                    var dewpointLtsExchangerWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointLTSExchangerWeight", testNum1);
+                    var dewpointLtsExchangerWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointLTSExchangerWeight", massQuantity);
                     return dewpointLtsExchangerWeightQ;
                 case "DewpointingRefrig":
-                    var dewpointRefrigerationWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointRefrigerationWeight", testNum1);
+                    var dewpointRefrigerationWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointRefrigerationWeight", massQuantity);
                     return dewpointRefrigerationWeightQ;
                 case "DewpointingTurboExpander":
-                    var dewpointTurboExpanderWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointTurboExpanderWeight", testNum1);
+                    var dewpointTurboExpanderWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "DewpointTurboExpanderWeight", massQuantity);
                     return dewpointTurboExpanderWeightQ;
                 case "Stabiliser":
-                    var stabiliserWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "StabiliserWeight", testNum1);
+                    var stabiliserWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "StabiliserWeight", massQuantity);
                     return stabiliserWeightQ;
                 case "Metering":
-                    var meteringWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "MeteringWeight", testNum1);
+                    var meteringWeightQ = GetQuantityFromSubComponent(TopsidesSubComponent.GasProcessing, "MeteringWeight", massQuantity);
                     return meteringWeightQ;
                 case "WaterInjectionPumpElectricDrive":
                     // The electric case covers both the plain electric driver and the VFD electric
@@ -262,13 +262,13 @@ namespace RalnoTo.Questor.Domain.Component
                     if (IsWaterInjectionElectricallyDriven)
                     {
                         // The pump weight and the driver weight are summed in tonnes.
-                        testNum1.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.Mass_Tonnes), QUnitID.Mass_Tonnes);
+                        massQuantity.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.Mass_Tonnes), QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                        massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     }
-                    var waterInjectElectric = testNum1;
+                    var waterInjectElectric = massQuantity;
                     return waterInjectElectric;
                 case "WaterInjectionPumpTurbineDrive":
                     // With no water injection subcomponent, the driver type defaults to gas
@@ -276,51 +276,51 @@ namespace RalnoTo.Questor.Domain.Component
                     // case.
                     if (IsWaterInjectionTurbineDriven)
                     {
-                        testNum1.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.Mass_Tonnes), QUnitID.Mass_Tonnes);
+                        massQuantity.Parse(GetWaterInjectionPumpAndDriverWeight(QUnitID.Mass_Tonnes), QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                        massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     }
 
-                    var waterInjectTurbine = testNum1;
+                    var waterInjectTurbine = massQuantity;
                     return waterInjectTurbine;
                 case "WaterInjectionDeaerator":
-                    var waterInjectDeaeratorQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VacuumDeaeratorWeight", testNum1);
+                    var waterInjectDeaeratorQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VacuumDeaeratorWeight", massQuantity);
                     return waterInjectDeaeratorQ;
                 case "WaterInjectionFineFilters":
-                    var waterInjectFineFilterQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "FineFilterWeight", testNum1);
+                    var waterInjectFineFilterQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "FineFilterWeight", massQuantity);
                     return waterInjectFineFilterQ;
                 case "WaterInjectionFiltration":
-                    var waterInjectSulphateRemoveFilterQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "SulphateRemovalFilterWeight", testNum1);
+                    var waterInjectSulphateRemoveFilterQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "SulphateRemovalFilterWeight", massQuantity);
                     return waterInjectSulphateRemoveFilterQ;
                 case "WaterInjectionSulphateRemoval":
-                    var waterInjectSulphateRemovalQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "SulphateRemovalWeight", testNum1);
+                    var waterInjectSulphateRemovalQ = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "SulphateRemovalWeight", massQuantity);
                     return waterInjectSulphateRemovalQ;
                 case "WaterInjectionAirCooledVFDController":
                     // Both conditions must hold: the pump is VFD driven and the VFD cooler is air
                     // cooled. Otherwise the weight is zero.
                     if (IsWaterInjectionElectricallyVFDDriven && IsWaterInjectionVFDAirCoolType)
                     {
-                        testNum1 = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VFDControllerWeight", testNum1);
+                        massQuantity = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VFDControllerWeight", massQuantity);
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                        massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     }
-                    return testNum1;
+                    return massQuantity;
                 case "WaterInjectionWaterCooledVFDController":
                     // This is the same gate as the air-cooled case, but it needs the water-cooled
                     // cooler type instead. The two cases never both return the VFD weight.
                     if (IsWaterInjectionElectricallyVFDDriven && IsWaterInjectionVFDWaterCoolType)
                     {
-                        testNum1 = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VFDControllerWeight", testNum1);
+                        massQuantity = GetQuantityFromSubComponent(TopsidesSubComponent.WaterInjection, "VFDControllerWeight", massQuantity);
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                        massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     }
-                    var waterInjectVFDWaterCooledControllerQ = testNum1;
+                    var waterInjectVFDWaterCooledControllerQ = massQuantity;
                     return waterInjectVFDWaterCooledControllerQ;
                 case "PowerGeneration":
                     // This is read directly from the power generation and distribution
@@ -414,13 +414,13 @@ namespace RalnoTo.Questor.Domain.Component
                         // te of UPS and 3 te of water injection gives 28 te, which is above the 25
                         // te floor. A 5 te distribution with no extras gives 11.5 te, which is
                         // raised to 25 te.
-                        testNum1.Parse(ElectricalBuildingsWeight_te, QUnitID.Mass_Tonnes);
+                        massQuantity.Parse(ElectricalBuildingsWeight_te, QUnitID.Mass_Tonnes);
                     }
                     else
                     {
-                        testNum1.Parse(0d, QUnitID.Mass_Tonnes);
+                        massQuantity.Parse(0d, QUnitID.Mass_Tonnes);
                     }
-                    var electricalBuildingWeightQ = testNum1;
+                    var electricalBuildingWeightQ = massQuantity;
                     return electricalBuildingWeightQ;
                 case "AtShoreHUC":
                     return this._qPropTE["HUCAtshoreMhrs"];
@@ -463,46 +463,46 @@ namespace RalnoTo.Questor.Domain.Component
                 case "InstallTransportFromFabWithoutMobDemob":
                     // Both arguments are zero, so this is transport time alone, without
                     // mobilisation or demobilisation.
-                    testNum3.Parse(_transport.GetTransportTimeOnly_days(0, 0), QUnitID.Time_Days);
-                    return testNum3;
+                    durationQuantity.Parse(_transport.GetTransportTimeOnly_days(0, 0), QUnitID.Time_Days);
+                    return durationQuantity;
                 case "InstallTransportFromFabMobDemob":
-                    testNum3.Parse(0, QUnitID.Time_Days);
+                    durationQuantity.Parse(0, QUnitID.Time_Days);
                     // Mobilisation and demobilisation transport days are charged only when the
                     // cost sheet shows positive transport days for the same move.
                     if (GetInstallDaysFromCostSheet("InstallTransportFromFabWithoutMobDemob") > 0)
                     {
                         var duration_d = _transport.GetTransportTimeMobDemob_days();
-                        testNum3.Parse(duration_d, QUnitID.Time_Days);
+                        durationQuantity.Parse(duration_d, QUnitID.Time_Days);
                     }
 
-                    return testNum3;
+                    return durationQuantity;
                 case "InstallBargeActivityDays":
                     return this._qPropTE["InstallBargeActivityDays"];
                 case "InstallBargeMobDemobDays":
                     // When the cost sheet shows zero barge activity days, this returns zero days
                     // instead of the stored value.
-                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallBargeMobDemobDays"];
+                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? durationQuantity : this._qPropTE["InstallBargeMobDemobDays"];
                 case "InstallLargeAhtsActivityDays":
                     // This is gated on the barge activity days on the cost sheet, not on its own
                     // activity days. Zero barge days gives zero.
-                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallLargeAhtsActivityDays"];
+                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? durationQuantity : this._qPropTE["InstallLargeAhtsActivityDays"];
                 case "InstallLargeAhtsMobDemobDays":
                     // This is gated on the large AHTS activity days on the cost sheet. Zero there
                     // gives zero days.
-                    return GetInstallDaysFromCostSheet("InstallLargeAhtsActivityDays") == 0 ? testNum3 : this._qPropTE["InstallLargeAhtsMobDemobDays"];
+                    return GetInstallDaysFromCostSheet("InstallLargeAhtsActivityDays") == 0 ? durationQuantity : this._qPropTE["InstallLargeAhtsMobDemobDays"];
                 case "InstallMediumAhtsActivityDays":
                     // This is gated on the barge activity days on the cost sheet. Zero barge days
                     // gives zero.
-                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? testNum3 : this._qPropTE["InstallMediumAhtsActivityDays"];
+                    return GetInstallDaysFromCostSheet("InstallBargeActivityDays") == 0 ? durationQuantity : this._qPropTE["InstallMediumAhtsActivityDays"];
                 case "InstallMediumAhtsMobDemobDays":
                     // This is gated on the medium AHTS activity days on the cost sheet.
-                    return GetInstallDaysFromCostSheet("InstallMediumAhtsActivityDays") == 0 ? testNum3 : this._qPropTE["InstallMediumAhtsMobDemobDays"];
+                    return GetInstallDaysFromCostSheet("InstallMediumAhtsActivityDays") == 0 ? durationQuantity : this._qPropTE["InstallMediumAhtsMobDemobDays"];
                 case "InstallHeavyLiftVesselActivityDays":
                     return this._qPropTE["InstallHeavyLiftVesselActivityDays"];
                 case "InstallHeavyLiftVesselMobDemobDays":
                     // This is gated on the heavy lift vessel activity days on the cost sheet. Zero
                     // there gives zero days.
-                    return GetInstallDaysFromCostSheet("InstallHeavyLiftVesselActivityDays") == 0 ? testNum3 : this._qPropTE["InstallHeavyLiftVesselMobDemobDays"];
+                    return GetInstallDaysFromCostSheet("InstallHeavyLiftVesselActivityDays") == 0 ? durationQuantity : this._qPropTE["InstallHeavyLiftVesselMobDemobDays"];
                 default:
                     // Names that parse as a GUID are treated as custom equipment ids. This check
                     // runs before the multiphase meter check.
@@ -524,16 +524,16 @@ namespace RalnoTo.Questor.Domain.Component
                                 return customEquipmentItem.Quantity;
                             }
 
-                            return testNum1;
+                            return massQuantity;
 
                         }
-                        return testNum1;
+                        return massQuantity;
                     }
                     // These are per-meter cost items. The helper picks the count for this name
                     // from the manifolding meter list.
                     if (_MultiPhaseMeterHelper.IsCostItemMultiPhaseMeter(name))
                     {
-                        var meterCountQ = qPropertiesTEST.CreateProperty("MultiphaseMeteringCount", QValueType.Integer, QUnitCategoryID.Dimensionless);
+                        var meterCountQ = quantityProperties.CreateProperty("MultiphaseMeteringCount", QValueType.Integer, QUnitCategoryID.Dimensionless);
                         var meterManifold = GetSubComponent(TopsidesSubComponent.Manifolding);
                         if (meterManifold != null)
                         {
@@ -548,7 +548,7 @@ namespace RalnoTo.Questor.Domain.Component
                         return meterCountQ;
                     }
                     // Any other unrecognised name gives zero tonnes.
-                    return testNum1;
+                    return massQuantity;
             }
         }
 
