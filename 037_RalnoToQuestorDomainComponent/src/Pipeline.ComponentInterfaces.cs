@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using RalnoTo.Questor.Core;
-using BRILENOR = RalnoTo.Questor.DataAccess;
+using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Offshore;
 using RalnoTo.Questor.Domain.Component.PipeSize;
 using RalnoTo.Questor.QuestorShared;
@@ -41,7 +41,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateCostUnitRateSupplyVesselDuration(CostCalculationArgs args)
         {
-            return CostDatabase.GetItem((BRILENOR.DataItem)910170, args.RequiredUnit);
+            return CostDatabase.GetItem((DataItem)910170, args.RequiredUnit);
         }
 
         private double CalculateCostUnitRateBargeDuration(CostCalculationArgs args)
@@ -54,19 +54,19 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double CalculateCostUnitRateMediumAhtsDuration(CostCalculationArgs args)
         {
-            return CostDatabase.GetItem((BRILENOR.DataItem)910210, args.RequiredUnit);
+            return CostDatabase.GetItem((DataItem)910210, args.RequiredUnit);
         }
 
         private double CalculateCostUnitRateDesign(CostCalculationArgs args)
         {
             // This rate is always read per man-hour, whatever unit args requests. The same
             // holds for the project management rate below.
-            return CostDatabase.GetItem((BRILENOR.DataItem)1001, Core.QUnitID.Man_time_Man_hours);
+            return CostDatabase.GetItem((DataItem)1001, Core.QUnitID.Man_time_Man_hours);
         }
 
         private double CalculateCostUnitRateProjectManagement(CostCalculationArgs args)
         {
-            return CostDatabase.GetItem((BRILENOR.DataItem)1011, Core.QUnitID.Man_time_Man_hours);
+            return CostDatabase.GetItem((DataItem)1011, Core.QUnitID.Man_time_Man_hours);
         }
 
         private double CalculateCostPercentageOnshoreFabrication(CostCalculationArgs args)
@@ -75,30 +75,30 @@ namespace RalnoTo.Questor.Domain.Component
             // For every other lay vessel this percentage is 0.
             if (_qPropTE["LayVessel"].ToInt() == 100)
             {
-                return CostDatabase.GetItem((BRILENOR.DataItem)320001, args.RequiredUnit); // Onshore Materials and Fabrication Contingency
+                return CostDatabase.GetItem((DataItem)320001, args.RequiredUnit); // Onshore Materials and Fabrication Contingency
             }
             return 0; // no contingency
         }
 
         private double CalculateCostPercentageFreight(CostCalculationArgs args)
         {
-            return CostDatabase.GetItem((BRILENOR.DataItem)316501, default(Core.QUnitID));
+            return CostDatabase.GetItem((DataItem)316501, default(Core.QUnitID));
         }
 
         private double CalculateCostPercentageCertification(CostCalculationArgs args)
         {
-            return CostDatabase.GetItem((BRILENOR.DataItem)316601);
+            return CostDatabase.GetItem((DataItem)316601);
         }
 
         private double CalculateCostPercentageInsurance(CostCalculationArgs args)
         {
-            return CostDatabase.GetItem((BRILENOR.DataItem)316611);
+            return CostDatabase.GetItem((DataItem)316611);
         }
 
         private double CalculateCostPercentageContingency(CostCalculationArgs args)
         {
             //The contingency amount is calculated on all costs except the contingency itself; the invoked method will do that.
-            return ProjectContingency.Invoke().Calculate(CostDatabase, (BRILENOR.DataItem)316701);
+            return ProjectContingency.Invoke().Calculate(CostDatabase, (DataItem)316701);
         }
 
         private double CalculateCostOnlyExportEndShoreApproachMaterials(CostCalculationArgs args)
@@ -582,9 +582,9 @@ namespace RalnoTo.Questor.Domain.Component
             // finish.
             ScheduleActivityLinkType linkType = ScheduleActivityLinkType.StartToStart;
             string tmpActivityDesc = SchedulingActivityCodeDatabase.Match(activityCode);
-            if (TechnicalGlobalDatabase.GetItemAsBooleanFromTable<int>((BRILENOR.DataItem)BRILENOR.tblPLSchedule.PLSchedulePhase, tmpActivityDesc,
-                                                                        (int)BRILENOR.tblPLSchedule.PLScheduleStartsAfterPhase,
-                                                                        (int)BRILENOR.tblPLSchedule.PLScheduleLinkStartToFinish))
+            if (TechnicalGlobalDatabase.GetItemAsBooleanFromTable<int>((DataItem)tblPLSchedule.PLSchedulePhase, tmpActivityDesc,
+                                                                        (int)tblPLSchedule.PLScheduleStartsAfterPhase,
+                                                                        (int)tblPLSchedule.PLScheduleLinkStartToFinish))
             {
                 linkType = ScheduleActivityLinkType.StartToStart; //no lag dependency on previous activity
             }
@@ -605,9 +605,9 @@ namespace RalnoTo.Questor.Domain.Component
             // throwing.
             try
             {
-                linkToActivity = SchedulingActivityCodeDatabase.Match(TechnicalGlobalDatabase.GetItemTextFromTable<int>((BRILENOR.DataItem)BRILENOR.tblPLSchedule.PLSchedulePhase, tmpActivityDesc,
-                                                                        (int)BRILENOR.tblPLSchedule.PLScheduleStartsAfterPhase,
-                                                                        (int)BRILENOR.tblPLSchedule.PLSchedulePhaseActivity));
+                linkToActivity = SchedulingActivityCodeDatabase.Match(TechnicalGlobalDatabase.GetItemTextFromTable<int>((DataItem)tblPLSchedule.PLSchedulePhase, tmpActivityDesc,
+                                                                        (int)tblPLSchedule.PLScheduleStartsAfterPhase,
+                                                                        (int)tblPLSchedule.PLSchedulePhaseActivity));
                 return activities.GetItem(linkToActivity);
             }
             catch (Exception)
@@ -623,16 +623,16 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // A value of -1 marks "no table column". Codes that leave it unset get a duration of
             // 0.
-            BRILENOR.tblPLSchedule dataItem = (BRILENOR.tblPLSchedule)(-1);
+            tblPLSchedule dataItem = (tblPLSchedule)(-1);
             double installTimeDays = -1d;
 
             switch (activityCode)
             {
                 case SchedulingActivityCode.Design:
-                    dataItem = BRILENOR.tblPLSchedule.PLScheduleDurationofDetailedDesignPhase;
+                    dataItem = tblPLSchedule.PLScheduleDurationofDetailedDesignPhase;
                     break;
                 case SchedulingActivityCode.Materials:
-                    dataItem = BRILENOR.tblPLSchedule.PLScheduleDurationofMaterialsPhase;
+                    dataItem = tblPLSchedule.PLScheduleDurationofMaterialsPhase;
                     break;
                 case SchedulingActivityCode.Construction:
                     // Construction duration comes straight from the month-rounded installation
@@ -665,18 +665,18 @@ namespace RalnoTo.Questor.Domain.Component
         private double SchedulingGetLag(SchedulingActivityCode activityCode)
         {
             // The model activity and unknown codes keep -1 here, so they get no lag.
-            BRILENOR.tblPLSchedule dataItem = (BRILENOR.tblPLSchedule)(-1);
+            tblPLSchedule dataItem = (tblPLSchedule)(-1);
 
             switch (activityCode)
             {
                 case SchedulingActivityCode.Design:
-                    dataItem = BRILENOR.tblPLSchedule.PLScheduleLagOfDetailedDesign;
+                    dataItem = tblPLSchedule.PLScheduleLagOfDetailedDesign;
                     break;
                 case SchedulingActivityCode.Materials:
-                    dataItem = BRILENOR.tblPLSchedule.PLScheduleLagOfMaterials;
+                    dataItem = tblPLSchedule.PLScheduleLagOfMaterials;
                     break;
                 case SchedulingActivityCode.Construction:
-                    dataItem = BRILENOR.tblPLSchedule.PLScheduleLagOfConstruction;
+                    dataItem = tblPLSchedule.PLScheduleLagOfConstruction;
                     break;
 
                 case SchedulingActivityCode.ProjManage:
@@ -698,15 +698,15 @@ namespace RalnoTo.Questor.Domain.Component
         /// </summary>
         /// <param name="dataItem">Schedule table column to look up.</param>
         /// <returns></returns>
-        private double SchedulingGetTime(BRILENOR.tblPLSchedule dataItem)
+        private double SchedulingGetTime(tblPLSchedule dataItem)
         {
             // The rounded installation time in months is the lookup key into the schedule table,
             // and the requested column is read in months. The result is then converted back to
             // days. Despite its name, daysforWall holds months.
             double tmpDays = SchedulingInstallTimeDays();
             double tmpDaysInCategoryUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, tmpDays);
-            double daysforWall = (double)TechnicalGlobalDatabase.GetItemFromTable<int>((BRILENOR.DataItem)BRILENOR.tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT, tmpDaysInCategoryUnit,
-                                                                                     (int)BRILENOR.tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT,
+            double daysforWall = (double)TechnicalGlobalDatabase.GetItemFromTable<int>((DataItem)tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT, tmpDaysInCategoryUnit,
+                                                                                     (int)tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT,
                                                                                      QUnitID.Time_Months, (int)dataItem, QUnitID.Time_Months);
             return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, daysforWall);
         }
