@@ -475,7 +475,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case MonitoringAndControl.BasicLocalControl:
                     {
-                        total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                        total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
@@ -485,7 +485,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
                 case MonitoringAndControl.ConventionalControl:
                     {
-                        total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                        total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
@@ -495,7 +495,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
                 case MonitoringAndControl.DistributedControl:
                     {
-                        total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                        total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
@@ -511,7 +511,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 case TelemetrySystem.RemoteMonitoring:
                     {
-                        total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                        total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
@@ -521,7 +521,7 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
                 case TelemetrySystem.RemoteMonitoringAndControl:
                     {
-                        total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                        total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_ctl,
                                 TabCommsControlWeight.t10000,
@@ -533,7 +533,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_qPropTE[PropertyName.VoiceRadio].ToBoolean())
             {
-                total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
@@ -543,7 +543,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_qPropTE[PropertyName.Entertainment].ToBoolean())
             {
-                total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
@@ -553,7 +553,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_qPropTE[PropertyName.PABXTelephone].ToBoolean())
             {
-                total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
@@ -563,7 +563,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_qPropTE[PropertyName.Cable].ToBoolean())
             {
-                total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
@@ -573,7 +573,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_qPropTE[PropertyName.MicrowaveRadio].ToBoolean())
             {
-                total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,
@@ -583,7 +583,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (_qPropTE[PropertyName.Satellite].ToBoolean())
             {
-                total += (double)TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
+                total += TechnicalDatabase.GetItemFromTable<TabCommsControlWeight>(
                                 TechnicalItemBase + 11,
                                 (int)cat_other,
                                 TabCommsControlWeight.t10000,

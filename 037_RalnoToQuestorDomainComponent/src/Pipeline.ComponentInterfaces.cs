@@ -705,7 +705,7 @@ namespace RalnoTo.Questor.Domain.Component
             // days. Despite its name, daysforWall holds months.
             double tmpDays = SchedulingInstallTimeDays();
             double tmpDaysInCategoryUnit = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Days, QUnitID.Time_Months, tmpDays);
-            double daysforWall = (double)TechnicalGlobalDatabase.GetItemFromTable<int>((DataItem)tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT, tmpDaysInCategoryUnit,
+            double daysforWall = TechnicalGlobalDatabase.GetItemFromTable<int>((DataItem)tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT, tmpDaysInCategoryUnit,
                                                                                      (int)tblPLSchedule.PLNbrDaysConstructionXLayVersusInstallWT,
                                                                                      QUnitID.Time_Months, (int)dataItem, QUnitID.Time_Months);
             return CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, daysforWall);
