@@ -507,7 +507,7 @@ public class InstallationHUC : IQTechnicalEngine
 
                     // When the region has no separate-deck split for floaters, the integrated-deck
                     // value is used.
-                    if (!techRegion.IsDataItemPresent(dataItem, (QUnitID)0))
+                    if (!techRegion.IsDataItemPresent(dataItem, QUnitID.Dimensionless_Dimensionless))
                     {
                         dataItem = DataItem.FloaterIntegratedAtShore;
                     }
@@ -569,7 +569,7 @@ public class InstallationHUC : IQTechnicalEngine
                 throw new ApplicationException("Unknown substructure type passed into GetAtShoreHUCSplit");
         }
 
-        return techRegion.GetItem(dataItem, (QUnitID)0);
+        return techRegion.GetItem(dataItem, QUnitID.Dimensionless_Dimensionless);
     }
 
     private double GetInShoreHUCSplit(Topside.DeckConfiguration deckConfiguration, Topside.TopsideSubstructureType subStructure)
@@ -588,7 +588,7 @@ public class InstallationHUC : IQTechnicalEngine
                 {
                     dataItem = DataItem.FloaterSeparateInShore;
 
-                    if (!techRegion.IsDataItemPresent(dataItem, (QUnitID)0))
+                    if (!techRegion.IsDataItemPresent(dataItem, QUnitID.Dimensionless_Dimensionless))
                     {
                         dataItem = DataItem.FloaterIntegratedInShore;
                     }
@@ -650,7 +650,7 @@ public class InstallationHUC : IQTechnicalEngine
                 throw new ApplicationException("Unknown substructure type passed into GetInShoreHUCSplit");
         }
 
-        return techRegion.GetItem(dataItem, (QUnitID)0);
+        return techRegion.GetItem(dataItem, QUnitID.Dimensionless_Dimensionless);
     }
 
     private double GetOffshoreHUCSplit(Topside.DeckConfiguration deckConfiguration, Topside.TopsideSubstructureType subStructure)
@@ -669,7 +669,7 @@ public class InstallationHUC : IQTechnicalEngine
                 {
                     dataItem = DataItem.FloaterSeparateOffshore;
 
-                    if (!techRegion.IsDataItemPresent(dataItem, (QUnitID)0))
+                    if (!techRegion.IsDataItemPresent(dataItem, QUnitID.Dimensionless_Dimensionless))
                     {
                         dataItem = DataItem.FloaterIntegratedOffshore;
                     }
@@ -731,7 +731,7 @@ public class InstallationHUC : IQTechnicalEngine
                 throw new ApplicationException("Unknown substructure type passed into GetOffshoreHUCSplit");
         }
 
-        return techRegion.GetItem(dataItem, (QUnitID)0);
+        return techRegion.GetItem(dataItem, QUnitID.Dimensionless_Dimensionless);
     }
 
     /// <summary>
@@ -748,15 +748,15 @@ public class InstallationHUC : IQTechnicalEngine
         {
             case HUCType.Atshore:
                 item1 = _prop["HUCAtshorePercent"];
-                num = 100.0 - _prop["HUCInshorePercent"].ToDouble((QUnitID)0) - _prop["HUCOffshorePercent"].ToDouble((QUnitID)0);
+                num = 100.0 - _prop["HUCInshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless) - _prop["HUCOffshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 break;
             case HUCType.InShore:
                 item1 = _prop["HUCInshorePercent"];
-                num = 100.0 - _prop["HUCAtshorePercent"].ToDouble((QUnitID)0) - _prop["HUCOffshorePercent"].ToDouble((QUnitID)0);
+                num = 100.0 - _prop["HUCAtshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless) - _prop["HUCOffshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 break;
             case HUCType.Offshore:
                 item1 = _prop["HUCOffshorePercent"];
-                num = 100.0 - _prop["HUCAtshorePercent"].ToDouble((QUnitID)0) - _prop["HUCInshorePercent"].ToDouble((QUnitID)0);
+                num = 100.0 - _prop["HUCAtshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless) - _prop["HUCInshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
                 break;
             default:
                 throw new ArgumentException("Unknown HUC item chosen for auto calculation");
@@ -769,10 +769,10 @@ public class InstallationHUC : IQTechnicalEngine
 
         // The lock is cleared so that the derived value is written to the chosen slot.
         item1.IsLocked = false;
-        item1.Parse(num, (QUnitID)0);
+        item1.Parse(num, QUnitID.Dimensionless_Dimensionless);
 
-        var hucTotalPercent = _prop["HUCAtshorePercent"].ToDouble((QUnitID)0) + _prop["HUCInshorePercent"].ToDouble((QUnitID)0) + _prop["HUCOffshorePercent"].ToDouble((QUnitID)0);
-        _prop["HUCTotalPercent"].Parse(hucTotalPercent, (QUnitID)0);
+        var hucTotalPercent = _prop["HUCAtshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless) + _prop["HUCInshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless) + _prop["HUCOffshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless);
+        _prop["HUCTotalPercent"].Parse(hucTotalPercent, QUnitID.Dimensionless_Dimensionless);
     }
 
     #endregion
@@ -834,15 +834,15 @@ public class InstallationHUC : IQTechnicalEngine
         var HUCLabourRateOffshore = GetHUCLabourRate(HUCType.Offshore);
 
         // Delta Q factor manhours calculation
-        var HUCDQFactor = techRegion.GetItem(DataItem.QuickerWeightHUCFactor, (QUnitID)0);
+        var HUCDQFactor = techRegion.GetItem(DataItem.QuickerWeightHUCFactor, QUnitID.Dimensionless_Dimensionless);
 
         // These read the percentages back from the properties, so a user-locked split is applied
         // rather than the database value.
-        var HUCAtShore = GetHUCManhours(_prop["HUCAtshorePercent"].ToDouble((QUnitID)0), HUCMainWeight, HUCLabourRateAtShore, HUCQuickerWeight, HUCDQFactor);
-        var HUCInShore = GetHUCManhours(_prop["HUCInshorePercent"].ToDouble((QUnitID)0), HUCMainWeight, HUCLabourRateInShore, HUCQuickerWeight, HUCDQFactor);
-        var HUCOffshore = GetHUCManhours(_prop["HUCOffshorePercent"].ToDouble((QUnitID)0), HUCMainWeight, HUCLabourRateOffshore, HUCQuickerWeight, HUCDQFactor);
+        var HUCAtShore = GetHUCManhours(_prop["HUCAtshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless), HUCMainWeight, HUCLabourRateAtShore, HUCQuickerWeight, HUCDQFactor);
+        var HUCInShore = GetHUCManhours(_prop["HUCInshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless), HUCMainWeight, HUCLabourRateInShore, HUCQuickerWeight, HUCDQFactor);
+        var HUCOffshore = GetHUCManhours(_prop["HUCOffshorePercent"].ToDouble(QUnitID.Dimensionless_Dimensionless), HUCMainWeight, HUCLabourRateOffshore, HUCQuickerWeight, HUCDQFactor);
 
-        var hucMultiplicationFactor = techRegion.GetItem(DataItem.NormalHUCMultiplicationFactor, (QUnitID)0);
+        var hucMultiplicationFactor = techRegion.GetItem(DataItem.NormalHUCMultiplicationFactor, QUnitID.Dimensionless_Dimensionless);
 
         // Only offshore manhours take the normal multiplication factor.
         HUCOffshore *= hucMultiplicationFactor;

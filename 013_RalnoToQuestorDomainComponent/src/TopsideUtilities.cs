@@ -2032,8 +2032,8 @@ namespace RalnoTo.Questor.Domain.Component
                                                                                        CapacityItem,
                                                                                    tblUtilitiesFlareSystem.
                                                                                        CapacityItem, 
-                                                                                   (QUnitID)20060);
-            CreateRangeValidator("FlareAndVent", 0, flareMaxLimit, (QUnitID)20060);
+                                                                                   QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
+            CreateRangeValidator("FlareAndVent", 0, flareMaxLimit, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
 
             //Seawater
             double seawaterMaxLimit = TechnicalGlobalDatabase.GetMaxFromTable(DataItem.Sea_Factor_USeaL,

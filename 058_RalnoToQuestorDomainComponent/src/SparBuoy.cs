@@ -124,7 +124,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>Day rate of a barge or crane vessel sized by the hull it carries or lifts.</summary>
         private double MassDependentDayRate(InstallVesselType vesselType, QUnitID requiredUnit) =>
-            CoreUnitDatabase.ConvertUnitRate((CoreUnitCategoryID)6000, (QUnitID)6030, requiredUnit,
+            CoreUnitDatabase.ConvertUnitRate(CoreUnitCategoryID.Time, QUnitID.Time_Days, requiredUnit,
                 new OffshoreInstallation.Cost(CostDatabase).CalculateMassDependent(vesselType, GetHullStructureWeight(QUnitID.Mass_Tonnes)));
 
         public ISparBuoyAdapter Adapter { get; set; }
