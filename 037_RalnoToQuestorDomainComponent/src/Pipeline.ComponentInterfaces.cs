@@ -438,15 +438,15 @@ namespace RalnoTo.Questor.Domain.Component
         }
         double IComponentPipeline.FlowHCLiquidm3pers()
         {
-            return (double)(((IQTechnicalEngine)this).Properties.Items("HCLiquidFlow").ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second));
+            return ((IQTechnicalEngine)this).Properties.Items("HCLiquidFlow").ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
         }
         double IComponentPipeline.FlowWaterm3pers()
         {
-            return (double)(((IQTechnicalEngine)this).Properties.Items("WaterFlow").ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second));
+            return ((IQTechnicalEngine)this).Properties.Items("WaterFlow").ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
         }
         double IComponentPipeline.FlowGasMMscfd()
         {
-            return (double)(((IQTechnicalEngine)this).Properties.Items("GasFlow").ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day));
+            return ((IQTechnicalEngine)this).Properties.Items("GasFlow").ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
         }
         double IComponentPipeline.DiameterOuterInch()
         {

@@ -1119,8 +1119,8 @@ namespace RalnoTo.Questor.Domain.Component
                     break;
 
                 case SchedulingActivityCode.Equipment: // Lag that grows with EquipmentManufacture + Material
-                    double equipmentCost = (double)((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.Equipment);
-                    double materialCost = (double)((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.Materials);
+                    double equipmentCost = ((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.Equipment);
+                    double materialCost = ((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.Materials);
                     cost = equipmentCost + materialCost;
                     break;
 
@@ -1144,7 +1144,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             if (costValueName != "")
             {
-                cost = (double)((IQCostEngine)this).RootCostValue.ExtractCost(costValueName);
+                cost = ((IQCostEngine)this).RootCostValue.ExtractCost(costValueName);
             }
 
             return cost;
@@ -1157,8 +1157,8 @@ namespace RalnoTo.Questor.Domain.Component
         double IScheduleComponent.UnassociatedCosts()// Lag that grows with total uassociated costs.
         {
             // Equal to sum of 2 previously calculated costs.
-            double insCert = (double)((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.InsuranceAndCertification);
-            double contingcy = (double)((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.Contingency);
+            double insCert = ((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.InsuranceAndCertification);
+            double contingcy = ((IQCostEngine)this).RootCostValue.ExtractCost(CostValue.Contingency);
 
             return insCert + contingcy;
         }
