@@ -289,7 +289,7 @@ namespace RalnoTo.Questor.Domain.Component
 			QProperties FlowlineInsulationSpecificTypeProps = GetPropertiesFromResource("Subsea.QProperties.xml", typeof(PropertyName.FlowlineInsulationSpecificType));
 			QProperties FlowlineInsulationGeneralTypeProps = GetPropertiesFromResource("Subsea.QProperties.xml", typeof(PropertyName.FlowlineInsulationGeneralType));
 			QProperties HeatTransferCoefficientProps = GetPropertiesFromResource("Subsea.QProperties.xml", typeof(PropertyName.FlowlineInsulationHeatTransferCoefficient));
-			QProperties HilightBranches = GetPropertiesFromResource("Subsea.QProperties.xml", typeof(PropertyName.FlowlinePletSelection));
+			QProperties FlowlinePletSelectionProps = GetPropertiesFromResource("Subsea.QProperties.xml", typeof(PropertyName.FlowlinePletSelection));
 			QProperties topOfRiserPressure = GetPropertiesFromResource("Subsea.QProperties.xml", typeof(PropertyName.TopOfRiserPressure));
 			QProperties vesselDayArrays = GetPropertiesFromResource("Subsea.QProperties.xml", typeof(PropertyName.VesselDayArrays));
 
@@ -307,7 +307,7 @@ namespace RalnoTo.Questor.Domain.Component
 				_PropertyListForType.AddQValueByRef(Val);
 			foreach (QValue Val in HeatTransferCoefficientProps)
 				_PropertyListForType.AddQValueByRef(Val);
-			foreach (QValue Val in HilightBranches)
+			foreach (QValue Val in FlowlinePletSelectionProps)
 				_PropertyListForType.AddQValueByRef(Val);
 			foreach (QValue Val in topOfRiserPressure)
 				_PropertyListForType.AddQValueByRef(Val);
