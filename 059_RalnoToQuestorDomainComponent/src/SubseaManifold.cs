@@ -2694,8 +2694,7 @@ namespace RalnoTo.Questor.Domain.Component
             get { return _qPropTE["NodePositionX"].ToInt(); }
             set
             {
-                int y = value;
-                _qPropTE["NodePositionX"].Parse(y);
+                _qPropTE["NodePositionX"].Parse(value);
             }
         }
 
@@ -2704,8 +2703,7 @@ namespace RalnoTo.Questor.Domain.Component
             get { return _qPropTE["NodePositionY"].ToInt(); }
             set
             {
-                int x = value;
-                _qPropTE["NodePositionY"].Parse(x);
+                _qPropTE["NodePositionY"].Parse(value);
             }
         }
 
