@@ -141,10 +141,10 @@ namespace RalnoTo.Questor.Domain.Component {
 		/// </summary>
 		public ListDictionary GetDisplayList(QUnitID displayUnit) {
 			var list = new ListDictionary();
-			var temp = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AreaMedium);
+			var areaCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.AreaMedium);
 
 			foreach (var mm2 in Size_mm2) {
-				var display = temp.Convert(QUnitID.Area_Square_millimetre, displayUnit, mm2);
+				var display = areaCategory.Convert(QUnitID.Area_Square_millimetre, displayUnit, mm2);
 				AddToList(list, display);
 			}
 
