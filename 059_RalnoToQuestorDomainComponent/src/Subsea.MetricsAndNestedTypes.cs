@@ -1,6 +1,6 @@
 using System;
 /********************************************************************************************
-* TITLE:	Subsea_143
+* TITLE:	Subsea.MetricsAndNestedTypes
 * PURPOSE:	Contains the calculation functions for Subsea.
 ********************************************************************************************/
 
