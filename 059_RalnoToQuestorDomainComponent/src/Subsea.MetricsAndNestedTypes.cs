@@ -334,9 +334,7 @@ namespace RalnoTo.Questor.Domain.Component
 			}
 			// Injected water and produced water are added after the branch, so both count whatever
 			// the MainProduct setting.
-			double result = totalFlowBPD + waterInjFlowrateMbblDay + productionWaterFlowrateMbblDay;
-
-			return result;
+			return totalFlowBPD + waterInjFlowrateMbblDay + productionWaterFlowrateMbblDay;
 		}
 
 		/// <summary>

@@ -1767,45 +1767,35 @@ namespace RalnoTo.Questor.Domain.Component
         {
             double materialCostFactor = _Adapter.ProductionPipingAndValveCostFactor;
 
-            double result = CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
-
-            return result;
+            return CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
         }
 
         double CalculateCostUnitRateTestServicePipingAndValves(CostCalculationArgs args)
         {
             double materialCostFactor = _Adapter.TestServicePipingAndValveCostFactor;
 
-            double result = CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
-
-            return result;
+            return CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
         }
 
         double CalculateCostUnitRateWaterInjectionPipingAndValves(CostCalculationArgs args)
         {
             double materialCostFactor = _Adapter.WaterInjectionPipingAndValveCostFactor;
 
-            double result = CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
-
-            return result;
+            return CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
         }
 
         double CalculateCostUnitRateGasInjectionPipingAndValves(CostCalculationArgs args)
         {
             double materialCostFactor = _Adapter.GasInjectionPipingAndValveCostFactor;
 
-            double result = CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
-
-            return result;
+            return CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
         }
 
         double CalculateCostUnitRateGasLiftPipingAndValves(CostCalculationArgs args)
         {
             double materialCostFactor = _Adapter.GasLiftPipingAndValveCostFactor;
 
-            double result = CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
-
-            return result;
+            return CalculateCostUnitRatePipingAndValves(materialCostFactor, args.RequiredUnit);
         }
 
         double CalculateCostUnitRatePipingAndValves(double materialCostFactor, QUnitID requiredUnit)

@@ -546,9 +546,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
             // floating-point excess from adding a whole day.
             var product = Maths.Round(testAndCommissioningDurationMinimumLengthDays +
                 ((Adapter.PipelineLength_km - 20) * (testAndCommissioningDurationMaximumLengthDays - testAndCommissioningDurationMinimumLengthDays) / (100.0 - 20.0)), 3);
-            var result = Maths.RoundUp(product, 0);
-
-            return result;
+            return Maths.RoundUp(product, 0);
         }
 
         private int GetNumberOfHotTaps()
