@@ -875,9 +875,9 @@ namespace RalnoTo.Questor.Domain.Component
 
         void IContainerComponent.CreateConfiguration()
         {
-            QFieldDevSubComponent _keqComp = CreateSubComponent(SubComponentType.Opex, "OPEX values");
+            QFieldDevSubComponent opexComponent = CreateSubComponent(SubComponentType.Opex, "OPEX values");
 
-            SubProject.AddComponent(_keqComp);
+            SubProject.AddComponent(opexComponent);
         }
 
         #endregion
