@@ -34,7 +34,6 @@ namespace RalnoTo.Questor.Domain.Component
             // Do it differently than usual...
             // Call the technical engines of each subcomponent in construct manually first to get the right calculation
             // sequence and to verify some input values.
-            Topside thisT = this;
             _qTE = this;
 
             // Defaults come before linked values, so a linked value overrides a default.
@@ -61,7 +60,7 @@ namespace RalnoTo.Questor.Domain.Component
             CheckExportPipelines();
 
             // Get the design specific technical engines to iterate over and calculate.
-            ((IContainerComponent)thisT).CreateConfiguration();
+            ((IContainerComponent)this).CreateConfiguration();
             // The utilities' cooling medium reads the power's design power, and the quarters its
             // steam generator, but the power comes after them (it takes the utilities' loads), and
             // its base load reads the weights the cost sheets give. So the subcomponents are
