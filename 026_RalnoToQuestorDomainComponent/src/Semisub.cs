@@ -1302,31 +1302,31 @@ namespace RalnoTo.Questor.Domain.Component
 
                         QValue extremeSeaDesign = _qPropTE[PropertyName.ExtremeSeaDesign];
 
-                        double extestraWeight;
+                        double extremeSeaExtraWeight;
                         // A null extreme sea value, as for a conversion, adds no extra weight, the
                         // same as false.
                         if (extremeSeaDesign.IsNull)
                         {
-                            extestraWeight = 0;
+                            extremeSeaExtraWeight = 0;
                         }
                         else if (extremeSeaDesign.ToBoolean())
                         {
                             double topsidesWeight = _qPropTE[PropertyName.TopsidesWeight].ToDouble(QUnitID.Mass_Tonnes);
 
-                            extestraWeight = TechnicalGlobalDatabase.GetItemFromTable<TabSENewBuildExtremeSeaExtraWeight>(
+                            extremeSeaExtraWeight = TechnicalGlobalDatabase.GetItemFromTable<TabSENewBuildExtremeSeaExtraWeight>(
                                 TabSENewBuildExtremeSeaExtraWeight.tableNumber, topsidesWeight,
                                 TabSENewBuildExtremeSeaExtraWeight.topsidesWeightColumn, QUnitID.Mass_Tonnes,
                                 TabSENewBuildExtremeSeaExtraWeight.extraWeightColumn, args.RequiredUnit);
                         }
                         else
                         {
-                            extestraWeight = 0;
+                            extremeSeaExtraWeight = 0;
                         }
 
                         // The basic hull weight plus any extreme sea extra weight is split 90 %
                         // structure and 10 % outfitting (outfitting_frac). Example: 8000 te basic
                         // + 1000 te extra = 9000 te, of which 8100 te is structure.
-                        return (basicWeightItem + extestraWeight)*structure_frac;
+                        return (basicWeightItem + extremeSeaExtraWeight)*structure_frac;
                     },
                 delegate { return 0.0;});
         }
