@@ -299,9 +299,9 @@ namespace RalnoTo.Questor.Domain.Component
             Boolean gasinjLocked = _qPropTE.Items("GasInjectionWells").IsLocked;
             Boolean wateinjLocked = _qPropTE.Items("WaterInjectionWells").IsLocked;
             Boolean mainprodis= _qPropTE["MainProduct"].ToBoolean();
-            Boolean wateinjlolcked = mainprodis && prodLocked && gasinjLocked && wateinjLocked;
-            Boolean prodlocked = !mainprodis && prodLocked;
-            if (wateinjlolcked || prodlocked)
+            Boolean oilCaseWellsLocked = mainprodis && prodLocked && gasinjLocked && wateinjLocked;
+            Boolean gasCaseProductionLocked = !mainprodis && prodLocked;
+            if (oilCaseWellsLocked || gasCaseProductionLocked)
             {
                 //missing lock. Enable protected configuration for the new features to work as intended.
                 _qPropTE["ProtectedConfiguration"].Parse(true);
