@@ -1028,11 +1028,11 @@ namespace RalnoTo.Questor.Domain.Component
         private void GenerateNewConfiguration()
         {
             int wells = _qPropTE["ProductionWells"].ToInt();
-            int whips = _qPropTE["WaterInjectionWells"].ToInt();
+            int waterInj = _qPropTE["WaterInjectionWells"].ToInt();
             int gasInj = _qPropTE["GasInjectionWells"].ToInt();
 
             // A new configuration is generated only when all three well counts are non-negative.
-            if (wells >= 0 && whips >= 0 && gasInj >= 0)
+            if (wells >= 0 && waterInj >= 0 && gasInj >= 0)
             {
                 ComponentType foundComponentType = this.SubseaOutboundLink();
                 _subseaConfiguration.GenerateNewConfiguration(foundComponentType);
