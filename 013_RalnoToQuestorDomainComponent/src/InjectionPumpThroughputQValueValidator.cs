@@ -47,8 +47,8 @@ namespace RalnoTo.Questor.Domain.Component
                 if ( (totalCapacity / totalNumberOfPumps) > largestAvailableCapacity  )
                 {
                     // The per-train limit is converted to the capacity's unit for the message.
-                    double terasnferThroughputLargestAvailable_bpd = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, _qvalPumpCapacity.UnitID, largestAvailableCapacity);
-                    string throughput_bpd = new QPrecision(QPrecisionType.DecimalPlaces, 3).Round(terasnferThroughputLargestAvailable_bpd).ToString();
+                    double transferThroughputLargestAvailable_bpd = RalnoTo.Questor.Core.CoreUnitDatabase.Convert(QUnitCategoryID.OilFlow, QUnitID.Liquid_volume_flow_Barrels_per_day, _qvalPumpCapacity.UnitID, largestAvailableCapacity);
+                    string throughput_bpd = new QPrecision(QPrecisionType.DecimalPlaces, 3).Round(transferThroughputLargestAvailable_bpd).ToString();
 
                     e.StatusLevel = QValueStatusLevel.Critical;
                     e.StatusText = string.Format("Injection pump throughput should be {0}{1} per train or less.", throughput_bpd, _qvalPumpCapacity.QUnit.Abbr);
