@@ -355,7 +355,7 @@ namespace RalnoTo.Questor.Domain.Component
 			return result;
 		}
 
-		private double CalculateCostQuantitReceivingEndBendStiffener(CostCalculationArgs args)
+		private double CalculateCostQuantityReceivingEndBendStiffener(CostCalculationArgs args)
 		{
 			int specificType = _qPropTE["ReceivingEndTerminationTypeSpecific"].ToInt();
 			TerminationTypeGeneral isBundle = (TerminationTypeGeneral)_qPropTE["ReceivingEndTerminationTypeGeneral"].ToInt();
@@ -364,7 +364,7 @@ namespace RalnoTo.Questor.Domain.Component
 			return CoreUnitDatabase.Convert(QUnitCategoryID.LengthMedium, QUnitID.Length_Metres, args.RequiredUnit, length_m);
 		}
 
-		private double CalculateCostQuantitReceivingEndBendRestrictor(CostCalculationArgs args)
+		private double CalculateCostQuantityReceivingEndBendRestrictor(CostCalculationArgs args)
 		{
 			double length_m = TerminationQuantityCalculator.CalculateCostQuantityBendRestrictorLengthM();
 

@@ -140,9 +140,9 @@ namespace RalnoTo.Questor.Domain.Component
             // the methods are declared, so these references must keep that spelling unless the
             // methods are renamed too.
             _costValueHandler.AddCostQuantityCalculations("ReceivingEndBendStiffener",
-                                                          CalculateCostQuantitReceivingEndBendStiffener);
+                                                          CalculateCostQuantityReceivingEndBendStiffener);
             _costValueHandler.AddCostQuantityCalculations("ReceivingEndBendRestrictor",
-                                                          CalculateCostQuantitReceivingEndBendRestrictor);
+                                                          CalculateCostQuantityReceivingEndBendRestrictor);
             _costValueHandler.AddCostQuantityCalculations("ReceivingEndTerminationSESDVS",
                                                           CalculateCostQuantityReceivingEndSubseaEmergencyShutdownValveSystem);
 
