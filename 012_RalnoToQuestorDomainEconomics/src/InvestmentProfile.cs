@@ -513,7 +513,7 @@ namespace RalnoTo.Questor.Domain.Economics
 		{
 			foreach (QFieldDevComponent component in _Project.Components) 
 			{
-				if ((int)component.ComponentType == (int)ComponentType.LNGREGASONSHORE) 
+				if (component.ComponentType == ComponentType.LNGREGASONSHORE) 
 				{
 					return true;
 				}

@@ -361,17 +361,17 @@ namespace RalnoTo.Questor.Domain.Economics
             // on row 10 can refer to them regardless of the machine's decimal separator.
             SetSpreadFormula(
                 Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value],
-                ((double)_Project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless)).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties["BoeOilEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[1, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataUpper";
 
             SetSpreadFormula(
                 Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value],
-                ((double)_Project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless)).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties["BoeCondensateEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[2, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataMiddle";
 
             SetSpreadFormula(
                 Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value],
-                ((double)_Project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless)).ToString(CultureInfo.InvariantCulture));
+                _Project.FieldDevProfile.Properties["BoeGasEquivalent"].ToDouble(QUnitID.Dimensionless_Dimensionless).ToString(CultureInfo.InvariantCulture));
             Worksheet.Cells[3, ColumnMapper.TopSectionColumn3_Value].StyleName = "TopSectionDataLower";
 
             // Cost/BOE

@@ -765,7 +765,7 @@ namespace RalnoTo.Questor.Domain.Economics
 
                     // The window bounds are converted from months to the working-day scale that
                     // CostPeriod expects.
-                    double StartDay = CoreUnitDatabase.Convert( CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, (double) annualStartDay );
+                    double StartDay = CoreUnitDatabase.Convert( CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, annualStartDay );
                     double EndDay = CoreUnitDatabase.Convert( CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, annualEndDay );
 
                     double TangibleDrilling_dbl = 0;

@@ -425,43 +425,38 @@ namespace RalnoTo.Questor.Domain.Economics
             // Fill in the design rates.
             int onstreamDaysEconomics = _Project.FieldDevProfile.Properties["OnstreamDays"].ToInt();
 
-            // Using this local double variable is only to please the compiler since we cannot create two double variables with the same name and types even if the are in separate scopes (if)
-            double tmpDoubleHoldingVariable;
             double dblDesignGasRate_m3h;
 
             if (showCondensate)
             {
-                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                double dblDesignLiquidRate_m3d = _Project.FieldDevProfile.Properties["AssociatedLiquidDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 dblDesignGasRate_m3h = _Project.FieldDevProfile.Properties["GasProductionDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
 
                 // The design volume is the design rate multiplied by the onstream days, then
                 // converted and rounded to 2 decimals.
-                double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3h * onstreamDaysEconomics;
+                double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3d * onstreamDaysEconomics;
                 double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.OilWellPeakFlowYearly,
                     QUnitID.Oil_well_peak_flow_Millions_of_cubic_metres_per_year, dblYearlyDesignLiquidVol_m3y / 1e6);
 
-                tmpDoubleHoldingVariable = Precision2_Number.Round(dblYearlyDesignLiquidVol_Mbbly);
-                SetSpreadFormula(Worksheet.Cells[9, ColumnMapper.YearlyCondProfile], tmpDoubleHoldingVariable.ToString(CultureInfo.InvariantCulture));
+                SetSpreadFormula(Worksheet.Cells[9, ColumnMapper.YearlyCondProfile], Precision2_Number.Round(dblYearlyDesignLiquidVol_Mbbly).ToString(CultureInfo.InvariantCulture));
             }
             else
             {
-                double dblDesignLiquidRate_m3h = _Project.FieldDevProfile.Properties["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+                double dblDesignLiquidRate_m3d = _Project.FieldDevProfile.Properties["OilProductionDesignRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
                 dblDesignGasRate_m3h = _Project.FieldDevProfile.Properties["AssociatedGasDesignRate"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day);
 
-                double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3h * onstreamDaysEconomics;
+                double dblYearlyDesignLiquidVol_m3y = dblDesignLiquidRate_m3d * onstreamDaysEconomics;
                 double dblYearlyDesignLiquidVol_Mbbly = CoreUnitDatabase.Convert(QUnitCategoryID.OilWellPeakFlowYearly,
                     QUnitID.Oil_well_peak_flow_Millions_of_cubic_metres_per_year, dblYearlyDesignLiquidVol_m3y / 1e6);
     
-                tmpDoubleHoldingVariable = Precision2_Number.Round(dblYearlyDesignLiquidVol_Mbbly);
-                Worksheet.Cells[9, ColumnMapper.YearlyOilProfile].Value = tmpDoubleHoldingVariable.ToString(CultureInfo.InvariantCulture);
+                Worksheet.Cells[9, ColumnMapper.YearlyOilProfile].Value = Precision2_Number.Round(dblYearlyDesignLiquidVol_Mbbly).ToString(CultureInfo.InvariantCulture);
             }
 
             double dblYearlyDesignGasVol_m3y = dblDesignGasRate_m3h * onstreamDaysEconomics;
             double dblYearlyDesignGasVol_MMm3y = CoreUnitDatabase.Convert(QUnitCategoryID.GasWellPeakFlowYearly,
               QUnitID.Gas_well_peak_flow_Millions_of_standard_cubic_metres_per_year, dblYearlyDesignGasVol_m3y);
         
-            tmpDoubleHoldingVariable = Precision2_Number.Round(dblYearlyDesignGasVol_MMm3y);
-            Worksheet.Cells[9, ColumnMapper.YearlyGasProfile].Value = tmpDoubleHoldingVariable.ToString(CultureInfo.InvariantCulture);
+            Worksheet.Cells[9, ColumnMapper.YearlyGasProfile].Value = Precision2_Number.Round(dblYearlyDesignGasVol_MMm3y).ToString(CultureInfo.InvariantCulture);
 
             // Now we are finish with designrates rows.
 
