@@ -60,9 +60,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             }
             scheduledComponents.Add(qfdcSchedulingComponent);
             ScheduleFromComponent(qfdcSchedulingComponent, phases, scheduledComponents);
-            if (qfdcSchedulingComponent.ComponentType == ComponentType.SUBSEA ||
-                qfdcSchedulingComponent.ComponentType == ComponentType.SUBSEA ||
-                qfdcSchedulingComponent.ComponentType == ComponentType.SUBSEA)
+            if (qfdcSchedulingComponent.ComponentType == ComponentType.SUBSEA)
             {
                 // link wells to main subsea parallel to this component then link to that component
                 foreach (QFieldDevComponent link in qfdcArray)

@@ -61,9 +61,9 @@ namespace RalnoTo.Questor.Domain.Scheduling
             }
             // Start and End are relative to the schedule start, so DateStartDay is added to put
             // them on the same day axis as the requested range.
-            double num1 = Math.Max(Start.ToDouble(QUnitID.Dimensionless_Dimensionless) + DateStartDay, startDay);
-            double num2 = Math.Min(End.ToDouble(QUnitID.Dimensionless_Dimensionless) + DateStartDay, endDay);
-            if (num1 > num2)
+            double overlapStart = Math.Max(Start.ToDouble(QUnitID.Dimensionless_Dimensionless) + DateStartDay, startDay);
+            double overlapEnd = Math.Min(End.ToDouble(QUnitID.Dimensionless_Dimensionless) + DateStartDay, endDay);
+            if (overlapStart > overlapEnd)
                 return 0.0;
             double duration = End.ToDouble(QUnitID.Dimensionless_Dimensionless) - Start.ToDouble(QUnitID.Dimensionless_Dimensionless);
             // A zero-length item puts its whole cost in any range that contains its single day.
@@ -73,16 +73,16 @@ namespace RalnoTo.Questor.Domain.Scheduling
             double distributionTimeOne = DistributionTime(Activity.Period.one).ToDouble();
             double distributionTimeTwo = DistributionTime(Activity.Period.two).ToDouble();
             double distributionTimeThree = DistributionTime(Activity.Period.three).ToDouble();
-            double num3 = DateStartDay + Start.ToDouble(QUnitID.Dimensionless_Dimensionless);
+            double itemStart = DateStartDay + Start.ToDouble(QUnitID.Dimensionless_Dimensionless);
             // The three periods follow one another, each taking its percentage of the item's
             // length. For example, a 300-day item with times 20, 50 and 30 gives periods ending
             // 60, 210 and 300 days after its start.
-            double num4 = duration / 100.0 * distributionTimeOne + num3;
-            double num5 = duration / 100.0 * distributionTimeTwo + num4;
-            double num6 = duration / 100.0 * distributionTimeThree + num5;
-            return PeriodCost(Activity.Period.one, num3, num4, num1, num2)
-                   + PeriodCost(Activity.Period.two, num4, num5, num1, num2)
-                   + PeriodCost(Activity.Period.three, num5, num6, num1, num2);
+            double periodOneEnd = duration / 100.0 * distributionTimeOne + itemStart;
+            double periodTwoEnd = duration / 100.0 * distributionTimeTwo + periodOneEnd;
+            double periodThreeEnd = duration / 100.0 * distributionTimeThree + periodTwoEnd;
+            return PeriodCost(Activity.Period.one, itemStart, periodOneEnd, overlapStart, overlapEnd)
+                   + PeriodCost(Activity.Period.two, periodOneEnd, periodTwoEnd, overlapStart, overlapEnd)
+                   + PeriodCost(Activity.Period.three, periodTwoEnd, periodThreeEnd, overlapStart, overlapEnd);
         }
 
         /// <summary>
@@ -173,20 +173,20 @@ namespace RalnoTo.Questor.Domain.Scheduling
 
         private double PeriodCost(Activity.Period period, double periodStart, double periodEnd, double startDay, double endDay)
         {
-            double num1 = periodEnd - periodStart;
-            double num2 = Math.Max(periodStart, startDay);
-            double num3 = Math.Min(periodEnd, endDay);
-            if (num2 > num3)
+            double periodLength = periodEnd - periodStart;
+            double overlapStart = Math.Max(periodStart, startDay);
+            double overlapEnd = Math.Min(periodEnd, endDay);
+            if (overlapStart > overlapEnd)
                 return 0.0;
             // A period of zero length gets no cost, even if its percentage is not zero.
-            if (num1 == 0.0)
+            if (periodLength == 0.0)
                 return 0.0;
 
             double percent = DistributionCost(period).ToDouble(); //% of cost in the period
             // For example, a cost of 200 with 30 percent in the period gives 60, and a range
             // covering half of the period gets 30.
             double periodCost = Cost / 100.0 * percent; //cost in the period
-            return (num3 - num2) / num1 * periodCost;
+            return (overlapEnd - overlapStart) / periodLength * periodCost;
         }
 
         public QValue DistributionCost(Activity.Period period)

@@ -505,7 +505,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
         {
             // One month expressed in years; the twoMonths and oneYear names do not match the six
             // and thirty-six month values they hold.
-            double day = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, (double)1);
+            double day = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Years, 1);
             double twoMonths = 6 * day;
             double oneYear = 36 * day;
 
