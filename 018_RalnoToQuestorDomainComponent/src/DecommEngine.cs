@@ -142,8 +142,8 @@ namespace RalnoTo.Questor.Domain.Component
                 _dcQPropTE["DisposalOption"].Parse((int)Jacket.JacketDecommDisposal.Scrap);
             }
             // The distance is stored in KT because SailAndReturnDays reads it back in that unit.
-            double distanceToDisposalKT = _qPropTE.Items("DistanceToDisposal").ToDouble(QUnitID.Length_Nautical_mile);
-            _dcQPropTE["DisposalDistance"].Parse(distanceToDisposalKT, QUnitID.Length_Nautical_mile);
+            double distanceToDisposal_nmi = _qPropTE.Items("DistanceToDisposal").ToDouble(QUnitID.Length_Nautical_mile);
+            _dcQPropTE["DisposalDistance"].Parse(distanceToDisposal_nmi, QUnitID.Length_Nautical_mile);
         }
 
         /// <summary>
@@ -1018,11 +1018,11 @@ namespace RalnoTo.Questor.Domain.Component
 
         private double SailAndReturnDays()
         {
-            double decommSiteToDisposalSiteDistanceKT = _dcQPropTE["DisposalDistance"].ToDouble(QUnitID.Length_Nautical_mile);
-            double kilotonsPerDay = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ToSiteVesselSpeed, Core.QUnitID.Speed_Knots) * 24;
+            double decommSiteToDisposalSiteDistance_nmi = _dcQPropTE["DisposalDistance"].ToDouble(QUnitID.Length_Nautical_mile);
+            double nauticalMilesPerDay = _Jacket.TechnicalDatabase.GetItem(TechnicalDataID.J5ToSiteVesselSpeed, Core.QUnitID.Speed_Knots) * 24;
             // Doubling the distance gives the round trip. For example, 150 at 100 per day gives 3
             // days, which is rounded up to 3.
-            return Maths.RoundUp(decommSiteToDisposalSiteDistanceKT * 2 / kilotonsPerDay);
+            return Maths.RoundUp(decommSiteToDisposalSiteDistance_nmi * 2 / nauticalMilesPerDay);
         }
 
         private double LandingDays()
