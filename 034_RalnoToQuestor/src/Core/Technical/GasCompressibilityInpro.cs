@@ -69,8 +69,7 @@ namespace RalnoTo.Questor.Core.Technical
             }
 
             //Gas Compressibility
-            var result = (0.27 * pR / (tR * R));
-            return result;
+            return 0.27 * pR / (tR * R);
         }
 
         private void CalculateReducedConditions(double molWeight, double temperatureF, double pressurePsia, double concCO2, double concN2, double concH2S, out double reducedTemperature, out double reducedPressure)
