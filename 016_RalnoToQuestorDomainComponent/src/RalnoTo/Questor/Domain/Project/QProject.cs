@@ -21,7 +21,7 @@ namespace RalnoTo.Questor.Domain.Project
     {
       foreach (FieldDevelopmentNetwork network in this._networkList)
       {
-        foreach (QFieldDevComponent fieldDevComponent in (IEnumerable<QFieldDevComponent>) network.ComponentsSorted)
+        foreach (QFieldDevComponent fieldDevComponent in network.ComponentsSorted)
           fieldDevComponent.SetCalculationFlag(flag);
       }
     }
@@ -50,9 +50,9 @@ namespace RalnoTo.Questor.Domain.Project
     /// </summary>
     protected void NewComponent(QFieldDevComponent component)
     {
-      FieldDevelopmentNetwork development = new FieldDevelopmentNetwork(component);
+      FieldDevelopmentNetwork network = new FieldDevelopmentNetwork(component);
       component.SetCalculationFlag(this.CalculationDefault);
-      _networkList.Add(development);
+      _networkList.Add(network);
       component.Calculated += Component_Calculated;
     }
 
@@ -63,20 +63,20 @@ namespace RalnoTo.Questor.Domain.Project
     }
 
     [XmlIgnore]
-    public IEnumerable<FieldDevelopmentNetwork> NetworkList => (IEnumerable<FieldDevelopmentNetwork>) _networkList;
+    public IEnumerable<FieldDevelopmentNetwork> NetworkList => _networkList;
 
     public bool ComponentExists(QFieldDevComponent FieldDevelopmentComponent)
     {
-      bool flag = false;
+      bool exists = false;
       foreach (FieldDevelopmentNetwork network in this.NetworkList)
       {
         if (network.Contains(FieldDevelopmentComponent))
         {
-          flag = true;
+          exists = true;
           break;
         }
       }
-      return flag;
+      return exists;
     }
 
     public virtual void CalculateComponentNetwork(QFieldDevComponent component)
@@ -116,17 +116,17 @@ namespace RalnoTo.Questor.Domain.Project
       QFieldDevComponent componentToRemove,
       QFieldDevComponent componentToAdd)
     {
-      List<QFieldDevComponent> fieldDevComponentList1 = new List<QFieldDevComponent>();
-      foreach (QFieldDevComponent inboundLink in (List<QFieldDevComponent>) componentToRemove.InboundLinks)
-        fieldDevComponentList1.Add(inboundLink);
-      List<QFieldDevComponent> fieldDevComponentList2 = new List<QFieldDevComponent>();
-      foreach (QFieldDevComponent outboundLink in (List<QFieldDevComponent>) componentToRemove.OutboundLinks)
-        fieldDevComponentList2.Add(outboundLink);
+      List<QFieldDevComponent> inboundComponents = new List<QFieldDevComponent>();
+      foreach (QFieldDevComponent inboundLink in componentToRemove.InboundLinks)
+        inboundComponents.Add(inboundLink);
+      List<QFieldDevComponent> outboundComponents = new List<QFieldDevComponent>();
+      foreach (QFieldDevComponent outboundLink in componentToRemove.OutboundLinks)
+        outboundComponents.Add(outboundLink);
       RemoveComponent(componentToRemove);
       AddComponent(componentToAdd);
-      foreach (QFieldDevComponent componentToLink1 in fieldDevComponentList1)
+      foreach (QFieldDevComponent componentToLink1 in inboundComponents)
         CreateLink(componentToLink1, componentToAdd);
-      foreach (QFieldDevComponent componentToLink2 in fieldDevComponentList2)
+      foreach (QFieldDevComponent componentToLink2 in outboundComponents)
         CreateLink(componentToAdd, componentToLink2);
     }
 
@@ -134,34 +134,34 @@ namespace RalnoTo.Questor.Domain.Project
         {
             // These loops run backwards because RemoveLink detaches entries from the very lists
             // being looped over.
-            List<QFieldDevComponent> fieldDevComponentList = component.ComponentList(LinkDirection.INPUT);
-            for (int index = fieldDevComponentList.Count - 1; index >= 0; --index)
-                RemoveLink(component, fieldDevComponentList[index]);
-            List<QFieldDevComponent> component1 = component.ComponentList(LinkDirection.OUTPUT);
-            for (int index = component1.Count - 1; index >= 0; --index)
-                RemoveLink(component, component1[index]);
-            FieldDevelopmentNetwork development = (FieldDevelopmentNetwork)null;
+            List<QFieldDevComponent> inputComponents = component.ComponentList(LinkDirection.INPUT);
+            for (int index = inputComponents.Count - 1; index >= 0; --index)
+                RemoveLink(component, inputComponents[index]);
+            List<QFieldDevComponent> outputComponents = component.ComponentList(LinkDirection.OUTPUT);
+            for (int index = outputComponents.Count - 1; index >= 0; --index)
+                RemoveLink(component, outputComponents[index]);
+            FieldDevelopmentNetwork owningNetwork = null;
             foreach (FieldDevelopmentNetwork network in _networkList)
             {
                 if (network.Contains(component))
                 {
-                    development = network;
+                    owningNetwork = network;
                     break;
                 }
             }
             // A component that is in no network cannot be removed and throws.
-            if (development == null)
+            if (owningNetwork == null)
                 throw new InvalidOperationException();
-            development.RemoveComponent(component);
+            owningNetwork.RemoveComponent(component);
             // The whole network is dropped from the list after the component is removed from it;
             // once all links are gone the component stands alone in its own network.
-            this._networkList.Remove(development);
+            this._networkList.Remove(owningNetwork);
             component.Calculated -= Component_Calculated;
         }
 
         public QFieldDevComponent FindComponent(ComponentType type, string name)
         {
-            QFieldDevComponent fieldDevComponent = (QFieldDevComponent)null;
+            QFieldDevComponent fieldDevComponent = null;
             foreach (FieldDevelopmentNetwork network in _networkList)
             {
                 QFieldDevComponent component = network.FindComponent(type, name);
@@ -179,7 +179,7 @@ namespace RalnoTo.Questor.Domain.Project
 
         public QFieldDevComponent FindComponent(string componentId)
         {
-            QFieldDevComponent fieldDevComponent = (QFieldDevComponent)null;
+            QFieldDevComponent fieldDevComponent = null;
             foreach (FieldDevelopmentNetwork network in _networkList)
             {
                 QFieldDevComponent component = network.FindComponent(componentId);
@@ -194,16 +194,16 @@ namespace RalnoTo.Questor.Domain.Project
 
     public bool LinkExists(QFieldDevComponent start, QFieldDevComponent end)
     {
-      bool flag = false;
+      bool exists = false;
       // A link counts whether it runs start to end or end to start, but both sides must record it.
       if (start != null && end != null && (start.OutboundLinks.Contains(end) && end.InboundLinks.Contains(start) || start.InboundLinks.Contains(end) && end.OutboundLinks.Contains(start)))
-        flag = true;
-      return flag;
+        exists = true;
+      return exists;
     }
 
     public bool CreateLink(QFieldDevComponent component1, QFieldDevComponent component2)
     {
-      bool flag = true;
+      bool linked = true;
       bool isOneLinked = false;
       // Both ends must attach; if the second attach fails, the first is undone so no one-sided
       // link is left.
@@ -217,36 +217,36 @@ namespace RalnoTo.Questor.Domain.Project
       {
         if (isOneLinked)
           component1.DetachNeighbourComponent(component2);
-        flag = false;
-        return flag;
+        linked = false;
+        return linked;
       }
       catch (NullReferenceException)
       {
         if (isOneLinked)
           component1.DetachNeighbourComponent(component2);
-        flag = false;
-        return flag;
+        linked = false;
+        return linked;
       }
       // The two components' networks are found after linking; when they differ, the second network
       // is folded into the first and removed.
-      int index1 = -1;
-      int index2 = -1;
-      for (int index3 = 0; index3 < this._networkList.Count; ++index3)
+      int component1NetworkIndex = -1;
+      int component2NetworkIndex = -1;
+      for (int index = 0; index < this._networkList.Count; ++index)
       {
-        FieldDevelopmentNetwork development = this._networkList[index3];
-        if (development.Contains(component1))
-          index1 = index3;
-        if (development.Contains(component2))
-          index2 = index3;
+        FieldDevelopmentNetwork candidate = this._networkList[index];
+        if (candidate.Contains(component1))
+          component1NetworkIndex = index;
+        if (candidate.Contains(component2))
+          component2NetworkIndex = index;
       }
-      FieldDevelopmentNetwork development1 = this._networkList[index1];
-      FieldDevelopmentNetwork network = this._networkList[index2];
-      if (index1 != index2)
+      FieldDevelopmentNetwork component1Network = this._networkList[component1NetworkIndex];
+      FieldDevelopmentNetwork component2Network = this._networkList[component2NetworkIndex];
+      if (component1NetworkIndex != component2NetworkIndex)
       {
-        development1.MergeNetwork(network);
-        this._networkList.RemoveAt(index2);
+        component1Network.MergeNetwork(component2Network);
+        this._networkList.RemoveAt(component2NetworkIndex);
       }
-      return flag;
+      return linked;
     }
 
     public void RemoveLink(QFieldDevComponent component1, QFieldDevComponent component2)
@@ -267,24 +267,24 @@ namespace RalnoTo.Questor.Domain.Project
 
     public void LogNetworks()
     {
-      int num1 = 0;
+      int networkNumber = 0;
       foreach (FieldDevelopmentNetwork network in this._networkList)
       {
         Console.WriteLine("----------------------------");
-        Console.WriteLine("Network: " + (++num1).ToString() + " contains " + network.ComponentCount.ToString() + " components.");
-        int num2 = 0;
+        Console.WriteLine("Network: " + (++networkNumber).ToString() + " contains " + network.ComponentCount.ToString() + " components.");
+        int componentNumber = 0;
         foreach (QFieldDevComponent fieldDevComponent in network.ComponentsSorted)
         {
           Console.WriteLine("***************************************");
-          Console.WriteLine((++num2).ToString() + ": " + fieldDevComponent.Name);
+          Console.WriteLine((++componentNumber).ToString() + ": " + fieldDevComponent.Name);
           Console.WriteLine("InboundLinks: " + fieldDevComponent.InboundLinks.Count.ToString());
-          int num3 = 0;
-          foreach (QFieldDevComponent inboundLink in (List<QFieldDevComponent>) fieldDevComponent.InboundLinks)
-            Console.WriteLine((++num3).ToString() + ": " + inboundLink.Name);
+          int inboundNumber = 0;
+          foreach (QFieldDevComponent inboundLink in fieldDevComponent.InboundLinks)
+            Console.WriteLine((++inboundNumber).ToString() + ": " + inboundLink.Name);
           Console.WriteLine("OutboundLinks: " + fieldDevComponent.OutboundLinks.Count.ToString());
-          int num4 = 0;
-          foreach (QFieldDevComponent outboundLink in (List<QFieldDevComponent>) fieldDevComponent.OutboundLinks)
-            Console.WriteLine((++num4).ToString() + ": " + outboundLink.Name);
+          int outboundNumber = 0;
+          foreach (QFieldDevComponent outboundLink in fieldDevComponent.OutboundLinks)
+            Console.WriteLine((++outboundNumber).ToString() + ": " + outboundLink.Name);
           Console.WriteLine("***************************************");
         }
         Console.WriteLine("----------------------------");
@@ -300,14 +300,14 @@ namespace RalnoTo.Questor.Domain.Project
                 if (!(component is IQDecommDefaultCostEngine))
                     continue;
 
-                if (component is IQDecommTechnicalEngine technicalEngine1)
-                    technicalEngine1.Calculate();
+                if (component is IQDecommTechnicalEngine technicalEngine)
+                    technicalEngine.Calculate();
 
-                if (component.UseDetailedDecommissioning && component is IQDecommCostEngine costEngine1)
-                    costEngine1.Calculate();
+                if (component.UseDetailedDecommissioning && component is IQDecommCostEngine detailedCostEngine)
+                    detailedCostEngine.Calculate();
 
-                if (component is IQDecommDefaultCostEngine costEngine2)
-                    costEngine2.Calculate();
+                if (component is IQDecommDefaultCostEngine defaultCostEngine)
+                    defaultCostEngine.Calculate();
             }
         }
 
@@ -325,12 +325,12 @@ namespace RalnoTo.Questor.Domain.Project
       if (this.componentValueList == null)
         return;
       this.componentValueList.Clear();
-      this.componentValueList = (List<QfdcPersisterProxy>) null;
+      this.componentValueList = null;
     }
 
     private FieldDevelopmentNetwork GetNetwork(QFieldDevComponent c)
     {
-      FieldDevelopmentNetwork network = (FieldDevelopmentNetwork) null;
+      FieldDevelopmentNetwork network = null;
       foreach (FieldDevelopmentNetwork fieldDevelopmentNetwork in this._networkList)
       {
         if (fieldDevelopmentNetwork.Contains(c))
@@ -381,7 +381,7 @@ namespace RalnoTo.Questor.Domain.Project
         /// This builds a new array on every access, flattened network by network in sorted order.
         /// </summary>
         [XmlIgnore]
-        public QFieldDevComponent[] Components => this.NetworkList.SelectMany<FieldDevelopmentNetwork, QFieldDevComponent>((Func<FieldDevelopmentNetwork, IEnumerable<QFieldDevComponent>>)(n => (IEnumerable<QFieldDevComponent>)n.ComponentsSorted)).ToArray<QFieldDevComponent>();
+        public QFieldDevComponent[] Components => this.NetworkList.SelectMany(n => n.ComponentsSorted).ToArray();
 
         [XmlElement("ComponentValueList")]
         public List<QfdcPersisterProxy> PersisterComponentValueList
@@ -393,10 +393,10 @@ namespace RalnoTo.Questor.Domain.Project
                 if (this.componentValueList != null)
                     return this.componentValueList;
                 QFieldDevComponent[] components = this.Components;
-                if (((IEnumerable<QFieldDevComponent>)components).Count<QFieldDevComponent>() == 0)
-                    return (List<QfdcPersisterProxy>)null;
-                this.componentValueList = new List<QfdcPersisterProxy>(((IEnumerable<QFieldDevComponent>)components).Count<QFieldDevComponent>());
-                for (int index = 0; index < ((IEnumerable<QFieldDevComponent>)components).Count<QFieldDevComponent>(); ++index)
+                if (components.Count() == 0)
+                    return null;
+                this.componentValueList = new List<QfdcPersisterProxy>(components.Count());
+                for (int index = 0; index < components.Count(); ++index)
                 {
                     QfdcPersisterProxy fdcPersisterProxy = new QfdcPersisterProxy(components[index]);
                     this.componentValueList.Add(fdcPersisterProxy);
@@ -412,13 +412,13 @@ namespace RalnoTo.Questor.Domain.Project
         /// </summary>
         public QfdcPersisterProxy FindComponentProxyFromID(string ID)
         {
-            QfdcPersisterProxy tempProxy = (QfdcPersisterProxy)null;
+            QfdcPersisterProxy match = null;
             foreach (QfdcPersisterProxy component in this.componentValueList)
             {
                 if (component.ID == ID)
-                    tempProxy = component;
+                    match = component;
             }
-            return tempProxy;
+            return match;
         }
 
         [XmlIgnore]
@@ -426,7 +426,7 @@ namespace RalnoTo.Questor.Domain.Project
         {
             get
             {
-                foreach (QFieldDevComponent component in ((IEnumerable<QFieldDevComponent>)this.Components).ToArray<QFieldDevComponent>())
+                foreach (QFieldDevComponent component in this.Components.ToArray())
                 {
                     if (!component.IsValid)
                         return false;
@@ -440,7 +440,7 @@ namespace RalnoTo.Questor.Domain.Project
         {
             get
             {
-                foreach (QFieldDevComponent component in ((IEnumerable<QFieldDevComponent>)this.Components).ToArray<QFieldDevComponent>())
+                foreach (QFieldDevComponent component in this.Components.ToArray())
                 {
                     if (component.IsLocked())
                         return true;
