@@ -353,13 +353,13 @@ namespace RalnoTo.Questor.Domain.Project
     /// Sums the Total capex of cost engines that are not ghosted and have a Total entry; the result
     /// is 0 when none qualify.
     /// </summary>
-    public double GetTotalCapexCosts() => Enumerable.Sum(Enumerable.Where(Enumerable.OfType<IQCostEngine>(Enumerable.Where(this.Components, (Func<QFieldDevComponent, bool>) (c => !c.GhostedCapex))), (Func<IQCostEngine, bool>) (ce => ce.CapexCostSummary.ContainsKey(SummaryCostType.Total))), (Func<IQCostEngine, double>) (ce => ce.CapexCostSummary[SummaryCostType.Total].Cost));
+    public double GetTotalCapexCosts() => Enumerable.Sum(Enumerable.Where(Enumerable.OfType<IQCostEngine>(Enumerable.Where(this.Components, c => !c.GhostedCapex)), ce => ce.CapexCostSummary.ContainsKey(SummaryCostType.Total)), ce => ce.CapexCostSummary[SummaryCostType.Total].Cost);
 
     /// <summary>
     /// Detailed and default decommissioning costs are summed over disjoint groups, split by
     /// UseDetailedDecommissioning, so no component is counted twice.
     /// </summary>
-    public double GetTotalDecommCosts() => Enumerable.Sum(Enumerable.Where(Enumerable.OfType<IQDecommCostEngine>(Enumerable.Where(this.Components, (Func<QFieldDevComponent, bool>) (c => !c.GhostedDecomm && c.UseDetailedDecommissioning))), (Func<IQDecommCostEngine, bool>) (ce => ce.DecomCostSummary.ContainsKey(SummaryCostType.Total))), (Func<IQDecommCostEngine, double>) (ce => ce.DecomCostSummary[SummaryCostType.Total].Cost)) + Enumerable.Sum(Enumerable.Where(Enumerable.OfType<IQDecommDefaultCostEngine>(Enumerable.Where(this.Components, (Func<QFieldDevComponent, bool>) (c => !c.GhostedDecomm && !c.UseDetailedDecommissioning))), (Func<IQDecommDefaultCostEngine, bool>) (ce => ce.DecomCostSummary.ContainsKey(SummaryCostType.Total))), (Func<IQDecommDefaultCostEngine, double>) (ce => ce.DecomCostSummary[SummaryCostType.Total].Cost));
+    public double GetTotalDecommCosts() => Enumerable.Sum(Enumerable.Where(Enumerable.OfType<IQDecommCostEngine>(Enumerable.Where(this.Components, c => !c.GhostedDecomm && c.UseDetailedDecommissioning)), ce => ce.DecomCostSummary.ContainsKey(SummaryCostType.Total)), ce => ce.DecomCostSummary[SummaryCostType.Total].Cost) + Enumerable.Sum(Enumerable.Where(Enumerable.OfType<IQDecommDefaultCostEngine>(Enumerable.Where(this.Components, c => !c.GhostedDecomm && !c.UseDetailedDecommissioning)), ce => ce.DecomCostSummary.ContainsKey(SummaryCostType.Total)), ce => ce.DecomCostSummary[SummaryCostType.Total].Cost);
 
     [XmlIgnore]
         public CalculatedEvent Calculated
