@@ -122,7 +122,7 @@ namespace RalnoTo.Questor.DataAccess
         /// <returns>The value read from DB in unit requested. If not found a DataNotFoundException is thown. </returns>
         public double GetItem(DataItem qDataItem)
         {
-            // QUnitID.Dimensionless_Dimensionless is passed as the return unit; what conversion to Unknown yields is
+            // QUnitID.Dimensionless_Dimensionless is passed as the return unit; what conversion to it yields is
             // decided by the unit category.
             return this.GetItem(qDataItem, QUnitID.Dimensionless_Dimensionless);
         }
