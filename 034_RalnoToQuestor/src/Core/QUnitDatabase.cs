@@ -289,7 +289,7 @@ namespace RalnoTo.Questor.Core
             // A new array is built on every read, so callers may change it freely.
             QUnitCategory[] arr = new QUnitCategory[this._QUnitCategories.Count];
 
-            long i = (long) this._QUnitCategories.Count;
+            long i = this._QUnitCategories.Count;
             foreach (QUnitCategory qunitcat in this._QUnitCategories.Values)
             {
                // The array is filled from the end, so it holds the categories in reverse

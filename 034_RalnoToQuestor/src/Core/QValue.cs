@@ -691,7 +691,7 @@ namespace RalnoTo.Questor.Core
 					// sound for linear units, where 0 maps to 0 in every unit, and temperature is
 					// excluded because offsets apply there. For example, 0 °C is 273.15 K.
 					if(System.Convert.ToDouble(dNewValue) == 0.0
-						&& ((int)this.QUnitCategory.ID != (int)QUnitCategoryID.Temperature))
+						&& (this.QUnitCategory.ID != QUnitCategoryID.Temperature))
 					{
 						_oValue = 0.0;
 
@@ -714,7 +714,7 @@ namespace RalnoTo.Questor.Core
 				}
 				else if(IsInteger)
 				{
-					if(dNewValue == 0 && ((int)this.QUnitCategory.ID != (int)QUnitCategoryID.Temperature))
+					if(dNewValue == 0 && (this.QUnitCategory.ID != QUnitCategoryID.Temperature))
 					{
 						_oValue = 0;
 						Validate();
@@ -855,7 +855,7 @@ namespace RalnoTo.Questor.Core
 			{
 				// The same zero shortcut as in the double overload applies here. Temperature
 				// categories are excluded because their zero points differ between units.
-				if(nNewValue == 0 && ((int)this.QUnitCategory.ID != (int)QUnitCategoryID.Temperature))
+				if(nNewValue == 0 && (this.QUnitCategory.ID != QUnitCategoryID.Temperature))
 				{
 					_oValue = 0;
 					Validate();
@@ -875,7 +875,7 @@ namespace RalnoTo.Questor.Core
 			}
 			else if(IsReal)
 			{
-				if(nNewValue == 0 && ((int)this.QUnitCategory.ID != (int)QUnitCategoryID.Temperature))
+				if(nNewValue == 0 && (this.QUnitCategory.ID != QUnitCategoryID.Temperature))
 				{
 					_oValue = 0.0;
 					Validate();
