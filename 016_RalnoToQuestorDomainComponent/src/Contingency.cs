@@ -126,7 +126,7 @@ namespace RalnoTo.Questor.Domain.Component
           property.ResetToNull();
           break;
         default:
-          throw new InvalidOperationException(string.Format("Unknown contingency option {0}", (object) this.Option));
+          throw new InvalidOperationException(string.Format("Unknown contingency option {0}", this.Option));
       }
     }
 
@@ -145,7 +145,7 @@ namespace RalnoTo.Questor.Domain.Component
         case ContingencyOption.None:
           return 0.0;
         default:
-          throw new InvalidOperationException(string.Format("Unknown contingency option {0}", (object) this.Option));
+          throw new InvalidOperationException(string.Format("Unknown contingency option {0}", this.Option));
       }
     }
 

@@ -62,7 +62,7 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts {
         public void InitProperties(QProperties properties, double currencyConversionFactor) {
             properties[ProjectCostItem.PropertyName.ProjectCostItemName].Parse(Name);
             properties[ProjectCostItem.PropertyName.CalculationMethod].Parse((int) CalculationMethod);
-            if ((int) CalculationMethod == (int) ProjectCostItem.CalculationMethod.Percentage) {
+            if (CalculationMethod == ProjectCostItem.CalculationMethod.Percentage) {
                 properties[ProjectCostItem.PropertyName.ProjectCostItemPercentage].Parse(Value);
             }
             else {
