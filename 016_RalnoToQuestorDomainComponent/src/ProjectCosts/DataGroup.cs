@@ -4,7 +4,7 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
 {
     /// <summary>
     /// Key columns of the tables in <see cref="DataTable"/>. Written from the callers: the id takes
-    /// the next free number above the DataItem range (see 040 TableIds.cs).
+    /// the next free number above the DataItem range (see TableIds.cs).
     /// </summary>
     public static class DataGroup
     {

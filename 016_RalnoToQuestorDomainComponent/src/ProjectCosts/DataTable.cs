@@ -4,7 +4,7 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
 {
     /// <summary>
     /// Technical tables that the project cost items read by name. Written from the callers: the id
-    /// takes the next free number above the DataItem range (see 040 TableIds.cs), so the data files
+    /// takes the next free number above the DataItem range (see TableIds.cs), so the data files
     /// store the table under the same number.
     /// </summary>
     public static class DataTable

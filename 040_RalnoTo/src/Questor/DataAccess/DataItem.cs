@@ -2584,35 +2584,35 @@ namespace RalnoTo.Questor.DataAccess
         WaterInjectionChangePerProductionFluidRatio = 2629,
         LineDropTemperature = 2630,
         Pipeline_exit_press = 2631,
-        // Subsea HIPPS and subsea multiphase pump data (059 HippsHandler, SubseaManifoldMultiphasePumpAdapter)
+        // Subsea HIPPS and subsea multiphase pump data (HippsHandler, SubseaManifoldMultiphasePumpAdapter)
         SubseaHippsStructureWeight = 2632,
         CostDatabaseLookupTableHipps = 2633,
         CostDatabaseLookupTableHippsPressureColumn = 2634,
         CostDatabaseLookupTableHippsUnitRateColumn = 2635,
         SubseaMultiphasePumpEfficiencyTable = 2636,
         SubseaMultiphasePumpMaximumPowerPerPump = 2637,
-        // Onshore infrastructure camps and housing (022 InfrastructureConstructionCamp, InfrastructureHousing)
+        // Onshore infrastructure camps and housing (InfrastructureConstructionCamp, InfrastructureHousing)
         InfrastructureConstructionCampSinglePhase = 2638,
         InfrastructureConstructionCampDuration = 2639,
         HousingSelected = 2640,
-        // Offshore drilling curves (033 Drilling)
+        // Offshore drilling curves (Drilling)
         DrillingCurves = 2641,
-        // Deepest water a jack-up rig works in (033 Drilling.CalculateRigType, by Constants_Drilling)
+        // Deepest water a jack-up rig works in (Drilling.CalculateRigType, by Constants_Drilling)
         DrillingRigDepthLimit = 2642,
-        // Offshore pipeline design hours of a PLET, of an end's termination and of an ESDV (037 Pipeline, beside PipelineDesignMhsCrossings)
+        // Offshore pipeline design hours of a PLET, of an end's termination and of an ESDV (Pipeline, beside PipelineDesignMhsCrossings)
         PipelineDesignMhsPlet = 2643,
         PipelineDesignMhsTermination = 2644,
         PipelineDesignMhsEsdv = 2645,
-        // Onshore drilling's unit rates (023 DrillingOnshore cost sheet): per item, per length drilled or completed, per rig day
+        // Onshore drilling's unit rates (DrillingOnshore cost sheet): per item, per length drilled or completed, per rig day
         DrillingOnshoreUnitRatePerItem = 2646,
         DrillingOnshoreUnitRatePerLength = 2647,
         DrillingOnshoreUnitRatePerDay = 2648,
-        // Wellpad group's flowline unit rate (019 WellpadGroup cost sheet), per length
+        // Wellpad group's flowline unit rate (WellpadGroup cost sheet), per length
         WellpadGroupFlowlineUnitRate = 2649,
-        // Offshore drilling's unit rates (033 Drilling cost sheet): per item (equipment and services), per rig day
+        // Offshore drilling's unit rates (Drilling cost sheet): per item (equipment and services), per rig day
         DrillingOffshoreUnitRatePerItem = 2655,
         DrillingOffshoreUnitRatePerDay = 2656,
-        // Onshore pipeline's pipe laying unit rate (051 PipelineOnshore cost sheet), per length
+        // Onshore pipeline's pipe laying unit rate (PipelineOnshore cost sheet), per length
         PipelineOnshoreLayingUnitRate = 2657,
     }
 }

@@ -1,6 +1,6 @@
 namespace RalnoTo.Questor.DataAccess
 {
-    // Ids of the semi-submersible mooring conversion table that ConversionCalc (part 049) looks up:
+    // Ids of the semi-submersible mooring conversion table that ConversionCalc looks up:
     // the existing mooring of each semi generation. Written from the callers, with running numbers
     // above the DataItem range like TableIds.cs.
     public static class Master

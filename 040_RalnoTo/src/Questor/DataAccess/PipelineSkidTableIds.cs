@@ -1,7 +1,7 @@
 namespace RalnoTo.Questor.DataAccess
 {
     // Column ids of the onshore pipeline station skid area table (PipelineDataItems.SkidArea) that
-    // PipelineOnshoreStationCivils (part 051) reads: the nominal diameter key and the foundation area
+    // PipelineOnshoreStationCivils reads: the nominal diameter key and the foundation area
     // of each skid. Written from the callers, with running numbers above the DataItem range like
     // TableIds.cs.
     public enum PipelineColumnNames

@@ -1,7 +1,7 @@
 namespace RalnoTo.Questor.DataAccess
 {
     // Ids of the production facility control and communications tables that
-    // ProductionFacilityControlAndCommunications (part 052) reads: the power demand table (the same
+    // ProductionFacilityControlAndCommunications reads: the power demand table (the same
     // global table that the LNG liquefaction control and communications reads), the control mass table
     // of each control type for manifolds and production stations, and the communication unit masses.
     // Written from the callers, with running numbers above the DataItem range like TableIds.cs.

@@ -3,7 +3,7 @@ namespace RalnoTo.Questor.DataAccess
     /// <summary>
     /// Column ids of the subsea umbilical tube material tables (<see cref="TabSSUmbilical"/>): per
     /// material, the inner diameter the rows are looked up by and the unit costs of umbilical and
-    /// riser tube. Written from the callers (059 TubeMaterialCost), which pass them as int column
+    /// riser tube. Written from the callers (TubeMaterialCost), which pass them as int column
     /// ids; the numbers follow on from those of TableIds.cs.
     /// </summary>
     public static class QCol

@@ -1,6 +1,6 @@
 namespace RalnoTo.Questor.DataAccess
 {
-    // Column ids of the turbine tables that TurbineData (part 056) reads: generator and mechanical
+    // Column ids of the turbine tables that TurbineData reads: generator and mechanical
     // drives, each in its offshore (Name_Turbine...) and onshore fault-tolerant (Turbine...FaultTolerant)
     // table. Written from the callers, with running numbers above the DataItem range like TableIds.cs.
     public enum TurbineGeneratorDrive

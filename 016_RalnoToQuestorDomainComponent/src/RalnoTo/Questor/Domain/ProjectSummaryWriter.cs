@@ -171,7 +171,7 @@ namespace RalnoTo.Questor.Domain
 		}
 
 		/// <summary>
-		/// The cost names of the viewer's captions (038 ComponentSummaryCaptionsHelper) a
+		/// The cost names of the viewer's captions (ComponentSummaryCaptionsHelper) a
 		/// component's total goes under: one that its family's list and the combined list both
 		/// hold, else one for each list; none for a component without a column.
 		/// </summary>
