@@ -446,7 +446,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         #region data
         //Unit in which the atmospheric storage bulk factors are held
-        private const QUnitID AtmosphericStorageBulkFactorUnit = (QUnitID)60020;
+        private const QUnitID AtmosphericStorageBulkFactorUnit = QUnitID.Bulk_factor_tankage_density_tonne_per_hundred_cubic_metre;
 
         //Local data
         private static Dictionary<string, BulkData> _Data;
