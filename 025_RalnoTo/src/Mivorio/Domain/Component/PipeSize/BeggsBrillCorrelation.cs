@@ -101,7 +101,7 @@ internal static class BeggsBrillCorrelation {
     }
 
     private static double CalculateSurfaceTensionJPerM2(QProperties pipelineProperties) {
-        if (pipelineProperties["FlowType"].ToInt() == 16) {
+        if (pipelineProperties["FlowType"].ToInt() == (int)FlowType.LNG) {
             return 0.014;
         }
 
