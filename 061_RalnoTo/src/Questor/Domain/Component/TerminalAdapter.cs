@@ -534,7 +534,7 @@ namespace RalnoTo.Questor.Domain.Component
                 TerminalPowerGeneration pg = _Terminal.GetSubComponent(Terminal.TerminalSubComponent.PowerGeneration) as TerminalPowerGeneration;
                 if (pg != null)
                 {
-                    if (((IQTechnicalEngine)pg).Properties["Type"].ToInt() == 1)
+                    if (((IQTechnicalEngine)pg).Properties["Type"].ToInt() == (int)PowerGenerationType.GenerationAndDistribution)
                         return true;
                     else
                         return false;
