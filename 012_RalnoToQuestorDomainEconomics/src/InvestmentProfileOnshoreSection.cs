@@ -970,10 +970,10 @@ namespace RalnoTo.Questor.Domain.Economics
                                     // A drilling phase of 10 is booked as exploration and a phase
                                     // of 15 as appraisal. Every other phase is production
                                     // drilling, split by activity into tangible and intangible.
-                                    if (allComponents[domainTable].Phase.ToInt() == 10) // Exploration drilling
+                                    if (allComponents[domainTable].Phase.ToInt() == (int)PhaseTypes.Exploration) // Exploration drilling
                                         expCost += allComponents[domainTable].CostPeriod(startNoDay,
                                             endNoDay);
-                                    else if (allComponents[domainTable].Phase.ToInt() == 15) // Appraisal drilling
+                                    else if (allComponents[domainTable].Phase.ToInt() == (int)PhaseTypes.Appraisal) // Appraisal drilling
                                         appCost += allComponents[domainTable].CostPeriod(startNoDay,
                                             endNoDay);
                                     else // Production drilling
