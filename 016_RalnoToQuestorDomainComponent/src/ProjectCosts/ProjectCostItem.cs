@@ -242,7 +242,7 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts {
             }
             else {
                 double totalCapexCost = _projectCosts.TotalCosts;
-                qvalCalculationMethod.Parse(0);
+                qvalCalculationMethod.Parse((int)CalculationMethod.Percentage);
 
                 if (!qvalEnabled.IsLocked)
                     qvalEnabled.Parse(true);

@@ -318,7 +318,7 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
             {
                 name.Parse(FixedOwnersCostName);
                 // 1 and 0 are the method codes for a fixed cost and a percentage.
-                method.Parse(1); // Cost by definition
+                method.Parse((int)ProjectCostItem.CalculationMethod.Cost); // Cost by definition
 
                 QValue millions = item.Properties["ProjectCostItemMillions"];
                 // The owner's cost is in whole units; the item holds millions.
@@ -328,7 +328,7 @@ namespace RalnoTo.Questor.Domain.Component.ProjectCosts
             else // Calculation method is per cent
             {
                 name.Parse(VariableOwnersCostsName);
-                method.Parse(0); // Percentage by definition
+                method.Parse((int)ProjectCostItem.CalculationMethod.Percentage); // Percentage by definition
 
                 QValue percentage = item.Properties["ProjectCostItemPercentage"];
                 percentage.Parse(ownersCost.Percentage);
