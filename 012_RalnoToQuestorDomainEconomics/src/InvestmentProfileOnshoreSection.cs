@@ -755,10 +755,10 @@ namespace RalnoTo.Questor.Domain.Economics
 
             // Units row
             Worksheet.Rows[15].Height = 0;
-            QUnitCategory massFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly);
+            QUnitCategory liquidFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.OilWellPeakFlowYearly);
             QUnitCategory gasFlowCat = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(QUnitCategoryID.GasWellPeakFlowYearly);
-            QUnit liqUnitFrom = massFlowCat.GetQUnit(QUnitID.Oil_well_peak_flow_Millions_of_barrels_per_year);
-            QUnit liqUnitTo = massFlowCat.DefaultQUnit;
+            QUnit liqUnitFrom = liquidFlowCat.GetQUnit(QUnitID.Oil_well_peak_flow_Millions_of_barrels_per_year);
+            QUnit liqUnitTo = liquidFlowCat.DefaultQUnit;
             // When the display unit already matches the BOE unit, a plain reference is enough and
             // no conversion formula is needed.
             if (liqUnitFrom.ID == liqUnitTo.ID)
