@@ -337,7 +337,7 @@ namespace RalnoTo.Questor.DataAccess
             string returnCol = mdColToMatch.ColumnName;
             DBReader.Table table = new DBReader.Table(this.qDataSets[tableName], sColToMatch, returnCol, dValueToMatch);
             table.Lookup = lookUp;
-            return (string)table.MatchValueForText();
+            return table.MatchValueForText();
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace RalnoTo.Questor.DataAccess
             string returnCol = mdColMatch.ColumnName;
             DBReader.Table table = new DBReader.Table(this.qDataSets[tableName], sColToMatch, returnCol, sValueToMatch);
             table.Lookup = lookUp;
-            return (string)table.MatchValueForText();
+            return table.MatchValueForText();
         }
 
         /// <summary>
