@@ -205,7 +205,7 @@ namespace RalnoTo.Questor.Core
 			// Returns null for an unknown name rather than throwing.
 			QValue returnValue = null;
 			if (_PropertyCollection.ContainsKey(sKey))
-				returnValue = (QValue)_PropertyCollection[sKey];
+				returnValue = _PropertyCollection[sKey];
 			return returnValue;
 		}
 		public QValue this[string sKey]
