@@ -1,7 +1,7 @@
 namespace RalnoTo.Questor.DataAccess
 {
     // Ids of the technical and cost tables and items that the callers name and that no generated id file
-    // of this part holds. Written from the callers: the members take running numbers above the DataItem
+    // of the data access holds. Written from the callers: the members take running numbers above the DataItem
     // range (so a member that callers cast to DataItem names its own row), and the data files
     // (040_RalnoTo/data) store the tables and rows under the same numbers. A class of DataItem constants
     // stands where the callers pass the members to GetItem as data items.
