@@ -1,5 +1,5 @@
 // Namespaces of the licensing parts that the main window's files name in using directives
-// (frmSchematic.cs, frmSchematic.4.cs, frmSchematic.13.cs) and that hold nothing they use.
+// (frmSchematic.cs, frmSchematic.EditAndFileMenus.cs, frmSchematic.ToolsMenusAndNestedTypes.cs) and that hold nothing they use.
 namespace RalnoTo.Questor.Licensing.Utilities
 {
 }
