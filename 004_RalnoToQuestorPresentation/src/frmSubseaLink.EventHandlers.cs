@@ -540,8 +540,7 @@ namespace RalnoTo.Questor.Presentation
 
         private bool IsControlQValueUnlocking(object sender)
         {
-            bool result = !((QValueControls.QValueControl)sender).QValue.IsLocked;
-            return result;
+            return !((QValueControls.QValueControl)sender).QValue.IsLocked;
         }
 
         private void TestServiceLineDiameterMayHaveChanged()

@@ -35,8 +35,7 @@ namespace RalnoTo.Questor.Presentation {
 		private static Stream GetEmbeddedResourceStream(Assembly assembly, string Identifier) {
 			var resource = new StreamReader(assembly.GetManifestResourceStream(Identifier));
 
-			var stream = resource.BaseStream;
-			return stream;
+			return resource.BaseStream;
 		}
 
 		private static XmlDocument GetEmbeddedResourceXMLDoc(Assembly assembly, string Identifier) {

@@ -319,8 +319,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 			// left or up.
 			pt.X = Cell.Left + (Cell.Width / 2) - (ItemArea.Width / 2);
 			pt.Y = Cell.Top + (Cell.Height / 2) - (ItemArea.Height / 2);
-			Rectangle	button = new Rectangle(pt, ItemArea);
-			return button;
+			return new Rectangle(pt, ItemArea);
 		}
 
 		/// <summary>

@@ -869,8 +869,7 @@ namespace RalnoTo.Questor.Presentation
         private DevExpress.XtraTreeList.Nodes.TreeListNode AddPipelineToProject(PipelineOnshore pipe)
         {
             _project.AddComponent(pipe);
-            DevExpress.XtraTreeList.Nodes.TreeListNode newNode = _mainForm.AddToTreeList(pipe);
-            return newNode;
+            return _mainForm.AddToTreeList(pipe);
         }
 
         private void RemovePipelineFromProject(PipelineOnshore pipe)

@@ -380,8 +380,7 @@ namespace RalnoTo.Questor.Presentation
         {
             // Standard 2-D rotation matrix; the result is rounded to whole pixels by
             // Convert.ToInt32, so barbs may be off by one pixel at some angles.
-            Point P1 = new Point(Convert.ToInt32(point.X * Math.Cos(Angle) - point.Y * Math.Sin(Angle)), Convert.ToInt32(point.X * Math.Sin(Angle) + point.Y * Math.Cos(Angle)));
-            return P1;
+            return new Point(Convert.ToInt32(point.X * Math.Cos(Angle) - point.Y * Math.Sin(Angle)), Convert.ToInt32(point.X * Math.Sin(Angle) + point.Y * Math.Cos(Angle)));
         }
 
         /// <summary>
@@ -389,8 +388,7 @@ namespace RalnoTo.Questor.Presentation
         /// </summary>
         private static Point TranslatePoint(Point point, Point translate)
         {
-            Point P1 = new Point(point.X + translate.X, point.Y + translate.Y);
-            return P1;
+            return new Point(point.X + translate.X, point.Y + translate.Y);
         }
 
         private void AddFlowlineToList(BridgeLinkFlowline flowline)

@@ -1051,8 +1051,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     factorList.Add(nptFactor);
                 }
             }
-            var formatMessage = CreateCurveFactorErrorMessage(factorList);
-            return formatMessage;
+            return CreateCurveFactorErrorMessage(factorList);
            
         }
 
