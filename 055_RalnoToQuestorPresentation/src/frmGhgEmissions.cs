@@ -93,8 +93,8 @@ namespace RalnoTo.Questor.Presentation
                 int frozenRowCount = (int) reportWorksheet.Cells[0 , 0].Tag;
                 // The sheet must already belong to the spread before DisplayRows changes its
                 // frozen rows and visibility.
-                int lastNonderostrutedRow = (int) reportWorksheet.Cells[0 , 1].Tag;
-                DisplayRows (reportWorksheet , frozenRowCount , lastNonderostrutedRow);
+                int bottomRow = (int) reportWorksheet.Cells[0 , 1].Tag;
+                DisplayRows (reportWorksheet , frozenRowCount , bottomRow);
             }
 
             // The editing-cancelled hook is attached and detached per editor in these handlers, so
