@@ -93,7 +93,7 @@ namespace RalnoTo.Questor.Presentation
                 int frozenRowCount = (int) reportWorksheet.Cells[0 , 0].Tag;
                 // The sheet must already belong to the spread before DisplayRows changes its
                 // frozen rows and visibility.
-                int bottomRow = (int) reportWorksheet.Cells[0 , 1].Tag;
+                int bottomRow = (int) reportWorksheet.Cells[0 , ColBottomOfSectionPointer].Tag;
                 DisplayRows (reportWorksheet , frozenRowCount , bottomRow);
             }
 
@@ -1007,7 +1007,7 @@ namespace RalnoTo.Questor.Presentation
                 int frozenRowCount = (int) sheet.Cells[0 , 0].Tag;
                 
                 // The bottommost row to display.
-                int row = (int) sheet.Cells[frozenRowCount , 1].Tag;
+                int row = (int) sheet.Cells[frozenRowCount , ColBottomOfSectionPointer].Tag;
                 // PRQA S 3358 1
 
                 if (row > 0)
