@@ -499,12 +499,11 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             if (index < n)
             {
                 // Adjust terrain lengths to compensate for unlocked fields
-                int n1 = n;
                 var SectionLength1 = _PipelineOnshoreSection.Properties["Length"].ToDouble(LengthUnit);
 
                 double remain = 0;
                 double TerrainDefnCount = 0;
-                string thisControlName = TERRAIN_CONTROL+n1.ToString();
+                string thisControlName = TERRAIN_CONTROL+n.ToString();
 
                 foreach (TerrainControl tc in panTerrainControls.Controls.OfType<TerrainControl>())
                 {
@@ -529,7 +528,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
                 // Worked example: section 100, four terrains, one locked terrain of 30 that is not
                 // the last. Then 70 / (4 - 1) gives about 23.33 for each unlocked terrain.
-                double TerrainDefnCount1 = n1 - TerrainDefnCount;
+                double TerrainDefnCount1 = n - TerrainDefnCount;
                 double newLength = 0;
 
                 // If every terrain counted is locked, the divisor is zero, so the guard leaves
