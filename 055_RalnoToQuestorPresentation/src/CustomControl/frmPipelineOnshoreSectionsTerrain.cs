@@ -499,10 +499,10 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             if (index < n)
             {
                 // Adjust terrain lengths to compensate for unlocked fields
-                var SectionLength1 = _PipelineOnshoreSection.Properties["Length"].ToDouble(LengthUnit);
+                var sectionLength = _PipelineOnshoreSection.Properties["Length"].ToDouble(LengthUnit);
 
                 double remain = 0;
-                double TerrainDefnCount = 0;
+                double lockedTerrainCount = 0;
                 string thisControlName = TERRAIN_CONTROL+n.ToString();
 
                 foreach (TerrainControl tc in panTerrainControls.Controls.OfType<TerrainControl>())
@@ -512,14 +512,14 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     if (tc.Name != thisControlName && tc.IsActive() && tc.GetLengthLocked())
                     {
                         remain = remain + tc.GetLength(LengthUnit);
-                        TerrainDefnCount++;
+                        lockedTerrainCount++;
                     }
                 }
                 
                 // This is the length left over for the unlocked terrains. It is clamped at zero so
                 // that locked lengths above the section length never produce negative terrain
                 // lengths.
-                double difference = SectionLength1 - remain;
+                double difference = sectionLength - remain;
 
                 if (difference < 0)
                 {
@@ -528,14 +528,14 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 
                 // Worked example: section 100, four terrains, one locked terrain of 30 that is not
                 // the last. Then 70 / (4 - 1) gives about 23.33 for each unlocked terrain.
-                double TerrainDefnCount1 = n - TerrainDefnCount;
+                double unlockedTerrainCount = n - lockedTerrainCount;
                 double newLength = 0;
 
                 // If every terrain counted is locked, the divisor is zero, so the guard leaves
                 // newLength at 0.
-                if (TerrainDefnCount1 > 0)
+                if (unlockedTerrainCount > 0)
                 {
-                    newLength = difference / TerrainDefnCount1;
+                    newLength = difference / unlockedTerrainCount;
                 }
 
                 // The edited control is never overwritten, so the value the user just typed stays.
