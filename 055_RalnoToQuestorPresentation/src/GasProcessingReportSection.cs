@@ -56,17 +56,17 @@ namespace RalnoTo.Questor.Presentation
             {
                 if (q is ArrowLine)
                 {
-                    var a1 = (ArrowLine) q;
+                    var arrowLine = (ArrowLine) q;
                     var draw = true;
 
                     // Stream 11 is only to be drawn when the stabilier is switch on
-                    if (a1.Name.Equals("stream11Line") && !_gasProcessing.StabiliserPresent())
+                    if (arrowLine.Name.Equals("stream11Line") && !_gasProcessing.StabiliserPresent())
                     {
                         draw = false;
                     }
-                    if (draw && a1.Visible)
+                    if (draw && arrowLine.Visible)
                     {
-                        a1.Draw(g, a1.Left + offX, a1.Top + offY);
+                        arrowLine.Draw(g, arrowLine.Left + offX, arrowLine.Top + offY);
                     }
                 }
             }

@@ -35,10 +35,10 @@ namespace RalnoTo.Questor.Presentation
         {
             if (path.Length == 1)
             {
-                var tmp = rootComponent as IQTechnicalEngine;
+                var technicalEngine = rootComponent as IQTechnicalEngine;
                 // A component that is null, or that is not an IQTechnicalEngine, yields null
                 // instead of throwing.
-                return tmp?.Properties[propertyName];
+                return technicalEngine?.Properties[propertyName];
             }
 
             if (path.Length > 1)

@@ -521,9 +521,9 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                     // later reads never meet null.
                     if (_sheet.Cells[1, i].Value == null)
                     {
-                        double qqq = 0;
-                        _sheet.Cells[1, i].Value = qqq;
-                        chartDrillCurve.XValue[seriesNumber, i] = qqq;
+                        double emptyTime = 0;
+                        _sheet.Cells[1, i].Value = emptyTime;
+                        chartDrillCurve.XValue[seriesNumber, i] = emptyTime;
                     }
                     else
                     {

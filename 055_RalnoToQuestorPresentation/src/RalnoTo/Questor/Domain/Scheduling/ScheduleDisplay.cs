@@ -3332,11 +3332,11 @@ namespace RalnoTo.Questor.Domain.Scheduling
                         tooltip = componentItem.BarComponent.Name + " (" + activity.ActivityName + "): starting " + ConvertToMonths(activity.Start.ToDouble()) + ", ending " + ConvertToMonths(activity.End.ToDouble());
                         tooltip = tooltip + Environment.NewLine + Environment.NewLine + "Activity links:";
                         // Lists sibling activities that are linked from this one.
-                        var qg1 = from activities in activity.Component.Activities
+                        var linkedActivities = from activities in activity.Component.Activities
                                   where activities is Activity
                                   && ((Activity)activities).ActivityLink != null
                                   select (Activity)activities;
-                        foreach (Activity activit in qg1)
+                        foreach (Activity activit in linkedActivities)
                         {
 
                             if (ConvertToMonths(activit.ActivityLink.Lag) < 0)
