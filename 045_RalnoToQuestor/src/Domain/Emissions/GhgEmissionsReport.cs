@@ -972,8 +972,8 @@ namespace RalnoTo.Questor.Domain.Emissions
                 // The venting total is the Totals cell of the total row (row-1). It is stored as
                 // an absolute address such as "$E$95", where E is the Totals column and the
                 // one-based number equals the zero-based total row index plus 1.
-                _reportSheet.AddCustomName($"{CustomNames.ProductionAndSurfaceProcessing.PSVentingTotal}", $"{this._reportSheet.Cells[row - 1, 4]}", 0, 0);
-                CellAddressPSP_PSVentingTotal = $"${ColLetterFromCount(4)}${row}";
+                _reportSheet.AddCustomName($"{CustomNames.ProductionAndSurfaceProcessing.PSVentingTotal}", $"{this._reportSheet.Cells[row - 1, ColTotals]}", 0, 0);
+                CellAddressPSP_PSVentingTotal = $"${ColLetterFromCount(ColTotals)}${row}";
             }
 
             return row;
@@ -1059,7 +1059,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             row = AddTableTotalAndIntensity(row, $"{ColLetter_ColCH4}{row + 3}", $"{CustomNames.ProductionAndSurfaceProcessing.PSFugitivesTotal}", totalCH4FugitivesFormula.ToString(), ColCH4);
 
             // Add total tag pointer
-            CellAddressPSP_PSFugitivesTotal = $"${ColLetterFromCount(4)}${row}";
+            CellAddressPSP_PSFugitivesTotal = $"${ColLetterFromCount(ColTotals)}${row}";
 
             return row;
         }
@@ -2610,9 +2610,9 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             int emissionsFactorsStart = row;
             // Points the summary's factors button at this section.
-            _reportSheet.Cells[rowEmissionsFactors, 0].Tag = emissionsFactorsStart;
+            _reportSheet.Cells[rowEmissionsFactors, ColTopOfSectionPointer].Tag = emissionsFactorsStart;
 
-            var projectText = _reportSheet.Cells[row, 0];
+            var projectText = _reportSheet.Cells[row, ColHead0];
             projectText.Text = "Emissions factors";
             projectText.StyleName = "flatText";
             projectText.ColumnSpan = ColHead2 + 1;
@@ -2887,7 +2887,7 @@ namespace RalnoTo.Questor.Domain.Emissions
                 CustomNames.EmissionsFactors.Venting.Onshore.TurbineCompressor_Blowdown_g_event, "EdtValue0dp");
 
             ++row;
-            var gasPipelinesHeading = _reportSheet.Cells[row, 1];
+            var gasPipelinesHeading = _reportSheet.Cells[row, ColHead1];
             gasPipelinesHeading.Text = "Gas pipelines";
             gasPipelinesHeading.StyleName = "labelBoxed";
             gasPipelinesHeading.ColumnSpan = 2;
@@ -2919,7 +2919,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             ++row;
             ++row;
-            var fugitives = _reportSheet.Cells[row, 1];
+            var fugitives = _reportSheet.Cells[row, ColHead1];
             fugitives.Text = "Fugitives - onshore";
             fugitives.StyleName = "labelBoxed";
             fugitives.ColumnSpan = 2;
@@ -3048,11 +3048,11 @@ namespace RalnoTo.Questor.Domain.Emissions
         /// </summary>
         private void SetSubTotalsCells(int row, string rowLabel, ColumnTotalData[] cellTotals)
         {
-            var summaryHead1 = _reportSheet.Cells[row, 1];
+            var summaryHead1 = _reportSheet.Cells[row, ColHead1];
             summaryHead1.Text = rowLabel;
             summaryHead1.StyleName = "labelBoxed";
             summaryHead1.ColumnSpan = 2;
-            var summaryHead2 = _reportSheet.Cells[row, 3];
+            var summaryHead2 = _reportSheet.Cells[row, ColUnits];
             summaryHead2.Text = EmissionsUnits;
             summaryHead2.StyleName = "labelBoxed";
 
