@@ -616,16 +616,16 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			DrillSheetTotal.ColumnCount = 19;
 			
 			// Col sizes
-			DrillSheetTotal.Columns[0].Width = 30;
-			DrillSheetTotal.Columns[1].Width = 12;
-			DrillSheetTotal.Columns[2].Width = 80;
-			DrillSheetTotal.Columns[3].Width = 55;
-			DrillSheetTotal.Columns[4].Width = 55;
-			DrillSheetTotal.Columns[5].Width = 55;
-			DrillSheetTotal.Columns[6].Width = 12;
-			DrillSheetTotal.Columns[7].Width = 60;
-			DrillSheetTotal.Columns[8].Width = 55;
-			DrillSheetTotal.Columns[9].Width = 55;
+			DrillSheetTotal.Columns[cWellNo].Width = 30;
+			DrillSheetTotal.Columns[cWellTypeLocked].Width = 12;
+			DrillSheetTotal.Columns[cWellType].Width = 80;
+			DrillSheetTotal.Columns[cTVD].Width = 55;
+			DrillSheetTotal.Columns[cKickOff].Width = 55;
+			DrillSheetTotal.Columns[cHorizDisp].Width = 55;
+			DrillSheetTotal.Columns[cProfileTypeLocked].Width = 12;
+			DrillSheetTotal.Columns[cProfileType].Width = 60;
+			DrillSheetTotal.Columns[cHorizSection].Width = 55;
+			DrillSheetTotal.Columns[cMeasuredDepth].Width = 55;
 			DrillSheetTotal.Columns[cMaxDeviation].Width = 35;
 			DrillSheetTotal.Columns[cDrillRigLocked].Width = 12;
 			DrillSheetTotal.Columns[cDrillRig].Width = 51;
@@ -649,12 +649,12 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			// borders.
 			DrillSheetTotal.Cells[_FirstTitleRow,0,_FirstTitleRow,cPDDays].Border = _lbNone;
 			// measured depth total cell
-			DrillSheetTotal.Cells[_FirstTitleRow,9].Border = _lbLeftRight;
-			DrillSheetTotal.Cells[_FirstTitleRow,9].BackColor = Color.White;
-			DrillSheetTotal.Cells[_FirstTitleRow,9].ParentStyleName = "Totals";
-			DrillSheetTotal.Cells[_FirstTitleRow,9].ParentStyleName = "Totals";
-			DrillSheetTotal.Cells[_FirstTitleRow,9].CellType = _ctTotals;
-			DrillSheetTotal.Cells[_FirstTitleRow,9].Locked = true;
+			DrillSheetTotal.Cells[_FirstTitleRow,cMeasuredDepth].Border = _lbLeftRight;
+			DrillSheetTotal.Cells[_FirstTitleRow,cMeasuredDepth].BackColor = Color.White;
+			DrillSheetTotal.Cells[_FirstTitleRow,cMeasuredDepth].ParentStyleName = "Totals";
+			DrillSheetTotal.Cells[_FirstTitleRow,cMeasuredDepth].ParentStyleName = "Totals";
+			DrillSheetTotal.Cells[_FirstTitleRow,cMeasuredDepth].CellType = _ctTotals;
+			DrillSheetTotal.Cells[_FirstTitleRow,cMeasuredDepth].Locked = true;
 				
 			// duration total cell
 			DrillSheetTotal.Cells[_FirstTitleRow,cPCDays,_FirstTitleRow,cPCDays].Border = _lbLeftRight;
@@ -716,16 +716,16 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 			DrillSheet.ColumnCount = 19;
 
 			// Col sizes
-			DrillSheet.Columns[0].Width = 30;
-			DrillSheet.Columns[1].Width = 12;
-			DrillSheet.Columns[2].Width = 80;
-			DrillSheet.Columns[3].Width = 55;
-			DrillSheet.Columns[4].Width = 55;
-			DrillSheet.Columns[5].Width = 55;
-			DrillSheet.Columns[6].Width = 12;
-			DrillSheet.Columns[7].Width = 60;
-			DrillSheet.Columns[8].Width = 55;
-			DrillSheet.Columns[9].Width = 55;
+			DrillSheet.Columns[cWellNo].Width = 30;
+			DrillSheet.Columns[cWellTypeLocked].Width = 12;
+			DrillSheet.Columns[cWellType].Width = 80;
+			DrillSheet.Columns[cTVD].Width = 55;
+			DrillSheet.Columns[cKickOff].Width = 55;
+			DrillSheet.Columns[cHorizDisp].Width = 55;
+			DrillSheet.Columns[cProfileTypeLocked].Width = 12;
+			DrillSheet.Columns[cProfileType].Width = 60;
+			DrillSheet.Columns[cHorizSection].Width = 55;
+			DrillSheet.Columns[cMeasuredDepth].Width = 55;
 			DrillSheet.Columns[cMaxDeviation].Width = 35;
 			DrillSheet.Columns[cDrillRigLocked].Width = 12;
 			DrillSheet.Columns[cDrillRig].Width = 51;
@@ -1292,7 +1292,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 				
 				// The totals are copied as formatted text into the separate total sheet. They only
 				// update when RefreshList runs again.
-				DrillSheetTotal.Cells[_FirstTitleRow, 9].Value 
+				DrillSheetTotal.Cells[_FirstTitleRow, cMeasuredDepth].Value 
 					= DrillSheet.Cells[_FirstUnitRow, 7].Text;
 				DrillSheetTotal.Cells[_FirstTitleRow, cPCDays].Value 
 					= DrillSheet.Cells[_FirstUnitRow, cPCDays].Text;
