@@ -1470,12 +1470,12 @@ namespace RalnoTo.Questor.Presentation
 			HyperLinkCellType hltTDTL = new HyperLinkCellType();	//For the period of Daily, it uses Daily units
 			hltTDTL.Text  = _oilUnitDaily.Abbr;
 			chartOil.AxisY.LabelsFormat.Decimals = _DataDecimalPlaces;
-			fpOil_Sheet1.Cells[1,1].CellType  = hltTDTL;
-			fpOil_Sheet1.Cells[1,1].Locked = false;
+			fpOil_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].CellType  = hltTDTL;
+			fpOil_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Locked = false;
 
 			HyperLinkCellType hltTAUL = new HyperLinkCellType();
 			hltTAUL.Text = _oilUnitAnnual.Abbr;
-			fpOil_Sheet1.Cells[2,1].CellType = hltTAUL;
+			fpOil_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].CellType = hltTAUL;
 			
 			//51241 - Appended to provide abbreviation for cumulative row (Annual without the /YEAR)
 			longUnitString = _oilUnitAnnual.Abbr;
@@ -1485,24 +1485,24 @@ namespace RalnoTo.Questor.Presentation
 			if (longUnitString.LastIndexOf("/") > 0)
 				longUnitString = longUnitString.Substring(0, longUnitString.LastIndexOf("/"));
 
-			fpOil_Sheet1.Cells[1,1].Value	= (String) _oilUnitDaily.Abbr;			
-			fpOil_Sheet1.Cells[2,1].Value	= (String) _oilUnitAnnual.Abbr;
-			fpOil_Sheet1.Cells[2,1].Locked = false;
+			fpOil_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= (String) _oilUnitDaily.Abbr;			
+			fpOil_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= (String) _oilUnitAnnual.Abbr;
+			fpOil_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Locked = false;
 			
 			//51241 - Append the cumulative reading to the Annual Abbreviation without the /YEAR
-			fpOil_Sheet1.Cells[3,1].Value	= (String) longUnitString;
+			fpOil_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= (String) longUnitString;
 
 
 			HyperLinkCellType hltTDTL1 = new HyperLinkCellType();	//For the period of Daily, it uses Daily units
 			hltTDTL1.Text  = _gasUnitDaily.Abbr;
 			chartGas.AxisY.LabelsFormat.Decimals = _DataDecimalPlaces;
-			fpGas_Sheet1.Cells[1,1].CellType  = hltTDTL1;
-			fpGas_Sheet1.Cells[1,1].Locked = false;
+			fpGas_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].CellType  = hltTDTL1;
+			fpGas_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Locked = false;
 			
 			HyperLinkCellType hltTAUL1 = new HyperLinkCellType();
 			hltTAUL1.Text = _gasUnitAnnual.Abbr;
-			fpGas_Sheet1.Cells[2,1].CellType = hltTAUL1;
-			fpGas_Sheet1.Cells[2,1].Locked = false;
+			fpGas_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].CellType = hltTAUL1;
+			fpGas_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Locked = false;
 			
 			//51241 - Appended to provide abbreviation for cumulative row (Annual without the /YEAR)
 			
@@ -1510,58 +1510,58 @@ namespace RalnoTo.Questor.Presentation
 			if (longUnitString.LastIndexOf("/") > 0)
 				longUnitString = longUnitString.Substring(0, longUnitString.LastIndexOf("/"));
 
-			fpGas_Sheet1.Cells[1,1].Value	= _gasUnitDaily.Abbr;			
-			fpGas_Sheet1.Cells[2,1].Value	= _gasUnitAnnual.Abbr;
+			fpGas_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= _gasUnitDaily.Abbr;			
+			fpGas_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= _gasUnitAnnual.Abbr;
 			
 			//51241 - Append the cumulative reading to the Annual Abbreviation without the /YEAR
-			fpGas_Sheet1.Cells[3,1].Value	= longUnitString;
+			fpGas_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= longUnitString;
 
 
 
 			HyperLinkCellType hltTDTLWater = new HyperLinkCellType();	//For the period of Daily, it uses Daily units
 			hltTDTLWater.Text  = _waterUnitDaily.Abbr;
 			chartWater.AxisY.LabelsFormat.Decimals = _DataDecimalPlaces;
-			fpWater_Sheet1.Cells[1,1].CellType = hltTDTLWater;
-			fpWater_Sheet1.Cells[1,1].Locked = false;
+			fpWater_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].CellType = hltTDTLWater;
+			fpWater_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Locked = false;
 
 			HyperLinkCellType hltTAULWater = new HyperLinkCellType();
 			hltTAULWater.Text = _waterUnitAnnual.Abbr;
-			fpWater_Sheet1.Cells[2,1].CellType = hltTAULWater;
-			fpWater_Sheet1.Cells[2,1].Locked = false;
+			fpWater_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].CellType = hltTAULWater;
+			fpWater_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Locked = false;
 			
 			//51241 - Appended to provide abbreviation for cumulative row (Annual without the /YEAR)
 			longUnitString = _waterUnitAnnual.Abbr;
 			if (longUnitString.LastIndexOf("/") > 0)
 				longUnitString = longUnitString.Substring(0, longUnitString.LastIndexOf("/"));
 
-			fpWater_Sheet1.Cells[1,1].Value	= (String) _waterUnitDaily.Abbr;			
-			fpWater_Sheet1.Cells[2,1].Value	= (String) _waterUnitAnnual.Abbr;
+			fpWater_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= (String) _waterUnitDaily.Abbr;			
+			fpWater_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= (String) _waterUnitAnnual.Abbr;
 			
 			//51241 - Append the cumulative reading to the Annual Abbreviation without the /YEAR
-			fpWater_Sheet1.Cells[3,1].Value	= (String) longUnitString;
+			fpWater_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= (String) longUnitString;
 
 
 			HyperLinkCellType hltTDTLGrossLiquids = new HyperLinkCellType();	//For the period of Daily, it uses Daily units
 			hltTDTLGrossLiquids.Text  = _grossLiquidsUnitDaily.Abbr;
 			chartGrossLiquids.AxisY.LabelsFormat.Decimals = _DataDecimalPlaces;
-			fpGrossLiquids_Sheet1.Cells[1,1].CellType = hltTDTLGrossLiquids;
-			fpGrossLiquids_Sheet1.Cells[1,1].Locked = false;
+			fpGrossLiquids_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].CellType = hltTDTLGrossLiquids;
+			fpGrossLiquids_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Locked = false;
 
 			HyperLinkCellType hltTAULGrossLiquids = new HyperLinkCellType();
 			hltTAULGrossLiquids.Text = _grossLiquidsUnitAnnual.Abbr;
-			fpGrossLiquids_Sheet1.Cells[2,1].CellType = hltTAULGrossLiquids;
-			fpGrossLiquids_Sheet1.Cells[2,1].Locked = false;
+			fpGrossLiquids_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].CellType = hltTAULGrossLiquids;
+			fpGrossLiquids_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Locked = false;
 			
 			//51241 - Appended to provide abbreviation for cumulative row (Annual without the /YEAR)
 			longUnitString = _grossLiquidsUnitAnnual.Abbr;
 			if (longUnitString.LastIndexOf("/") > 0)
 				longUnitString = longUnitString.Substring(0, longUnitString.LastIndexOf("/"));
 
-			fpGrossLiquids_Sheet1.Cells[1,1].Value	= (String) _grossLiquidsUnitDaily.Abbr;			
-			fpGrossLiquids_Sheet1.Cells[2,1].Value	= (String) _grossLiquidsUnitAnnual.Abbr;
+			fpGrossLiquids_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= (String) _grossLiquidsUnitDaily.Abbr;			
+			fpGrossLiquids_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= (String) _grossLiquidsUnitAnnual.Abbr;
 			
 			//51241 - Append the cumulative reading to the Annual Abbreviation without the /YEAR
-			fpGrossLiquids_Sheet1.Cells[3,1].Value	= (String) longUnitString;
+			fpGrossLiquids_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= (String) longUnitString;
 
 			SetChartYAxisLabels();
 		}
@@ -1586,10 +1586,10 @@ namespace RalnoTo.Questor.Presentation
 					chartGrossLiquids.AxisY.Title.Text = _grossLiquidsUnitAnnual.Abbr;
 					break;
 				case ROW_CUMULATIVE: //3//
-					chartOil.AxisY.Title.Text = fpOil_Sheet1.Cells[3,1].Text;
-					chartGas.AxisY.Title.Text = fpGas_Sheet1.Cells[3,1].Text;
-					chartWater.AxisY.Title.Text = fpWater_Sheet1.Cells[3,1].Text;
-					chartGrossLiquids.AxisY.Title.Text = fpGrossLiquids_Sheet1.Cells[3,1].Text;
+					chartOil.AxisY.Title.Text = fpOil_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Text;
+					chartGas.AxisY.Title.Text = fpGas_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Text;
+					chartWater.AxisY.Title.Text = fpWater_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Text;
+					chartGrossLiquids.AxisY.Title.Text = fpGrossLiquids_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Text;
 					break;
 				default:
 					// _rowGraph must be 1, 2 or 3. The graphToShow constructor does not check
