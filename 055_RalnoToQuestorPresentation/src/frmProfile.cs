@@ -1485,12 +1485,12 @@ namespace RalnoTo.Questor.Presentation
 			if (longUnitString.LastIndexOf("/") > 0)
 				longUnitString = longUnitString.Substring(0, longUnitString.LastIndexOf("/"));
 
-			fpOil_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= (String) _oilUnitDaily.Abbr;			
-			fpOil_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= (String) _oilUnitAnnual.Abbr;
+			fpOil_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= _oilUnitDaily.Abbr;			
+			fpOil_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= _oilUnitAnnual.Abbr;
 			fpOil_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Locked = false;
 			
 			//51241 - Append the cumulative reading to the Annual Abbreviation without the /YEAR
-			fpOil_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= (String) longUnitString;
+			fpOil_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= longUnitString;
 
 
 			HyperLinkCellType hltTDTL1 = new HyperLinkCellType();	//For the period of Daily, it uses Daily units
@@ -1534,11 +1534,11 @@ namespace RalnoTo.Questor.Presentation
 			if (longUnitString.LastIndexOf("/") > 0)
 				longUnitString = longUnitString.Substring(0, longUnitString.LastIndexOf("/"));
 
-			fpWater_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= (String) _waterUnitDaily.Abbr;			
-			fpWater_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= (String) _waterUnitAnnual.Abbr;
+			fpWater_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= _waterUnitDaily.Abbr;			
+			fpWater_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= _waterUnitAnnual.Abbr;
 			
 			//51241 - Append the cumulative reading to the Annual Abbreviation without the /YEAR
-			fpWater_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= (String) longUnitString;
+			fpWater_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= longUnitString;
 
 
 			HyperLinkCellType hltTDTLGrossLiquids = new HyperLinkCellType();	//For the period of Daily, it uses Daily units
@@ -1557,11 +1557,11 @@ namespace RalnoTo.Questor.Presentation
 			if (longUnitString.LastIndexOf("/") > 0)
 				longUnitString = longUnitString.Substring(0, longUnitString.LastIndexOf("/"));
 
-			fpGrossLiquids_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= (String) _grossLiquidsUnitDaily.Abbr;			
-			fpGrossLiquids_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= (String) _grossLiquidsUnitAnnual.Abbr;
+			fpGrossLiquids_Sheet1.Cells[ROW_DAILY, COLUMN_UNITS].Value	= _grossLiquidsUnitDaily.Abbr;			
+			fpGrossLiquids_Sheet1.Cells[ROW_ANNUAL, COLUMN_UNITS].Value	= _grossLiquidsUnitAnnual.Abbr;
 			
 			//51241 - Append the cumulative reading to the Annual Abbreviation without the /YEAR
-			fpGrossLiquids_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= (String) longUnitString;
+			fpGrossLiquids_Sheet1.Cells[ROW_CUMULATIVE, COLUMN_UNITS].Value	= longUnitString;
 
 			SetChartYAxisLabels();
 		}
