@@ -943,39 +943,39 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 						{
 							if (isComponentUserDefined)
 							{
-								if (activeSheet.Cells[row, 1].Value == null)
+								if (activeSheet.Cells[row, (int)QColumn.LineTitle].Value == null)
 									_sections[section].ItemTitles[item] = "";
 								else
-									_sections[section].ItemText[item] = activeSheet.Cells[row, 1].Value.ToString();
+									_sections[section].ItemText[item] = activeSheet.Cells[row, (int)QColumn.LineTitle].Value.ToString();
 							}
 
 							if ((bool)_sections[section].TreatAsBoolean[item])
 							{
-								_sections[section].Quantities[item] = ((bool)activeSheet.Cells[row, 5].Value) ? 1 : 0;
+								_sections[section].Quantities[item] = ((bool)activeSheet.Cells[row, (int)QColumn.Quantity].Value) ? 1 : 0;
 							}
 							else
 							{
-							    object objQuantity = activeSheet.Cells[row, 5].Value;
+							    object objQuantity = activeSheet.Cells[row, (int)QColumn.Quantity].Value;
 							    // An empty quantity cell is saved as 0.0 rather than null, so
 							    // later double conversions do not fail.
 							    _sections[section].Quantities[item] = objQuantity ?? (object)0d;
 							}
 
-                            _sections[section].QuantitiesLocked[item] = IsCellLocked(activeSheet.Cells[row, 5]);
+                            _sections[section].QuantitiesLocked[item] = IsCellLocked(activeSheet.Cells[row, (int)QColumn.Quantity]);
 
                             if (isComponentUserDefined)
                             {
-                                if (activeSheet.Cells[row, 6].Value == null)
+                                if (activeSheet.Cells[row, (int)QColumn.Unit].Value == null)
                                     _sections[section].Units[item] = "";
                                 else
-                                    _sections[section].Units[item] = activeSheet.Cells[row, 6].Value.ToString();
+                                    _sections[section].Units[item] = activeSheet.Cells[row, (int)QColumn.Unit].Value.ToString();
                             }
 
-                            _sections[section].UnitRates[item] = activeSheet.Cells[row, 7].Value;
-							_sections[section].UnitRatesLocked[item] = IsCellLocked(activeSheet.Cells[row, 7]);
+                            _sections[section].UnitRates[item] = activeSheet.Cells[row, (int)QColumn.UnitRate].Value;
+							_sections[section].UnitRatesLocked[item] = IsCellLocked(activeSheet.Cells[row, (int)QColumn.UnitRate]);
 
-							_sections[section].CostValues[item] = activeSheet.Cells[row, 8].Value;
-							_sections[section].CostValuesLocked[item] = IsCellLocked(activeSheet.Cells[row, 8]);
+							_sections[section].CostValues[item] = activeSheet.Cells[row, (int)QColumn.LineTotal].Value;
+							_sections[section].CostValuesLocked[item] = IsCellLocked(activeSheet.Cells[row, (int)QColumn.LineTotal]);
 
 							if((QCostValue.QCostValueType)_sections[section].CostValueTypes[item] == QCostValue.QCostValueType.CapexPercentage)
 							{
