@@ -23,8 +23,7 @@ namespace RalnoTo.Questor.Presentation
         {
             if (IsControlForGasLiftNumberOfLinesOrMaterial(sender))
             {
-                QFieldDevComponent displayed = (QFieldDevComponent)_subComponent;
-                var flowline = displayed.SubProject.FindComponentByName("GasLiftFlowline");
+                var flowline = _subComponent.SubProject.FindComponentByName("GasLiftFlowline");
                 // The gas lift flowline is recalculated on its own before its controls are
                 // rebuilt, so they read the fresh values. The lookup result is used without a null
                 // check, so the component name must exist in the sub-project.
@@ -34,16 +33,14 @@ namespace RalnoTo.Questor.Presentation
             }
             else if (IsControlForTestServiceNumberOfLinesOrMaterial(sender))
             {
-                QFieldDevComponent displayed = (QFieldDevComponent)_subComponent;
-                var flowline = displayed.SubProject.FindComponentByName("TestServiceFlowline");
+                var flowline = _subComponent.SubProject.FindComponentByName("TestServiceFlowline");
                 flowline.CalculateMeOnly();
 
                 InitializeTestServiceContainerControls();
             }
             else if (IsControlForChemicalInjectionSelection(sender))
             {
-                QFieldDevComponent displayed = (QFieldDevComponent)_subComponent;
-                var flowline = displayed.SubProject.FindComponentByName("ChemicalInjectionFlowline");
+                var flowline = _subComponent.SubProject.FindComponentByName("ChemicalInjectionFlowline");
                 flowline.CalculateMeOnly();
 
                 InitializeChemicalInjectionContainerControls();
@@ -62,24 +59,21 @@ namespace RalnoTo.Questor.Presentation
             {
                 if (IsControlForGasLiftNumberOfLinesOrMaterial(sender))
                 {
-                    QFieldDevComponent displayed = (QFieldDevComponent)_subComponent;
-                    var flowline = displayed.SubProject.FindComponentByName("GasLiftFlowline");
+                    var flowline = _subComponent.SubProject.FindComponentByName("GasLiftFlowline");
                     flowline.CalculateMeOnly();
 
                     InitializeGasLiftContainerControls();
                 }
                 else if (IsControlForTestServiceNumberOfLinesOrMaterial(sender))
                 {
-                    QFieldDevComponent displayed = (QFieldDevComponent)_subComponent;
-                    var flowline = displayed.SubProject.FindComponentByName("TestServiceFlowline");
+                    var flowline = _subComponent.SubProject.FindComponentByName("TestServiceFlowline");
                     flowline.CalculateMeOnly();
 
                     InitializeTestServiceContainerControls();
                 }
                 else if (IsControlForChemicalInjectionSelection(sender))
                 {
-                    QFieldDevComponent displayed = (QFieldDevComponent)_subComponent;
-                    var flowline = displayed.SubProject.FindComponentByName("ChemicalInjectionFlowline");
+                    var flowline = _subComponent.SubProject.FindComponentByName("ChemicalInjectionFlowline");
                     flowline.CalculateMeOnly();
 
                     InitializeChemicalInjectionContainerControls();

@@ -5,15 +5,15 @@ namespace RalnoTo.Questor.Presentation {
 		#region Methods
 
 		private void Init() {
-			Text = ((RalnoTo.Questor.Domain.Component.QFieldDevComponent) _subComponent).Alias + " properties";
+			Text = _subComponent.Alias + " properties";
 
 			_SubseaLinkProperties = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine) _subComponent).Properties;
-			_ProductionFlowline = ((RalnoTo.Questor.Domain.Component.QFieldDevComponent) _subComponent).SubProject.FindComponentByName("ProductionFlowline");
-			_WaterInjectionFlowline = ((RalnoTo.Questor.Domain.Component.QFieldDevComponent) _subComponent).SubProject.FindComponentByName("WaterInjectionFlowline");
-			_GasInjectionFlowline = ((RalnoTo.Questor.Domain.Component.QFieldDevComponent) _subComponent).SubProject.FindComponentByName("GasInjectionFlowline");
-			_GasLiftFlowline = ((RalnoTo.Questor.Domain.Component.QFieldDevComponent) _subComponent).SubProject.FindComponentByName("GasLiftFlowline");
-			_TestServiceFlowline = ((RalnoTo.Questor.Domain.Component.QFieldDevComponent) _subComponent).SubProject.FindComponentByName("TestServiceFlowline");
-			_ChemicalInjectionFlowline = ((RalnoTo.Questor.Domain.Component.QFieldDevComponent) _subComponent).SubProject.FindComponentByName("ChemicalInjectionFlowline");
+			_ProductionFlowline = _subComponent.SubProject.FindComponentByName("ProductionFlowline");
+			_WaterInjectionFlowline = _subComponent.SubProject.FindComponentByName("WaterInjectionFlowline");
+			_GasInjectionFlowline = _subComponent.SubProject.FindComponentByName("GasInjectionFlowline");
+			_GasLiftFlowline = _subComponent.SubProject.FindComponentByName("GasLiftFlowline");
+			_TestServiceFlowline = _subComponent.SubProject.FindComponentByName("TestServiceFlowline");
+			_ChemicalInjectionFlowline = _subComponent.SubProject.FindComponentByName("ChemicalInjectionFlowline");
 
 			_ProductionFlowlineProperties = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine) _ProductionFlowline).Properties;
 			_WaterInjectionFlowlineProperties = ((RalnoTo.Questor.Domain.Component.IQTechnicalEngine) _WaterInjectionFlowline).Properties;
