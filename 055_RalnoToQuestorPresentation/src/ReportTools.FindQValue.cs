@@ -401,14 +401,14 @@ namespace RalnoTo.Questor.Presentation
                   // property access throw, and that exception leaves this method because it is
                   // outside the try.
                   if (path[2].ToUpper(CultureInfo.InvariantCulture) == "GENERATIONANDDISTRIBUTION")
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).Properties[qvalueName];
                 }
                 else if (path.Length == 4 && testString == "POWER")
                 {
                   // Depth four skips path[2] and looks only at path[3] under power generation and
                   // distribution.
                   string testString2 = path[3].ToUpper(CultureInfo.InvariantCulture);
-                  QFieldDevSubComponent rpwr = (QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution");
+                  QFieldDevSubComponent rpwr = (QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution");
                   if (testString2 == "WASTEHEATRECOVERY")
                   {
                     ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)rpwr).SubProject.FindComponentByName("Waste heat recovery")).Properties[qvalueName];
@@ -614,7 +614,7 @@ namespace RalnoTo.Questor.Presentation
                 {
                   if (path[2].ToUpper(CultureInfo.InvariantCulture) == "GENERATIONANDDISTRIBUTION")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).Properties[qvalueName];
                   }
                 }
                 else if (path.Length == 4 && testString_terminal == "POWERGENERATION")
@@ -622,11 +622,11 @@ namespace RalnoTo.Questor.Presentation
                   string testString2 = path[3].ToUpper(CultureInfo.InvariantCulture);
                   if (testString2 == "WASTEHEATRECOVERY")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Waste heat recovery"))).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Waste heat recovery"))).Properties[qvalueName];
                   }
                   else if (testString2 == "POWERUPS")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Uninterruptible power supply"))).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Uninterruptible power supply"))).Properties[qvalueName];
                   }
                 }
                 else // all other sub components
@@ -672,7 +672,7 @@ namespace RalnoTo.Questor.Presentation
                 {
                   if (path[2].ToUpper(CultureInfo.InvariantCulture) == "GENERATIONANDDISTRIBUTION")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).Properties[qvalueName];
                     return ReturnQ;
                   }
                 }
@@ -681,17 +681,17 @@ namespace RalnoTo.Questor.Presentation
                   string testString2 = path[3].ToUpper(CultureInfo.InvariantCulture);
                   if (testString2 == "WASTEHEATRECOVERY")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Waste heat recovery"))).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Waste heat recovery"))).Properties[qvalueName];
                     return ReturnQ;
                   }
                   else if (testString2 == "POWERUPS")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Uninterruptible power supply"))).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Uninterruptible power supply"))).Properties[qvalueName];
                     return ReturnQ;
                   }
                   else if (testString2 == "ONCETHRUSTEAMGEN")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Once through steam generation"))).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Once through steam generation"))).Properties[qvalueName];
                     return ReturnQ;
                   }
                 }
@@ -1005,7 +1005,7 @@ namespace RalnoTo.Questor.Presentation
                 {
                   if (path[2].ToUpper(CultureInfo.InvariantCulture) == "GENERATIONANDDISTRIBUTION")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).Properties[qvalueName];
                     return ReturnQ;
                   }
                 }
@@ -1014,12 +1014,12 @@ namespace RalnoTo.Questor.Presentation
                   string testString2 = path[3].ToUpper(CultureInfo.InvariantCulture);
                   if (testString2 == "WASTEHEATRECOVERY")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Waste heat recovery"))).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Waste heat recovery"))).Properties[qvalueName];
                     return ReturnQ;
                   }
                   else if (testString2 == "POWERUPS")
                   {
-                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Uninterruptible power supply"))).Properties[qvalueName];
+                    ReturnQ = ((IQTechnicalEngine)(QFieldDevSubComponent)((QFieldDevComponent)((QFieldDevSubComponent)_subComponent.SubProject.FindComponentByName("Power generation and distribution")).SubProject.FindComponentByName("Uninterruptible power supply"))).Properties[qvalueName];
                     return ReturnQ;
                   }
                 }
@@ -1036,7 +1036,7 @@ namespace RalnoTo.Questor.Presentation
                 if (path.Length > 2 && path[2].ToString().ToUpper(CultureInfo.InvariantCulture) == "LNGPUMPINGPRODUCTEXPORT")
                 {
                   //product export is a sub component of lng pumping component
-                  QFieldDevComponent LngExportChild = ((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("LNG pumping product export");
+                  QFieldDevComponent LngExportChild = _subComponent.SubProject.FindComponentByName("LNG pumping product export");
                   if (LngExportChild == null)
                   {
                     // break leaves the switch with ReturnQ still null.
@@ -1050,7 +1050,7 @@ namespace RalnoTo.Questor.Presentation
                 else if (path.Length > 2 && path[2].ToString().ToUpper(CultureInfo.InvariantCulture) == "MARINEINFRASTRUCTUREFLOWLINE")
                 {
                   //flowline is a sub component of the marine infrastrucutre component
-                  QFieldDevComponent LngFlowlineChild = ((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Marine infrastructure flowline");
+                  QFieldDevComponent LngFlowlineChild = _subComponent.SubProject.FindComponentByName("Marine infrastructure flowline");
                   if (LngFlowlineChild == null)
                   {
                     break;
@@ -1211,7 +1211,7 @@ namespace RalnoTo.Questor.Presentation
                   if (path[2].ToUpper(cultureInfo) == "GASCOMPRESSION")
                   {
                     //gas compression
-                    QFieldDevComponent LngVTempA = ((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Gas compression");
+                    QFieldDevComponent LngVTempA = _subComponent.SubProject.FindComponentByName("Gas compression");
                     // Any other depth-four element under gas compression reads gas compression
                     // itself.
                     if (path.Length == 4 && path[3].ToUpper(cultureInfo) == "EXPORTGASCOMPRESSOR")
@@ -1240,7 +1240,7 @@ namespace RalnoTo.Questor.Presentation
                     path[3].ToUpper(cultureInfo) == "LIFTGASCOMPRESSOR")
                   {
                     //lift gas compressor
-                    QFieldDevComponent LngVTempA = ((QFieldDevComponent)_subComponent).SubProject.FindComponentByName("Vapour return blowers");
+                    QFieldDevComponent LngVTempA = _subComponent.SubProject.FindComponentByName("Vapour return blowers");
                     if (LngVTempA != null)
                     {
                       LngVTemp = LngVTempA.SubProject.FindComponentByName("Lift gas compressor") as IQTechnicalEngine;
