@@ -377,7 +377,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             }
 
             var stream3Properties = gasProcessing.GetStream3.Properties;
-            var flow_kmol_h = stream3Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            var flow_MMscf_d = stream3Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             var co2_pct = stream3Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
             var h2s_pct = stream3Properties["H2S"].ToDouble(QUnitID.Gas_concentration_Percentage);
 
@@ -389,12 +389,12 @@ namespace RalnoTo.Questor.Domain.Emissions
             // stops a stream with more H2S than CO2 from giving negative venting.
             var ventingCO2_te = Math.Max(
                 GhgEmissionsConversions.CO2EmissionsConversion_te(
-                    flow_kmol_h * 1000.0 * (co2_fracMo - h2S_fracMo) * 0.040000000000000036), 0.0);
+                    flow_MMscf_d * 1000.0 * (co2_fracMo - h2S_fracMo) * 0.040000000000000036), 0.0);
             // The methane share is what remains after CO2 and H2S, plus the sulphur removal loss.
             // The clamp keeps it non-negative.
             var ventingCH4_te = Math.Max(
                 GhgEmissionsConversions.CH4EmissionsConversion_te(
-                    flow_kmol_h * 1000.0 * (1.0 - co2_fracMo - h2S_fracMo + sulphurRemovalProcessLoss_fracMo) * 0.040000000000000036),
+                    flow_MMscf_d * 1000.0 * (1.0 - co2_fracMo - h2S_fracMo + sulphurRemovalProcessLoss_fracMo) * 0.040000000000000036),
                 0.0);
 
             var ventingInfo = new VentingInformation(
@@ -450,7 +450,7 @@ namespace RalnoTo.Questor.Domain.Emissions
         {
             var process = "Dehydration";
             var stream4Properties = gasProcessing.GetStream4.Properties;
-            var flow_kmol_h = stream4Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            var flow_MMscf_d = stream4Properties["Flow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             var co2_pct = stream4Properties["CO2"].ToDouble(QUnitID.Gas_concentration_Percentage);
 
             // The stored integer is cast to the enum. Values with no factor name make
@@ -463,12 +463,12 @@ namespace RalnoTo.Questor.Domain.Emissions
             // 1e6, to be worked out elsewhere. Invariant culture keeps a point as the decimal
             // separator whatever the machine locale.
             var ventingCH4 =
-                $"{Math.Max(flow_kmol_h, 0.0).ToString(CultureInfo.InvariantCulture)}*" +
+                $"{Math.Max(flow_MMscf_d, 0.0).ToString(CultureInfo.InvariantCulture)}*" +
                 $"{dehydrationEmissionProperty}/1e6";
             // The CO2 part scales the flow by 1/16 and by the CO2 fraction times 44.01, e.g. 160
             // MMscf/d at 10 % CO2 gives 160/16*0.1*44.01 = 44.01 before the factor.
             var ventingCO2 =
-                $"{Math.Max(flow_kmol_h / 16.0 * (co2_pct / 100.0) * 44.01, 0.0).ToString(CultureInfo.InvariantCulture)}*" +
+                $"{Math.Max(flow_MMscf_d / 16.0 * (co2_pct / 100.0) * 44.01, 0.0).ToString(CultureInfo.InvariantCulture)}*" +
                 $"{dehydrationEmissionProperty}/1e6";
             var ventingInfo = new VentingInformation(
                 componentType,
