@@ -101,7 +101,7 @@ namespace RalnoTo.Questor.Presentation
         {
             // Only tie-backs to a sink, to landfall or to existing subsea change which general
             // termination types are offered.
-            int i_tiebackType = (int)_properties["TieBackType"].ToInt();
+            int i_tiebackType = _properties["TieBackType"].ToInt();
             bool isTiebackToSink = (i_tiebackType == (int)SpecificType.TiebackToSink);
             bool isTiebackToLandfall = (i_tiebackType == (int)SpecificType.TiebackToLandfall);
             bool isExistingSubsea = (i_tiebackType == (int)SpecificType.ExistingSubsea);

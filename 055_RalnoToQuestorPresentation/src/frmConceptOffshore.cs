@@ -360,10 +360,10 @@ namespace RalnoTo.Questor.Presentation
 				// unlocked one is replaced by the tie-back distance from the technical data.
 				if ( IsCurrentConceptSubseaTieback && ! distanceToDeliveryPoint.IsLocked )
 				{
-					return ( (double) JetDBReader.Technical.GetItem( DataItem.SubseaTieBackOrTQRTieBackDistance, QUnitID.Length_Kilometres ) ); 
+					return ( JetDBReader.Technical.GetItem( DataItem.SubseaTieBackOrTQRTieBackDistance, QUnitID.Length_Kilometres ) ); 
 				}
 				
-				return( (double) distanceToDeliveryPoint.ToDouble( QUnitID.Length_Kilometres ) );
+				return( distanceToDeliveryPoint.ToDouble( QUnitID.Length_Kilometres ) );
 			}
 		}
 
