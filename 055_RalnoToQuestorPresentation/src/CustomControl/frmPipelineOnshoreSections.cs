@@ -1467,13 +1467,13 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 {
                     if (cnt is PipelineSectionControl)
                     {
-                        PipelineSectionControl tram = ((cnt as PipelineSectionControl) as PipelineSectionControl);
+                        PipelineSectionControl tram = cnt as PipelineSectionControl;
                         if (tram.IsActive && tram.LengthLocked)
                         {
                             //We found one !
                             section++;
                             //Add the length
-                            tramLength += (tram as PipelineSectionControl).GetLength(PolengthUnit);
+                            tramLength += tram.GetLength(PolengthUnit);
                         }
                     }
                 }
