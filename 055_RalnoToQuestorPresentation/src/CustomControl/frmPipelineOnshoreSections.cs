@@ -539,7 +539,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             // Ratio of pipeline length to the sum of section lengths, both in the pipeline's
             // length unit. Example: 100 km against sections summing to 100.5 km gives about 0.995,
             // which passes; 98 km of sections gives about 1.02, which fails.
-            double tram = (poLength / lengthOfSections);
+            double lengthRatio = (poLength / lengthOfSections);
             string strMessage = "";
 
             // Only the last section's length is checked for being positive. With no sections the
@@ -550,7 +550,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 MessageBox.Show(this, strMessage, "QUE$TOR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            else if (tram < 0.99 || tram > 1.01)
+            else if (lengthRatio < 0.99 || lengthRatio > 1.01)
             {
                 strMessage = "The total length of all sections must be within +/- 1% of the pipeline length.\r\n";
                 strMessage = strMessage + "Pipeline length = " + poLength.ToString() + " " + lengthUnit.Abbr + ": total length of sections = " + Maths.Round(lengthOfSections, 1).ToString() + " " + lengthUnit.Abbr;
@@ -1459,21 +1459,21 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 QUnit PolengthUnit = ((IQTechnicalEngine)_PO).Properties["Length"].QUnit;
                 double poLength = ((IQTechnicalEngine)_PO).Properties["Length"].ToDouble(PolengthUnit);
 
-                double tramLength = 0;
-                double section = 0;
-                double section_length = _PO.CountSections;
+                double lockedLength = 0;
+                double lockedSectionCount = 0;
+                double sectionCount = _PO.CountSections;
 
                 foreach (Control cnt in panSectionControls.Controls)
                 {
                     if (cnt is PipelineSectionControl)
                     {
-                        PipelineSectionControl tram = cnt as PipelineSectionControl;
-                        if (tram.IsActive && tram.LengthLocked)
+                        PipelineSectionControl sectionControl = cnt as PipelineSectionControl;
+                        if (sectionControl.IsActive && sectionControl.LengthLocked)
                         {
                             //We found one !
-                            section++;
+                            lockedSectionCount++;
                             //Add the length
-                            tramLength += tram.GetLength(PolengthUnit);
+                            lockedLength += sectionControl.GetLength(PolengthUnit);
                         }
                     }
                 }
@@ -1482,19 +1482,19 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 // evenly among the other sections. Example: pipeline 100 km, 4 sections, one
                 // locked at 40 km gives (100 - 40) / (4 - 1) = 20 km each. If every section is
                 // locked the divisor is zero.
-                double tram_LengthInSec = ((poLength - tramLength) / (section_length - section));
+                double sharedSectionLength = ((poLength - lockedLength) / (sectionCount - lockedSectionCount));
 
                 foreach (Control cnt in panSectionControls.Controls)
                 {
                     if (cnt is PipelineSectionControl)
                     {
-                        PipelineSectionControl tram = (cnt as PipelineSectionControl);
+                        PipelineSectionControl sectionControl = (cnt as PipelineSectionControl);
                         // The edited section keeps the value just typed; every other active
                         // section that is not locked receives the shared length.
-                        if (tram.IsActive && !tram.LengthLocked && tram.Name != LengthControlName)
+                        if (sectionControl.IsActive && !sectionControl.LengthLocked && sectionControl.Name != LengthControlName)
                         {
-                            tram.SetLength(tram_LengthInSec, PolengthUnit);
-                            tram.Refresh();
+                            sectionControl.SetLength(sharedSectionLength, PolengthUnit);
+                            sectionControl.Refresh();
                         }
                     }
                 }
