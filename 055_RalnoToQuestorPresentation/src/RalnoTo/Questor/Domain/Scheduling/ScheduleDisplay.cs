@@ -1438,8 +1438,8 @@ namespace RalnoTo.Questor.Domain.Scheduling
                     if (_schedule.Properties["DateStyle"].ToBoolean())
                     {
                         int remainder;
-                        Math.DivRem((int)firstOil.Value, 12, out remainder);
-                        int YYear = qvaltxtYear.QValue.ToInt() + ((int)firstOil.Value - remainder) / 12;
+                        Math.DivRem((int)firstOil.Value, MONTHS_IN_YEAR, out remainder);
+                        int YYear = qvaltxtYear.QValue.ToInt() + ((int)firstOil.Value - remainder) / MONTHS_IN_YEAR;
                         firstOil.Text = "      First " + oilOrGas + " - " + _mainComponent.Name + ": " + YYear + ", month " + (remainder + 1);
                     }
                     else
