@@ -343,7 +343,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             //
             // tbnExportToExcel
             //
-            this.tbnExportToExcel.ImageIndex = PROJECT_BUTTON_INDEX;
+            this.tbnExportToExcel.ImageIndex = 11;
             this.tbnExportToExcel.Name = "tbnExportToExcel";
             this.tbnExportToExcel.Tag = "ExportToExcel";
             this.tbnExportToExcel.ToolTipText = "Export to Excel workbook";
@@ -423,7 +423,7 @@ namespace RalnoTo.Questor.Domain.Scheduling
             this.imgCS.Images.SetKeyName(8, "");
             this.imgCS.Images.SetKeyName(9, "");
             this.imgCS.Images.SetKeyName(10, "");
-            this.imgCS.Images.SetKeyName(PROJECT_BUTTON_INDEX, "");
+            this.imgCS.Images.SetKeyName(11, "");
             //
             // cmbScale
             //
