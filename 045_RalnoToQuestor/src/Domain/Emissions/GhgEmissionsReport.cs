@@ -510,7 +510,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             row++;
             string sectionName = "Production and surface processing";
             row++;
-            var production = _reportSheet.Cells[row, ColTopOfSectionPointer];
+            var production = _reportSheet.Cells[row, ColHead0];
             production.Text = sectionName;
             production.StyleName = "flatText";
             production.ColumnSpan = ColHead2 + 1; // Columns [0], [1] joined for the heading rows
@@ -1560,7 +1560,7 @@ namespace RalnoTo.Questor.Domain.Emissions
 
             ++row;
             row++;
-            var head = _reportSheet.Cells[row, ColTopOfSectionPointer];
+            var head = _reportSheet.Cells[row, ColHead0];
             head.Text = sectionName;
             head.StyleName = "flatText";
             head.ColumnSpan = ColHead2 + 1; // Columns [0], [1] joined for the heading rows
@@ -1749,7 +1749,7 @@ namespace RalnoTo.Questor.Domain.Emissions
             ++row;
 
             row++;
-            var head = _reportSheet.Cells[row, ColTopOfSectionPointer];
+            var head = _reportSheet.Cells[row, ColHead0];
             head.Text = MaintenanceTableKey;
             head.StyleName = "flatText";
             head.ColumnSpan = ColHead2 + 1; // Columns [0], [1] joined for the heading rows
