@@ -1,5 +1,5 @@
 // The start of the standalone online activation program, which SetRmsLicense's "Activate standalone license"
-// runs: a window holding the online activation screens (050).
+// runs: a window holding the online activation screens.
 using System;
 using System.Windows;
 using GARRALIN.Licensing.Presentation.Infrastructure.MessageBox;

@@ -3,7 +3,7 @@ namespace RalnoTo.Questor.DataAccess
     /// <summary>
     /// Identifies a value row (DataID column) of the cost, technical and project-default databases.
     /// Written from the project's callers: the generated id files hold only table column ids, so the
-    /// members take running numbers, and the data file (040_RalnoTo/data) stores each row under the
+    /// members take running numbers, and the data file (Questor/data) stores each row under the
     /// same number. Items the callers reach only by number (casts such as (DataItem)9505301) have no
     /// member; most of their numbers lie above this range, and those within it (the topsides' seawater
     /// lift's 101, 109, 110, 205 and 509) share a member's row, whose value the generator sets for them.

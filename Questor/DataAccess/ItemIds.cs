@@ -3,7 +3,7 @@ namespace RalnoTo.Questor.DataAccess
     // Data item ids under the holder names that some callers use (other versions of the generated id
     // files). Written from the callers: each member is a DataItem; members the DataItem enumeration
     // holds point at it, the others take running numbers after the table ids, and the data files
-    // (040_RalnoTo/data) store their rows under the same numbers.
+    // (Questor/data) store their rows under the same numbers.
     public static class TechDb
     {
         public const DataItem TransportDistanceRegional = (DataItem)101001;

@@ -3,7 +3,7 @@ namespace RalnoTo.Questor.DataAccess
     // Ids of the technical and cost tables and items that the callers name and that no generated id file
     // of the data access holds. Written from the callers: the members take running numbers above the DataItem
     // range (so a member that callers cast to DataItem names its own row), and the data files
-    // (040_RalnoTo/data) store the tables and rows under the same numbers. A class of DataItem constants
+    // (Questor/data) store the tables and rows under the same numbers. A class of DataItem constants
     // stands where the callers pass the members to GetItem as data items.
     public static class TabTXSecondaryBulksBasebulks
     {

@@ -19,7 +19,7 @@ namespace RalnoTo.Questor.Onshore
         BelowGround = Buried,
         AboveGround = Elevated,
 
-        // Crossing construction of the wellpad flowline bundles (019), from another program version.
+        // Crossing construction of the wellpad flowline bundles, from another program version.
         MediumDensity = 5,
         Riser = 6,
         BuriedClad = 7

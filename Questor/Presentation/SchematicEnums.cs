@@ -69,7 +69,7 @@ namespace RalnoTo.Questor.Presentation
 		HthenV,
 		VthenH,
 
-		// The names the parts' other versions give the same three routes.
+		// The names other versions of the program give the same three routes.
 		Straight = Direct,
 		StraightLine = Direct,
 		HorizontalThenVertical = HthenV,
@@ -90,7 +90,7 @@ namespace RalnoTo.Questor.Presentation
 		End,
 		Custom,
 
-		// The names the parts' other versions give the same places.
+		// The names other versions of the program give the same places.
 		NoArrow = None,
 		Arrow = End,
 		ArrowOnEnd = End,

@@ -7,13 +7,13 @@ import functools, re,glob,collections,os,xml.etree.ElementTree as ET
 SRC=os.path.normpath(os.path.join(os.path.dirname(os.path.abspath(__file__)),'../..'))
 OUT=SRC+'/Questor/data'
 def read(f): return open(f,encoding='utf-8',errors='replace').read()
-# the parts' sources the build compiles: those a project file takes out (<Compile Remove="..."/>) are not read
+# the sources the build compiles: those a project file takes out (<Compile Remove="..."/>) are not read
 removed={os.path.normpath(os.path.join(os.path.dirname(p),r)) for p in glob.glob(SRC+'/*/*.csproj') for r in re.findall(r'<Compile Remove="([^"]+)"',read(p))}
 PROJECTS=('Questor','RalnoTo.Common.Persistence','EMSClient','LicenseClient','GARRALIN.Licensing.Presentation.Infrastructure','OnlineActivation','SetRmsLicense','UnitEditor','DatabaseEditor','QProjectEditor','ProjectViewer')
 def sources(): return [f for p in PROJECTS for f in glob.glob(SRC+'/'+p+'/**/*.cs',recursive=True) if os.path.normpath(f) not in removed and not re.search(r'/(bin|obj)/',f)]
 # DataItem numbers
 di={m.group(1):int(m.group(2)) for m in re.finditer(r'^\s+([A-Za-z_]\w*) = (\d+),',read(SRC+'/Questor/DataAccess/DataItem.cs'),re.M)}
-# enum members of part 040 (column ids), and of the user defined components' scheduling tables (the onshore one's link table columns are a private enum)
+# enum members of the data access (column ids), and of the user defined components' scheduling tables (the onshore one's link table columns are a private enum)
 enums={}
 for f in glob.glob(SRC+'/Questor/DataAccess/*.cs')+[SRC+'/Questor/Core/UserDefinedSchedule.cs',SRC+'/Questor/Domain/Component/DrillingRigCapabilityColumns.cs',SRC+'/Questor/Domain/Component/UserDefinedOnshore.cs']:
     s=read(f)

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (appearances, border styles, editors' repository items), written from
-// the project's callers: the tree lists of parts 004, 006 and 055 and their designer files.
+// the project's callers: the project's tree lists and their designer files.
 using System.ComponentModel;
 using System.Drawing;
 

@@ -3,7 +3,7 @@ namespace RalnoTo.Questor.Domain.Component
     // Column ids of the technical database's drilling rig capability tables
     // (TechDb.DrillingRigCapabilities_JackUps / _SemisDrillships) that DrillStringLengthValidator reads.
     // Written from the caller, with running numbers above the DataItem range like the column ids in
-    // 040's DataAccess. The validator passes "MaxWaterDepth | MaxWellDepth" as its column: each water
+    // the DataAccess. The validator passes "MaxWaterDepth | MaxWellDepth" as its column: each water
     // depth id is a bit subset of its well depth id, so that mask is the well depth column.
 
     /// <summary>Columns of TechDb.DrillingRigCapabilities_JackUps.</summary>

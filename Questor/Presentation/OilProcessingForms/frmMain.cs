@@ -23,7 +23,7 @@ using RalnoTo.Questor.CoreUI;
 using RalnoTo.Questor.Presentation.QValueControls;
 using OilProcessingSubComponentTypes = RalnoTo.Questor.Domain.Component.OilProcessing.OilProcessingSubComponentTypes;
 
-namespace RalnoTo.Questor.Presentation.OilProcessingForms // 004's subsea frmMain holds the parent namespace's name in this one assembly
+namespace RalnoTo.Questor.Presentation.OilProcessingForms // the subsea frmMain holds the parent namespace's name in this one assembly
 {
 internal class frmMain : RalnoTo.Questor.CoreUI.frmProjectNotesDialog
 {
