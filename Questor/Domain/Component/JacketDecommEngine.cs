@@ -141,7 +141,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // Parse keeps a user-chosen disposal option (for example Dump) when floating.
                 _dcQPropTE["DisposalOption"].Parse((int)Jacket.JacketDecommDisposal.Scrap);
             }
-            // The distance is stored in KT because SailAndReturnDays reads it back in that unit.
+            // The distance is stored in nautical miles because SailAndReturnDays reads it back in that unit.
             double distanceToDisposal_nmi = _qPropTE.Items("DistanceToDisposal").ToDouble(QUnitID.Length_Nautical_mile);
             _dcQPropTE["DisposalDistance"].Parse(distanceToDisposal_nmi, QUnitID.Length_Nautical_mile);
         }
