@@ -2,7 +2,7 @@ using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Core.Technical;
 
 // The ANSI-rating and safety-factor half of QuestorShared.DesignPressure (the psig options are in
-// its other half): one class, so all its callers name one type.
+// its other half, DesignPressure.cs): one class, so all its callers name one type.
 namespace RalnoTo.Questor.QuestorShared
 {
     /// <summary>
