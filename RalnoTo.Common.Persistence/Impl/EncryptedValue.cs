@@ -15,6 +15,7 @@ namespace RalnoTo.Common.Persistence.Impl {
         /// </summary>
         private byte[] data;
         private byte[] hash;
+        private byte[] iv;
 
         [XmlText]
         public string DataAsString {
@@ -54,6 +55,26 @@ namespace RalnoTo.Common.Persistence.Impl {
         public byte[] HashAsBytes {
             get { return hash; }
             set { hash = value; }
+        }
+
+        /// <summary>
+        /// The IV the data was encrypted with; data written without one was encrypted with the
+        /// algorithm's own IV.
+        /// </summary>
+        [XmlAttribute("iv")]
+        public string IVAsString {
+            get { return iv != null ? Convert.ToBase64String(iv) : null; }
+            set {
+                if (value != null) {
+                    iv = Convert.FromBase64String(value);
+                }
+            }
+        }
+
+        [XmlIgnore]
+        public byte[] IVAsBytes {
+            get { return iv; }
+            set { iv = value; }
         }
 
         /// <summary>

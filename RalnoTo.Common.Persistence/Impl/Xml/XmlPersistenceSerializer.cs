@@ -615,7 +615,7 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 			// decrypt the value
 			MemoryStream stream = new MemoryStream();
 
-			CryptoStream crypto = new CryptoStream(stream, symmetricAlgorithm.CreateDecryptor(), CryptoStreamMode.Write);
+			CryptoStream crypto = new CryptoStream(stream, encryptedValue.IVAsBytes != null ? symmetricAlgorithm.CreateDecryptor(symmetricAlgorithm.Key, encryptedValue.IVAsBytes) : symmetricAlgorithm.CreateDecryptor(), CryptoStreamMode.Write);
 			crypto.Write(encryptedValue.DataAsBytes, 0, encryptedValue.DataAsBytes.Length);
 			crypto.FlushFinalBlock();
 
@@ -1166,9 +1166,11 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 				encryptedValue.HashAsBytes = this.hashAlgorithm.ComputeHash(bytes);
 			}
 			
-			// create the crypto stream
+			// create the crypto stream, with an IV of its own for each value, kept with the value
 			MemoryStream cryptoStream = new MemoryStream();
-			CryptoStream crypto = new CryptoStream(cryptoStream, symmetricAlgorithm.CreateEncryptor(), CryptoStreamMode.Write);
+			encryptedValue.IVAsBytes = new byte[symmetricAlgorithm.BlockSize / 8];
+			new RNGCryptoServiceProvider().GetBytes(encryptedValue.IVAsBytes);
+			CryptoStream crypto = new CryptoStream(cryptoStream, symmetricAlgorithm.CreateEncryptor(symmetricAlgorithm.Key, encryptedValue.IVAsBytes), CryptoStreamMode.Write);
 			crypto.Write(bytes, 0, bytes.Length);
 			crypto.FlushFinalBlock();
 
