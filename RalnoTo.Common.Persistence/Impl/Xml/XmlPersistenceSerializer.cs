@@ -128,7 +128,14 @@ namespace RalnoTo.Common.Persistence.Impl.Xml
 				{
 					throw new PersistenceException("Type not specified in type name: " + typeName);
 				}
-				type = PersistenceUtil.GetType(nameParts[1], nameParts[0]);
+				// the type comes from the core library or from an assembly in the program's folder,
+				// whatever folder the file names
+				string folder = AppDomain.CurrentDomain.BaseDirectory;
+				type = PersistenceUtil.GetType(Path.Combine(folder, Path.GetFileName(nameParts[1])), nameParts[0]);
+				if (type.Assembly != typeof(object).Assembly && !File.Exists(Path.Combine(folder, Path.GetFileName(type.Assembly.Location))))
+				{
+					throw new PersistenceException("Type not found in the program's assemblies: " + typeName);
+				}
 			}
 			if (!requestedType.IsAssignableFrom(type))
 			{
