@@ -302,7 +302,7 @@ namespace RalnoTo.Questor.Domain.Economics
 			if (key.Contains("Opex/Fixed"))
 			{
 				// Re-assign to FIXED VALUES
-				var val1 = val;
+				var val1 = val.Clone();
 				// Replace changes every place where "Opex/Fixed" occurs. A key that already holds
 				// "Opex/FixedValues" also contains that text and would be rewritten too.
 				var key1 = key.Replace("Opex/Fixed", "Opex/FixedValues");
@@ -310,7 +310,7 @@ namespace RalnoTo.Questor.Domain.Economics
 				ApplyStoredValue(val1);
 
 				// Re-assign to VARIABLE VALUES
-				var val2 = val;
+				var val2 = val.Clone();
 				var key2 = key.Replace("Opex/Fixed", "Opex/VariableValues");
 				val2.Properties["Key"].Parse(key2);
 				val2.Properties["Value"].Parse(0.0, QUnitID.Dimensionless_Dimensionless);

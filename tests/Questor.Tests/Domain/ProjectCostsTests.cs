@@ -631,6 +631,29 @@ namespace Questor.Tests.Domain
             Assert.InRange(System.Convert.ToDouble(sheet.Cells[total, column].Value), 0.97 * tree, 1.03 * tree);
         }
 
+        [Fact]
+        public void AFixedOpexStoredUnderItsOlderKeyIsTheProjectsEachTimeTheInvestmentProfileIsBuilt()
+        {
+            // A new offshore oil project with its default concept, as NewProject makes it behind its licence line.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            System.Func<FarPoint.Win.Spread.SheetView> offshore = () =>
+            {
+                // What mnuEditIProfile_Click (or a report) builds from the project.
+                var ip = new InvestmentProfile(project);
+                ip.Create();
+                return ((InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore)).Worksheet;
+            };
+            FarPoint.Win.Spread.SheetView sheet = offshore();
+            int column = Enumerable.Range(0, sheet.ColumnCount).First(c => sheet.Cells[13, c].Text == "Fixed OPEX");
+            // A fixed opex of 5 ($ million) in year 3, as a project of an older version stores it: under ".../Opex/Fixed".
+            string key = InvestmentProfile.GetOpexNode(sheet.Cells[18, column]).Path.ToString().Replace("Opex/FixedValues", "Opex/Fixed");
+            project.InvestmentProfile.Add(new OpexValue(key, 5.0, 3));
+
+            Assert.Equal(5.0, System.Convert.ToDouble(offshore().Cells[20, column].Value));
+            // Built a second time, the profile still holds the project's edit.
+            Assert.Equal(5.0, System.Convert.ToDouble(offshore().Cells[20, column].Value));
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
