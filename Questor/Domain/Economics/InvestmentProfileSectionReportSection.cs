@@ -45,7 +45,7 @@ namespace RalnoTo.Questor.Domain.Economics
 				Int32 Final = System.Math.Min(End, Start + _YEARS_PER_PAGE - 1);
 				_PageArea.Add(Rectangle.FromLTRB(LogicalArea.Left, Start, LogicalArea.Right, Final));
 				Start = Final + 1;
-			} while (Start < End);
+			} while (Start <= End);
 				
 			_PageArea.TrimToSize();
 		}

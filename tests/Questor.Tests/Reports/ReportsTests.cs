@@ -216,6 +216,29 @@ namespace Questor.Tests.Reports
             Assert.Equal(new[] { 29, 53 }, Enumerable.Range(0, workbook.ActiveSheet.RowCount).Where(r => workbook.ActiveSheet.Rows[r].PageBreak));
         }
 
+        [Fact]
+        public void AnInvestmentProfileOfFiftyOneYearsPrintsItsLastYear()
+        {
+            // A new offshore oil project with its default concept, as NewProject makes it behind its licence line.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            var profile = new RalnoTo.Questor.Domain.Economics.InvestmentProfile(project);
+            profile.Create();
+            System.Drawing.Rectangle years = profile.GetSection(RalnoTo.Questor.Domain.Economics.InvestmentProfileSectionType.Offshore).YearlyDataArea;
+            // Its decommissioning delayed (Options > Offshore decommissioning) so that its profile runs 51 years, one more than a page holds.
+            project.DecommissioningDefaultsOffshore.DelayDuration += (51 - (years.Bottom - years.Top + 1)) * 12;
+            // Reports > Investment profile, printed page by page.
+            var report = new RalnoTo.Questor.Domain.Economics.InvestmentProfileReportSection(new RalnoTo.Questor.Domain.Economics.InvestmentProfile(project));
+            report.BeginSection();
+            using (var page = new System.Drawing.Bitmap(1100, 850))
+            using (var gfx = System.Drawing.Graphics.FromImage(page))
+                while (!report.PrintPage(gfx)) { }
+            var offshore = report.InvestmentProfile.GetSection(RalnoTo.Questor.Domain.Economics.InvestmentProfileSectionType.Offshore);
+
+            Assert.Equal(51, offshore.YearlyDataArea.Bottom - offshore.YearlyDataArea.Top + 1);
+            // The offshore section's last page ends on its last year.
+            Assert.Equal(offshore.YearlyDataArea.Bottom, offshore.Worksheet.PrintInfo.RowEnd);
+        }
+
         // A subsea development of 4 oil wells tied back to a sink, as the concept places it.
         private QFieldDevComponent PlaceSubseaDevelopment()
         {
