@@ -331,7 +331,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (end == PipelinePressureLocked.Inlet)
                 {
-                    ret = _qPropTE["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+                    ret = _qPropTE["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 }
             }
 
@@ -348,7 +348,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 if (end == PipelinePressureLocked.Outlet)
                 {
-                    ret = _qPropTE["WICapacity"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+                    ret = _qPropTE["WICapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 }
             }
             else
@@ -357,7 +357,7 @@ namespace RalnoTo.Questor.Domain.Component
                 {
                     if (end == PipelinePressureLocked.Inlet)
                     {
-                        ret = _qPropTE["WaterRate"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_hour);
+                        ret = _qPropTE["WaterRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                     }
                 }
             }

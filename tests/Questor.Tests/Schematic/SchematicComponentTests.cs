@@ -279,6 +279,30 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void ABridgeLinksProcessFlowlineCarriesItsInletTopsidesOilProcessingCapacity()
+        {
+            ProductionProfile profile = DomainManager.Instance().CreateProductionProfile();
+            profile.Properties["OffOn"].Parse(true);
+            profile.RetrieveFieldLevelDefaults(1);
+            profile.Recalculate();
+            _project = new QFieldDevProject("Field", profile);
+            var topsides = new[] { (Topside)Place(ComponentType.TOPSIDES), (Topside)Place(ComponentType.TOPSIDES) };
+            var bridge = (BridgeLink)Place(ComponentType.BRIDGELINK);
+            Assert.True(_project.CreateLink(topsides[0], bridge) && _project.CreateLink(bridge, topsides[1]));
+            // Process ticked on its sheet, then a flowline added on the process form.
+            ((IQTechnicalEngine)bridge).Properties["ProcessFunction"].Parse(true);
+            bridge.ApplyChanges();
+            QProperties flowline = ((IQTechnicalEngine)bridge.Process.CreateFlowline()).Properties;
+
+            // Its two-phase flow is the oil and water leaving the topsides at its inlet.
+            QProperties inlet = ((IQTechnicalEngine)topsides.Single(t => t.ID == flowline["InletComponentId"].ToString())).Properties;
+            double M3d(QProperties p, string name) => p[name].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            Assert.True(M3d(inlet, "OilProcCapacity") > 0.0 && M3d(inlet, "WaterRate") > 0.0);
+            Assert.Equal(M3d(inlet, "OilProcCapacity"), M3d(flowline, "HCLiquidFlow"), 3);
+            Assert.Equal(M3d(inlet, "WaterRate"), M3d(flowline, "WaterFlow"), 3);
+        }
+
+        [Fact]
         public void ATopsideOnAJacketLinksToASinkAndALandfallForItsExportPipelines()
         {
             var topside = Place(ComponentType.TOPSIDES);
