@@ -65,8 +65,8 @@ namespace RalnoTo.Questor.Domain.Component
         internal BridgeLinkProcess(string displayName, IBridgeLinkProcessAdapter adapter)
             : base(displayName, adapter as ICompAdapter)
         {
-            // Set here only; the public constructor leaves the adapter null, so EndpointIds needs
-            // this constructor's adapter.
+            // Set here only; the public constructor leaves the adapter null, and EndpointIds then
+            // gives two undefined endpoints.
             _Adapter = adapter;
 
             Init(displayName);
@@ -164,7 +164,7 @@ namespace RalnoTo.Questor.Domain.Component
         {
             get
             {
-                SortedDictionary<string, IPipelineEndpoint> endpoints = _Adapter.PipelineEndpoints;
+                SortedDictionary<string, IPipelineEndpoint> endpoints = _Adapter?.PipelineEndpoints ?? new SortedDictionary<string, IPipelineEndpoint>();
                 var ids = new List<string>(2);
 
                 // fill with special undefined enpoint if we are missing endpoints
