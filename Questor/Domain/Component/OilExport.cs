@@ -77,7 +77,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         void IQTechnicalEngine.Calculate()
         {
-            if (_adapter.IsProduction)
+            if (_adapter != null && _adapter.IsProduction)
             {
                 SetExportPipeline();
                 _IsGasEngineDriverByDefault
