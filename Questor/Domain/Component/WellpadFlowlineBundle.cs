@@ -230,8 +230,8 @@ namespace RalnoTo.Questor.Domain.Component
 			GetFlowline(WellpadFlowlineBundleSubComponent.GasInjectionFlowline).InUse = _Adapter.Flowrate_GasInjection_Mscfd > 0;
 			GetFlowline(WellpadFlowlineBundleSubComponent.GasLiftFlowline).InUse = _Adapter.Flowrate_GasLift_Mscfd > 0;
 			// Steam use comes from the associated wellpad, not from the adapter. If no wellpad is
-			// connected, AssociatedWellpad is null and this line throws.
-			GetFlowline(WellpadFlowlineBundleSubComponent.SteamInjectionFlowline).InUse = AssociatedWellpad.SteamInjectionActive;
+			// connected, no steam is injected.
+			GetFlowline(WellpadFlowlineBundleSubComponent.SteamInjectionFlowline).InUse = AssociatedWellpad != null && AssociatedWellpad.SteamInjectionActive;
 
 			bool allHasMFM = _Adapter.MFMAllProdWellsPresent;
 			bool hasTestManifold = _Adapter.MFMTestManifoldPresent;
@@ -470,7 +470,7 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			// A cable is selected only when the wellpad Power_Source equals 1. Its length then
 			// equals the bundle length in km.
-			bool powerOnWellpad = ((IQTechnicalEngine)AssociatedWellpad).Properties.Items(Wellpad.PropertyName.Power_Source).ToInt() == 1;
+			bool powerOnWellpad = AssociatedWellpad != null && ((IQTechnicalEngine)AssociatedWellpad).Properties.Items(Wellpad.PropertyName.Power_Source).ToInt() == 1;
 
 			bool cableSelected = false;
 
