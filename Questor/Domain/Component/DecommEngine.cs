@@ -672,7 +672,7 @@ namespace RalnoTo.Questor.Domain.Component
                         double dblVesselSpeed =
                             this.topside.TechnicalDatabase.GetItem(
                                 TopsideTechnicalSettings.VesselSpeedNauticalMilesDay,
-                                QUnitID.Speed_Knots);
+                                QUnitID.Speed_Knots) * 24;
 
                         // Steaming days are rounded up to whole days, so 130 Nm at 120 Nm per day
                         // gives 2 days.

@@ -162,6 +162,23 @@ namespace Questor.Tests.Domain
             Assert.True(engine("NumberOfTrips") > 0.0);
         }
 
+        [Fact]
+        public void TheTopsidesTransportSpreadSteamsToTheDisposalSiteAtTheVesselsDailyRun()
+        {
+            var topsides = (Topside)Place(ComponentType.TOPSIDES);
+            System.Func<double, double> transportDays = nm =>
+            {
+                // Typed into Project defaults: the distance to the delivery point, where the topsides is disposed of.
+                _project.FieldDevProfile.Properties["FieldLevelPrimaryDistanceToDP"].Parse(nm, QUnitID.Length_Nautical_mile);
+                _project.CalculateAllDecommissioning();
+                return ((IQDecommCostEngine)topsides).RootCostValue.ReturnQCostValue("DC_TransportSpread").Quantity;
+            };
+            double knots = topsides.TechnicalDatabase.GetItem(TopsideTechnicalSettings.VesselSpeedNauticalMilesDay, QUnitID.Speed_Knots);
+
+            // One barge steams 240 nm at 24 nm a day for each knot.
+            Assert.Equal(Maths.RoundUp(240.0 / (24.0 * knots)), transportDays(240.0) - transportDays(0.0), 6);
+        }
+
         [Theory]
         [InlineData(ComponentType.TOPSIDES)]
         // The jacket follows the options as the topsides does.
