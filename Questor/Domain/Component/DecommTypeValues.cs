@@ -560,11 +560,6 @@ namespace RalnoTo.Questor.Domain.Component
         IgnoreProcessingInstructions = true,
         IgnoreWhitespace = true
       };
-      // default fabrication data for Bridge Linking was added, but not communicated to the end-user,
-      // therefore, updating to default data during the reading of the current questor decommissioning scenario file
-      if (LicenseType == LicenceType.Offshore)
-        SetBridgeLinkFabricationToDefaultValue();
-
       using (XmlReader reader = XmlReader.Create(FileName, settings))
       {
         try
@@ -630,6 +625,11 @@ namespace RalnoTo.Questor.Domain.Component
         }
       }
 
+      // default fabrication data for Bridge Linking was added, but not communicated to the end-user,
+      // therefore, updating to default data during the reading of the current questor decommissioning scenario file
+      if (LicenseType == LicenceType.Offshore)
+        SetBridgeLinkFabricationToDefaultValue();
+
       return true;
     }
 
@@ -642,8 +642,8 @@ namespace RalnoTo.Questor.Domain.Component
       string key = KeyValue(componentTypeName, CostCentreNameFabrication);
 
       // The default fabrication value is applied only when the key already exists. In ReadFromFile
-      // this runs before the file is parsed, so a BRIDGELINK Fabrication value present in the file
-      // overwrites this default.
+      // this runs after the file is parsed, so it replaces a BRIDGELINK Fabrication value read from
+      // the file.
       if (!_decommValues.ContainsKey(key)) 
         return;
       

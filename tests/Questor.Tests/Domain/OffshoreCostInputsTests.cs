@@ -229,6 +229,26 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void OpeningAnOffshoreDecommissioningScenarioRestoresTheBridgeLinksDefaultFabrication()
+        {
+            // A scenario saved with an older bridge link fabrication percentage beside a user's jacket one.
+            DecommTypeValues saved = _project.DecommissioningDefaultsOffshore.Clone();
+            double fabrication = saved.GetValue("BRIDGELINK", "Fabrication");
+            saved.SetValue("BRIDGELINK", "Fabrication", fabrication + 0.25);
+            saved.SetValue("JACKET", "Fabrication", 0.5);
+            string file = Path.GetTempFileName();
+            saved.SaveToFile(file);
+
+            // What the options' Open reads into its working copy of the project's values.
+            DecommTypeValues opened = _project.DecommissioningDefaultsOffshore.Clone();
+            Assert.True(opened.ReadFromFile(file));
+            File.Delete(file);
+
+            Assert.Equal(fabrication, opened.GetValue("BRIDGELINK", "Fabrication"), 6);
+            Assert.Equal(0.5, opened.GetValue("JACKET", "Fabrication"), 6);
+        }
+
+        [Fact]
         public void OptionsLngLiquefactionDecommissioningEditsTheLiquefactionSetAlone()
         {
             // As adding the LNG areas sets them (from the onshore cost data), the regas delay then typed as 7.
