@@ -162,6 +162,23 @@ namespace Questor.Tests.Domain
             Assert.True(engine("NumberOfTrips") > 0.0);
         }
 
+        [Fact]
+        public void TheTopsidesTransportSpreadSteamsToTheDisposalSiteAtTheVesselsDailyRun()
+        {
+            var topsides = (Topside)Place(ComponentType.TOPSIDES);
+            System.Func<double, double> transportDays = nm =>
+            {
+                // Typed into Project defaults: the distance to the delivery point, where the topsides is disposed of.
+                _project.FieldDevProfile.Properties["FieldLevelPrimaryDistanceToDP"].Parse(nm, QUnitID.Length_Nautical_mile);
+                _project.CalculateAllDecommissioning();
+                return ((IQDecommCostEngine)topsides).RootCostValue.ReturnQCostValue("DC_TransportSpread").Quantity;
+            };
+            double knots = topsides.TechnicalDatabase.GetItem(TopsideTechnicalSettings.VesselSpeedNauticalMilesDay, QUnitID.Speed_Knots);
+
+            // One barge steams 240 nm at 24 nm a day for each knot.
+            Assert.Equal(Maths.RoundUp(240.0 / (24.0 * knots)), transportDays(240.0) - transportDays(0.0), 6);
+        }
+
         [Theory]
         [InlineData(ComponentType.TOPSIDES)]
         // The jacket follows the options as the topsides does.
@@ -209,6 +226,26 @@ namespace Questor.Tests.Domain
             Assert.True(Number(summary, RowOf(summary, pipeline.Name), 2) > 0);
             // The infrastructure's too, from its cost sheet (which holds no cost lines).
             Assert.Equal(0.0, Number(summary, RowOf(summary, infrastructure.Name), 2));
+        }
+
+        [Fact]
+        public void OpeningAnOffshoreDecommissioningScenarioRestoresTheBridgeLinksDefaultFabrication()
+        {
+            // A scenario saved with an older bridge link fabrication percentage beside a user's jacket one.
+            DecommTypeValues saved = _project.DecommissioningDefaultsOffshore.Clone();
+            double fabrication = saved.GetValue("BRIDGELINK", "Fabrication");
+            saved.SetValue("BRIDGELINK", "Fabrication", fabrication + 0.25);
+            saved.SetValue("JACKET", "Fabrication", 0.5);
+            string file = Path.GetTempFileName();
+            saved.SaveToFile(file);
+
+            // What the options' Open reads into its working copy of the project's values.
+            DecommTypeValues opened = _project.DecommissioningDefaultsOffshore.Clone();
+            Assert.True(opened.ReadFromFile(file));
+            File.Delete(file);
+
+            Assert.Equal(fabrication, opened.GetValue("BRIDGELINK", "Fabrication"), 6);
+            Assert.Equal(0.5, opened.GetValue("JACKET", "Fabrication"), 6);
         }
 
         [Fact]
