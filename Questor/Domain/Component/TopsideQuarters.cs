@@ -224,7 +224,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (IsEmergencyShelter) {
                     return 0;
                 }
-                return _qPropTE["CabinSize"].ToInt();
+                return GetMenPerCabin((CabinSize)_qPropTE["CabinSize"].ToInt());
             }
         }
 
@@ -245,9 +245,8 @@ namespace RalnoTo.Questor.Domain.Component
             get {
                 // Status: Verified
                 if (!IsEmergencyShelter) {
-                    // This divides the bed count by Cabin_Size, which is the enum's integer value,
-                    // not men per cabin. FourMan is 3. Example: 40 beds in FourMan cabins gives 40
-                    // / 3 * 15 = 200 m2, and adding 20% for walkways gives 240 m2.
+                    // The beds over the men per cabin give the cabins. Example: 40 beds in FourMan
+                    // cabins gives 40 / 4 * 15 = 150 m2, and adding 20% for walkways gives 180 m2.
                     double areaForCabins_m2 = NumberOfBedsRequiringPower / (double)Cabin_Size * SpacePerManCabin_m2;
                     double areaForWalkways_m2 = areaForCabins_m2 * 0.20; // 20% of the cabin space
                     double totalArea_m2 = areaForCabins_m2 + areaForWalkways_m2;

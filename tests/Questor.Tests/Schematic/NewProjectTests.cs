@@ -437,6 +437,28 @@ namespace Questor.Tests.Schematic
             Assert.Equal(2, mw("CustomEquipment"), 6);
         }
 
+        /// <summary>
+        /// Topsides 1 > Quarters of a new offshore oil project, 1 man cabin -> 4 man cabin: a four-man cabin's 15 m2 is half
+        /// the 7.5 m2 a bed of the one-man cabins, so Power's solar panels that fit the quarters' area halve.
+        /// </summary>
+        [Fact]
+        public void FourManCabinsHalveTheSolarPanelsThatFitTheQuartersOfOneManCabins()
+        {
+            Topside topsides = DefaultTopsides(true, out QFieldDevProject project);
+            IQTechnicalEngine quarters = (IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.Quarters);
+            QValue panels = ((IQTechnicalEngine)topsides.Power).Properties["MaximumNoOfPanelsAvailable"];
+            QValue cabins = quarters.Properties["CabinSize"];
+            Assert.Equal((int)TopsideQuarters.CabinSize.OneMan, cabins.ToInt());
+            double oneMan = panels.ToDouble(QUnitID.Dimensionless_Dimensionless);
+            cabins.IsLocked = true;
+            cabins.ForceParse((int)TopsideQuarters.CabinSize.FourMan);
+            ((IRecalculable)quarters).Recalculate(cabins);
+            project.CalculateAll();
+
+            Assert.True(oneMan > 1);
+            Assert.Equal(System.Math.Floor(oneMan / 2), panels.ToDouble(QUnitID.Dimensionless_Dimensionless));
+        }
+
         /// <summary>The topsides editor's Drilling facilities button: its dialog opens on the rigs, power source and rig type to choose from.</summary>
         [Fact]
         public void NewOffshoreProjectsTopsidesOpensItsDrillingFacilitiesDialog()
