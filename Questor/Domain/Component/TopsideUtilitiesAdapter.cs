@@ -824,10 +824,9 @@ namespace RalnoTo.Questor.Domain.Component
                     if ((pumpDriverType == TopsideWaterInjection.DriverTypes.ElectricVFD) &&
                         (vfdAdditionalCoolingMedium == VFDCoolerType.AirCooled))
                     {
-                        // The result is the fixed 0.1 constant itself, not 0.1 multiplied by a
-                        // pump weight, so it does not scale with the water injection pump. It is
-                        // non-zero only for an electric VFD driver with air cooling.
-                        additionalWeightTe = HVAC_PERCENTAGE_OF_PUMP_WEIGHT;
+                        // A tenth of the water injection pump weight. It is non-zero only for an
+                        // electric VFD driver with air cooling.
+                        additionalWeightTe = HVAC_PERCENTAGE_OF_PUMP_WEIGHT * properties["PumpWeight"].ToDouble(QUnitID.Mass_Tonnes);
                     }
                 }
                 return additionalWeightTe;

@@ -177,6 +177,27 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// Electric + VFD chosen as a new offshore oil project's water injection driver, its VFD air cooled: the utilities'
+        /// HVAC weight takes a tenth of the injection pumps' weight more for it.
+        /// </summary>
+        [Fact]
+        public void AnAirCooledWaterInjectionVfdAddsATenthOfThePumpWeightToTheHvac()
+        {
+            Topside topsides = DefaultTopsides(true, out QFieldDevProject project);
+            IQTechnicalEngine injection = (IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
+            QValue hvac = ((IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.Utilities)).Properties["HVACWeight"];
+            double before = hvac.ToDouble(QUnitID.Mass_Tonnes);
+            QValue driver = injection.Properties["DriverType"];
+            driver.IsLocked = true;
+            driver.ForceParse((int)TopsideWaterInjection.DriverTypes.ElectricVFD);
+            ((IRecalculable)injection).Recalculate(driver);
+            project.CalculateAll();
+
+            Assert.Equal((int)RalnoTo.Questor.QuestorShared.VFDCoolerType.AirCooled, injection.Properties["VFDCoolerType"].ToInt());
+            Assert.Equal(before + 0.1 * injection.Properties["PumpWeight"].ToDouble(QUnitID.Mass_Tonnes), hvac.ToDouble(QUnitID.Mass_Tonnes), 6);
+        }
+
+        /// <summary>
         /// Project > Field level data (water depth 150 m, max. ambient 25 C, reservoir 3500 m) or Project > Production profile
         /// (6000 m3/d for 5 years) taken with OK shows the figures of any later full calculation (Options > Contingency OK, or Save and Open).
         /// </summary>
