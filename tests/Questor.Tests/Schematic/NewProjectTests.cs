@@ -177,6 +177,27 @@ namespace Questor.Tests.Schematic
         }
 
         /// <summary>
+        /// Electric + VFD chosen as a new offshore oil project's water injection driver, its VFD air cooled: the utilities'
+        /// HVAC weight takes a tenth of the injection pumps' weight more for it.
+        /// </summary>
+        [Fact]
+        public void AnAirCooledWaterInjectionVfdAddsATenthOfThePumpWeightToTheHvac()
+        {
+            Topside topsides = DefaultTopsides(true, out QFieldDevProject project);
+            IQTechnicalEngine injection = (IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.WaterInjection);
+            QValue hvac = ((IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.Utilities)).Properties["HVACWeight"];
+            double before = hvac.ToDouble(QUnitID.Mass_Tonnes);
+            QValue driver = injection.Properties["DriverType"];
+            driver.IsLocked = true;
+            driver.ForceParse((int)TopsideWaterInjection.DriverTypes.ElectricVFD);
+            ((IRecalculable)injection).Recalculate(driver);
+            project.CalculateAll();
+
+            Assert.Equal((int)RalnoTo.Questor.QuestorShared.VFDCoolerType.AirCooled, injection.Properties["VFDCoolerType"].ToInt());
+            Assert.Equal(before + 0.1 * injection.Properties["PumpWeight"].ToDouble(QUnitID.Mass_Tonnes), hvac.ToDouble(QUnitID.Mass_Tonnes), 6);
+        }
+
+        /// <summary>
         /// Project > Field level data (water depth 150 m, max. ambient 25 C, reservoir 3500 m) or Project > Production profile
         /// (6000 m3/d for 5 years) taken with OK shows the figures of any later full calculation (Options > Contingency OK, or Save and Open).
         /// </summary>
@@ -435,6 +456,28 @@ namespace Questor.Tests.Schematic
             item.ForceParse(2.0, QUnitID.Mechanical_power_Megawatts);
             topsides.ApplyChanges();
             Assert.Equal(2, mw("CustomEquipment"), 6);
+        }
+
+        /// <summary>
+        /// Topsides 1 > Quarters of a new offshore oil project, 1 man cabin -> 4 man cabin: a four-man cabin's 15 m2 is half
+        /// the 7.5 m2 a bed of the one-man cabins, so Power's solar panels that fit the quarters' area halve.
+        /// </summary>
+        [Fact]
+        public void FourManCabinsHalveTheSolarPanelsThatFitTheQuartersOfOneManCabins()
+        {
+            Topside topsides = DefaultTopsides(true, out QFieldDevProject project);
+            IQTechnicalEngine quarters = (IQTechnicalEngine)topsides.GetSubComponent(Topside.TopsidesSubComponent.Quarters);
+            QValue panels = ((IQTechnicalEngine)topsides.Power).Properties["MaximumNoOfPanelsAvailable"];
+            QValue cabins = quarters.Properties["CabinSize"];
+            Assert.Equal((int)TopsideQuarters.CabinSize.OneMan, cabins.ToInt());
+            double oneMan = panels.ToDouble(QUnitID.Dimensionless_Dimensionless);
+            cabins.IsLocked = true;
+            cabins.ForceParse((int)TopsideQuarters.CabinSize.FourMan);
+            ((IRecalculable)quarters).Recalculate(cabins);
+            project.CalculateAll();
+
+            Assert.True(oneMan > 1);
+            Assert.Equal(System.Math.Floor(oneMan / 2), panels.ToDouble(QUnitID.Dimensionless_Dimensionless));
         }
 
         /// <summary>The topsides editor's Drilling facilities button: its dialog opens on the rigs, power source and rig type to choose from.</summary>
