@@ -30,7 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
                 // With no marine infrastructure the tanker size is zero rather than an error.
                 var mi = _LiquefactionOnshore.MarineInfrastructure;
                 if (mi != null)
-                    return (mi as IQTechnicalEngine).Properties["LngTankerSize"].ToDouble(QUnitID.Liquid_volume_Thousands_of_barrels);
+                    return (mi as IQTechnicalEngine).Properties["LngTankerSize"].ToDouble(QUnitID.Liquid_volume_Thousands_of_cubic_metres);
                 return 0;
             }
         }        
