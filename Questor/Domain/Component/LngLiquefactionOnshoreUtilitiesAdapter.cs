@@ -101,10 +101,10 @@ namespace RalnoTo.Questor.Domain.Component
                 var ls = _LiquefactionOnshore.LngStorage;
                 if (ls != null)
                 {
-                    var lngStorage_mbbl = (ls as IQTechnicalEngine).Properties["StorageCapacity"];
-                    // Capacity in mbbl times 1000 gives barrels, not cubic metres, so 2 mbbl
-                    // returns 2000.
-                    lngStorage_m3 = 1000 * lngStorage_mbbl.ToDouble(QUnitID.Liquid_volume_Thousands_of_barrels);
+                    var lngStorageCapacity = (ls as IQTechnicalEngine).Properties["StorageCapacity"];
+                    // Capacity in thousand cubic metres times 1000 gives cubic metres, so 160
+                    // returns 160,000.
+                    lngStorage_m3 = 1000 * lngStorageCapacity.ToDouble(QUnitID.Liquid_volume_Thousands_of_cubic_metres);
                 }
          
 
