@@ -37,6 +37,19 @@ namespace Questor.Tests.Schematic
 
         private QFieldDevComponent Place(ComponentType type) => Domain.ProjectCostsTests.Place(_project, type);
 
+        /// <summary>
+        /// The project made again on the profile as a new project's dialog makes it (NewProjectTests): with a bare one
+        /// the design rate is missing and a topside resets even a locked capacity.
+        /// </summary>
+        private void UseNewProjectsProfile()
+        {
+            ProductionProfile profile = DomainManager.Instance().CreateProductionProfile();
+            profile.Properties["OffOn"].Parse(true);
+            profile.RetrieveFieldLevelDefaults(1);
+            profile.Recalculate();
+            _project = new QFieldDevProject("Field", profile);
+        }
+
         /// <summary>The project made onshore: the North America technical data and the given cost data (the North America cost data if none).</summary>
         private void Onshore(string costDatabase = null)
         {
@@ -231,13 +244,7 @@ namespace Questor.Tests.Schematic
         [Fact]
         public void ATopsideOnAJacketOfMoreOilProcessingCostsMore()
         {
-            // The profile as a new project's dialog makes it (NewProjectTests): with a bare one the
-            // design rate is missing and the topside resets even a locked capacity.
-            ProductionProfile profile = DomainManager.Instance().CreateProductionProfile();
-            profile.Properties["OffOn"].Parse(true);
-            profile.RetrieveFieldLevelDefaults(1);
-            profile.Recalculate();
-            _project = new QFieldDevProject("Field", profile);
+            UseNewProjectsProfile();
             var jacket = Place(ComponentType.JACKET);
             var topside = (Topside)Place(ComponentType.TOPSIDES);
             // Linked as schMain_AddLinkFinished links a topside to its jacket, production ticked as the input sheet ticks it.
@@ -260,11 +267,7 @@ namespace Questor.Tests.Schematic
         [Fact]
         public void ATopsideOnAJacketsBargeIsOutForOneTripPerBarge()
         {
-            ProductionProfile profile = DomainManager.Instance().CreateProductionProfile();
-            profile.Properties["OffOn"].Parse(true);
-            profile.RetrieveFieldLevelDefaults(1);
-            profile.Recalculate();
-            _project = new QFieldDevProject("Field", profile);
+            UseNewProjectsProfile();
             var topside = (Topside)Place(ComponentType.TOPSIDES);
             Assert.True(_project.CreateLink(topside, Place(ComponentType.JACKET)));
             topside.ApplyChanges();
@@ -281,11 +284,7 @@ namespace Questor.Tests.Schematic
         [Fact]
         public void ABridgeLinksProcessFlowlineCarriesItsInletTopsidesOilProcessingCapacity()
         {
-            ProductionProfile profile = DomainManager.Instance().CreateProductionProfile();
-            profile.Properties["OffOn"].Parse(true);
-            profile.RetrieveFieldLevelDefaults(1);
-            profile.Recalculate();
-            _project = new QFieldDevProject("Field", profile);
+            UseNewProjectsProfile();
             var topsides = new[] { (Topside)Place(ComponentType.TOPSIDES), (Topside)Place(ComponentType.TOPSIDES) };
             var bridge = (BridgeLink)Place(ComponentType.BRIDGELINK);
             Assert.True(_project.CreateLink(topsides[0], bridge) && _project.CreateLink(bridge, topsides[1]));
