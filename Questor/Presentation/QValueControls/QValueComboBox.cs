@@ -207,7 +207,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
 
                 List<object> itemsInDisplayQUnit = new List<object>();
 
-                foreach (object item in _items.Values)
+                foreach (object item in (_items ?? new ListDictionary()).Values)
                 {
                     // Items may be numbers or strings; both go through the invariant-culture round
                     // trip in ConvertItemToDouble.
@@ -254,7 +254,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                     {
                         double qValue = _QValue.ToDouble(_QValue.QUnit.ID);
 
-                        IDictionaryEnumerator enumerator = _items.GetEnumerator();
+                        IDictionaryEnumerator enumerator = (_items ?? new ListDictionary()).GetEnumerator();
                         QUnitCategory unitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(_QValue.QUnitCategory.ID);
                         double val = 0;
                         while (enumerator.MoveNext())
@@ -352,7 +352,7 @@ namespace RalnoTo.Questor.Presentation.QValueControls
                         double val = 0;
                         if (_displayQUnit != QUnitID.Dimensionless_Dimensionless)
                         {
-                            IDictionaryEnumerator enumerator = _items.GetEnumerator();
+                            IDictionaryEnumerator enumerator = (_items ?? new ListDictionary()).GetEnumerator();
                             QUnitCategory unitCategory = CoreUnitDatabase.QUnitDatabase.GetQUnitCategory(_QValue.QUnitCategory.ID);
                             // The displayed text is rounded. Matching it against each converted
                             // item recovers the full-precision value. For example, if inch items

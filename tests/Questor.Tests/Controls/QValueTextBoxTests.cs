@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Forms;
 using RalnoTo.Questor.Core;
@@ -105,6 +106,23 @@ namespace Questor.Tests.Controls
                 Assert.Equal(1, lockChanges);
                 Assert.Equal(7.0, length.ToDouble(QUnitID.Length_Metres), 6);
                 Assert.Equal("7", control.Controls.OfType<TextBox>().Single().Text);
+            }
+        }
+
+        [Fact]
+        public void ALengthBoundToAComboBoxBeforeItsListIsShownOnceTheListComesAndStaysWhenTheListIsCleared()
+        {
+            QValue length = CreateLength(500);
+            using (QValueComboBox control = new QValueComboBox())
+            {
+                control.QValue = length;
+                control.Items = new ListDictionary { { 250.0, 250.0 }, { 500.0, 500.0 } };
+                control.RefreshControl();
+
+                Assert.Equal("500", control.SelectedText);
+
+                control.ClearList();
+                Assert.Equal(500.0, length.ToDouble(QUnitID.Length_Metres), 6);
             }
         }
     }
