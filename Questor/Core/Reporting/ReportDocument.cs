@@ -19,8 +19,7 @@ namespace RalnoTo.Questor.Core.Reporting
 		private static ReportHeaderFooter	_DefaultFooter;
 
 		/// <summary>
-		/// The defaults are built once per process. Every new document shares these same instances,
-		/// so editing one document's Header changes the default for all others.
+		/// The defaults are built once per process. Every new document starts from a copy of them.
 		/// </summary>
 		static ReportDocument()
 		{
@@ -42,9 +41,10 @@ namespace RalnoTo.Questor.Core.Reporting
 		{
 			// Default margins are half an inch.
 			DefaultPageSettings.Margins = new Margins(50, 50, 50, 50);
-			// This assigns the shared default objects by reference, not copies.
-			_Header = _DefaultHeader;
-			_Footer = _DefaultFooter;
+			// Each document takes its own copy of the defaults, so editing its Header or Footer
+			// leaves the defaults and other documents as they are.
+			_Header = new ReportHeaderFooter { Left = _DefaultHeader.Left, Centre = _DefaultHeader.Centre, Right = _DefaultHeader.Right };
+			_Footer = new ReportHeaderFooter { Left = _DefaultFooter.Left, Centre = _DefaultFooter.Centre, Right = _DefaultFooter.Right };
 			// The date and time are taken once here, so every page shows the same timestamp even
 			// if printing is slow or repeated.
 			_DocumentTime = DateTime.Now;

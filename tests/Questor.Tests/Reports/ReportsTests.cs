@@ -239,6 +239,21 @@ namespace Questor.Tests.Reports
             Assert.Equal(offshore.YearlyDataArea.Bottom, offshore.Worksheet.PrintInfo.RowEnd);
         }
 
+        [Fact]
+        public void TheHeaderAndFooterTextOneReportSetsForItselfIsNotPrintedOnTheNextReport()
+        {
+            string headerLeft = ReportDocument.DefaultHeader.Left, footerLeft = ReportDocument.DefaultFooter.Left;
+            // As the database editor's modification report names itself in its header and the
+            // project viewer's report puts its section's title in its footer.
+            var first = new RalnoTo.Questor.Domain.Scheduling.SchedulingReportDocument();
+            first.Header.Left = "Database modification report";
+            first.Footer.Left = "Production profile";
+
+            var next = new RalnoTo.Questor.Domain.Scheduling.SchedulingReportDocument();
+            Assert.Equal(headerLeft, next.Header.Left);
+            Assert.Equal(footerLeft, next.Footer.Left);
+        }
+
         // A subsea development of 4 oil wells tied back to a sink, as the concept places it.
         private QFieldDevComponent PlaceSubseaDevelopment()
         {
