@@ -46,9 +46,9 @@ namespace RalnoTo.Questor.DataAccess
             _sourceDatabase = SourceDatabase;
             _destDatabase = DestDatabase;
 
-            // The source is opened read-only and exclusive. It is only read from, through the dest
-            // connection's external reference in the UPDATE.
-            OleDbConnectionStringBuilder builderSource = JetDbHelper.ConnectionStringReadOnlyExclusive(SourceDatabase, _databaseType);
+            // The source is opened read-only, not exclusive: the dest connection's UPDATE opens it
+            // again through its external reference, which an exclusive lock would refuse.
+            OleDbConnectionStringBuilder builderSource = JetDbHelper.ConnectionStringReadOnly(SourceDatabase, _databaseType);
             _sourceConnection = new OleDbConnection(builderSource.ConnectionString);
 
             if (_LoggingEnabledDebug)
