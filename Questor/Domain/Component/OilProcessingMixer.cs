@@ -30,8 +30,7 @@ namespace RalnoTo.Questor.Domain.Component
             Adapter = adapter;
 
 
-            // Declares the properties from the QValueDefinition attributes on PropertyName;
-            // StreamletSource_Pressure has none, yet it is indexed in CalculateStreamletSource.
+            // Declares the properties from the QValueDefinition attributes on PropertyName.
             InitCapexPropertiesFromAttributes(typeof(PropertyName));
         }
 
@@ -205,6 +204,7 @@ namespace RalnoTo.Questor.Domain.Component
             public const string StreamletSource_WaterFlow = "StreamletSource_WaterFlow";
             [QValueDefinition("StreamletSource_Temperature", "Temperature", QValueType.Real, QUnitCategoryID.Temperature)]
             public const string StreamletSource_Temperature = "StreamletSource_Temperature";
+            [QValueDefinition("StreamletSource_Pressure", "Pressure", QValueType.Real, QUnitCategoryID.Pressure)]
             public const string StreamletSource_Pressure = "StreamletSource_Pressure";
             [QValueDefinition("StreamletSource_OilDensity", "Oil density", QValueType.Real, QUnitCategoryID.DensityLiquid)]
             public const string StreamletSource_OilDensity = "StreamletSource_OilDensity";

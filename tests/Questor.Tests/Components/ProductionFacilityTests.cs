@@ -74,6 +74,26 @@ namespace Questor.Tests.Components
         }
 
         /// <summary>
+        /// On the oil processing form a mixer inserted on the link between the first two pieces of
+        /// equipment, as its Insert mixer button does: the processing recalculates, and the mixer's
+        /// streamlet source takes the arrival pressure.
+        /// </summary>
+        [Fact]
+        public void AMixerInsertedOnTheOilProcessingFormCalculatesItsStreamletSource()
+        {
+            ProductionFacility facility = NewFacility();
+            OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
+            QFieldDevSubComponent[] main = oilProcessing.GetMainProcessingEquipment().ToArray();
+            Assert.True(main.Length > 1);
+
+            var mixer = (OilProcessingMixer)oilProcessing.InsertComponent(OilProcessing.OilProcessingSubComponentTypes.Mixer, main[0], main[1], OilProcessingEquipmentAdapter.GetOilStream(main[0]));
+            oilProcessing.CalculateMeOnly();
+
+            Assert.True(mixer.StreamletSource.Pressure > 1);
+            Assert.Equal(mixer.StreamletSource.Pressure, ((IQTechnicalEngine)mixer).Properties[OilProcessingMixer.PropertyName.StreamletSource_Pressure].ToDouble(QUnitID.Pressure_Bars_absolute), 6);
+        }
+
+        /// <summary>
         /// On the facility's power form the once-through steam generation box ticked, each generator's
         /// duty typed as 100% and the number of generators as 1, 2, then 3: each generator has its OTSG
         /// unit of the same power, so each further one adds the same civils area.
