@@ -183,9 +183,9 @@ namespace RalnoTo.Questor.Domain.Component
             // Streams are cloned before copying so the adapter's input streams are not shared with
             // the outputs.
             _outputOilStream.CopyStreamData(subAdapter.InputStream.Clone());
-            // The product salt property is read in g/L and multiplied by 1000 before being stored
-            // on the stream.
-            _outputOilStream.SaltContent = _prop["ProductCrude"].ToDouble(QUnitID.Liquid_density_Grams_per_litre) * 1000;
+            // The product salt property is stored on the stream in g/L, the unit a stream's salt
+            // is read in.
+            _outputOilStream.SaltContent = _prop["ProductCrude"].ToDouble(QUnitID.Liquid_density_Grams_per_litre);
             _outputWaterStream.CopyStreamData(subAdapter.InputWater.Clone());
         }   // Flash()
 

@@ -94,6 +94,23 @@ namespace Questor.Tests.Components
         }
 
         /// <summary>
+        /// On the oil processing form desalting switched on: the desalter's product crude flows out
+        /// with the salt content its form shows, in the unit a desalter reads a stream's salt in.
+        /// </summary>
+        [Fact]
+        public void ADesalterSwitchedOnTheOilProcessingFormLetsItsProductCrudeOutWithItsSaltContent()
+        {
+            ProductionFacility facility = NewFacility();
+            OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
+            Assert.True(oilProcessing.ToggleDesalt(true));
+            Assert.True(oilProcessing.DesaltPresent(out Dehydrator _, out DesaltingDehydrator desalter, out HeatExchanger _));
+
+            double productCrude = ((IQTechnicalEngine)desalter).Properties["ProductCrude"].ToDouble(QUnitID.Liquid_density_Grams_per_litre);
+            Assert.True(productCrude > 0);
+            Assert.Equal(productCrude, desalter.OilStream.SaltContent, 9);
+        }
+
+        /// <summary>
         /// On the facility's power form the once-through steam generation box ticked, each generator's
         /// duty typed as 100% and the number of generators as 1, 2, then 3: each generator has its OTSG
         /// unit of the same power, so each further one adds the same civils area.
