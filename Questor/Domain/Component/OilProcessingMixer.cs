@@ -101,17 +101,17 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // The host's current arrival conditions are written into the properties first, so the
             // generator always starts from the host's values.
-            _qPropTE[PropertyName.StreamletSource_OilFlow].Parse(Adapter.HostOilProcessing.InputOilFlow_m3s, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            _qPropTE[PropertyName.StreamletSource_OilFlow].Parse(Adapter.HostOilProcessing.InputOilFlow_m3s, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
             _qPropTE[PropertyName.StreamletSource_GasFlow].Parse(Adapter.HostOilProcessing.InputGasFlow_MMScfDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             _qPropTE[PropertyName.StreamletSource_WaterFlow].Assign(Adapter.HostOilProcessing.Adapter.WaterRate);
             _qPropTE[PropertyName.StreamletSource_Temperature].Parse(Adapter.HostOilProcessing.Adapter.ArrivalTemperatureC, QUnitID.Temperature_Degrees_Centigrade);
             _qPropTE[PropertyName.StreamletSource_Pressure].Parse(Adapter.HostOilProcessing.Adapter.ArrivalPressureBar, QUnitID.Pressure_Bars_absolute);
 
-            // Values are read back in fixed units so the generator gets m3/d, MMscf/d, degrees C
+            // Values are read back in fixed units so the generator gets m3/s, MMscf/d, degrees C
             // and bara, whatever unit was used when they were stored.
-            double OilPrdB = _qPropTE[PropertyName.StreamletSource_OilFlow].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double OilPrdB = _qPropTE[PropertyName.StreamletSource_OilFlow].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
             double GasPrdB = _qPropTE[PropertyName.StreamletSource_GasFlow].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-            double WatPrdB = _qPropTE[PropertyName.StreamletSource_WaterFlow].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            double WatPrdB = _qPropTE[PropertyName.StreamletSource_WaterFlow].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
             double TempPrdB = _qPropTE[PropertyName.StreamletSource_Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             double PresPrdB = _qPropTE[PropertyName.StreamletSource_Pressure].ToDouble(QUnitID.Pressure_Bars_absolute);
 
@@ -121,9 +121,9 @@ namespace RalnoTo.Questor.Domain.Component
 
             // The properties are then overwritten with what the generated stream actually
             // contains, so they show the stream's real state rather than the inputs.
-            _qPropTE[PropertyName.StreamletSource_OilFlow].Parse(StreamletSource.HCVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            _qPropTE[PropertyName.StreamletSource_OilFlow].Parse(StreamletSource.HCVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
             _qPropTE[PropertyName.StreamletSource_GasFlow].Parse(StreamletSource.GasStandardVolumeFlowMMSCFperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
-            _qPropTE[PropertyName.StreamletSource_WaterFlow].Parse(StreamletSource.WaterVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            _qPropTE[PropertyName.StreamletSource_WaterFlow].Parse(StreamletSource.WaterVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second);
             _qPropTE[PropertyName.StreamletSource_Temperature].Parse(StreamletSource.Temperature, QUnitID.Temperature_Degrees_Centigrade);
             _qPropTE[PropertyName.StreamletSource_Pressure].Parse(StreamletSource.Pressure, QUnitID.Pressure_Bars_absolute);
 

@@ -94,6 +94,28 @@ namespace Questor.Tests.Components
         }
 
         /// <summary>
+        /// A mixer inserted on the oil processing form: its streamlet source is generated from the
+        /// host's arrival flows, so it carries and shows the oil and water of the host's inlet.
+        /// </summary>
+        [Fact]
+        public void AMixersStreamletSourceCarriesAndShowsTheOilAndWaterOfTheHostsInlet()
+        {
+            const QUnitID m3PerSecond = QUnitID.Liquid_volume_flow_Cubic_metres_per_second;
+            ProductionFacility facility = NewFacility();
+            OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
+            QFieldDevSubComponent[] main = oilProcessing.GetMainProcessingEquipment().ToArray();
+            var mixer = (OilProcessingMixer)oilProcessing.InsertComponent(OilProcessing.OilProcessingSubComponentTypes.Mixer, main[0], main[1], OilProcessingEquipmentAdapter.GetOilStream(main[0]));
+            oilProcessing.CalculateMeOnly();
+
+            QProperties inlet = ((IQTechnicalEngine)oilProcessing).Properties, source = ((IQTechnicalEngine)mixer).Properties;
+            Assert.True(inlet["InletWaterFlow"].ToDouble(m3PerSecond) > 0);
+            Assert.Equal(inlet["InletWaterFlow"].ToDouble(m3PerSecond), mixer.StreamletSource.WaterVolumeFlow, 9);
+            Assert.Equal(inlet["InletOilFlow"].ToDouble(m3PerSecond), mixer.StreamletSource.HCVolumeFlow, 9);
+            Assert.Equal(mixer.StreamletSource.WaterVolumeFlow, source[OilProcessingMixer.PropertyName.StreamletSource_WaterFlow].ToDouble(m3PerSecond), 9);
+            Assert.Equal(mixer.StreamletSource.HCVolumeFlow, source[OilProcessingMixer.PropertyName.StreamletSource_OilFlow].ToDouble(m3PerSecond), 9);
+        }
+
+        /// <summary>
         /// On the oil processing form desalting switched on: the desalter's product crude flows out
         /// with the salt content its form shows, in the unit a desalter reads a stream's salt in.
         /// </summary>
