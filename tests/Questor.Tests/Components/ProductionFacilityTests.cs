@@ -74,6 +74,65 @@ namespace Questor.Tests.Components
         }
 
         /// <summary>
+        /// On the oil processing form a mixer inserted on the link between the first two pieces of
+        /// equipment, as its Insert mixer button does: the processing recalculates, and the mixer's
+        /// streamlet source takes the arrival pressure.
+        /// </summary>
+        [Fact]
+        public void AMixerInsertedOnTheOilProcessingFormCalculatesItsStreamletSource()
+        {
+            ProductionFacility facility = NewFacility();
+            OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
+            QFieldDevSubComponent[] main = oilProcessing.GetMainProcessingEquipment().ToArray();
+            Assert.True(main.Length > 1);
+
+            var mixer = (OilProcessingMixer)oilProcessing.InsertComponent(OilProcessing.OilProcessingSubComponentTypes.Mixer, main[0], main[1], OilProcessingEquipmentAdapter.GetOilStream(main[0]));
+            oilProcessing.CalculateMeOnly();
+
+            Assert.True(mixer.StreamletSource.Pressure > 1);
+            Assert.Equal(mixer.StreamletSource.Pressure, ((IQTechnicalEngine)mixer).Properties[OilProcessingMixer.PropertyName.StreamletSource_Pressure].ToDouble(QUnitID.Pressure_Bars_absolute), 6);
+        }
+
+        /// <summary>
+        /// A mixer inserted on the oil processing form: its streamlet source is generated from the
+        /// host's arrival flows, so it carries and shows the oil and water of the host's inlet.
+        /// </summary>
+        [Fact]
+        public void AMixersStreamletSourceCarriesAndShowsTheOilAndWaterOfTheHostsInlet()
+        {
+            const QUnitID m3PerSecond = QUnitID.Liquid_volume_flow_Cubic_metres_per_second;
+            ProductionFacility facility = NewFacility();
+            OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
+            QFieldDevSubComponent[] main = oilProcessing.GetMainProcessingEquipment().ToArray();
+            var mixer = (OilProcessingMixer)oilProcessing.InsertComponent(OilProcessing.OilProcessingSubComponentTypes.Mixer, main[0], main[1], OilProcessingEquipmentAdapter.GetOilStream(main[0]));
+            oilProcessing.CalculateMeOnly();
+
+            QProperties inlet = ((IQTechnicalEngine)oilProcessing).Properties, source = ((IQTechnicalEngine)mixer).Properties;
+            Assert.True(inlet["InletWaterFlow"].ToDouble(m3PerSecond) > 0);
+            Assert.Equal(inlet["InletWaterFlow"].ToDouble(m3PerSecond), mixer.StreamletSource.WaterVolumeFlow, 9);
+            Assert.Equal(inlet["InletOilFlow"].ToDouble(m3PerSecond), mixer.StreamletSource.HCVolumeFlow, 9);
+            Assert.Equal(mixer.StreamletSource.WaterVolumeFlow, source[OilProcessingMixer.PropertyName.StreamletSource_WaterFlow].ToDouble(m3PerSecond), 9);
+            Assert.Equal(mixer.StreamletSource.HCVolumeFlow, source[OilProcessingMixer.PropertyName.StreamletSource_OilFlow].ToDouble(m3PerSecond), 9);
+        }
+
+        /// <summary>
+        /// On the oil processing form desalting switched on: the desalter's product crude flows out
+        /// with the salt content its form shows, in the unit a desalter reads a stream's salt in.
+        /// </summary>
+        [Fact]
+        public void ADesalterSwitchedOnTheOilProcessingFormLetsItsProductCrudeOutWithItsSaltContent()
+        {
+            ProductionFacility facility = NewFacility();
+            OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
+            Assert.True(oilProcessing.ToggleDesalt(true));
+            Assert.True(oilProcessing.DesaltPresent(out Dehydrator _, out DesaltingDehydrator desalter, out HeatExchanger _));
+
+            double productCrude = ((IQTechnicalEngine)desalter).Properties["ProductCrude"].ToDouble(QUnitID.Liquid_density_Grams_per_litre);
+            Assert.True(productCrude > 0);
+            Assert.Equal(productCrude, desalter.OilStream.SaltContent, 9);
+        }
+
+        /// <summary>
         /// On the facility's power form the once-through steam generation box ticked, each generator's
         /// duty typed as 100% and the number of generators as 1, 2, then 3: each generator has its OTSG
         /// unit of the same power, so each further one adds the same civils area.
