@@ -49,8 +49,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
             var gasFlowrate_scf_per_day = lineProperties["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * 1000;
             var gasMolecularWeight = lineProperties["GasMW"].ToDouble();
             var oilDensity_kg_per_m3 = lineProperties["API"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
-            // Despite the _degC name, this value is read in kelvin.
-            var temperature_degC = lineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Kelvin);
+            var temperature_degC = lineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             var inletPressure_bara = lineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
             // A null insulation coefficient means no insulation resistance is added.
             var heatTransferCoefficient_Btu_hr_ft2_F = lineProperties["InsulationHeatTransferCoefficient"].IsNull ? (double?)null : lineProperties["InsulationHeatTransferCoefficient"].ToDouble(QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit);
