@@ -80,6 +80,33 @@ namespace Questor.Tests.Components
         }
 
         [Fact]
+        public void ThePipelinesSupplyVesselIsMobilisedForTheDaysItsDataGives()
+        {
+            // A pipeline added on a source-to-sink link as frmPipeline adds it, with its installation vessels.
+            JetDBReader.SetJetOffshoreCostDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OffCostNorthSea.qfc"));
+            ProductionProfile profile = new RalnoTo.Questor.Domain.Factory.ProductionProfileFactory().Create();
+            profile.Properties["OffOn"].Parse(true);
+            var project = new QFieldDevProject("Field", profile);
+            QFieldDevComponent source = Domain.ProjectCostsTests.Place(project, ComponentType.SOURCE);
+            QFieldDevComponent sink = Domain.ProjectCostsTests.Place(project, ComponentType.SINK);
+            var pipeline = (Pipeline)DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", project, "");
+            pipeline.CalculationOn();
+            project.AddComponent(pipeline);
+            Assert.True(project.CreateLink(source, pipeline) && project.CreateLink(pipeline, sink));
+            sink.ApplyChanges();
+            // A 600 km line of the 2 in pipe sized for no flow takes two trips of pipe, the lay vessel brings one out and a pipe barge the other.
+            QValue length = ((IQTechnicalEngine)pipeline).Properties["Length"];
+            length.IsLocked = true;
+            length.ForceParse(600.0, QUnitID.Length_Kilometres);
+            pipeline.ApplyChanges();
+
+            var supply = (IQTechnicalEngine)pipeline.InstallationSubComponent.SubProject.FindComponentByName("Supply vessel");
+            Assert.True(supply.Properties["Total"].ToDouble(QUnitID.Time_Days) > 0);
+            double mobDemob_days = Maths.Round(pipeline.TechnicalDatabase.GetItem(DataItem.spoolMobAndDemobTimeUniversal, QUnitID.Time_Days), 1);
+            Assert.Equal(mobDemob_days, supply.Properties["MobDemob"].ToDouble(QUnitID.Time_Days), 6);
+        }
+
+        [Fact]
         public void AnInsulatedOilLineCoolsTowardTheSeaAtTheRateItsFlowsHeatCapacityAtTheInletTemperatureGives()
         {
             // 20 km of 10 in offshore line carrying 10,000 bbl/d of 850 kg/m3 oil in at 60 C, the sea at 4 C.

@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 
         public override VesselSize WeatherDowntimeVesselSize => VesselSize.Small;
 
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.spoolMobAndDemobTimeUniversal, QUnitID.Time_Hours);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.spoolMobAndDemobTimeUniversal, QUnitID.Time_Days);
 
         /// <summary>
         /// Unlike the lay vessel getters, this is not gated on the selected lay vessel. Pipe-barge
