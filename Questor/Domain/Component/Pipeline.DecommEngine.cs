@@ -273,14 +273,14 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			QProperties qProperties = ((IQDecommTechnicalEngine)pipeline).Properties;
 
-			double outerDiameterMm = qProperties.Items("OuterDiameter").ToDouble(QUnitID.Length_Millimetres);
-			double wallThicknessMm = qProperties.Items("WallThickness").ToDouble(QUnitID.Length_Millimetres);
-			double cladThicknessMm = qProperties.Items("CladdingThickness").ToDouble(QUnitID.Length_Millimetres);
+			double outerDiameterIn = qProperties.Items("OuterDiameter").ToDouble(QUnitID.Length_Inches);
+			double wallThicknessIn = qProperties.Items("WallThickness").ToDouble(QUnitID.Length_Inches);
+			double cladThicknessIn = qProperties.Items("CladdingThickness").ToDouble(QUnitID.Length_Inches);
 			double depthM = qProperties.Items("PipelineLength").ToDouble(QUnitID.Length_Kilometres);
 			bool buckleArrestors = qProperties.Items("BuckleArrestors").ToBoolean();
 			Material materialType = (Material)qProperties.Items("Material").ToInt();
 
-			double weightTe = Weight.Calculate(outerDiameterMm, wallThicknessMm, cladThicknessMm, depthM, buckleArrestors, materialType);
+			double weightTe = Weight.Calculate(outerDiameterIn, wallThicknessIn, cladThicknessIn, depthM, buckleArrestors, materialType);
 
 			// With pipe-in-pipe insulation the carrier pipe weight is added to the inner pipe
 			// weight, using the dimensions from Calculate_DC_CarrierPipeDimensions, so that method

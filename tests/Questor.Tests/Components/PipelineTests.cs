@@ -107,6 +107,30 @@ namespace Questor.Tests.Components
         }
 
         [Fact]
+        public void APipelinesScrapSteelForItsDecommissioningWeighsWhatItsLinePipeWeighs()
+        {
+            // A pipeline added on a source-to-sink link as frmPipeline adds it.
+            JetDBReader.SetJetOffshoreCostDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OffCostNorthSea.qfc"));
+            ProductionProfile profile = new RalnoTo.Questor.Domain.Factory.ProductionProfileFactory().Create();
+            profile.Properties["OffOn"].Parse(true);
+            var project = new QFieldDevProject("Field", profile);
+            QFieldDevComponent source = Domain.ProjectCostsTests.Place(project, ComponentType.SOURCE);
+            QFieldDevComponent sink = Domain.ProjectCostsTests.Place(project, ComponentType.SINK);
+            var pipeline = (Pipeline)DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", project, "");
+            pipeline.CalculationOn();
+            project.AddComponent(pipeline);
+            Assert.True(project.CreateLink(source, pipeline) && project.CreateLink(pipeline, sink));
+            sink.ApplyChanges();
+            pipeline.ApplyChanges();
+
+            QProperties line = ((IQTechnicalEngine)pipeline).Properties;
+            double lineSteel_te = Weight.Calculate(line["StandardOD"].ToDouble(QUnitID.Length_Inches), line["WallThickness"].ToDouble(QUnitID.Length_Inches), 0.0,
+                line["Length"].ToDouble(QUnitID.Length_Kilometres), line["BuckleArrestors"].ToBoolean(), (Material)line["Material"].ToInt());
+            Assert.True(lineSteel_te > 0);
+            Assert.Equal(lineSteel_te, pipeline.ScrapSteelWeightTe(), 6);
+        }
+
+        [Fact]
         public void AnInsulatedOilLineCoolsTowardTheSeaAtTheRateItsFlowsHeatCapacityAtTheInletTemperatureGives()
         {
             // 20 km of 10 in offshore line carrying 10,000 bbl/d of 850 kg/m3 oil in at 60 C, the sea at 4 C.
