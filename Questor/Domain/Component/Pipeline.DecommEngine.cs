@@ -163,7 +163,7 @@ namespace RalnoTo.Questor.Domain.Component
 				wallThicknessQValue.Assign(qPropertiesOriginal["WallThickness"]);
 
 				double cladThicknessMm = MaterialProperties.GetCladdingThicknessMm(materialToSave);
-				cladThicknessQValue.Parse(cladThicknessMm, QUnitID.Length_Inches);
+				cladThicknessQValue.Parse(cladThicknessMm, QUnitID.Length_Millimetres);
 
 				buckleArrestorQValue.Assign(qPropertiesOriginal["BuckleArrestors"]);
 				insulationGeneralTypeQValue.Assign(qPropertiesOriginal["InsulationGeneralType"]);
