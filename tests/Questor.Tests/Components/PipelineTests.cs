@@ -134,27 +134,51 @@ namespace Questor.Tests.Components
         public void AnInsulatedOilLineCoolsTowardTheSeaAtTheRateItsFlowsHeatCapacityAtTheInletTemperatureGives()
         {
             // 20 km of 10 in offshore line carrying 10,000 bbl/d of 850 kg/m3 oil in at 60 C, the sea at 4 C.
+            QProperties line = InsulatedOffshoreLine(10000.0, 0.0);
+
+            HeatLoss.Calculate(line, LineUsage.Offshore);
+
+            // The flow's heat capacity is taken at the inlet's 60 C.
+            double flowHeatCapacity_Btu_hr_F = HeatLoss.GetHeatTransfer_Btu_hr_F(10000.0, 0.0, 0.0, 20.0, 850.0, 60.0, 100.0);
+            Assert.Equal(OutletTemperature_degC(line, flowHeatCapacity_Btu_hr_F), line["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade), 6);
+        }
+
+        [Fact]
+        public void AnInsulatedGasLineCoolsTowardTheSeaAtTheRateItsWholeGasFlowsHeatCapacityGives()
+        {
+            // The same line carrying 50 MMscf/d of gas of molecular weight 20.
+            QProperties line = InsulatedOffshoreLine(0.0, 50.0);
+
+            HeatLoss.Calculate(line, LineUsage.Offshore);
+
+            double flowHeatCapacity_Btu_hr_F = HeatLoss.GetHeatTransfer_Btu_hr_F(0.0, 0.0, 50.0e6, 20.0, 850.0, 60.0, 100.0);
+            Assert.Equal(OutletTemperature_degC(line, flowHeatCapacity_Btu_hr_F), line["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade), 6);
+        }
+
+        /// <summary>20 km of 10 in offshore line, insulated to 2 Btu/hr.ft2.F, its fluid in at 60 C and 100 bara, the sea at 4 C.</summary>
+        private static QProperties InsulatedOffshoreLine(double oil_bbl_per_day, double gas_MMscf_per_day)
+        {
             var line = new QProperties();
             line.CreateProperty("BBInputPipelength", QValueType.Real, QUnitCategoryID.LengthMedium).Parse(20.0, QUnitID.Length_Kilometres);
             line.CreateProperty("Diameter", QValueType.Real, QUnitCategoryID.PipelineDiameter).Parse(10.0, QUnitID.Length_Inches);
-            line.CreateProperty("HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(10000.0, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            line.CreateProperty("HCLiquidFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(oil_bbl_per_day, QUnitID.Liquid_volume_flow_Barrels_per_day);
             line.CreateProperty("WaterFlow", QValueType.Real, QUnitCategoryID.LiquidVolumeFlow).Parse(0.0, QUnitID.Liquid_volume_flow_Barrels_per_day);
-            line.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow).Parse(0.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            line.CreateProperty("GasFlow", QValueType.Real, QUnitCategoryID.GasStandardFlow).Parse(gas_MMscf_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             line.CreateProperty("GasMW", QValueType.Real, QUnitCategoryID.Dimensionless).Parse(20.0);
             line.CreateProperty("API", QValueType.Real, QUnitCategoryID.DensityLiquid).Parse(850.0, QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             line.CreateProperty("PipelineTemperature", QValueType.Real, QUnitCategoryID.Temperature).Parse(60.0, QUnitID.Temperature_Degrees_Centigrade);
             line.CreateProperty("PressureIn", QValueType.Real, QUnitCategoryID.Pressure).Parse(100.0, QUnitID.Pressure_Bars_absolute);
             line.CreateProperty("InsulationHeatTransferCoefficient", QValueType.Real, QUnitCategoryID.HeatTransferCoefficient).Parse(2.0, QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit);
             line.CreateProperty("AverageEnvironmentTemperature", QValueType.Real, QUnitCategoryID.Temperature).Parse(4.0, QUnitID.Temperature_Degrees_Centigrade);
+            return line;
+        }
 
-            HeatLoss.Calculate(line, LineUsage.Offshore);
-
-            // The flow's heat capacity is taken at the inlet's 60 C.
-            double flowHeatCapacity_Btu_hr_F = HeatLoss.GetHeatTransfer_Btu_hr_F(10000.0, 0.0, 0.0, 20.0, 850.0, 60.0, 100.0);
+        /// <summary>The outlet of an insulated line from the inlet: the approach to the sea decays with U.A over the flow's m.Cp.</summary>
+        private static double OutletTemperature_degC(QProperties line, double flowHeatCapacity_Btu_hr_F)
+        {
             double u_Btu_hr_ft2_F = HeatLoss.GetHeatTransferCoefficient_Btu_per_hr_per_ft2F(10.0, 2.0, false, LineUsage.Offshore, 0.0);
             double area_ft2 = System.Math.PI * 10.0 * line["BBInputPipelength"].ToDouble(QUnitID.Length_Miles) * 5280 / 12;
-            double outlet_degC = 4.0 + (60.0 - 4.0) * System.Math.Exp(-u_Btu_hr_ft2_F * area_ft2 / flowHeatCapacity_Btu_hr_F);
-            Assert.Equal(outlet_degC, line["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade), 6);
+            return 4.0 + (60.0 - 4.0) * System.Math.Exp(-u_Btu_hr_ft2_F * area_ft2 / flowHeatCapacity_Btu_hr_F);
         }
     }
 }

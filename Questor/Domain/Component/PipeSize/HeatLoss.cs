@@ -44,9 +44,7 @@ namespace RalnoTo.Questor.Domain.Component.PipeSize
             var nominalDiameter_in = lineProperties["Diameter"].ToDouble(QUnitID.Length_Inches);
             var oilFlowrate_bbl_per_day = lineProperties["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
             var waterFlowrate_bbl_per_day = lineProperties["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
-            // The gas flow is converted to MMscf/day and then multiplied by 1000, so the value is
-            // in thousands of scf per day, not scf per day.
-            var gasFlowrate_scf_per_day = lineProperties["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * 1000;
+            var gasFlowrate_scf_per_day = lineProperties["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day) * 1000000;
             var gasMolecularWeight = lineProperties["GasMW"].ToDouble();
             var oilDensity_kg_per_m3 = lineProperties["API"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
             var temperature_degC = lineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
