@@ -109,10 +109,7 @@ namespace RalnoTo.Questor.Lng
             // or NaN when the total is also zero, and no exception is thrown.
             double FlowrateSingle = FlowrateTotal / FlowlinesCount;
 
-            // The per-line value is parsed with the MetricBarrelsPerDay unit even though the
-            // adapter property is named in m3/day, so no conversion from cubic metres is applied
-            // here.
-            LngFlowrate.Parse(FlowrateSingle, QUnitID.Liquid_volume_flow_Barrels_per_day);
+            LngFlowrate.Parse(FlowrateSingle, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
    
             return new QValueList(LngFlowrate);
         }

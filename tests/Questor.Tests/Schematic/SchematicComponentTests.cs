@@ -910,6 +910,25 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void AnLngRegasTerminalsUnloadingFlowlineCarriesItsShareOfTheUnloadingRateInCubicMetres()
+        {
+            _project = Reports.OnshoreReportsTests.NewPermianProject();
+            // As schMain_AddNodeFinished places it, marine infrastructure ticked on the toolbar's menu.
+            var regas = (LngRegasOnshore)DomainManager.Instance().CreateComponent(ComponentType.LNGREGASONSHORE, _project.NextComponentID(ComponentType.LNGREGASONSHORE), _project, "");
+            regas.FunctionMarineInfrastructure = true;
+            regas.CalculationOn();
+            _project.AddComponent(regas);
+            regas.ApplyChanges();
+
+            var marine = regas.MarineInfrastructure;
+            double perLine_m3d = marine.UnloadingRate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day)
+                / ((IQTechnicalEngine)marine).Properties["NumberOfFlowlinesPerBerth"].ToInt();
+
+            Assert.True(perLine_m3d > 0.0);
+            Assert.Equal(perLine_m3d, ((IQTechnicalEngine)marine.Flowline).Properties["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day), 6);
+        }
+
+        [Fact]
         public void ATerminalWithAHeavierFuelGasSystemNeedsMorePower()
         {
             Onshore();
