@@ -828,11 +828,11 @@ namespace RalnoTo.Questor.Lng
                     double ReboilerWeight_Te = _qPropTE[PropertyName.ReboilerWeight].ToDouble(QUnitID.Mass_Tonnes);
                     double ReboilerTotalWeight = iNum * ReboilerWeight_Te;
 
-                    UnitCostPerTe = (ColumnsTotalWeight * RefluxDrumUnitCost
+                    UnitCostPerTe = (ColumnsTotalWeight * ColumnUnitCost
                         + CondensersTotalWeight * CondenserUnitCost
-                        + RefluxDrumsTotalWeight * RefluxPumpsUnitCost
-                        + RefluxPumpsTotalWeight * ReboilerUnitCost
-                        + ReboilerTotalWeight * ColumnUnitCost) / TotalWeight_Te;
+                        + RefluxDrumsTotalWeight * RefluxDrumUnitCost
+                        + RefluxPumpsTotalWeight * RefluxPumpsUnitCost
+                        + ReboilerTotalWeight * ReboilerUnitCost) / TotalWeight_Te;
                 }
 
                 return UnitCostPerTe;

@@ -929,6 +929,42 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void AnLngDeethanisersRatePerTonneWeighsItsColumnsByTheTowerRate()
+        {
+            // The onshore cost data as the database editor leaves it with the tower rate raised: the
+            // deethaniser's other groups keep their rates.
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            string cost = Path.Combine(Path.GetTempPath(), "OnCostNorthAmericaTowerRate.qnc");
+            File.Copy(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"), cost, true);
+            using (var connection = new OleDb.OleDbConnection("data source = " + cost + ";"))
+            {
+                connection.Open();
+                new OleDb.OleDbCommand("UPDATE CostData SET DataValue = 1001 WHERE enumName = 'TGD_10005001_TowerWeight'", connection).ExecuteNonQuery();
+            }
+            DomainManager dm = DomainManager.Instance();
+            dm.ResetDatabases();
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            ProductionProfile profile = NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", cost);
+            _project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
+            // As schMain_AddNodeFinished places it, LNG processing ticked on the toolbar's menu.
+            var regas = (LngRegasOnshore)dm.CreateComponent(ComponentType.LNGREGASONSHORE, _project.NextComponentID(ComponentType.LNGREGASONSHORE), _project, "");
+            regas.FunctionLngProcessing = true;
+            regas.CalculationOn();
+            _project.AddComponent(regas);
+            regas.ApplyChanges();
+
+            var deethaniser = regas.LngProcessing.Deethaniser;
+            QProperties p = ((IQTechnicalEngine)deethaniser).Properties;
+            double columns_te = p["NumberOfUnits"].ToInt() * p["ColumnWeight"].ToDouble(QUnitID.Mass_Tonnes);
+            double total_te = p["TotalWeight"].ToDouble(QUnitID.Mass_Tonnes);
+            double tower = JetDBReader.CostOnshore.GetItem(DataItem.TGD_10005001_TowerWeight, QUnitID.Mass_Tonnes);
+            double other = JetDBReader.CostOnshore.GetItem(DataItem.TGD_10004601_VesselWeight, QUnitID.Mass_Tonnes);
+
+            Assert.True(columns_te > 0.0 && tower > other, columns_te + " / " + tower + " / " + other);
+            Assert.Equal(other + (tower - other) * columns_te / total_te, regas.LngProcessing.DeethaniserUnitRatePerTe, 6);
+        }
+
+        [Fact]
         public void ATerminalWithAHeavierFuelGasSystemNeedsMorePower()
         {
             Onshore();
