@@ -104,5 +104,19 @@ namespace Questor.Tests.Core
             Assert.Equal(28316.846592 * 997.95 / 24, water.ToDouble(QUnitID.Mass_flow_Kilograms_per_hour), 4);
             Assert.Equal(28316.846592, water.ToDouble(QUnitID.LNG_flowrate_cubic_metre_per_day), 6);
         }
+
+        [Fact]
+        public void ALiquidFlowAboveItsLimitIsWarnedOfTheLimitInTheUnitItWasEnteredIn()
+        {
+            // The LNG liquid flow limit of 2 MMbbl/d, told for a flow entered in m3/d.
+            QValue flow = Real(QUnitCategoryID.LiquidVolumeFlow);
+            flow.Validator = new RalnoTo.Questor.Lng.LiquidFlowQValueValidator();
+            flow.ChangeUnit(QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+
+            flow.Parse(400000.0, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+
+            Assert.Equal(QValueStatusLevel.Warning, flow.Status.Level);
+            Assert.Equal("Liquid flow should be less than " + 317974.59 + " " + flow.QUnit.Abbr, flow.Status.Text);
+        }
     }
 }
