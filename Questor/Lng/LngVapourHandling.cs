@@ -835,7 +835,7 @@ namespace RalnoTo.Questor.Lng
                     break;
 
                 case VapourHandlingSubComponentType.VapourHandlingVapourReturnBlowers:
-                    if (_Adapter.MarineInfrastructurePresent)
+                    if (_Adapter != null && _Adapter.MarineInfrastructurePresent)
                     {
                         required = true;
                     }
