@@ -239,7 +239,7 @@ namespace RalnoTo.Questor.Domain.Component
             // the ControlSystem property.
             switch (this.ControlMethod)
             {
-                case ControlType.Ccs:
+                case ControlType.Telemetry:
                     weight = WeightLookupCalculations.SkidWeightCalculation(
                         this.TechRegional, DataItem.tblRtfOnMassBLC,
                         capacity,
@@ -247,7 +247,7 @@ namespace RalnoTo.Questor.Domain.Component
                         tblRtfOnMassBLC.DependentVariableUnit,
                         QUnitID.Mass_Tonnes, _qPropTE[QN.ControlWeightCount]);
                     break;
-                case ControlType.Telemetry:
+                case ControlType.Dcs:
                     weight = WeightLookupCalculations.SkidWeightCalculation(
                         this.TechRegional, DataItem.tblRtfOnMassDCS,
                         capacity,
@@ -255,7 +255,7 @@ namespace RalnoTo.Questor.Domain.Component
                         tblRtfOnMassDCS.DependentVariableUnit,
                         QUnitID.Mass_Tonnes, _qPropTE[QN.ControlWeightCount]);
                     break;
-                case ControlType.Dcs:
+                case ControlType.Ccs:
                     weight = WeightLookupCalculations.SkidWeightCalculation(
                         this.TechRegional, DataItem.tblRtfOnMassCCS,
                         capacity,
