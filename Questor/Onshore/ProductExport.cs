@@ -85,6 +85,7 @@ namespace RalnoTo.Questor.Onshore
 
         public ProductExport(string DisplayName) : base(DisplayName)
         {
+            _Adapter = new DefaultProductExportAdapter();
             Init();
         }
 
@@ -105,9 +106,8 @@ namespace RalnoTo.Questor.Onshore
         }
 
         /// <summary>
-        /// A component built without an adapter only gets the default adapter when the first
-        /// calculation runs. Until then, every member that reads _Adapter throws
-        /// NullReferenceException.
+        /// A component built without an adapter gets the default adapter in its constructor; one
+        /// given a null adapter gets it here, when the first calculation runs.
         /// </summary>
         private void LoadDefaults()
         {
@@ -127,7 +127,7 @@ namespace RalnoTo.Questor.Onshore
             foreach (ProductType productType in System.Enum.GetValues(typeof(ProductType)))
             {
                 // The differential pressure validator gets _Adapter. For a component built without
-                // an adapter, that is still null at this point.
+                // an adapter, that is already the default adapter at this point.
                 _qvalueManager.PumpDifferentialPressureQValue(productType).Validator = new PumpDifferentialPressureQValueValidator(_Adapter, productType);
                 _qvalueManager.TotalPumpPowerQValue(productType).Validator = new TotalPumpPowerQValueValidator();
                 // Derated power is checked against the product's sparing and driver rating

@@ -864,6 +864,24 @@ namespace Questor.Tests.Domain
             Assert.True(section.GetYearlyData(SummaryColumn.PpGas, 0) > 0);
         }
 
+        /// <summary>A product export built without an owner, calculated on a Permian project's onshore databases.</summary>
+        private static QProperties ProductExportCalculatedWithoutAnOwner()
+        {
+            Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
+            var export = new RalnoTo.Questor.Onshore.ProductExport("Product export");
+            ((IQTechnicalEngine)export).Calculate();
+            return ((IQTechnicalEngine)export).Properties;
+        }
+
+        [Fact]
+        public void AProductExportBuiltWithoutAnOwnerSizesItsOilPumpFromTheDefaultInputs()
+        {
+            QProperties p = ProductExportCalculatedWithoutAnOwner();
+
+            Assert.Equal(2.0, p[RalnoTo.Questor.Onshore.ProductExport.PropertyName.Oil_PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_bar));
+            Assert.True(p[RalnoTo.Questor.Onshore.ProductExport.PropertyName.Oil_TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts) > 0);
+        }
+
         [Fact]
         public void ACombinedInvestmentProfilesDecommissioningWithAnLngRegasTerminalIsTheProjectsDecommissioning()
         {
