@@ -57,9 +57,9 @@ namespace RalnoTo.Questor.Onshore
 
         public double MooringDistance_km => 2;
 
-        public double MinMonthlyAmbientTemperature_DegC => 22;
+        public double MinMonthlyAmbientTemperature_DegC => 20;
 
-        public double MaxAmbientAirTemperature_DegC => 20;
+        public double MaxAmbientAirTemperature_DegC => 22;
 
         public double OilExportPipeline_LengthKm => 11;
 

@@ -883,6 +883,17 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void AProductExportBuiltWithoutAnOwnerLaysItsPipelineAtAMinimumAmbientNoWarmerThanItsMaximum()
+        {
+            QProperties p = ProductExportCalculatedWithoutAnOwner();
+            // The pipeline lies at the minimum monthly ambient, the drivers are derated at the maximum ambient air.
+            double minimum = p[RalnoTo.Questor.Onshore.ProductExport.PropertyName.OilExportPipeline_Temperature].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+            double maximum = p[RalnoTo.Questor.Onshore.ProductExport.PropertyName.DeratingBasedOn].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
+
+            Assert.True(minimum <= maximum, minimum + " > " + maximum);
+        }
+
+        [Fact]
         public void ACombinedInvestmentProfilesDecommissioningWithAnLngRegasTerminalIsTheProjectsDecommissioning()
         {
             // A new onshore oil project with its default concept's components, to which an LNG regas terminal is added.
