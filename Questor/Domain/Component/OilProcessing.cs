@@ -450,7 +450,7 @@ namespace RalnoTo.Questor.Domain.Component
                 if (component is ReboiledStabiliser)
                 {
                     // Stabiliser duty is per train, so it is multiplied by the train count.
-                    totalPower += compProp["Duty"].ToDouble(QUnitID.Mechanical_power_Megawatts) * compProp["NumberOfTrains"].ToInt();
+                    totalPower += compProp["Duty"].ToDouble(QUnitID.Heat_duty_Megawatts) * compProp["NumberOfTrains"].ToInt();
                 }
                 if (component is Dehydrator)
                 {
@@ -462,7 +462,7 @@ namespace RalnoTo.Questor.Domain.Component
                         // Electrostatic coalescer duty is read in kW and converted to MW. It is
                         // multiplied by trains and by transformers per train. For example, 2
                         // trains × 3 transformers × 50 kW gives 0.3 MW.
-                        double dehyPower = compProp["Duty"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                        double dehyPower = compProp["Duty"].ToDouble(QUnitID.Heat_duty_Kilowatts);
                         double dehyPowerMW = CoreUnitDatabase.Convert(CoreUnitCategoryID.MechanicalPower, QUnitID.Mechanical_power_Kilowatts, QUnitID.Mechanical_power_Megawatts, dehyPower);
                         totalPower += numberOfTrains * numberOfTransformers * dehyPowerMW;
                         electricalPower += numberOfTrains * numberOfTransformers * dehyPowerMW;
@@ -473,7 +473,7 @@ namespace RalnoTo.Questor.Domain.Component
                         int numberOfTrains = compProp["NumberOfTrains"].ToInt();
                         // Heater treater duty is read directly in MW and multiplied by the train
                         // count only.
-                        double dehyPower = compProp["Duty"].ToDouble(QUnitID.Mechanical_power_Megawatts) * numberOfTrains;
+                        double dehyPower = compProp["Duty"].ToDouble(QUnitID.Heat_duty_Megawatts) * numberOfTrains;
                         totalPower += dehyPower;
                         electricalPower += dehyPower;
                     }
@@ -960,7 +960,7 @@ namespace RalnoTo.Questor.Domain.Component
                     int numberOfTrains = prop["NumberOfTrains"].ToInt();
                     weightSep += numberOfTrains * prop["ColumnWeight"].ToDouble(QUnitID.Mass_Kilograms);
                     weightDehyHeatHE += numberOfTrains * prop["ReboilerWeight"].ToDouble(QUnitID.Mass_Kilograms);
-                    stabiliserDuty += numberOfTrains * prop["Duty"].ToDouble(QUnitID.Mechanical_power_Megawatts);
+                    stabiliserDuty += numberOfTrains * prop["Duty"].ToDouble(QUnitID.Heat_duty_Megawatts);
                     surface += numberOfTrains * prop["FoundationArea"].ToDouble(QUnitID.Area_Square_metre);
 
                 }
@@ -982,7 +982,7 @@ namespace RalnoTo.Questor.Domain.Component
                 QProperties dp = ((IQTechnicalEngine)desaltingDehydrator).Properties;
 
                 TrainSep = dp["Weight"].ToDouble(QUnitID.Mass_Kilograms);
-                double tmpDesaltingDehyDuty = dp["Duty"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                double tmpDesaltingDehyDuty = dp["Duty"].ToDouble(QUnitID.Heat_duty_Kilowatts);
                 int desaltingDehyTrainCount = dp["NumberOfTrains"].ToInt();
                 weightDesaltHeatHE = TrainSep * desaltingDehyTrainCount;
                 propIn["DesalterNumberOfTrains"].Parse(desaltingDehyTrainCount);

@@ -117,7 +117,8 @@ namespace Questor.Tests.Components
 
         /// <summary>
         /// On the oil processing form desalting switched on: the desalter's product crude flows out
-        /// with the salt content its form shows, in the unit a desalter reads a stream's salt in.
+        /// with the salt content its form shows, in the unit a desalter reads a stream's salt in, and
+        /// the facility recalculates with the desalter's heat duty.
         /// </summary>
         [Fact]
         public void ADesalterSwitchedOnTheOilProcessingFormLetsItsProductCrudeOutWithItsSaltContent()
@@ -130,6 +131,9 @@ namespace Questor.Tests.Components
             double productCrude = ((IQTechnicalEngine)desalter).Properties["ProductCrude"].ToDouble(QUnitID.Liquid_density_Grams_per_litre);
             Assert.True(productCrude > 0);
             Assert.Equal(productCrude, desalter.OilStream.SaltContent, 9);
+
+            facility.CalculateMeOnly();
+            Assert.Equal(((IQTechnicalEngine)desalter).Properties["Duty"].ToDouble(QUnitID.Heat_duty_Kilowatts), ((IQTechnicalEngine)oilProcessing).Properties["DesalterDuty"].ToDouble(QUnitID.Mechanical_power_Kilowatts), 6);
         }
 
         /// <summary>
