@@ -80,7 +80,7 @@ namespace Questor.Tests.Components
         }
 
         [Fact]
-        public void ThePipelinesSupplyVesselIsMobilisedForTheDaysItsDataGives()
+        public void ThePipelinesVesselsAreMobilisedForTheDaysTheirDataGives()
         {
             // A pipeline added on a source-to-sink link as frmPipeline adds it, with its installation vessels.
             JetDBReader.SetJetOffshoreCostDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OffCostNorthSea.qfc"));
@@ -104,6 +104,10 @@ namespace Questor.Tests.Components
             Assert.True(supply.Properties["Total"].ToDouble(QUnitID.Time_Days) > 0);
             double mobDemob_days = Maths.Round(pipeline.TechnicalDatabase.GetItem(DataItem.spoolMobAndDemobTimeUniversal, QUnitID.Time_Days), 1);
             Assert.Equal(mobDemob_days, supply.Properties["MobDemob"].ToDouble(QUnitID.Time_Days), 6);
+            // So is the lay vessel.
+            var layVessel = (IQTechnicalEngine)pipeline.InstallationSubComponent.SubProject.FindComponentByName(RalnoTo.Questor.Offshore.OffshoreInstallation.LayVesselTypeStringEn((RalnoTo.Questor.Offshore.LinePipeLayVessel)((IQTechnicalEngine)pipeline).Properties["LayVessel"].ToInt()));
+            Assert.True(layVessel.Properties["Total"].ToDouble(QUnitID.Time_Days) > 0);
+            Assert.Equal(Maths.Round(pipeline.TechnicalDatabase.GetItem(DataItem.layMobDemobTimeShortRangeAnchor, QUnitID.Time_Days), 1), layVessel.Properties["MobDemob"].ToDouble(QUnitID.Time_Days), 6);
         }
 
         [Fact]

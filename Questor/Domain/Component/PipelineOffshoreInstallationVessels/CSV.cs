@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         {
             get
             {
-                var d = TechnicalDatabase.GetItem(DataItem.ADDNLInstallationAirPreMobDemand, QUnitID.Time_Hours);
+                var d = TechnicalDatabase.GetItem(DataItem.ADDNLInstallationAirPreMobDemand, QUnitID.Time_Days);
                 var r = CalculateAdditionalHotTapMobDemobDurationDays(DataItem.ADDNLInstallationAirPreMobRisers);
                 // The base mobilisation is increased by the extra hot-tap mob/demob time for
                 // risers.

@@ -17,7 +17,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         {
             get
             {
-                var d = TechnicalDatabase.GetItem(DataItem.ADDNLDSVMob, QUnitID.Time_Hours);
+                var d = TechnicalDatabase.GetItem(DataItem.ADDNLDSVMob, QUnitID.Time_Days);
                 // The riser hot-tap extra uses the installation-mob item, whereas CSV uses the
                 // air-pre-mob item.
                 var r = CalculateAdditionalHotTapMobDemobDurationDays(DataItem.ADDNLInstallationMobRisers);

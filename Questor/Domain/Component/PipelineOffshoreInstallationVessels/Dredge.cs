@@ -16,7 +16,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         /// <summary>
         /// The value is requested in hours, but the property name says days.
         /// </summary>
-        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.ADDNLDredgeVesselMobilisation, QUnitID.Time_Hours);
+        protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.ADDNLDredgeVesselMobilisation, QUnitID.Time_Days);
 
         protected override tblShoreApproachBeachVesselDuration ShoreApproachColumnBeach => tblShoreApproachBeachVesselDuration.Dredge;
 

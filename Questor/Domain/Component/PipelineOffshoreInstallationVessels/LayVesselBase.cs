@@ -23,7 +23,7 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
         public override VesselSize WeatherDowntimeVesselSize => VesselSize.Large;
 
         protected override double MobDemobDuration_days 
-            => TechnicalDatabase.GetItem(DataItem.layMobDemobTimeShortRangeAnchor, QUnitID.Time_Hours);
+            => TechnicalDatabase.GetItem(DataItem.layMobDemobTimeShortRangeAnchor, QUnitID.Time_Days);
 
         protected override tblShoreApproachBeachVesselDuration ShoreApproachColumnBeach
             => tblShoreApproachBeachVesselDuration.LayVessel;
