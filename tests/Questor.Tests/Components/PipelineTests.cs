@@ -48,10 +48,9 @@ namespace Questor.Tests.Components
             Assert.True(pipeline.IsAllGas());
         }
 
-        [Fact]
-        public void AWeightCoatedPipelinePricesItsWeightCoatAndItsDesignTakesItsEndsHours()
+        /// <summary>A pipeline added on a source-to-sink link as frmPipeline adds it (see SchematicComponentTests).</summary>
+        private static Pipeline NewLinkedPipeline()
         {
-            // A pipeline added on a source-to-sink link as frmPipeline adds it (see SchematicComponentTests), weight coating ticked on its input sheet.
             JetDBReader.SetJetOffshoreCostDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OffCostNorthSea.qfc"));
             ProductionProfile profile = new RalnoTo.Questor.Domain.Factory.ProductionProfileFactory().Create();
             profile.Properties["OffOn"].Parse(true);
@@ -63,6 +62,14 @@ namespace Questor.Tests.Components
             project.AddComponent(pipeline);
             Assert.True(project.CreateLink(source, pipeline) && project.CreateLink(pipeline, sink));
             sink.ApplyChanges();
+            return pipeline;
+        }
+
+        [Fact]
+        public void AWeightCoatedPipelinePricesItsWeightCoatAndItsDesignTakesItsEndsHours()
+        {
+            // Weight coating ticked on its input sheet.
+            Pipeline pipeline = NewLinkedPipeline();
             QValue weightCoat = ((IQTechnicalEngine)pipeline).Properties["WeightCoatYN"];
             weightCoat.IsLocked = true;
             weightCoat.ForceParse(true);
@@ -82,19 +89,8 @@ namespace Questor.Tests.Components
         [Fact]
         public void ThePipelinesVesselsAreMobilisedForTheDaysTheirDataGives()
         {
-            // A pipeline added on a source-to-sink link as frmPipeline adds it, with its installation vessels.
-            JetDBReader.SetJetOffshoreCostDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OffCostNorthSea.qfc"));
-            ProductionProfile profile = new RalnoTo.Questor.Domain.Factory.ProductionProfileFactory().Create();
-            profile.Properties["OffOn"].Parse(true);
-            var project = new QFieldDevProject("Field", profile);
-            QFieldDevComponent source = Domain.ProjectCostsTests.Place(project, ComponentType.SOURCE);
-            QFieldDevComponent sink = Domain.ProjectCostsTests.Place(project, ComponentType.SINK);
-            var pipeline = (Pipeline)DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", project, "");
-            pipeline.CalculationOn();
-            project.AddComponent(pipeline);
-            Assert.True(project.CreateLink(source, pipeline) && project.CreateLink(pipeline, sink));
-            sink.ApplyChanges();
-            // A 600 km line of the 2 in pipe sized for no flow takes two trips of pipe, the lay vessel brings one out and a pipe barge the other.
+            Pipeline pipeline = NewLinkedPipeline();
+            // A 600 km line of the 2 in pipe sized for no flow keeps the lay vessel and the supply vessel at work.
             QValue length = ((IQTechnicalEngine)pipeline).Properties["Length"];
             length.IsLocked = true;
             length.ForceParse(600.0, QUnitID.Length_Kilometres);
@@ -113,18 +109,7 @@ namespace Questor.Tests.Components
         [Fact]
         public void APipelinesScrapSteelForItsDecommissioningWeighsWhatItsLinePipeWeighs()
         {
-            // A pipeline added on a source-to-sink link as frmPipeline adds it.
-            JetDBReader.SetJetOffshoreCostDBReader(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CostData", "OffCostNorthSea.qfc"));
-            ProductionProfile profile = new RalnoTo.Questor.Domain.Factory.ProductionProfileFactory().Create();
-            profile.Properties["OffOn"].Parse(true);
-            var project = new QFieldDevProject("Field", profile);
-            QFieldDevComponent source = Domain.ProjectCostsTests.Place(project, ComponentType.SOURCE);
-            QFieldDevComponent sink = Domain.ProjectCostsTests.Place(project, ComponentType.SINK);
-            var pipeline = (Pipeline)DomainManager.Instance().CreateComponent(ComponentType.PIPELINE, "Offshore pipeline  1", project, "");
-            pipeline.CalculationOn();
-            project.AddComponent(pipeline);
-            Assert.True(project.CreateLink(source, pipeline) && project.CreateLink(pipeline, sink));
-            sink.ApplyChanges();
+            Pipeline pipeline = NewLinkedPipeline();
             pipeline.ApplyChanges();
 
             QProperties line = ((IQTechnicalEngine)pipeline).Properties;
