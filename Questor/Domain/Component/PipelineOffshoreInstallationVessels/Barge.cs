@@ -13,9 +13,6 @@ namespace RalnoTo.Questor.Domain.Component.PipelineOffshoreInstallationVessels
 
         public override VesselSize WeatherDowntimeVesselSize => VesselSize.Small;
 
-        /// <summary>
-        /// The value is requested in hours, but the property name says days.
-        /// </summary>
         protected override double MobDemobDuration_days => TechnicalDatabase.GetItem(DataItem.ADDNLBargeMobilisation, QUnitID.Time_Days);
 
         protected override tblShoreApproachBeachVesselDuration ShoreApproachColumnBeach => tblShoreApproachBeachVesselDuration.Barge;
