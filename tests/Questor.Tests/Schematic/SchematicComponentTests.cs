@@ -885,11 +885,7 @@ namespace Questor.Tests.Schematic
             _project = Reports.OnshoreReportsTests.NewPermianProject();
             // As schMain_AddNodeFinished places it, LNG processing ticked on the toolbar's menu (ModifyNewLNGRegasOnshore):
             // the pumps take the processed LNG.
-            var regas = (LngRegasOnshore)DomainManager.Instance().CreateComponent(ComponentType.LNGREGASONSHORE, _project.NextComponentID(ComponentType.LNGREGASONSHORE), _project, "");
-            regas.FunctionLngProcessing = true;
-            regas.CalculationOn();
-            _project.AddComponent(regas);
-            regas.ApplyChanges();
+            var regas = (LngRegasOnshore)Domain.ProjectCostsTests.Place(_project, ComponentType.LNGREGASONSHORE, c => ((LngRegasOnshore)c).FunctionLngProcessing = true);
 
             // Placed with its default inputs it costs millions.
             Assert.InRange(Total(regas), 1e6, 1e9);
@@ -914,11 +910,7 @@ namespace Questor.Tests.Schematic
         {
             _project = Reports.OnshoreReportsTests.NewPermianProject();
             // As schMain_AddNodeFinished places it, marine infrastructure ticked on the toolbar's menu.
-            var regas = (LngRegasOnshore)DomainManager.Instance().CreateComponent(ComponentType.LNGREGASONSHORE, _project.NextComponentID(ComponentType.LNGREGASONSHORE), _project, "");
-            regas.FunctionMarineInfrastructure = true;
-            regas.CalculationOn();
-            _project.AddComponent(regas);
-            regas.ApplyChanges();
+            var regas = (LngRegasOnshore)Domain.ProjectCostsTests.Place(_project, ComponentType.LNGREGASONSHORE, c => ((LngRegasOnshore)c).FunctionMarineInfrastructure = true);
 
             var marine = regas.MarineInfrastructure;
             double perLine_m3d = marine.UnloadingRate.ToDouble(QUnitID.Liquid_volume_flow_Cubic_metres_per_day)
@@ -947,11 +939,7 @@ namespace Questor.Tests.Schematic
             ProductionProfile profile = NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", cost);
             _project = dm.CreateProjectFromConcept(ConceptDetails.GetDefaultConcept(profile, false), profile);
             // As schMain_AddNodeFinished places it, LNG processing ticked on the toolbar's menu.
-            var regas = (LngRegasOnshore)dm.CreateComponent(ComponentType.LNGREGASONSHORE, _project.NextComponentID(ComponentType.LNGREGASONSHORE), _project, "");
-            regas.FunctionLngProcessing = true;
-            regas.CalculationOn();
-            _project.AddComponent(regas);
-            regas.ApplyChanges();
+            var regas = (LngRegasOnshore)Domain.ProjectCostsTests.Place(_project, ComponentType.LNGREGASONSHORE, c => ((LngRegasOnshore)c).FunctionLngProcessing = true);
 
             var deethaniser = regas.LngProcessing.Deethaniser;
             QProperties p = ((IQTechnicalEngine)deethaniser).Properties;
