@@ -76,11 +76,13 @@ namespace Questor.Tests.Components
         /// <summary>
         /// On the oil processing form a mixer inserted on the link between the first two pieces of
         /// equipment, as its Insert mixer button does: the processing recalculates, and the mixer's
-        /// streamlet source takes the arrival pressure.
+        /// streamlet source is generated from the host's arrival conditions, so it takes the arrival
+        /// pressure and carries and shows the oil and water of the host's inlet.
         /// </summary>
         [Fact]
-        public void AMixerInsertedOnTheOilProcessingFormCalculatesItsStreamletSource()
+        public void AMixerInsertedOnTheOilProcessingFormCalculatesItsStreamletSourceFromTheHostsInlet()
         {
+            const QUnitID m3PerSecond = QUnitID.Liquid_volume_flow_Cubic_metres_per_second;
             ProductionFacility facility = NewFacility();
             OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
             QFieldDevSubComponent[] main = oilProcessing.GetMainProcessingEquipment().ToArray();
@@ -89,25 +91,9 @@ namespace Questor.Tests.Components
             var mixer = (OilProcessingMixer)oilProcessing.InsertComponent(OilProcessing.OilProcessingSubComponentTypes.Mixer, main[0], main[1], OilProcessingEquipmentAdapter.GetOilStream(main[0]));
             oilProcessing.CalculateMeOnly();
 
-            Assert.True(mixer.StreamletSource.Pressure > 1);
-            Assert.Equal(mixer.StreamletSource.Pressure, ((IQTechnicalEngine)mixer).Properties[OilProcessingMixer.PropertyName.StreamletSource_Pressure].ToDouble(QUnitID.Pressure_Bars_absolute), 6);
-        }
-
-        /// <summary>
-        /// A mixer inserted on the oil processing form: its streamlet source is generated from the
-        /// host's arrival flows, so it carries and shows the oil and water of the host's inlet.
-        /// </summary>
-        [Fact]
-        public void AMixersStreamletSourceCarriesAndShowsTheOilAndWaterOfTheHostsInlet()
-        {
-            const QUnitID m3PerSecond = QUnitID.Liquid_volume_flow_Cubic_metres_per_second;
-            ProductionFacility facility = NewFacility();
-            OilProcessing oilProcessing = (OilProcessing)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing);
-            QFieldDevSubComponent[] main = oilProcessing.GetMainProcessingEquipment().ToArray();
-            var mixer = (OilProcessingMixer)oilProcessing.InsertComponent(OilProcessing.OilProcessingSubComponentTypes.Mixer, main[0], main[1], OilProcessingEquipmentAdapter.GetOilStream(main[0]));
-            oilProcessing.CalculateMeOnly();
-
             QProperties inlet = ((IQTechnicalEngine)oilProcessing).Properties, source = ((IQTechnicalEngine)mixer).Properties;
+            Assert.True(mixer.StreamletSource.Pressure > 1);
+            Assert.Equal(mixer.StreamletSource.Pressure, source[OilProcessingMixer.PropertyName.StreamletSource_Pressure].ToDouble(QUnitID.Pressure_Bars_absolute), 6);
             Assert.True(inlet["InletWaterFlow"].ToDouble(m3PerSecond) > 0);
             Assert.Equal(inlet["InletWaterFlow"].ToDouble(m3PerSecond), mixer.StreamletSource.WaterVolumeFlow, 9);
             Assert.Equal(inlet["InletOilFlow"].ToDouble(m3PerSecond), mixer.StreamletSource.HCVolumeFlow, 9);
