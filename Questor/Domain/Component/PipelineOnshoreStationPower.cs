@@ -458,6 +458,7 @@ namespace RalnoTo.Questor.Domain.Component
             /// <summary>
             /// The liquid pumping
             /// </summary>
+            [QValueDefinition(nameof(LiquidPumping), "Liquid pumping", QValueType.Real, QUnitCategoryID.PowerLarge)]
             [PowerValidator(50000.0)]
             public const string LiquidPumping = "LiquidPumping";
 

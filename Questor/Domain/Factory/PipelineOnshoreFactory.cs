@@ -86,14 +86,10 @@ namespace RalnoTo.Questor.Domain.Factory
 
             double IPipelineOnshoreAdapter.Elevation_m => 
                 Project.FieldDevProfile.Properties["Elevation"].ToDouble(QUnitID.Length_Metres);
-            /// <summary>
-            /// The temperatures are read with a temperature-difference unit rather than an absolute
-            /// one. Changing the unit ID would alter how the values are converted.
-            /// </summary>
             double IPipelineOnshoreAdapter.MinAmbientAirTemperature_degC => 
-                Project.FieldDevProfile.Properties["MinMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_delta_Degrees_Centigrade);
+                Project.FieldDevProfile.Properties["MinMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             double IPipelineOnshoreAdapter.MaxAmbientAirTemperature_degC =>
-                Project.FieldDevProfile.Properties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_delta_Degrees_Centigrade);
+                Project.FieldDevProfile.Properties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         }       
 
         /// <summary>
