@@ -32,7 +32,7 @@ namespace RalnoTo.Questor.Domain.Component
 
         /// <summary>
         /// Creates one Double property for each QValue member of the interface. Each property is
-        /// keyed by its PropertyName constant and set to 0 in watts.
+        /// keyed by its PropertyName constant and set to 0 in watts, the ambient temperature to 0 °C.
         /// </summary>
         private void CreateDefaultProperties()
         {
@@ -51,7 +51,7 @@ namespace RalnoTo.Questor.Domain.Component
             _Defaults.CreateProperty(PropertyName.ControlsAndComms, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
             _Defaults.CreateProperty(PropertyName.Utilities, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
             _Defaults.CreateProperty(PropertyName.GasCompressionDeratingFactor, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
-            _Defaults.CreateProperty(PropertyName.AmbientTemperature, QValueType.Real, QUnitCategoryID.PowerSmall).Parse((Double)0, QUnitID.Mechanical_power_Watts);
+            _Defaults.CreateProperty(PropertyName.AmbientTemperature, QValueType.Real, QUnitCategoryID.Temperature).Parse((Double)0, QUnitID.Temperature_Degrees_Centigrade);
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
@@ -8,7 +9,8 @@ using Xunit;
 namespace Questor.Tests.Components
 {
     /// <summary>
-    /// The power of the onshore components: an onshore pipeline station's demand and generation.
+    /// The power of the onshore components: an onshore pipeline station's demand and generation, and
+    /// a production facility's power generation.
     /// </summary>
     [Collection("Unit database")]
     public class OnshorePowerTests
@@ -41,6 +43,27 @@ namespace Questor.Tests.Components
             QProperties generation = ((IQTechnicalEngine)station.Power.GenerationAndDistribution).Properties;
             Assert.Equal(project.FieldDevProfile.Properties["MaxMonthlyAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
                 generation["DeratingAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade), 6);
+        }
+
+        /// <summary>
+        /// A production facility's power generation made by its public constructor, with no adapter
+        /// from its facility, calculates on its default adapter: no demand, derated at 0 °C.
+        /// </summary>
+        [Fact]
+        public void APowerGenerationOnItsDefaultAdapterCalculates()
+        {
+            DomainManager.Instance().ResetDatabases();
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+            DomainManager.Instance().SetOnshoreTechnicalDatabase(Path.Combine(dir, "TechData", "OnTechNorthAmerica.qnt"));
+            DomainManager.Instance().SetOnshoreCostDatabase(Path.Combine(dir, "CostData", "OnCostNorthAmerica.qnc"));
+
+            var powerGeneration = new ProductionFacilityPowerGeneration("Power generation");
+            ((IQTechnicalEngine)powerGeneration).Calculate();
+
+            Assert.Equal(0.0, ((IQTechnicalEngine)powerGeneration).Properties["RequirementTotalDemand"].ToDouble(QUnitID.Mechanical_power_Kilowatts));
+            QProperties generation = ((IQTechnicalEngine)powerGeneration.PowerGenerationAndDistribution).Properties;
+            Assert.Equal(0.0, generation["DeratingAmbientTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade), 6);
         }
     }
 }
