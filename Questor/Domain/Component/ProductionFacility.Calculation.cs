@@ -351,7 +351,7 @@ namespace RalnoTo.Questor.Domain.Component
             {
                 bool terminalDownstream = CheckDownstreamNeighbouringComponent(FlowType.Oil, ComponentType.ONSHOREPIPE);
                 bool terminalUpstreamOfPP = CheckDownstreamNeighbouringComponent(FlowType.Oil, ComponentType.ONSHORETERMFAC);
-                bool stabilisedSinkUpstreamOfPP = !CheckDownstreamSinksForType(FlowType.Oil, OnshoreSinkTypes.StabilisedSink);
+                bool stabilisedSinkUpstreamOfPP = CheckDownstreamSinksForType(FlowType.Oil, OnshoreSinkTypes.StabilisedSink);
 
                 if (terminalDownstream || stabilisedSinkUpstreamOfPP || terminalUpstreamOfPP)
                 {

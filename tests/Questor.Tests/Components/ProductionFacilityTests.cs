@@ -2,6 +2,7 @@ using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
 using Xunit;
 
@@ -15,11 +16,33 @@ namespace Questor.Tests.Components
     public class ProductionFacilityTests
     {
         /// <summary>File > New, onshore oil in the Permian, behind its licence line (see NewProjectTests): its facility.</summary>
-        private static ProductionFacility NewFacility()
+        private static ProductionFacility NewFacility() => NewProject().ComponentsSorted.OfType<ProductionFacility>().Single();
+
+        /// <summary>File > New, onshore oil in the Permian: its facility exports its oil by a line to a terminal.</summary>
+        private static QFieldDevProject NewProject()
         {
             DomainManager.Instance().ResetDatabases();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            return Schematic.NewProjectTests.NewDefaultOnshoreProject().ComponentsSorted.OfType<ProductionFacility>().Single();
+            return Schematic.NewProjectTests.NewDefaultOnshoreProject();
+        }
+
+        /// <summary>
+        /// A second facility placed on the schematic as schMain_AddNodeFinished places it, with no
+        /// oil line: its oil processing takes the live export concept, while the first facility, whose
+        /// oil line runs to the terminal, keeps the partially stabilised one.
+        /// </summary>
+        [Fact]
+        public void AFacilityWithNoOilLineTakesTheLiveExportConcept()
+        {
+            QFieldDevProject project = NewProject();
+            ProductionFacility first = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            var placed = (ProductionFacility)Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREPRODFAC, c => ((ProductionFacility)c).FunctionProduction = true);
+            project.CalculateAll();
+            int Concept(ProductionFacility facility) =>
+                ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing)).Properties["SelectedConfiguration"].ToInt();
+
+            Assert.Equal((int)OilProcessingConceptSelector.Concepts.PartiallyStabilised, Concept(first));
+            Assert.Equal((int)OilProcessingConceptSelector.Concepts.LiveExport, Concept(placed));
         }
 
         [Fact]
