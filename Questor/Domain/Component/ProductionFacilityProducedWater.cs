@@ -449,6 +449,10 @@ namespace RalnoTo.Questor.Domain.Component
                     valuesRecalculated = CalculateDesignCapacity(ValueToRecalculate);
                     break;
 
+                case PropertyName.DischargeConcentration:
+                    valuesRecalculated = CalculateDischargeConcentration(ValueToRecalculate);
+                    break;
+
                 case PropertyName.SpecificationConcentration:
                     valuesRecalculated = CalculateSpecificationConcentration(ValueToRecalculate);
                     break;

@@ -74,6 +74,30 @@ namespace Questor.Tests.Components
             Assert.True(steelwork > bulks.CalculateBulks(facility, BulkType.Steelwork));
         }
 
+        /// <summary>
+        /// The produced water's oil in discharged water set above the residual oil specification, locked as
+        /// a typed value is and recalculated as a sub-component form recalculates what it edits: the
+        /// induced gas flotation unit is selected and weighs into the total.
+        /// </summary>
+        [Fact]
+        public void OilInDischargedWaterTypedAboveTheSpecificationSelectsTheGasFlotationUnit()
+        {
+            const QUnitID ppm = QUnitID.Liquid_concentration_parts_per_million;
+            var water = (ProductionFacilityProducedWater)NewFacility().GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProducedWater);
+            QProperties properties = ((IQTechnicalEngine)water).Properties;
+            double weight = properties[ProductionFacilityProducedWater.PropertyName.TotalWeight].ToDouble(QUnitID.Mass_Tonnes);
+            Assert.False(properties[ProductionFacilityProducedWater.PropertyName.IsGasFlotationUnitSelected].ToBoolean());
+
+            QValue discharge = properties[ProductionFacilityProducedWater.PropertyName.DischargeConcentration];
+            discharge.IsLocked = true;
+            discharge.ForceParse(properties[ProductionFacilityProducedWater.PropertyName.SpecificationConcentration].ToDouble(ppm) + 20.0, ppm);
+            water.Recalculate(discharge);
+
+            Assert.True(properties[ProductionFacilityProducedWater.PropertyName.IsGasFlotationUnitSelected].ToBoolean());
+            Assert.True(properties[ProductionFacilityProducedWater.PropertyName.GasFlotationUnitWeightPerTrain].ToDouble(QUnitID.Mass_Tonnes) > 0);
+            Assert.True(properties[ProductionFacilityProducedWater.PropertyName.TotalWeight].ToDouble(QUnitID.Mass_Tonnes) > weight);
+        }
+
         [Fact]
         public void AWellStreamTypedOnTheFluidCapacitiesFormSizesTheFacility()
         {
