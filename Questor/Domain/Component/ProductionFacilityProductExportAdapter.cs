@@ -122,10 +122,10 @@ namespace RalnoTo.Questor.Domain.Component
                 else
                     minAmbientTemp_C = qvMinMonthlyAmbientTemperatureDegC.ToDouble(QUnitID.Temperature_Degrees_Centigrade);
 
-                // Water-only export always raises the minimum to 2 °C. Oil-and-water export raises
-                // it only when it is below 2 °C. For example, -5 °C becomes 2 °C, and 10 °C with
-                // water-only export also becomes 2 °C.
-                if (WaterOnly || (OilAndWater && minAmbientTemp_C < 2))
+                // Water-only export (a water line and no oil export) always sets the minimum to
+                // 2 °C. Oil-and-water export raises it only when it is below 2 °C. For example,
+                // -5 °C becomes 2 °C, and 10 °C with water-only export also becomes 2 °C.
+                if ((WaterOnly && ImportRateOil_Mbbld == 0) || (OilAndWater && minAmbientTemp_C < 2))
                     minAmbientTemp_C = 2;
 
                 return minAmbientTemp_C;

@@ -45,6 +45,29 @@ namespace Questor.Tests.Components
             Assert.Equal((int)OilProcessingConceptSelector.Concepts.LiveExport, Concept(placed));
         }
 
+        /// <summary>
+        /// A warm site (15 degC typed as the minimum ambient temperature on the project defaults) whose
+        /// facility also sends its water out by a line of its own beside the oil line: the oil export
+        /// line is sized at the site's minimum ambient, not at the 2 degC of a water-only export.
+        /// </summary>
+        [Fact]
+        public void AWaterLineBesideTheOilLineLeavesTheOilLineAtTheSitesMinimumAmbient()
+        {
+            const QUnitID degC = QUnitID.Temperature_Degrees_Centigrade;
+            QFieldDevProject project = NewProject();
+            ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            QValue minimum = project.FieldDevProfile.Properties["MinMonthlyAmbientTemperature"];
+            minimum.Parse(15.0, degC);
+            minimum.IsLocked = true;
+            var water = Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREPIPE, c => ((PipelineOnshore)c).SetFlowType((int)RalnoTo.Questor.Domain.Component.PipeSize.FlowType.Water));
+            Assert.True(project.CreateLink(facility, water));
+            project.CalculateAll();
+
+            QProperties export = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductExport)).Properties;
+            Assert.True(export["Water_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) > 0);
+            Assert.Equal(15.0, export["OilExportPipeline_Temperature"].ToDouble(degC), 6);
+        }
+
         [Fact]
         public void TheEquipmentRowsWeighTheirPartsAndTheBulksCarryThem()
         {
