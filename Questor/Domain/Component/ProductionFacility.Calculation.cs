@@ -784,7 +784,7 @@ namespace RalnoTo.Questor.Domain.Component
             double totalElectricalLoad = 0.0;
             if (IsWaterInjectionElectricallyWithoutVFDDriven)
             {
-                var designElectricalLoad = ((IQTechnicalEngine)WaterInjection).Properties[ProductionFacilityWaterInjection.PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                var designElectricalLoad = ((IQTechnicalEngine)WaterInjection).Properties[ProductionFacilityWaterInjection.PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 totalElectricalLoad = CalculateTotalElectricalPowerLoad_MW(designElectricalLoad);
             }
             return totalElectricalLoad;
@@ -795,7 +795,7 @@ namespace RalnoTo.Questor.Domain.Component
             double totalElectricalLoad = 0.0;
             if (IsWaterInjectionElectricallyVFDDriven)
             {
-                var designElectricalLoad = ((IQTechnicalEngine)WaterInjection).Properties[ProductionFacilityWaterInjection.PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+                var designElectricalLoad = ((IQTechnicalEngine)WaterInjection).Properties[ProductionFacilityWaterInjection.PropertyName.PumpDuty].ToDouble(QUnitID.Mechanical_power_Megawatts);
                 totalElectricalLoad = CalculateTotalElectricalPowerLoad_MW(designElectricalLoad);
             }
             return totalElectricalLoad;
