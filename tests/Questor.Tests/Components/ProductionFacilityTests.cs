@@ -2,6 +2,7 @@ using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain;
 using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Project;
 using RalnoTo.Questor.QuestorShared;
 using Xunit;
 
@@ -15,11 +16,56 @@ namespace Questor.Tests.Components
     public class ProductionFacilityTests
     {
         /// <summary>File > New, onshore oil in the Permian, behind its licence line (see NewProjectTests): its facility.</summary>
-        private static ProductionFacility NewFacility()
+        private static ProductionFacility NewFacility() => NewProject().ComponentsSorted.OfType<ProductionFacility>().Single();
+
+        /// <summary>File > New, onshore oil in the Permian: its facility exports its oil by a line to a terminal.</summary>
+        private static QFieldDevProject NewProject()
         {
             DomainManager.Instance().ResetDatabases();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            return Schematic.NewProjectTests.NewDefaultOnshoreProject().ComponentsSorted.OfType<ProductionFacility>().Single();
+            return Schematic.NewProjectTests.NewDefaultOnshoreProject();
+        }
+
+        /// <summary>
+        /// A second facility placed on the schematic as schMain_AddNodeFinished places it, with no
+        /// oil line: its oil processing takes the live export concept, while the first facility, whose
+        /// oil line runs to the terminal, keeps the partially stabilised one.
+        /// </summary>
+        [Fact]
+        public void AFacilityWithNoOilLineTakesTheLiveExportConcept()
+        {
+            QFieldDevProject project = NewProject();
+            ProductionFacility first = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            var placed = (ProductionFacility)Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREPRODFAC, c => ((ProductionFacility)c).FunctionProduction = true);
+            project.CalculateAll();
+            int Concept(ProductionFacility facility) =>
+                ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.OilProcessing)).Properties["SelectedConfiguration"].ToInt();
+
+            Assert.Equal((int)OilProcessingConceptSelector.Concepts.PartiallyStabilised, Concept(first));
+            Assert.Equal((int)OilProcessingConceptSelector.Concepts.LiveExport, Concept(placed));
+        }
+
+        /// <summary>
+        /// A warm site (15 degC typed as the minimum ambient temperature on the project defaults) whose
+        /// facility also sends its water out by a line of its own beside the oil line: the oil export
+        /// line is sized at the site's minimum ambient, not at the 2 degC of a water-only export.
+        /// </summary>
+        [Fact]
+        public void AWaterLineBesideTheOilLineLeavesTheOilLineAtTheSitesMinimumAmbient()
+        {
+            const QUnitID degC = QUnitID.Temperature_Degrees_Centigrade;
+            QFieldDevProject project = NewProject();
+            ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            QValue minimum = project.FieldDevProfile.Properties["MinMonthlyAmbientTemperature"];
+            minimum.Parse(15.0, degC);
+            minimum.IsLocked = true;
+            var water = Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREPIPE, c => ((PipelineOnshore)c).SetFlowType((int)RalnoTo.Questor.Domain.Component.PipeSize.FlowType.Water));
+            Assert.True(project.CreateLink(facility, water));
+            project.CalculateAll();
+
+            QProperties export = ((IQTechnicalEngine)facility.GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProductExport)).Properties;
+            Assert.True(export["Water_ExportRate"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) > 0);
+            Assert.Equal(15.0, export["OilExportPipeline_Temperature"].ToDouble(degC), 6);
         }
 
         [Fact]
@@ -49,6 +95,30 @@ namespace Questor.Tests.Components
             Assert.Equal(steelwork, sheet.ReturnQCostValue("MatSteelwork").Quantity, 0);
             separation.Quantity = producedWater.Quantity = 0;
             Assert.True(steelwork > bulks.CalculateBulks(facility, BulkType.Steelwork));
+        }
+
+        /// <summary>
+        /// The produced water's oil in discharged water set above the residual oil specification, locked as
+        /// a typed value is and recalculated as a sub-component form recalculates what it edits: the
+        /// induced gas flotation unit is selected and weighs into the total.
+        /// </summary>
+        [Fact]
+        public void OilInDischargedWaterTypedAboveTheSpecificationSelectsTheGasFlotationUnit()
+        {
+            const QUnitID ppm = QUnitID.Liquid_concentration_parts_per_million;
+            var water = (ProductionFacilityProducedWater)NewFacility().GetSubComponent(ProductionFacility.ProductionFacilitySubComponent.ProducedWater);
+            QProperties properties = ((IQTechnicalEngine)water).Properties;
+            double weight = properties[ProductionFacilityProducedWater.PropertyName.TotalWeight].ToDouble(QUnitID.Mass_Tonnes);
+            Assert.False(properties[ProductionFacilityProducedWater.PropertyName.IsGasFlotationUnitSelected].ToBoolean());
+
+            QValue discharge = properties[ProductionFacilityProducedWater.PropertyName.DischargeConcentration];
+            discharge.IsLocked = true;
+            discharge.ForceParse(properties[ProductionFacilityProducedWater.PropertyName.SpecificationConcentration].ToDouble(ppm) + 20.0, ppm);
+            water.Recalculate(discharge);
+
+            Assert.True(properties[ProductionFacilityProducedWater.PropertyName.IsGasFlotationUnitSelected].ToBoolean());
+            Assert.True(properties[ProductionFacilityProducedWater.PropertyName.GasFlotationUnitWeightPerTrain].ToDouble(QUnitID.Mass_Tonnes) > 0);
+            Assert.True(properties[ProductionFacilityProducedWater.PropertyName.TotalWeight].ToDouble(QUnitID.Mass_Tonnes) > weight);
         }
 
         [Fact]
