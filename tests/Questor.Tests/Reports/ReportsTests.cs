@@ -151,6 +151,16 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void TheLngLiquefactionDecommissioningSummaryIsBuilt()
+        {
+            // Reports > LNG liquefaction decommissioning cost summary, and its sheet in the Excel export,
+            // of a project on the onshore cost database.
+            JetDBReader.SetJetOnshoreCostDBReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CostData", "OnCostNorthAmerica.qnc"));
+            SheetView summary = new QCostSheet().CreateCostSummaryWorksheet(_project, ReportTemplateType.LngLiquefactionDecommissioningSummary);
+            Assert.Equal("LNG LIQUEFACTION DECOMMISSIONING COST SUMMARY", summary.Cells[1, 1].Text);
+        }
+
+        [Fact]
         public void TheWorkbookHoldsTheCostSummary()
         {
             // ExportSelectionToExcel with the cost summary chosen in the wizard.

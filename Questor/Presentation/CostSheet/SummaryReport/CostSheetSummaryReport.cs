@@ -106,6 +106,7 @@ namespace RalnoTo.Questor.Presentation.CostSheet.SummaryReport {
 				case ReportTemplateType.LngLiquefactionDecommissioningSummary:
 					_decomm = true;
 					_lngLiquefaction = true;
+					_sheet = CreateReportTemplate(qproject, new OnshoreDecommissioningSummaryReport());
 					break;
 				case ReportTemplateType.OverallDecommissioningSummary:
 					_decomm = true;
