@@ -622,6 +622,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 							case QCostValue.QCostValueType.QuantityOnly:
 								_sections[section].Quantities.Add(qcv.Quantity);
 								_sections[section].QuantitiesLocked.Add(qcv.LockQuantity);
+								_sections[section].UnitRates.Add(0);
+								_sections[section].UnitRatesLocked.Add(false);
 								_sections[section].TreatAsBoolean.Add(false);
 								_sections[section].RoundToDP.Add(qcvalChild.RoundToDP);
 								break;
@@ -648,8 +650,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
 								break;
 						}
 
-						if (qcv.Type == QCostValue.QCostValueType.CostOnly)
-							_sections[section].CostValuesLocked.Add(qcv.LockTotal);
+						_sections[section].CostValuesLocked.Add(qcv.LockTotal);
 						_sections[section].CostValues.Add(qcv.CostValue);
 						_sections[section].CostValueTypes.Add(qcv.Type);
 						if (qcv.QuantityUnitCategoryID != QUnitCategoryID.Dimensionless)
