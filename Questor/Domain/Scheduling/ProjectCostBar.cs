@@ -194,6 +194,10 @@ namespace RalnoTo.Questor.Domain.Scheduling
             // from the earliest start.
             if (oldStart == start && oldStart != min)
                 return;
+            // When not forcing, every item moves by the offset from min, the earliest unlocked
+            // start, so the earliest unlocked item lands on the new start.
+            if (!force)
+                oldStart = Math.Max(min, oldStart);
             foreach (ProjectCostItemBar item in ItemBars)
             {
                 int dist = item.BarActivity.Distribution.ToInt();
@@ -214,10 +218,6 @@ namespace RalnoTo.Questor.Domain.Scheduling
                 }
                 else
                     itemEnd = start + item.BarActivity.End.ToDouble() - oldStart;
-                // When not forcing, oldStart is raised to at least min after the first item, which
-                // changes the offset for the items that follow.
-                if (!force)
-                    oldStart = Math.Max(min, oldStart);
                 if (force)
                 {
                     item.BarActivity.Start.ForceParse(itemStart);

@@ -1,4 +1,5 @@
 using System.Collections.Specialized;
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Scheduling;
@@ -90,6 +91,35 @@ namespace Questor.Tests.Schematic
 
             Assert.Equal(5.5, activity.Duration.ToDouble());
             Assert.Equal(15.5, activity.End.ToDouble());
+        }
+
+        [Fact]
+        public void ANewDevelopmentStartKeepsACostItemsLockedDuration()
+        {
+            // A project cost group as ScheduleDisplay builds it, its items at the phase start (100
+            // days); then the user locks a cost-based item's duration at 5 months and the other
+            // item's start at 50 days.
+            double phaseStart = 100.0;
+            double fiveMonths = CoreUnitDatabase.Convert(CoreUnitCategoryID.Time, QUnitID.Time_Months, QUnitID.Time_Days, 5.0);
+            var costBased = new ActivityValues(Activity.DistributionType.CBD);
+            var uniform = new ActivityValues(Activity.DistributionType.UNI);
+            var bar = new ProjectCostBar(null, 0, 0);
+            bar.ItemBars = new[] { costBased, uniform }.Select(a => new ProjectCostItemBar(a, bar, p => phaseStart, p => 400.0, PhaseTypes.Main)).ToArray();
+            bar.Recalculate();
+            costBased.Duration.Parse(5.0);
+            costBased.Duration.IsLocked = true;
+            costBased.End.Parse(100.0 + fiveMonths);
+            uniform.Start.Parse(50.0);
+            uniform.Start.IsLocked = true;
+            bar.Recalculate();
+
+            // RedrawStartOfCosts after the development start moves to 120 days.
+            phaseStart = 120.0;
+            bar.SetNewStart(phaseStart, false);
+
+            Assert.Equal(120.0, costBased.Start.ToDouble());
+            Assert.Equal(120.0 + fiveMonths, costBased.End.ToDouble(), 6);
+            Assert.Equal(50.0, uniform.Start.ToDouble());
         }
     }
 }
