@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -126,7 +127,8 @@ namespace RalnoTo.Questor.Presentation.CustomControl
             qvalchkAcidGas.QValue = QValues["AcidGas"];
             qvaltxtMaxAmbientTemp.QValue = QValues["MaxAmbientTemp"];
             qvalcboProductLoadingOil.UseEnumeration = true;
-            qvalcboProductLoadingOil.QValue = QValues["ProductLoadingOil"];
+            qvalcboProductLoadingOil.Items = new ListDictionary { { ProductTransportType.Road, "Road" }, { ProductTransportType.Pipeline, "Pipeline" } };
+            qvalcboProductLoadingOil.QValue = QValues["ExportMethodOil"];
             qvalchkIncreasedFoundation.QValue = QValues["IncreasedFoundation"];
             qvalchkWinterFacilities.QValue = QValues["WinterFacilities"];
 

@@ -2,6 +2,10 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Forms;
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Onshore;
+using RalnoTo.Questor.Presentation;
+using RalnoTo.Questor.Presentation.CustomControl;
 using RalnoTo.Questor.Presentation.QValueControls;
 using Xunit;
 
@@ -11,6 +15,7 @@ namespace Questor.Tests.Controls
     /// A QValueTextBox bound to a length, as the component dialogs use it: the user types into
     /// the edit box and the value behind it follows.
     /// </summary>
+    [Collection("Unit database")]
     public class QValueTextBoxTests
     {
         private const string _NegativeLengthText = "Length must not be negative.";
@@ -123,6 +128,21 @@ namespace Questor.Tests.Controls
 
                 control.ClearList();
                 Assert.Equal(500.0, length.ToDouble(QUnitID.Length_Metres), 6);
+            }
+        }
+
+        [Fact]
+        public void TheProductionFacilitySheetShowsTheOilLoadingAndStoresTheOnePicked()
+        {
+            // A new onshore oil project: its facility exports the oil through its pipeline to the terminal.
+            ProductionFacility facility = Schematic.NewProjectTests.NewDefaultOnshoreProject().ComponentsSorted.OfType<ProductionFacility>().Single();
+            using (var sheet = (QInputSheetProductionFacilities)ComponentUIFactory.GetComponentDetail(facility).InputSheet)
+            {
+                var control = (QValueComboBox)typeof(QInputSheetProductionFacilities).GetField("qvalcboProductLoadingOil", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(sheet);
+                Assert.Equal("Pipeline", control.SelectedText);
+
+                control.Controls.OfType<ComboBox>().Single().SelectedItem = "Road";
+                Assert.Equal(ProductTransportType.Road, facility.ExportMethodOil);
             }
         }
     }
