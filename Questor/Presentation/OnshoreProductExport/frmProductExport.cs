@@ -172,8 +172,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
                 }
                 else
                 {
-                    if (((ProductExport)_ProductExport).WaterExportMethod == ProductTransportType.Road)
-                        FlowrateValuesEditable = true;
+                    FlowrateValuesEditable = ((ProductExport)_ProductExport).WaterExportMethod == ProductTransportType.Road;
                 }
                 this.ProductExportWater.AllowExportPipelineLengthEdit = FlowrateValuesEditable;         
                 this.ProductExportWater.ComponentForSynchronisation = _ProductExport;
@@ -195,8 +194,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
                 }
                 else
                 {
-                    if (((ProductExport)_ProductExport).NGLExportMethod == ProductTransportType.Road)
-                        FlowrateValuesEditable = true;
+                    FlowrateValuesEditable = ((ProductExport)_ProductExport).NGLExportMethod == ProductTransportType.Road;
                 }
                 this.ProductExportNGL.AllowExportPipelineLengthEdit = FlowrateValuesEditable;         
 
@@ -219,8 +217,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
                 }
                 else
                 {
-                    if (((ProductExport)_ProductExport).LPGExportMethod == ProductTransportType.Road)
-                        FlowrateValuesEditable = true;
+                    FlowrateValuesEditable = ((ProductExport)_ProductExport).LPGExportMethod == ProductTransportType.Road;
                 }
                 this.ProductExportLPG.AllowExportPipelineLengthEdit = FlowrateValuesEditable;        
 
@@ -243,8 +240,7 @@ namespace RalnoTo.Questor.Presentation.OnshoreProductExport
                 }
                 else
                 {
-                    if (((ProductExport)_ProductExport).GasolineExportMethod == ProductTransportType.Road)
-                        FlowrateValuesEditable = true;
+                    FlowrateValuesEditable = ((ProductExport)_ProductExport).GasolineExportMethod == ProductTransportType.Road;
                 }
                 this.ProductExportGasoline.AllowExportPipelineLengthEdit = FlowrateValuesEditable;        
 

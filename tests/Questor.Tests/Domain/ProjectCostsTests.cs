@@ -894,6 +894,25 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void ATerminalsProductExportLetsNoNglPipelineLengthBeTypedWhereItsOilGoesByRoad()
+        {
+            Onshore();
+            var terminal = (Terminal)Place(ComponentType.ONSHORETERMFAC);
+            QProperties p = ((IQTechnicalEngine)terminal).Properties;
+            // Typed into the terminal's sheet: oil by road, NGL by pipeline.
+            p[Terminal.PropertyName.Liquid_CapacityOil].Parse(50.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            p[Terminal.PropertyName.Liquid_CapacityNGL].Parse(5.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            p[Terminal.PropertyName.Liquid_ExportMethodOil].Parse((int)RalnoTo.Questor.Onshore.ProductTransportType.Road);
+            p[Terminal.PropertyName.Liquid_ExportMethodNGL].Parse((int)RalnoTo.Questor.Onshore.ProductTransportType.Pipeline);
+
+            using (var form = new RalnoTo.Questor.Presentation.OnshoreProductExport.frmProductExport(terminal.ProductExport, terminal))
+            {
+                var ngl = (RalnoTo.Questor.Presentation.OnshoreProductExport.ProductExportPerProduct)form.GetType().GetField("ProductExportNGL", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Assert.False(ngl.AllowExportPipelineLengthEdit);
+            }
+        }
+
+        [Fact]
         public void ACombinedInvestmentProfilesDecommissioningWithAnLngRegasTerminalIsTheProjectsDecommissioning()
         {
             // A new onshore oil project with its default concept's components, to which an LNG regas terminal is added.
