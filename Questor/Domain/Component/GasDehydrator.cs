@@ -122,9 +122,8 @@ namespace RalnoTo.Questor.Domain.Component
         {
             // calc spec water rate as well as Dehydration dew point
             double Pbara = _qPropTE[PropertyName.PressureSpec].ToDouble(QUnitID.Pressure_Bars_absolute);
-            // Spec is forced to 1 before the switch, so the dewpoint branch runs. The water rate
-            // is derived from the dewpoint temperature and the spec pressure.
-            _qPropTE[PropertyName.Spec].Parse(1);
+            // A dewpoint spec (1) derives the water rate from the dewpoint temperature and the spec
+            // pressure; a water spec derives the dewpoint from the water rate.
             switch (_qPropTE[PropertyName.Spec].ToInt())
             {
                 case 1:
