@@ -217,7 +217,7 @@ namespace RalnoTo.Questor.Domain.Component
                         f = 1;
                         break;
                     case (int)ChemicalComponents.npentane:
-                        f = 1;
+                        f = 0.02;
                         break;
                 }
 

@@ -1,5 +1,6 @@
 using System.Linq;
 using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Core.Technical;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
 using Xunit;
@@ -7,7 +8,7 @@ using Xunit;
 namespace Questor.Tests.Components
 {
     /// <summary>
-    /// The gas processing units: the dehydrator's spec.
+    /// The gas processing units: the dehydrator's spec, the stabiliser's LPG and gasoline.
     /// </summary>
     [Collection("Unit database")]
     public class GasProcessingTests
@@ -36,6 +37,41 @@ namespace Questor.Tests.Components
             // The dewpoint at the 70 bara spec pressure holds that water: about -0.3 deg C.
             double dewpoint = p["DehydrationTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             Assert.Equal(water, GasDehydrator.GetWaterContent(70, dewpoint), 1);
+        }
+
+        /// <summary>A stabiliser fed a rich gas (mole weight 60) at 40 deg C and 8 bara, exporting LPG and gasoline.</summary>
+        private sealed class Condensate : IGasStabiliserAdapter
+        {
+            public GasStabiliser ChildComponent { set { } }
+            public QStream InputStream { get; } = new QStream(40, 8, 0.1, 60, 0, 0, 0, false);
+            public bool IsOilCase => false;
+            public bool GasolineExported => true;
+            public bool NGLExported => false;
+            public bool LPGExported => true;
+            public bool DeethaniserSet => false;
+            public bool CoolingSelected => false;
+            public double CoolingTemperature_degrees_centigrade => 40;
+            public double CondensateTemperature_degrees_centigrade => 40;
+            public double CondensateFlow_bbl_per_day => 0;
+            public double DeethaniserTemperature_degrees_centigrade => 40;
+            public double DeethaniserFlow_bbl_per_day => 0;
+        }
+
+        [Fact]
+        public void TheStabilisersGasolineCarriesTheLiquidsPentane()
+        {
+            var stabiliser = new GasStabiliser("Stabiliser", new Condensate());
+            ((IQTechnicalEngine)stabiliser).Calculate();
+            QStream liquid = stabiliser.OutputStream;
+            double Kg(ChemicalComponents c) => liquid.ChemicalLiquidMolFraction(c) * liquid.TotalMolarFlow * liquid.LiquidMoleFraction * liquid.ChemicalMolWeight(c);
+            double pentane = Kg(ChemicalComponents.npentane), hexane = Kg(ChemicalComponents.hexane);
+            Assert.True(pentane > 0);
+
+            // The LPG and the gasoline share the liquid; at most 2 % of its pentane goes with the LPG.
+            double lpg = stabiliser.GetOutputStream(GasStabiliser.OutputProcessStream.Stream8).LiquidMassFlow;
+            double gasoline = stabiliser.GetOutputStream(GasStabiliser.OutputProcessStream.Stream9).LiquidMassFlow;
+            Assert.Equal(liquid.LiquidMassFlow, lpg + gasoline, 6);
+            Assert.InRange(gasoline, hexane + 0.98 * pentane - 1e-9, liquid.LiquidMassFlow);
         }
     }
 }
