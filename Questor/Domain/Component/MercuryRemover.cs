@@ -55,7 +55,10 @@ namespace RalnoTo.Questor.Domain.Component
 
         public static class PropertyName
         {
+            [QValueDefinition("InletHg", "Inlet mercury", QValueType.Real, QUnitCategoryID.MercuryConcentrationGas)]
             public const string InletHg = "InletHg";
+
+            [QValueDefinition("Spec", "Mercury spec", QValueType.Real, QUnitCategoryID.MercuryConcentrationGas)]
             public const string Spec = "Spec";
 
             [QValueDefinition("NumberOfTrains", "Number of trains", QValueType.Integer)]
@@ -64,7 +67,7 @@ namespace RalnoTo.Questor.Domain.Component
             [QValueDefinition("DesignCapacityPerTrain", "Design cap/train", QValueType.Real, QUnitCategoryID.Dimensionless)]
             public const string DesignCapacityPerTrain = "DesignCapacityPerTrain";
 
-            [QValueDefinition("InletFlow", "Inlet flow", QValueType.Real, QUnitCategoryID.MassFlow)]
+            [QValueDefinition("InletFlow", "Inlet flow", QValueType.Real, QUnitCategoryID.GasStandardFlow)]
             public const string InletFlow = "InletFlow";
 
             [QValueDefinition("ProcessDescription", "Process", QValueType.Text, default(QUnitCategoryID))]
@@ -237,7 +240,7 @@ namespace RalnoTo.Questor.Domain.Component
         private QValueList CalculateInletFlow()
         {
             var inletFlow = _qPropTE[PropertyName.InletFlow];
-            inletFlow.Parse(Adapter.InputStream.GasEquivalentFlowMMScfperDay, QUnitID.Gas_standard_volume_Millions_standard_cubic_feet);
+            inletFlow.Parse(Adapter.InputStream.GasEquivalentFlowMMScfperDay, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             return new QValueList(inletFlow);
         }
 

@@ -8,7 +8,7 @@ using Xunit;
 namespace Questor.Tests.Components
 {
     /// <summary>
-    /// The gas processing units: the dehydrator's spec, the stabiliser's LPG and gasoline.
+    /// The gas processing units: the dehydrator's spec, the stabiliser's LPG and gasoline, the mercury removal's trains.
     /// </summary>
     [Collection("Unit database")]
     public class GasProcessingTests
@@ -72,6 +72,31 @@ namespace Questor.Tests.Components
             double gasoline = stabiliser.GetOutputStream(GasStabiliser.OutputProcessStream.Stream9).LiquidMassFlow;
             Assert.Equal(liquid.LiquidMassFlow, lpg + gasoline, 6);
             Assert.InRange(gasoline, hexane + 0.98 * pentane - 1e-9, liquid.LiquidMassFlow);
+        }
+
+        /// <summary>Some 500 MMscf/d of gas at 35 bara holding 100 ug/Nm3 of mercury, against a 1 ug/Nm3 spec.</summary>
+        private sealed class MercuryInlet : IMercuryRemoverAdapter
+        {
+            public double InletHg_ug_nm3 => 100;
+            public QStream InputStream { get; } = new QStream(40, 35, 6.9, 19, 0, 0, 0, false);
+            public int LifeCycle_yr => 5;
+            public double Spec_ug_nm3 => 1;
+            public double Onstream_day_yr => 350;
+        }
+
+        [Fact]
+        public void MercuryRemovalTakesItsInletFlowAndSplitsItOverItsTrains()
+        {
+            var remover = new MercuryRemover("Mercury removal", new MercuryInlet());
+            QProperties p = ((IQTechnicalEngine)remover).Properties;
+            ((IQTechnicalEngine)remover).Calculate();
+
+            double flow = remover.Adapter.InputStream.GasEquivalentFlowMMScfperDay;
+            Assert.InRange(flow, 400, 600);
+            Assert.Equal(flow, p["InletFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 6);
+            // 300 MMscf/d a train at 35 bara: two trains of 50 %.
+            Assert.Equal("2 x 50%", p["TrainsxDuty"].ToString());
+            Assert.True(remover.Weight_te > 0);
         }
     }
 }
