@@ -416,10 +416,10 @@ namespace RalnoTo.Questor.Domain.Component
             powerKW = regenerationPower;
             // Weights and areas are scaled by the train count. GlycolWeight below is the sum for
             // one train.
-            _qPropTE[PropertyName.SystemWeight].Parse(contactorWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
-            _qPropTE[PropertyName.ScrubberWeight].Parse(scrubberWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
-            _qPropTE[PropertyName.RegenerationWeight].Parse(regenerationWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
-            _qPropTE[PropertyName.GlycolWeight].Parse(regenerationWeight + contactorWeight + scrubberWeight, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.SystemWeight].Parse(contactorWeight * NumberOfTrains, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.ScrubberWeight].Parse(scrubberWeight * NumberOfTrains, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.RegenerationWeight].Parse(regenerationWeight * NumberOfTrains, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.GlycolWeight].Parse(regenerationWeight + contactorWeight + scrubberWeight, QUnitID.Mass_Tonnes);
             // The contactor area takes the column diameter times the train count.
             _qPropTE[PropertyName.ContactorArea].Parse(columnDiameter * NumberOfTrains, QUnitID.Area_Square_metre);
             _qPropTE[PropertyName.RegenerationArea].Parse(regenerationArea * NumberOfTrains, QUnitID.Area_Square_metre);
@@ -453,16 +453,16 @@ namespace RalnoTo.Questor.Domain.Component
             ADDehy(trainFlowMMscfd, trainFlow, adsorptionTime, regenerationTime, InputPressureBar, InputTemperatureC, coolerType, heaterType,
                 out systemWeight, out bedWeight, out regenerationWeight, out power, out absorberArea, out regenerationArea);
             powerKW = power;
-            _qPropTE[PropertyName.RegenerationWeight].Parse(regenerationWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
-            _qPropTE[PropertyName.SystemWeight].Parse(systemWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
-            _qPropTE[PropertyName.ScrubberWeight].Parse(scrubberWeight * NumberOfTrains, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.RegenerationWeight].Parse(regenerationWeight * NumberOfTrains, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.SystemWeight].Parse(systemWeight * NumberOfTrains, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.ScrubberWeight].Parse(scrubberWeight * NumberOfTrains, QUnitID.Mass_Tonnes);
             // The footprint is the diameter plus a 3 m access margin, squared.
             _qPropTE[PropertyName.ScrubberArea].Parse(Math.Pow(scrubberDiameter + 3, 2) * NumberOfTrains, QUnitID.Area_Square_metre);
             _qPropTE[PropertyName.MolSieveRegenerationArea].Parse(regenerationArea * NumberOfTrains, QUnitID.Area_Square_metre);
             _qPropTE[PropertyName.AdsorberArea].Parse(absorberArea * NumberOfTrains, QUnitID.Area_Square_metre);
             // The bed weight is for a single train and is not multiplied by the train count.
-            _qPropTE[PropertyName.MolSieveBedWeight].Parse(bedWeight, QUnitID.Mass_Kilograms);
-            _qPropTE[PropertyName.MolSieveVesselWeight].Parse(regenerationWeight + systemWeight + scrubberWeight, QUnitID.Mass_Kilograms);
+            _qPropTE[PropertyName.MolSieveBedWeight].Parse(bedWeight, QUnitID.Mass_Tonnes);
+            _qPropTE[PropertyName.MolSieveVesselWeight].Parse(regenerationWeight + systemWeight + scrubberWeight, QUnitID.Mass_Tonnes);
         }
 
         private void ADDehy(double TotalFlowMMSCFperDay, double FlowrateM3perS, double AD_Time, double RegenTime,
@@ -538,8 +538,8 @@ namespace RalnoTo.Questor.Domain.Component
             double regenerationDiameter = Math.Pow(36 * TotalFlowMMSCFperDay / 70.0, 0.5);
             double regenerationLength = 18 * TotalFlowMMSCFperDay / 70.0 / regenerationDiameter;
             RegenArea = Math.Pow(regenerationLength + 3, 2);
-            // The bed weight becomes kg only at this point. The volume and heat terms above use
-            // the figure before conversion.
+            // The bed weight, in kg above, is divided by 1000 into tonnes only at this point. The
+            // volume and heat terms above use the figure before conversion.
             MolSieveBedsWeight = CoreUnitDatabase.Convert(QUnitCategoryID.MassSmall, QUnitID.Mass_Grammes, QUnitID.Mass_Kilograms, MolSieveBedsWeight);
         }
 

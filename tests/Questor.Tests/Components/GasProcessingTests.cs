@@ -8,7 +8,7 @@ using Xunit;
 namespace Questor.Tests.Components
 {
     /// <summary>
-    /// The gas processing units: the dehydrator's spec, the stabiliser's LPG and gasoline, the mercury removal's trains.
+    /// The gas processing units: the dehydrator's spec and weight, the stabiliser's LPG and gasoline, the mercury removal's trains.
     /// </summary>
     [Collection("Unit database")]
     public class GasProcessingTests
@@ -37,6 +37,21 @@ namespace Questor.Tests.Components
             // The dewpoint at the 70 bara spec pressure holds that water: about -0.3 deg C.
             double dewpoint = p["DehydrationTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
             Assert.Equal(water, GasDehydrator.GetWaterContent(70, dewpoint), 1);
+        }
+
+        /// <summary>
+        /// The same topsides' glycol dehydration (a packed contactor some 1.6 m wide at 33.5 bara, and its regeneration
+        /// package) weighs tonnes in the gas processing's equipment weights, not kilograms.
+        /// </summary>
+        [Fact]
+        public void TheGlycolDehydrationWeighsTonnes()
+        {
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            GasProcessing gasProcessing = project.ComponentsSorted.OfType<Topside>().Single().SubProject.SubComponents.OfType<GasProcessing>().Single();
+            QProperties dehydrator = ((IQTechnicalEngine)gasProcessing.DehydratorUnit()).Properties;
+
+            Assert.InRange(dehydrator["SystemWeight"].ToDouble(QUnitID.Mass_Tonnes), 5, 50);
+            Assert.InRange(((IQTechnicalEngine)gasProcessing).Properties["DehyGlycolWeight"].ToDouble(QUnitID.Mass_Tonnes), 20, 200);
         }
 
         /// <summary>A stabiliser fed a rich gas (mole weight 60) at 40 deg C and 8 bara, exporting LPG and gasoline.</summary>
