@@ -408,7 +408,8 @@ namespace RalnoTo.Questor.Domain.Component
         private double CalculateOperatingTemperatureDegC()
         {
             const double temperatureRise_degK = 20;
-            double temperatureRise_degC = CoreUnitDatabase.Convert(QUnitCategoryID.Temperature, QUnitID.Temperature_Kelvin, QUnitID.Temperature_Degrees_Centigrade, temperatureRise_degK);
+            // A rise of 20 K is a rise of 20 degC; only absolute temperatures differ by 273.15.
+            double temperatureRise_degC = temperatureRise_degK;
             return this.Adapter.InputStream.Temperature + temperatureRise_degC;
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using Xunit;
@@ -47,6 +48,31 @@ namespace Questor.Tests.Components
             ((IQTechnicalEngine)co2).Calculate();
             Assert.False(co2.IsProcessingOccurring);
             Assert.Equal(0, co2.PowerRequirement_MW);
+        }
+
+        /// <summary>
+        /// A new offshore gas project, Project > Field level data CO2 content 20 %, and the topsides gas processing's
+        /// product spec set to pipeline gas (as its form's box does): the acid gas removal takes a CO2 membrane, whose
+        /// heater warms the feed 20 K and is sized.
+        /// </summary>
+        [Fact]
+        public void AMembraneForPipelineGasSizesItsHeater()
+        {
+            var project = Questor.Tests.Schematic.NewProjectTests.NewDefaultOffshoreProject(false);
+            QValue co2Content = project.FieldDevProfile.Properties["CO2Content"];
+            co2Content.Parse(20, QUnitID.Gas_concentration_Percentage);
+            co2Content.IsLocked = true;
+            project.CalculateAll();
+            GasProcessing gasProcessing = project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES).SubProject.SubComponents.OfType<GasProcessing>().Single();
+            QProperties p = ((IQTechnicalEngine)gasProcessing).Properties;
+            p["Concept"].Parse((int)GasProcessingConcepts.Pipeline);
+            p["Concept"].IsLocked = true;
+            gasProcessing.ChangeProductSpec();
+            gasProcessing.CalculateMeOnly();
+
+            Assert.True(p["CO2MembraneSelection"].ToBoolean());
+            Assert.True(gasProcessing.CO2MembraneHeaterWeightTe > 0);
+            Assert.True(p["UtilityHeatingMediumDuty"].ToDouble(QUnitID.Heat_duty_Megawatts) > 0);
         }
     }
 }
