@@ -396,7 +396,7 @@ namespace RalnoTo.Questor.Domain.Component
 
             heater.CalculateMeOnly();
             this.HeaterWeightTe = heaterProperties["Wt_d"].ToDouble(QUnitID.Mass_Tonnes);
-            this.HeaterDutyMw = heaterProperties["Q_s"].ToDouble(QUnitID.Mechanical_power_Kilowatts);
+            this.HeaterDutyMw = heaterProperties["Q_s"].ToDouble(QUnitID.Mechanical_power_Megawatts);
         }
 
         private HeatExchanger CreateHeatExchanger()

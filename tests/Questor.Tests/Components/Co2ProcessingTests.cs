@@ -72,7 +72,8 @@ namespace Questor.Tests.Components
 
             Assert.True(p["CO2MembraneSelection"].ToBoolean());
             Assert.True(gasProcessing.CO2MembraneHeaterWeightTe > 0);
-            Assert.True(p["UtilityHeatingMediumDuty"].ToDouble(QUnitID.Heat_duty_Megawatts) > 0);
+            // Some 66 kg/s of gas at about 2.2 kJ/kg/K warmed 20 K: about 3 MW of heating medium.
+            Assert.InRange(p["UtilityHeatingMediumDuty"].ToDouble(QUnitID.Heat_duty_Megawatts), 2, 4);
         }
     }
 }
