@@ -315,13 +315,14 @@ namespace RalnoTo.Questor.Domain.Component
         }
 
         /// <summary>
-        /// Feeds the properties into the sizing object. Flow and duty are for one train: 40 kg/s at
-        /// 50 % capacity per train gives 20 kg/s.
+        /// Feeds the properties into the sizing object. Flow and duty are for one train: the flow
+        /// property already holds one train's flow, and the duty is scaled here, so 4.9 MW at 50 %
+        /// capacity per train gives 2.45 MW.
         /// </summary>
         private void CopyQValuesOut()
         {
             double capPerTrain = _prop[PropertyName.CapacityPerTrain].ToDouble(QUnitID.Dimensionless_Dimensionless) / 100.0;
-            heatExchanger.CrudeFlowRate = _prop[PropertyName.CrudeFlowRate].ToDouble(QUnitID.Mass_flow_Kilograms_per_second) * capPerTrain;
+            heatExchanger.CrudeFlowRate = _prop[PropertyName.CrudeFlowRate].ToDouble(QUnitID.Mass_flow_Kilograms_per_second);
             heatExchanger.FluidTempIn = _prop[PropertyName.FluidTempIn].ToDouble(QUnitID.Temperature_Kelvin);
             heatExchanger.FluidTempOut = _prop[PropertyName.FluidTempOut].ToDouble(QUnitID.Temperature_Kelvin);
             heatExchanger.ShellDuty = _prop[PropertyName.ShellDuty].ToDouble(QUnitID.Mechanical_power_Watts) * capPerTrain;
