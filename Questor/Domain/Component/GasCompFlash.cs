@@ -294,8 +294,8 @@ namespace RalnoTo.Questor.Domain.Component
 
         // Calculate the first stage heat duty based on the heat added by the first
         // stage compressor.
-        compressionStageHeatDuty = GasHCEnthalpy.CalculateDifference(outletTemp, stage1Pressure,
-                                                       OPStage2MW, _Stage1Temperature, OPStage1Pressure);
+        compressionStageHeatDuty = -1.0 * GasHCEnthalpy.CalculateDifference(OPStage2MW, outletTemp, stage1Pressure,
+                                                       _Stage1Temperature, OPStage1Pressure);
 
         _Stage1Duty = CalculateDuty(compressionStageHeatDuty, OPStage2FlowRate, OPStage2MW);
         _Stage2Duty = 0.0;
