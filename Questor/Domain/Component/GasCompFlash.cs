@@ -522,8 +522,8 @@ namespace RalnoTo.Questor.Domain.Component
           _qPropTE["OPStage2FlowRate"], _qPropTE["OPStage2MW"], _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
-        coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
-        coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
+        coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+        coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
         totalAftercoolerHeatDuty = qAttr["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
         coolersTotalElectricalLoad = qAttr["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
         coolersTotalFoundationArea = qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
@@ -538,8 +538,8 @@ namespace RalnoTo.Questor.Domain.Component
           _qPropTE["OPStage3FlowRate"], _qPropTE["OPStage3MW"], _qPropTE["OPStage3Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
-        coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
-        coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
+        coolersTotalWeight = qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+        coolersTotalACHEWeight = qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
         totalAftercoolerHeatDuty = qAttr["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
         coolersTotalElectricalLoad = qAttr["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
         coolersTotalFoundationArea = qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);
@@ -554,8 +554,8 @@ namespace RalnoTo.Questor.Domain.Component
           _qPropTE["OPStage2FlowRate"], _qPropTE["OPStage2MW"], _qPropTE["OPStage2Temperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade),
           qAttr["CoolersWeight"], qAttr["CoolersACHEWeight"], qAttr["AftercoolerHeatDuty"],
           qAttr["CoolersElectricalLoad"], qAttr["CoolersFoundationArea"]);
-        coolersTotalWeight += qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Kilograms);
-        coolersTotalACHEWeight += qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Kilograms);
+        coolersTotalWeight += qAttr["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes);
+        coolersTotalACHEWeight += qAttr["CoolersACHEWeight"].ToDouble(QUnitID.Mass_Tonnes);
         totalAftercoolerHeatDuty += qAttr["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
         coolersTotalElectricalLoad += qAttr["CoolersElectricalLoad"].ToDouble(QUnitID.Mechanical_power_Megawatts);
         coolersTotalFoundationArea += qAttr["CoolersFoundationArea"].ToDouble(QUnitID.Area_Square_metre);

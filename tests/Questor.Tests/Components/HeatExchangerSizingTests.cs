@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.DataAccess;
 using RalnoTo.Questor.Domain.Component;
@@ -57,6 +58,30 @@ namespace Questor.Tests.Components
             Assert.Equal(116.67, single.MediumFlowRate, 2);
             Assert.True(kettle.ShellInsideDiameter > single.ShellInsideDiameter);
             Assert.True(twice.DryWeight > single.DryWeight && single.DryWeight > 0);
+        }
+
+        /// <summary>
+        /// A new offshore oil project's topsides with Compression ticked: its flash gas and gas injection
+        /// compressors' aftercoolers, shell and tube coolers sized by the same exchanger, weigh alike for
+        /// their duties, the flash gas cooler's tonnes not read as kilograms.
+        /// </summary>
+        [Fact]
+        public void TheFlashGasAndInjectionCoolersWeighAlikeForTheirDuty()
+        {
+            var project = Questor.Tests.Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            QFieldDevComponent topsides = project.ComponentsSorted.Single(c => c.ComponentType == ComponentType.TOPSIDES);
+            QValue compression = ((IQTechnicalEngine)topsides).Properties["Compression"];
+            compression.Parse(true);
+            compression.IsLocked = true;
+            topsides.CalculateMeOnly();
+            var compressors = topsides.SubProject.SubComponents.OfType<GasCompression>().Single().SubProject.SubComponents;
+            double TonnesPerMW(IQTechnicalEngine c) =>
+                c.Properties["CoolersWeight"].ToDouble(QUnitID.Mass_Tonnes) / c.Properties["AftercoolerHeatDuty"].ToDouble(QUnitID.Heat_duty_Megawatts);
+
+            double flash = TonnesPerMW(compressors.OfType<GasCompFlash>().Single());
+            double injection = TonnesPerMW(compressors.OfType<GasCompInjection>().Single());
+            Assert.True(flash > 0 && injection > 0);
+            Assert.InRange(flash / injection, 0.3, 3);
         }
     }
 }
