@@ -135,8 +135,8 @@ namespace RalnoTo.Questor.Domain.Component
         private bool IsMercuryRemovalRequired => InletHg_ug_nm3 > Spec_ug_nm3;
 
         /// <summary>
-        /// The stored capacity is parsed as Fraction yet divided by 100 here; with one train at 100
-        /// this gives the full inlet flow.
+        /// The stored capacity is a plain percentage (100 / trains), divided by 100 here; with one
+        /// train at 100 this gives the full inlet flow.
         /// </summary>
         private double FlowPerTrain_MMscfd => Adapter.InputStream.GasEquivalentFlowMMScfperDay * (DesignCapacityPerTrain_pct / 100);
 

@@ -6,7 +6,8 @@ using Xunit;
 namespace Questor.Tests.Components
 {
     /// <summary>
-    /// The topside's CO2 processing: its compression power follows the product spec and the CO2 it gets.
+    /// The topside's CO2 processing: its compression power follows the product spec and the CO2 it gets,
+    /// and a membrane's heater is sized.
     /// </summary>
     [Collection("Unit database")]
     public class Co2ProcessingTests

@@ -9,8 +9,8 @@ using Xunit;
 namespace Questor.Tests.Components
 {
     /// <summary>
-    /// Sizing of one shell-and-tube train: the surface follows the duty, and a kettle gets a larger
-    /// shell than a fixed-tube unit of the same duty.
+    /// Sizing of shell-and-tube exchangers: the surface follows the duty, a kettle gets a larger
+    /// shell than a fixed-tube unit of the same duty, and the compressors' coolers weigh alike.
     /// </summary>
     [Collection("Unit database")]
     public class HeatExchangerSizingTests : IDisposable
