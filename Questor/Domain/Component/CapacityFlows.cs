@@ -311,9 +311,9 @@ namespace RalnoTo.Questor.Domain.Component
                 double hcComp = GasHCCompressibility.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, CompressibilityCalculationType.HH);
                 double hcDensity_kg_per_m3 = GasDensity.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, hcComp);
                 // Mass flow adds three terms. Liquid hydrocarbon uses the project oil density.
-                // Water uses a density at the outlet temperature. Gas uses a density computed from
-                // the gas MW at outlet temperature and pressure.
-                double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * hcDensity_kg_per_m3;
+                // Water uses a density at the outlet temperature. Gas takes its standard volume per
+                // second at the density of the gas MW at standard conditions.
+                double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * 1.0e6 / 86400.0 * FluidProperties.CalculateGasDensityAtStpKgPerM3(_gasMw);
 
                 IComponentProductionFacility ConnectedTopsidesInterface = (IComponentProductionFacility)ConnectedTopsides;
 
@@ -466,7 +466,7 @@ namespace RalnoTo.Questor.Domain.Component
 
                 double hcComp = GasHCCompressibility.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, CompressibilityCalculationType.HH);
                 double hcDensity_kg_per_m3 = GasDensity.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, hcComp);
-                double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * hcDensity_kg_per_m3;
+                double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * 1.0e6 / 86400.0 * FluidProperties.CalculateGasDensityAtStpKgPerM3(_gasMw);
 
 
                 bool isFluidNotWater = false;
@@ -566,7 +566,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
                 double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, flowGas_MMscf_per_day);
 
-                double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * hcDensity_kg_per_m3;
+                double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * 1.0e6 / 86400.0 * FluidProperties.CalculateGasDensityAtStpKgPerM3(_gasMw);
 
                 bool isCarryingProductionFluid = false;
                 
@@ -730,7 +730,7 @@ namespace RalnoTo.Questor.Domain.Component
                 double flowGas_MMscf_per_day = onshorePipeline.FlowGasMMscfd();
                 double flowGas_mmscm_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, QUnitID.Gas_standard_flow_Million_standard_cubic_metres_per_day, flowGas_MMscf_per_day);
 
-                double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * hcDensity_kg_per_m3;
+                double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * 1.0e6 / 86400.0 * FluidProperties.CalculateGasDensityAtStpKgPerM3(_gasMw);
 
                 bool isCarryingProductionFluid = false;
 

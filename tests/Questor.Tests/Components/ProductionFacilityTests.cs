@@ -68,6 +68,48 @@ namespace Questor.Tests.Components
             Assert.Equal(15.0, export["OilExportPipeline_Temperature"].ToDouble(degC), 6);
         }
 
+        /// <summary>
+        /// A second facility joined to the first by an onshore line as the schematic's pipeline dialog
+        /// adds it: its liquid typed 0 while it is an oil line, then its flow type picked as gas, and
+        /// 100 MMscf/d at 20 degC typed on its sheet. The first facility's arrival temperature weighs
+        /// the gas at its standard volume and density against its wellpads' mass flows.
+        /// </summary>
+        [Fact]
+        public void GasFromAnotherFacilityWeighsInTheArrivalTemperatureByItsMass()
+        {
+            QFieldDevProject project = NewProject();
+            ProductionFacility facility = project.ComponentsSorted.OfType<ProductionFacility>().Single();
+            var other = Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREPRODFAC);
+            var line = (PipelineOnshore)Domain.ProjectCostsTests.Place(project, ComponentType.ONSHOREPIPE);
+            QValue Type(string name, double value, QUnitID unit)
+            {
+                QValue box = ((IQTechnicalEngine)line).Properties[name];
+                box.Parse(value, unit);
+                box.IsLocked = true;
+                return box;
+            }
+            Type("HCLiquidFlow", 0.0, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            line.SetFlowType((int)RalnoTo.Questor.Domain.Component.PipeSize.FlowType.Gas);
+            QValue gas = Type("GasFlow", 100.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+            Type("PipelineTemperature", 20.0, QUnitID.Temperature_Degrees_Centigrade);
+            Assert.True(project.CreateLink(other, line) && project.CreateLink(line, facility));
+            other.ApplyChanges();
+            project.CalculateAll();
+
+            double mass = 0, weighted = 0;
+            foreach (IComponentWellpadGroup group in facility.InboundLinks.OfType<IComponentWellpadGroup>())
+            {
+                group.ProductionFlowAverageOutletTemperature_K_And_MassFlowrate_kg_per_second(facility.ID, out double kelvin, out double kgPerSecond);
+                mass += kgPerSecond;
+                weighted += kelvin * kgPerSecond;
+            }
+            double gasKgPerSecond = gas.ToDouble(QUnitID.Gas_standard_flow_Standard_cubic_metres_per_second)
+                * RalnoTo.Questor.Core.Technical.FluidProperties.CalculateGasDensityAtStpKgPerM3(project.FieldDevProfile.Properties["GasMW"].ToDouble());
+            Assert.True(mass > 0 && gasKgPerSecond > 0);
+            Assert.Equal((weighted + 293.15 * gasKgPerSecond) / (mass + gasKgPerSecond) - 273.15,
+                ((IQTechnicalEngine)facility).Properties["HighArrivalTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade), 6);
+        }
+
         [Fact]
         public void TheEquipmentRowsWeighTheirPartsAndTheBulksCarryThem()
         {
