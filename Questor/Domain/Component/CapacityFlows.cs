@@ -308,8 +308,6 @@ namespace RalnoTo.Questor.Domain.Component
 
                 double outlet_pressure_bara = onshorePipeline.PressureOutBara();
 
-                double hcComp = GasHCCompressibility.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, CompressibilityCalculationType.HH);
-                double hcDensity_kg_per_m3 = GasDensity.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, hcComp);
                 // Mass flow adds three terms. Liquid hydrocarbon uses the project oil density.
                 // Water uses a density at the outlet temperature. Gas takes its standard volume per
                 // second at the density of the gas MW at standard conditions.
@@ -464,8 +462,6 @@ namespace RalnoTo.Questor.Domain.Component
 
                 double outlet_pressure_bara = onshorePipeline.PressureOutBara();
 
-                double hcComp = GasHCCompressibility.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, CompressibilityCalculationType.HH);
-                double hcDensity_kg_per_m3 = GasDensity.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, hcComp);
                 double totalMassflow_kg_per_sec = flowHC_m3_per_sec * _hcDensity_kg_per_m3 + flowWater_m3_per_sec * density_kg_per_m3 + flowGas_mmscm_per_day * 1.0e6 / 86400.0 * FluidProperties.CalculateGasDensityAtStpKgPerM3(_gasMw);
 
 
@@ -556,8 +552,6 @@ namespace RalnoTo.Questor.Domain.Component
                 double density_kg_per_m3 = WaterDensity_kg_per_m3(temperature_degC);
 
                 double outlet_pressure_bara = onshorePipeline.PressureOutBara();
-                double hcComp = GasHCCompressibility.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, CompressibilityCalculationType.HH);
-                double hcDensity_kg_per_m3 = GasDensity.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, hcComp);
 
                 double flowHC_m3_per_sec = onshorePipeline.FlowHCLiquidm3pers();
                 double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowHC_m3_per_sec);
@@ -720,8 +714,6 @@ namespace RalnoTo.Questor.Domain.Component
                 double density_kg_per_m3 = WaterDensity_kg_per_m3(temperature_degC);
 
                 double outlet_pressure_bara = onshorePipeline.PressureOutBara();
-                double hcComp = GasHCCompressibility.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, CompressibilityCalculationType.HH);
-                double hcDensity_kg_per_m3 = GasDensity.Calculate(_gasMw, temperature_degC, outlet_pressure_bara, hcComp);
 
                 double flowHC_m3_per_sec = onshorePipeline.FlowHCLiquidm3pers();
                 double flowHC_Mbbl_per_day = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Cubic_metres_per_second, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, flowHC_m3_per_sec);
