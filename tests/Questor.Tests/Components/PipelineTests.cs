@@ -120,6 +120,13 @@ namespace Questor.Tests.Components
         }
 
         [Fact]
+        public void APipelinesDesignPressureTakesOneAtmosphereOffItsMaximumPressureOnce()
+        {
+            // 181.5 bara is 180.49 barg, 207.56 barg with its margin: 3010 psig, so the 5,000 psig rating.
+            Assert.Equal(5000.0, RalnoTo.Questor.QuestorShared.DesignPressure.CalculateDesignPressurePsig(181.5));
+        }
+
+        [Fact]
         public void AnInsulatedOilLineCoolsTowardTheSeaAtTheRateItsFlowsHeatCapacityAtTheInletTemperatureGives()
         {
             // 20 km of 10 in offshore line carrying 10,000 bbl/d of 850 kg/m3 oil in at 60 C, the sea at 4 C.
