@@ -25,6 +25,10 @@ namespace Questor.Tests.Domain
             pressureIn.Parse(0.5, QUnitID.Pressure_Bars_absolute);
             Assert.Equal(QValueStatusLevel.Critical, pressureIn.Status.Level);
 
+            // Half a bar gauge is above atmospheric pressure.
+            pressureIn.Parse(0.5, QUnitID.Design_pressure_Bar_gauge);
+            Assert.Equal(QValueStatusLevel.Normal, pressureIn.Status.Level);
+
             pressureIn.Parse(20.0, QUnitID.Pressure_Bars_absolute);
             Assert.Equal(QValueStatusLevel.Warning, pressureIn.Status.Level);
         }
