@@ -353,7 +353,7 @@ namespace RalnoTo.Questor.QuestorShared
             private static void CalculatePumpsPerTrainCount(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
                 var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Dimensionless_Dimensionless);
-                var deltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_bar);
+                var deltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
 
                 // Round the result up to an integer as it's not feasible to have a partial pump.
                 var numPumpsPerTrain = Maths.RoundUp(deltaP_psi / PumpCurve.MaxDeltaPAtMinFlow_psi(gvf_pct));
@@ -384,7 +384,7 @@ namespace RalnoTo.Questor.QuestorShared
 
                     // Consider now the flow envelope over the entire pump.
                     var liquidFlowRate_bbld = args.LocalInputs[PropertyName.LiquidFlowrate].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
-                    var deltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_bar);
+                    var deltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
                     // The train's total differential is shared evenly among its pumps. For
                     // example, 40 over 2 pumps gives 20 per pump.
                     var deltaPPerPump_psi = deltaP_psi / pumpsPerTrain;
