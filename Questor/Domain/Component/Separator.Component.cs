@@ -814,7 +814,7 @@ namespace RalnoTo.Questor.Domain.Component
 					// ChangeMaterial also sets a default corrosion allowance, so it must run
 					// before the nitrogen-based value below.
 					this.ChangeMaterial(Separator.MATERIAL_CS);
-					if(this.OutputGasStream.ChemicalGasMolFraction(ChemicalComponents.Nitrogen) <= 1)
+					if(n2 <= 1)
 						this._prop["Col_Corrosion"].Parse(3, QUnitID.Length_Millimetres);
 					else
 						this._prop["Col_Corrosion"].Parse(6, QUnitID.Length_Millimetres);
