@@ -71,7 +71,7 @@ namespace RalnoTo.Questor.Domain.Component
       // An empty pump list sums to 0.
       double sumOfMppPower = GetMultiphasePumps().Sum(mpp => mpp.TotalPumpPower_MW);
 
-      qValue.Parse(sumOfMppPower, QUnitID.Mechanical_power_Kilowatts);
+      qValue.Parse(sumOfMppPower, QUnitID.Mechanical_power_Megawatts);
 
       return new QValueList(qValue);
     }

@@ -1,6 +1,7 @@
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
 using RalnoTo.Questor.Domain.Project;
+using System.Linq;
 using Xunit;
 
 namespace Questor.Tests.Components
@@ -58,6 +59,41 @@ namespace Questor.Tests.Components
             Assert.True(subsea.IsTieBackAFixedPlatform(SpecificType.GBSConv));
             Assert.False(subsea.IsTieBackAFixedPlatform(SpecificType.SemiSub));
             Assert.False(subsea.IsTieBackAFixedPlatform(SpecificType.StspTieback));
+        }
+
+        /// <summary>A North Sea oil field's wells, tied back by a subsea to a topsides on its jacket.</summary>
+        private static Subsea TiedBackSubsea()
+        {
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            QFieldDevComponent topsides = Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
+            project.CreateLink(topsides, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
+            QFieldDevComponent wells = Domain.ProjectCostsTests.Place(project, ComponentType.DRILLING);
+            var subsea = (Subsea)Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
+            project.CreateLink(wells, subsea);
+            wells.ApplyChanges();
+            project.CreateLink(subsea, topsides);
+            subsea.ApplyChanges();
+            return subsea;
+        }
+
+        [Fact]
+        public void TheSubseasMultiphasePumpingPowerIsItsPumpsPower()
+        {
+            Subsea subsea = TiedBackSubsea();
+            // A commingling manifold placed between a well item and the tie-back, its multiphase pump ticked on its editor.
+            SubseaItem item = subsea.SubProject.SubComponents.OfType<SubseaItem>().First();
+            var link = (SubseaLink)item.OutboundLinks[0];
+            var manifold = subsea.Configuration.AddSubseaNodeComponent("Manifold_Commingling");
+            subsea.Configuration.AddSubseaLink(manifold, link.OutboundLinks[0]);
+            subsea.Configuration.MoveSubseaLinkDestination(link, link.OutboundLinks[0], manifold);
+            QValue pumping = ((IQTechnicalEngine)manifold).Properties["MultiphasePumpingSelected"];
+            pumping.IsLocked = true;
+            pumping.ForceParse(true);
+            subsea.ApplyChanges();
+
+            double pumps = subsea.GetMultiphasePumps().Sum(pump => pump.TotalPumpPower_MW);
+            Assert.True(pumps > 0.0);
+            Assert.Equal(pumps, ((IQTechnicalEngine)subsea).Properties["MultiphasePumpingPower"].ToDouble(QUnitID.Mechanical_power_Megawatts), 6);
         }
     }
 }
