@@ -305,11 +305,9 @@ namespace RalnoTo.Questor.Domain.Component
 			if (_qPropTE[PropertyName.Inputs.GasLiftService].ToBoolean())
 			{
 				int numProdWells = _qPropTE[PropertyName.ProductionWells].ToInt();
-				// The per-well gas lift rate is taken as Mscf/day and scaled to MMscf/day to match
-				// the other gas terms. So 1,000 Mscf/day becomes 1 MMscf/day, and four producers
-				// then add 4 MMscf/day.
-				double gasPerWell = CoreUnitDatabase.Convert(QUnitCategoryID.GasStandardFlow, QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day,
-					QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day, WellGasLiftFlowRatePerWellMMScfPerDay);
+				// The per-well gas lift rate is read in MMscf/day, as the other gas terms are. So
+				// 1 MMscf/day per well and four producers add 4 MMscf/day.
+				double gasPerWell = WellGasLiftFlowRatePerWellMMScfPerDay;
 				gasLiftFlowrateMMscfDay = numProdWells * gasPerWell;
 			}
 

@@ -77,6 +77,22 @@ namespace Questor.Tests.Components
         }
 
         [Fact]
+        public void GasLiftAddsItsPerWellRateInMillionScfADayToTheSubseasFlow()
+        {
+            Subsea subsea = TiedBackSubsea();
+            QProperties properties = ((IQTechnicalEngine)subsea).Properties;
+            var args = new RalnoTo.Questor.Domain.Component.Metrics.ComponentMetricsSectionArgs(new QFieldDevComponent[] { subsea }, true, "$", 0, 1, 1, 1);
+            double withoutGasLift = subsea.GetTotalFlowBPD(args);
+            // Gas lift switched on and its rate per well typed into the input sheet: 2 MMscf/d.
+            properties["GasLiftService"].IsLocked = true;
+            properties["GasLiftService"].ForceParse(true);
+            properties["WellGasLiftFlowratePerWell"].IsLocked = true;
+            properties["WellGasLiftFlowratePerWell"].ForceParse(2.0, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
+
+            Assert.Equal(2.0 * properties["ProductionWells"].ToInt(), subsea.GetTotalFlowBPD(args) - withoutGasLift, 6);
+        }
+
+        [Fact]
         public void TheSubseasMultiphasePumpingPowerIsItsPumpsPower()
         {
             Subsea subsea = TiedBackSubsea();
