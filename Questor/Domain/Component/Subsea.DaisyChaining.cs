@@ -413,9 +413,10 @@ namespace RalnoTo.Questor.Domain.Component
 		{
 			double oilDensityAtStp_kg_per_m3 = _qPropTE["OilDensity"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
 			double waterCut = _ProductionProfileProperties["InitialWaterCut"].ToDouble();
-			double gasWaterRatio = 1.0 / waterCut;
+			// InitialWaterCut is held as a percentage, so a 20 percent cut makes the liquid 0.2 water.
+			double waterFraction = waterCut / 100;
 			double oilWaterDensityAtStp_kg_per_m3 =
-				oilDensityAtStp_kg_per_m3 * (1 - gasWaterRatio) + 999.1026 * gasWaterRatio;
+				oilDensityAtStp_kg_per_m3 * (1 - waterFraction) + 999.1026 * waterFraction;
 			double gasDensityAtStp_kg_per_m3 =
 				FluidProperties.CalculateGasDensityAtStpKgPerM3(_qPropTE["GasMW"].ToDouble());
 
