@@ -439,7 +439,7 @@ namespace RalnoTo.Questor.Domain.Component
                 ProductionGasFlowrateMmScfPerDay = _qPropTE["ProductionGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);  //nb 20130 = mmscfd
 
                 // Calculate assigned proportion of total production HC liquid flowrate
-                ProductionLiquidFlowrateMbblPerDay = ProductionGasFlowrateMmScfPerDay * _ProductionProfile.Properties["LgrCalculated"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet) / 1000;  //nb 43050 = Mbbl/MMscf
+                ProductionLiquidFlowrateMbblPerDay = ProductionGasFlowrateMmScfPerDay * _ProductionProfile.Properties["LgrCalculated"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet) / 1000;  //nb 43050 = bbl/MMscf
                 _qPropTE["ProductionHCLiquidFlow"].Parse(ProductionLiquidFlowrateMbblPerDay, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 ProductionLiquidFlowrateMbblPerDay = _qPropTE["ProductionHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 ActualGrOfAssignedProductionLiquidsMbblPerDay = this._ProductionProfile.ConvertOilToGrossLiquidsFlowrate(ProductionLiquidFlowrateMbblPerDay) - ProductionLiquidFlowrateMbblPerDay;
