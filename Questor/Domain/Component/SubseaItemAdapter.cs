@@ -288,7 +288,7 @@ namespace RalnoTo.Questor.Domain.Component
             }
 
             var totalWellCount = _subseaProperties[wellsBasePropertyName].ToInt();
-            var totalGasFlow_MMscf_per_day = _subseaProperties[flowBasePropertyName].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day);
+            var totalGasFlow_MMscf_per_day = _subseaProperties[flowBasePropertyName].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
 
             var gasFlowPerWell_MMscf_per_day = 0.0;
             // As with liquids, zero wells gives 0.0. Otherwise 30 MMscf/d over 6 wells gives 5 per

@@ -1,0 +1,41 @@
+using System.Linq;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Project;
+using Xunit;
+
+namespace Questor.Tests.Components
+{
+    /// <summary>
+    /// A subsea development's wells, templates and clusters: the manifolding they are costed from.
+    /// </summary>
+    [Collection("Unit database")]
+    public class SubseaItemTests
+    {
+        public SubseaItemTests()
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+        }
+
+        [Fact]
+        public void AGasFieldClustersProductionManifoldingIsSizedOnEachWellsShareOfTheGas()
+        {
+            // A new North Sea gas project (behind NewProject's licence line), its wells, the subsea and the host linked as the schematic links them.
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", false));
+            QFieldDevComponent topsides = Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
+            project.CreateLink(topsides, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
+            QFieldDevComponent wells = Domain.ProjectCostsTests.Place(project, ComponentType.DRILLING);
+            var subsea = (Subsea)Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
+            Assert.True(project.CreateLink(wells, subsea));
+            wells.ApplyChanges();
+            Assert.True(project.CreateLink(subsea, topsides));
+            subsea.ApplyChanges();
+
+            // 271 MMscf/d over 15 wells is 18 MMscf/d a well: each cluster's production header and
+            // branches weigh well under a tonne, rounded up to one.
+            Assert.Equal(270.8, ((IQTechnicalEngine)subsea).Properties["ProductionGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 1);
+            Assert.All(subsea.SubProject.SubComponents.OfType<SubseaItem>(), item =>
+                Assert.Equal(1.0, ((IQCostEngine)item).RootCostValue.ReturnQCostValue("ManifoldPipeValvesProduction").Quantity));
+        }
+    }
+}
