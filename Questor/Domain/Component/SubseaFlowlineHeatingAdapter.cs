@@ -45,11 +45,10 @@ namespace RalnoTo.Questor.Domain.Component
                     return false;
 
                 // Heating is available only when the technology implied by the insulation equals
-                // the host's heating technology.
-                var technologyMatches = ((IHeatedFlowlineAdapter)this).TechnologyPreference == Flowline.HostSubseaHeatingTechnology;
-                // With & both sides are evaluated, so TechnologyPreference is read even when the
-                // fluid type does not support heating.
-                return FluidTypeSupportsHeating & technologyMatches;
+                // the host's heating technology. With && TechnologyPreference is read only when
+                // the fluid type supports heating.
+                return FluidTypeSupportsHeating
+                    && ((IHeatedFlowlineAdapter)this).TechnologyPreference == Flowline.HostSubseaHeatingTechnology;
             }
         }
 
