@@ -108,7 +108,7 @@ namespace RalnoTo.Questor.Domain.Component
         bool IHeatedFlowlineAdapter.PipelineIsBuried => FlowlineProperties["IsBuried"].ToBoolean();
         double IHeatedFlowlineAdapter.PipelineInsulationHeatTransferCoefficient_Btu_per_hr_per_ft2F
             => FlowlineProperties["InsulationHeatTransferCoefficient"].ToDouble(
-                    QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_degree_Centigrade);
+                    QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit);
         double IHeatedFlowlineAdapter.PipelineInletTemperature_degC => FlowlineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         double IHeatedFlowlineAdapter.PipelineInletPressure_bara => FlowlineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
         double IHeatedFlowlineAdapter.PipelineOilFlowrate_bbl_per_day => FlowlineProperties["TotalHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
