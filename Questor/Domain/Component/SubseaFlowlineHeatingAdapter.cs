@@ -114,9 +114,9 @@ namespace RalnoTo.Questor.Domain.Component
         double IHeatedFlowlineAdapter.PipelineOilFlowrate_bbl_per_day => FlowlineProperties["TotalHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
         double IHeatedFlowlineAdapter.PipelineWaterFlowrate_bbl_per_day => FlowlineProperties["TotalWaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
         /// <summary>
-        /// Read in MSm3 per day and multiplied by 1000, so 2.5 becomes 2500.
+        /// Read in thousand scf per day and multiplied by 1000, so 2.5 becomes 2500.
         /// </summary>
-        double IHeatedFlowlineAdapter.PipelineGasFlowrate_scf_per_day => FlowlineProperties["TotalGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day) * 1000d;
+        double IHeatedFlowlineAdapter.PipelineGasFlowrate_scf_per_day => FlowlineProperties["TotalGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day) * 1000d;
         double IHeatedFlowlineAdapter.PipelineOilDensity_kg_per_m3 => FlowlineProperties["API"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
         double IHeatedFlowlineAdapter.PipelineGasMolecularWeight => FlowlineProperties["GasMW"].ToDouble();
         double IHeatedFlowlineAdapter.PipelineWallThickness_mm
