@@ -186,13 +186,18 @@ namespace RalnoTo.Questor.Domain.Component
         
         private static double PipingAndValveMaterialCostFactor(PipeSize.Material material)
         {
-            // This is the same table as in SubseaManifoldAdapter: five materials at the 1.0
-            // baseline and the rest as multiples, such as CladCarbonSteel at 3.5. A change must go
-            // into both copies to keep manifold and item costs in step.
+            // This is the same table as in SubseaManifoldAdapter: the carbon steel grades and four
+            // other materials at the 1.0 baseline and the rest as multiples, such as
+            // CladCarbonSteel at 3.5. A change must go into both copies to keep manifold and item
+            // costs in step.
             var factor = 1.0;
             switch (material)
             {
                 case PipeSize.Material.CarbonSteel:
+                case PipeSize.Material.CarbonSteelX52:
+                case PipeSize.Material.CarbonSteelX65:
+                case PipeSize.Material.CarbonSteelX70:
+                case PipeSize.Material.CarbonSteelX80:
                 case PipeSize.Material.Gre:
                 case PipeSize.Material.ThermoplasticLined:
                 case PipeSize.Material.ThermoplasticReinforced:

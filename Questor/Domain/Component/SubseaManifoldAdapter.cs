@@ -178,13 +178,18 @@ namespace RalnoTo.Questor.Domain.Component
 
         private static double PipingAndValveMaterialCostFactor(PipeSize.Material material)
         {
-            // Five materials share the baseline factor of 1.0 and the others are multiples of it.
+            // The carbon steel grades and four other materials share the baseline factor of 1.0
+            // and the others are multiples of it.
             // Cre at 6.0 gives six times the carbon steel figure for the same piping and valves.
             // Every path that returns overwrites the starting 1.0.
             var factor = 1.0;
             switch (material)
             {
                 case PipeSize.Material.CarbonSteel:
+                case PipeSize.Material.CarbonSteelX52:
+                case PipeSize.Material.CarbonSteelX65:
+                case PipeSize.Material.CarbonSteelX70:
+                case PipeSize.Material.CarbonSteelX80:
                 case PipeSize.Material.Gre:
                 case PipeSize.Material.ThermoplasticLined:
                 case PipeSize.Material.ThermoplasticReinforced:

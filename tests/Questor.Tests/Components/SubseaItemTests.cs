@@ -20,7 +20,42 @@ namespace Questor.Tests.Components
         [Fact]
         public void AGasFieldClustersProductionManifoldingIsSizedOnEachWellsShareOfTheGas()
         {
-            // A new North Sea gas project (behind NewProject's licence line), its wells, the subsea and the host linked as the schematic links them.
+            Subsea subsea = GasFieldSubsea();
+
+            // 271 MMscf/d over 15 wells is 18 MMscf/d a well: each cluster's production header and
+            // branches weigh well under a tonne, rounded up to one.
+            Assert.Equal(270.8, ((IQTechnicalEngine)subsea).Properties["ProductionGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 1);
+            Assert.All(subsea.SubProject.SubComponents.OfType<SubseaItem>(), item =>
+                Assert.Equal(1.0, ((IQCostEngine)item).RootCostValue.ReturnQCostValue("ManifoldPipeValvesProduction").Quantity));
+        }
+
+        [Fact]
+        public void AnX65ProductionLinesManifoldingIsPricedAsCarbonSteel()
+        {
+            Subsea subsea = GasFieldSubsea();
+            SubseaItem cluster = subsea.SubProject.SubComponents.OfType<SubseaItem>().First();
+            // The production lines' material picked on the subsea editor.
+            double RateWith(RalnoTo.Questor.Domain.Component.PipeSize.Material picked)
+            {
+                QValue material = ((IQTechnicalEngine)subsea).Properties["ProductionFlowlineMaterial"];
+                material.ForceParse((int)picked);
+                material.IsLocked = true;
+                ((IRecalculable)subsea).Recalculate(material);
+                subsea.ApplyChanges();
+                return ((IQCostEngine)cluster).RootCostValue.ReturnQCostValue("ManifoldPipeValvesProduction").UnitRate;
+            }
+
+            double x60Rate = RateWith(RalnoTo.Questor.Domain.Component.PipeSize.Material.CarbonSteelX60);
+            Assert.True(x60Rate > 0.0);
+            Assert.Equal(x60Rate, RateWith(RalnoTo.Questor.Domain.Component.PipeSize.Material.CarbonSteelX65), 6);
+        }
+
+        /// <summary>
+        /// A new North Sea gas project (behind NewProject's licence line), its wells, the subsea and the host linked as the
+        /// schematic links them: the subsea lays out its wells on clusters.
+        /// </summary>
+        private static Subsea GasFieldSubsea()
+        {
             var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", false));
             QFieldDevComponent topsides = Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
             project.CreateLink(topsides, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
@@ -30,12 +65,7 @@ namespace Questor.Tests.Components
             wells.ApplyChanges();
             Assert.True(project.CreateLink(subsea, topsides));
             subsea.ApplyChanges();
-
-            // 271 MMscf/d over 15 wells is 18 MMscf/d a well: each cluster's production header and
-            // branches weigh well under a tonne, rounded up to one.
-            Assert.Equal(270.8, ((IQTechnicalEngine)subsea).Properties["ProductionGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 1);
-            Assert.All(subsea.SubProject.SubComponents.OfType<SubseaItem>(), item =>
-                Assert.Equal(1.0, ((IQCostEngine)item).RootCostValue.ReturnQCostValue("ManifoldPipeValvesProduction").Quantity));
+            return subsea;
         }
     }
 }
