@@ -45,11 +45,10 @@ namespace RalnoTo.Questor.Domain.Component
                     return false;
 
                 // Heating is available only when the technology implied by the insulation equals
-                // the host's heating technology.
-                var technologyMatches = ((IHeatedFlowlineAdapter)this).TechnologyPreference == Flowline.HostSubseaHeatingTechnology;
-                // With & both sides are evaluated, so TechnologyPreference is read even when the
-                // fluid type does not support heating.
-                return FluidTypeSupportsHeating & technologyMatches;
+                // the host's heating technology. With && TechnologyPreference is read only when
+                // the fluid type supports heating.
+                return FluidTypeSupportsHeating
+                    && ((IHeatedFlowlineAdapter)this).TechnologyPreference == Flowline.HostSubseaHeatingTechnology;
             }
         }
 
@@ -109,15 +108,15 @@ namespace RalnoTo.Questor.Domain.Component
         bool IHeatedFlowlineAdapter.PipelineIsBuried => FlowlineProperties["IsBuried"].ToBoolean();
         double IHeatedFlowlineAdapter.PipelineInsulationHeatTransferCoefficient_Btu_per_hr_per_ft2F
             => FlowlineProperties["InsulationHeatTransferCoefficient"].ToDouble(
-                    QUnitID.Heat_transfer_coefficient_Watts_per_square_metre_degree_Centigrade);
+                    QUnitID.Heat_transfer_coefficient_Btu_per_hour_per_square_foot_per_degree_Fahrenheit);
         double IHeatedFlowlineAdapter.PipelineInletTemperature_degC => FlowlineProperties["PipelineTemperature"].ToDouble(QUnitID.Temperature_Degrees_Centigrade);
         double IHeatedFlowlineAdapter.PipelineInletPressure_bara => FlowlineProperties["PressureIn"].ToDouble(QUnitID.Pressure_Bars_absolute);
         double IHeatedFlowlineAdapter.PipelineOilFlowrate_bbl_per_day => FlowlineProperties["TotalHCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
         double IHeatedFlowlineAdapter.PipelineWaterFlowrate_bbl_per_day => FlowlineProperties["TotalWaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
         /// <summary>
-        /// Read in MSm3 per day and multiplied by 1000, so 2.5 becomes 2500.
+        /// Read in thousand scf per day and multiplied by 1000, so 2.5 becomes 2500.
         /// </summary>
-        double IHeatedFlowlineAdapter.PipelineGasFlowrate_scf_per_day => FlowlineProperties["TotalGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day) * 1000d;
+        double IHeatedFlowlineAdapter.PipelineGasFlowrate_scf_per_day => FlowlineProperties["TotalGasFlow"].ToDouble(QUnitID.Gas_standard_flow_Thousand_standard_cubic_feet_per_day) * 1000d;
         double IHeatedFlowlineAdapter.PipelineOilDensity_kg_per_m3 => FlowlineProperties["API"].ToDouble(QUnitID.Liquid_density_Kilograms_per_cubic_metre);
         double IHeatedFlowlineAdapter.PipelineGasMolecularWeight => FlowlineProperties["GasMW"].ToDouble();
         double IHeatedFlowlineAdapter.PipelineWallThickness_mm
