@@ -25,7 +25,7 @@ namespace RalnoTo.Questor.Domain.Component
       MainProductValue.Parse(true);
 
       QValue OilProductionRateValue = this._Defaults.CreateProperty("OilProductionRate",
-                                     QValueType.Real, QUnitCategoryID.GasStandardFlow);
+                                     QValueType.Real, QUnitCategoryID.OilFlow);
 
       OilProductionRateValue.Parse(20, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
@@ -39,10 +39,9 @@ namespace RalnoTo.Questor.Domain.Component
 
       ElevationValue.Parse(100, QUnitID.Length_Metres);
 
-      // The inlet capacities are created in a mass-flow category but parsed in barrels per day, so
-      // readers depend on how QValue converts between these units.
+      // The inlet capacities are liquid flows, parsed in barrels per day.
       QValue InletCapacity_OilValue = this._Defaults.CreateProperty("InletCapacity_Oil",
-                                      QValueType.Real, QUnitCategoryID.MassFlow);
+                                      QValueType.Real, QUnitCategoryID.OilFlow);
       // With MainProduct true the oil inlet defaults to 25 barrels per day; otherwise it defaults
       // to 0, so no oil capacity is assumed.
       if (this.MainProduct)
@@ -51,19 +50,19 @@ namespace RalnoTo.Questor.Domain.Component
         InletCapacity_OilValue.Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
       QValue InletCapacity_NGLValue = this._Defaults.CreateProperty("InletCapacity_NGL",
-                                      QValueType.Real, QUnitCategoryID.MassFlow);
+                                      QValueType.Real, QUnitCategoryID.OilFlow);
 
       InletCapacity_NGLValue.Parse(20, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
       QValue InletCapacity_LPGValue = this._Defaults.CreateProperty("InletCapacity_LPG",
-                                      QValueType.Real, QUnitCategoryID.MassFlow);
+                                      QValueType.Real, QUnitCategoryID.OilFlow);
 
       // LPG defaults to zero inlet capacity, while NGL gets 20 and gasoline gets 8 barrels per
       // day.
       InletCapacity_LPGValue.Parse(0, QUnitID.Liquid_volume_flow_Barrels_per_day);
 
       QValue InletCapacity_GasolineValue = this._Defaults.CreateProperty("InletCapacity_Gasoline",
-                                           QValueType.Real, QUnitCategoryID.MassFlow);
+                                           QValueType.Real, QUnitCategoryID.OilFlow);
 
       InletCapacity_GasolineValue.Parse(8, QUnitID.Liquid_volume_flow_Barrels_per_day);
     }

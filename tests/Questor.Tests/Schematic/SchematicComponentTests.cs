@@ -953,6 +953,21 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void ATerminalWithNoAdapterTakesTheDefaultInletCapacitiesInBarrelsPerDay()
+        {
+            Onshore();
+            // A terminal without its adapter takes the default one at its next calculation.
+            var terminal = (Terminal)Place(ComponentType.ONSHORETERMFAC);
+            terminal.Adapter = null;
+            terminal.CalculateMeOnly();
+
+            QProperties p = ((IQTechnicalEngine)terminal).Properties;
+            Assert.Equal(25.0, p["Liquid_CapacityOil"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), 6);
+            Assert.Equal(20.0, p["Liquid_CapacityNGL"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), 6);
+            Assert.Equal(8.0, p["Liquid_CapacityGasoline"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), 6);
+        }
+
+        [Fact]
         public void ATerminalWithAHeavierFuelGasSystemNeedsMorePower()
         {
             Onshore();
