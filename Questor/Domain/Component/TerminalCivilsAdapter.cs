@@ -52,12 +52,12 @@ namespace RalnoTo.Questor.Domain.Component
       get
       {
         var result = 0.0;
-        // This getter null-checks PowerGeneration, unlike the two above, but not
-        // PowerGenerationAndDistribution or UpsSystem.
-        var powerGeneration = this._Terminal.PowerGeneration;
+        // This getter null-checks PowerGeneration, unlike the two above, and
+        // PowerGenerationAndDistribution, but not UpsSystem.
+        var powerGeneration = this._Terminal.PowerGeneration?.PowerGenerationAndDistribution;
         if (powerGeneration != null)
         {
-          result = powerGeneration.PowerGenerationAndDistribution.UpsSystem.AreaQValue.ToDouble(QUnitID.Area_Square_metre);
+          result = powerGeneration.UpsSystem.AreaQValue.ToDouble(QUnitID.Area_Square_metre);
         }
         return result;
       }
