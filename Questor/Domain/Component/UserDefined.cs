@@ -730,22 +730,22 @@ namespace RalnoTo.Questor.Domain.Component
 
                 //Deliver Matrials
                 case SchedulingActivityCode.Materials:
-                    udSch = tblUDSchedule.EquipmentDuration;
+                    udSch = tblUDSchedule.MaterialsDuration;
                     break;
 
                 //Fabricate
                 case SchedulingActivityCode.Fabrication:
-                    udSch = tblUDSchedule.MaterialsDuration;
+                    udSch = tblUDSchedule.FabricationDuration;
                     break;
 
                 //Install
                 case SchedulingActivityCode.Installation:
-                    udSch = tblUDSchedule.FabricationDuration;
+                    udSch = tblUDSchedule.InstallationDuration;
                     break;
 
                 //Design
                 case SchedulingActivityCode.Design:
-                    udSch = tblUDSchedule.InstallationDuration;
+                    udSch = tblUDSchedule.DesignDuration;
                     break;
 
                 //Project management

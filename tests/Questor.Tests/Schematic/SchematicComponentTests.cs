@@ -536,6 +536,32 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void AUserDefinedComponentsActivitiesTakeTheirOwnDurations()
+        {
+            // The technical data as the database editor leaves it with each user-defined duration set apart.
+            string global = Path.Combine(Path.GetTempPath(), "TechGlobalUserDefinedDurations.mdb");
+            File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "TechGlobal.mdb"), global, true);
+            using (var connection = new OleDb.OleDbConnection("data source = " + global + ";"))
+            {
+                connection.Open();
+                new OleDb.OleDbCommand("UPDATE UserDefinedSchedule_Table SET EquipmentDuration = 10, MaterialsDuration = 20, FabricationDuration = 30, InstallationDuration = 40, DesignDuration = 50", connection).ExecuteNonQuery();
+            }
+            JetDBReader original = JetDBReader.TechnicalGlobal;
+            JetDBReader.SetJetGlobalTechnicalDBReader(global);
+            try
+            {
+                var activities = ((IScheduleComponent)Place(ComponentType.USERDEFINED)).ScheduleActivities();
+                var codes = new[] { SchedulingActivityCode.Equipment, SchedulingActivityCode.Materials, SchedulingActivityCode.Fabrication, SchedulingActivityCode.Installation, SchedulingActivityCode.Design };
+
+                Assert.Equal(new[] { 10.0, 20.0, 30.0, 40.0, 50.0 }, codes.Select(c => activities.GetItem(c).Duration));
+            }
+            finally
+            {
+                JetDBReader.TechnicalGlobal = original;
+            }
+        }
+
+        [Fact]
         public void ATensionLegPlatformUnderHeavierTopsidesCostsMore()
         {
             var tlp = Place(ComponentType.TLP);
