@@ -849,23 +849,23 @@ namespace RalnoTo.Questor.Domain.Component
             switch (activityCode)
             {
                 case SchedulingActivityCode.Materials:
-                    activityItemfromCostDB = "Equipment";
-                    break;
-
-                case SchedulingActivityCode.Fabrication:
                     activityItemfromCostDB = CostValue.Materials;
                     break;
 
-                case SchedulingActivityCode.Installation:
+                case SchedulingActivityCode.Fabrication:
                     activityItemfromCostDB = CostValue.Fabrication;
                     break;
 
-                case SchedulingActivityCode.Design:
+                case SchedulingActivityCode.Installation:
                     activityItemfromCostDB = CostValue.Installation;
                     break;
 
-                case SchedulingActivityCode.Equipment:
+                case SchedulingActivityCode.Design:
                     activityItemfromCostDB = CostValue.Design;
+                    break;
+
+                case SchedulingActivityCode.Equipment:
+                    activityItemfromCostDB = "Equipment";
                     break;
 
                 case SchedulingActivityCode.MobilizeToSite:

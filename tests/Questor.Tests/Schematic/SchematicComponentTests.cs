@@ -562,6 +562,26 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void AUserDefinedComponentsEquipmentCostFallsInItsEquipmentDelivery()
+        {
+            var userDefined = Place(ComponentType.USERDEFINED);
+            // What the cost sheet does when a quantity and a unit rate are typed in on an equipment line.
+            QCostValue equipment = ((IQCostEngine)userDefined).RootCostValue.ReturnQCostValue("Equipment01");
+            equipment.Quantity = 3;
+            equipment.LockQuantity = true;
+            equipment.UnitRate = 1000;
+            equipment.LockUnitRate = true;
+            userDefined.CostSheetChanged();
+
+            var schedule = new RalnoTo.Questor.Domain.Scheduling.Schedule(_project);
+            schedule.Calculate();
+            var component = schedule.AllComponents().Single(c => c.FieldComponent == userDefined);
+
+            Assert.True(component.Cost > 0.0);
+            Assert.Equal(component.Cost, component.Activities.Single(a => a.ActivityType == SchedulingActivityCode.Equipment).Cost, 6);
+        }
+
+        [Fact]
         public void ATensionLegPlatformUnderHeavierTopsidesCostsMore()
         {
             var tlp = Place(ComponentType.TLP);
