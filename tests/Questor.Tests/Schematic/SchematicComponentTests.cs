@@ -536,6 +536,52 @@ namespace Questor.Tests.Schematic
         }
 
         [Fact]
+        public void AUserDefinedComponentsActivitiesTakeTheirOwnDurations()
+        {
+            // The technical data as the database editor leaves it with each user-defined duration set apart.
+            string global = Path.Combine(Path.GetTempPath(), "TechGlobalUserDefinedDurations.mdb");
+            File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "TechGlobal.mdb"), global, true);
+            using (var connection = new OleDb.OleDbConnection("data source = " + global + ";"))
+            {
+                connection.Open();
+                new OleDb.OleDbCommand("UPDATE UserDefinedSchedule_Table SET EquipmentDuration = 10, MaterialsDuration = 20, FabricationDuration = 30, InstallationDuration = 40, DesignDuration = 50", connection).ExecuteNonQuery();
+            }
+            JetDBReader original = JetDBReader.TechnicalGlobal;
+            JetDBReader.SetJetGlobalTechnicalDBReader(global);
+            try
+            {
+                var activities = ((IScheduleComponent)Place(ComponentType.USERDEFINED)).ScheduleActivities();
+                var codes = new[] { SchedulingActivityCode.Equipment, SchedulingActivityCode.Materials, SchedulingActivityCode.Fabrication, SchedulingActivityCode.Installation, SchedulingActivityCode.Design };
+
+                Assert.Equal(new[] { 10.0, 20.0, 30.0, 40.0, 50.0 }, codes.Select(c => activities.GetItem(c).Duration));
+            }
+            finally
+            {
+                JetDBReader.TechnicalGlobal = original;
+            }
+        }
+
+        [Fact]
+        public void AUserDefinedComponentsEquipmentCostFallsInItsEquipmentDelivery()
+        {
+            var userDefined = Place(ComponentType.USERDEFINED);
+            // What the cost sheet does when a quantity and a unit rate are typed in on an equipment line.
+            QCostValue equipment = ((IQCostEngine)userDefined).RootCostValue.ReturnQCostValue("Equipment01");
+            equipment.Quantity = 3;
+            equipment.LockQuantity = true;
+            equipment.UnitRate = 1000;
+            equipment.LockUnitRate = true;
+            userDefined.CostSheetChanged();
+
+            var schedule = new RalnoTo.Questor.Domain.Scheduling.Schedule(_project);
+            schedule.Calculate();
+            var component = schedule.AllComponents().Single(c => c.FieldComponent == userDefined);
+
+            Assert.True(component.Cost > 0.0);
+            Assert.Equal(component.Cost, component.Activities.Single(a => a.ActivityType == SchedulingActivityCode.Equipment).Cost, 6);
+        }
+
+        [Fact]
         public void ATensionLegPlatformUnderHeavierTopsidesCostsMore()
         {
             var tlp = Place(ComponentType.TLP);
@@ -950,6 +996,21 @@ namespace Questor.Tests.Schematic
 
             Assert.True(columns_te > 0.0 && tower > other, columns_te + " / " + tower + " / " + other);
             Assert.Equal(other + (tower - other) * columns_te / total_te, regas.LngProcessing.DeethaniserUnitRatePerTe, 6);
+        }
+
+        [Fact]
+        public void ATerminalWithNoAdapterTakesTheDefaultInletCapacitiesInBarrelsPerDay()
+        {
+            Onshore();
+            // A terminal without its adapter takes the default one at its next calculation.
+            var terminal = (Terminal)Place(ComponentType.ONSHORETERMFAC);
+            terminal.Adapter = null;
+            terminal.CalculateMeOnly();
+
+            QProperties p = ((IQTechnicalEngine)terminal).Properties;
+            Assert.Equal(25.0, p["Liquid_CapacityOil"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), 6);
+            Assert.Equal(20.0, p["Liquid_CapacityNGL"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), 6);
+            Assert.Equal(8.0, p["Liquid_CapacityGasoline"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day), 6);
         }
 
         [Fact]
