@@ -397,7 +397,8 @@ namespace RalnoTo.Questor.Domain.Economics
 
 				int maxDecommissioning = (int) Math.Max(Project.DecommissioningDefaultsOnshore.ScheduleDuration + Project.DecommissioningDefaultsOnshore.DelayDuration,
 					Math.Max(Project.DecommissioningDefaultsOffshore.ScheduleDuration + Project.DecommissioningDefaultsOffshore.DelayDuration,
-					Project.DecommissioningDefaultsLngRegas.ScheduleDuration + Project.DecommissioningDefaultsLngRegas.DelayDuration));
+					Math.Max(Project.DecommissioningDefaultsLngRegas.ScheduleDuration + Project.DecommissioningDefaultsLngRegas.DelayDuration,
+					Project.DecommissioningDefaultsLngLiquefaction.ScheduleDuration + Project.DecommissioningDefaultsLngLiquefaction.DelayDuration)));
 				// Summary has no case here, so building a Summary section with a project always
 				// throws, even though SectionName accepts Summary.
 				switch (_sectionType)
@@ -422,8 +423,8 @@ namespace RalnoTo.Questor.Domain.Economics
 						throw new ApplicationException("Not supported section type");
 				}
 				// Whole project life in years, rounded up. The longest decommissioning (schedule
-				// plus delay) over onshore, offshore and LNG regas is added for every section
-				// type, not only this one, so all sections share the same life. Example: a 9-year
+				// plus delay) over onshore, offshore, LNG regas and LNG liquefaction is added for
+				// every section type, not only this one, so all sections share the same life. Example: a 9-year
 				// schedule (108 months), end month 130 and a longest decommissioning of 30 months
 				// give (130 + 30) / 12 = 13.33, so 14 years.
 				_ProjectLifeIncDecomm = Maths.RoundUp(((Math.Max(ScheduleDuration_years * 12, ProjectEndMonth_excDecomm) + maxDecommissioning) / 12.0));

@@ -250,6 +250,21 @@ namespace Questor.Tests.Reports
         }
 
         [Fact]
+        public void AnInvestmentProfileRunsToTheEndOfTheLngLiquefactionsDecommissioning()
+        {
+            // A new onshore project with its default concept, as NewProject makes it behind its licence line.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOnshoreProject();
+            // Its LNG liquefaction decommissioning starts fifty years after production ends (Options > LNG liquefaction decommissioning).
+            project.DecommissioningDefaultsLngLiquefaction.DelayDuration = 600;
+            // Reports > Investment profile: every section shares the life that ends with the longest decommissioning.
+            var profile = new RalnoTo.Questor.Domain.Economics.InvestmentProfile(project);
+            profile.Create();
+            System.Drawing.Rectangle years = profile.GetSection(RalnoTo.Questor.Domain.Economics.InvestmentProfileSectionType.Onshore).YearlyDataArea;
+
+            Assert.True(years.Bottom - years.Top + 1 > 50);
+        }
+
+        [Fact]
         public void TheHeaderAndFooterTextOneReportSetsForItselfIsNotPrintedOnTheNextReport()
         {
             string headerLeft = ReportDocument.DefaultHeader.Left, footerLeft = ReportDocument.DefaultFooter.Left;
