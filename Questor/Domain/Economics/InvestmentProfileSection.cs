@@ -880,16 +880,15 @@ namespace RalnoTo.Questor.Domain.Economics
         protected double RemoveFuelGas_display(QUnitCategory gasProfileUnitCategory, double gasProduction_display,
             double fuelGas_Mscfyr)
         {
-            // Display gas goes to Mscf/yr and is then multiplied by 1000. The result is divided by
-            // 1000 again when converting back, so the fuel gas figure must be in the same scaled
-            // unit.
+            // Display gas goes to Mscf/yr, the unit of the fuel gas figure, and the result goes
+            // back to the display unit.
             double gasProduction_Mscfyr =
                 gasProfileUnitCategory.Convert(gasProfileUnitCategory.DefaultQUnit.ID, QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet,
-                    gasProduction_display) * 1000;
+                    gasProduction_display);
             // Fuel gas never drives net gas below zero.
             double deductedGas_Mscfyr = Math.Max(0, gasProduction_Mscfyr - fuelGas_Mscfyr);
             return gasProfileUnitCategory.Convert(QUnitID.Gas_standard_volume_Thousand_standard_cubic_feet, gasProfileUnitCategory.DefaultQUnit.ID,
-                deductedGas_Mscfyr / 1000);
+                deductedGas_Mscfyr);
         }
     }
 }

@@ -940,6 +940,33 @@ namespace Questor.Tests.Domain
         }
 
         [Fact]
+        public void TheInvestmentProfilesGasTakesOffTheOwnFuelGasOfTheOpexSheet()
+        {
+            // A new offshore oil project with its default concept, as NewProject makes it behind its licence line.
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            double[] gas = new double[2];
+            for (int i = 0; i < 2; i++)
+            {
+                // Its OPEX sheet, with 1,000,000 Mscf of own fuel gas typed into each year the second time.
+                var opex = new RalnoTo.Questor.Domain.Opex.Opex(project);
+                opex.Create();
+                FarPoint.Win.Spread.SheetView os = opex.Offshore.OpexSheet;
+                int row = Enumerable.Range(0, os.RowCount).First(r => Enumerable.Range(0, os.ColumnCount).Any(c => os.Cells[r, c].Text == "Own fuel gas"));
+                foreach (int c in Enumerable.Range(0, os.ColumnCount).Where(c => os.Cells[row, c].StyleName == "EdValue"))
+                    os.Cells[row, c].Value = i * 1e6;
+                // Reports > Investment profile with that OPEX: the gas of a year at plateau, in MMSm3.
+                var ip = new InvestmentProfile(project, opex);
+                ip.Create();
+                FarPoint.Win.Spread.SheetView sheet = ((InvestmentProfileSection)ip.GetSection(InvestmentProfileSectionType.Offshore)).Worksheet;
+                int gasColumn = Enumerable.Range(0, sheet.ColumnCount).First(c => sheet.Cells[13, c].Text.StartsWith("Gas"));
+                gas[i] = System.Convert.ToDouble(sheet.Cells[19, gasColumn].Value, CultureInfo.InvariantCulture);
+            }
+
+            // 1,000,000 Mscf is 28.3 MMSm3.
+            Assert.InRange(gas[0] - gas[1], 28.2, 28.4);
+        }
+
+        [Fact]
         public void TheOnshoreInvestmentProfilesGasFollowsTheGasPlateauRate()
         {
             ProductionProfile profile = Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc");
