@@ -95,7 +95,7 @@ namespace RalnoTo.Questor.Presentation
       qvaltxtMolecularWeight.QValue = adaptedQProperties["SpecifiedMW"];
       // Each mode rebinds the boxes to different property keys rather than only toggling ReadOnly,
       // so a box shows a different stored value after the composition type changes.
-      if (qValue.ToInt() == (int)LngComposition.LngCompositionType.Composition)
+      if (qValue.ToInt() == (int)LngComposition.LngCompositionType.MolecularWeight)
       {
         qvaltxtMolecularWeight.QValue = adaptedQProperties["SpecifiedMW"];
         qvaltxtMolecularWeight.ReadOnly = false;

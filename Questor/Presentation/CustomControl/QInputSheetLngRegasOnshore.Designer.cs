@@ -910,7 +910,7 @@ namespace RalnoTo.Questor.Presentation.CustomControl
                 () =>
                 {
                     QProperties properties = ((IQTechnicalEngine)this.RegasOnshore.LngComposition).Properties;
-                    if (properties["SpecifiedByType"].ToInt() == (int)Lng.LngComposition.LngCompositionType.Composition)
+                    if (properties["SpecifiedByType"].ToInt() == (int)Lng.LngComposition.LngCompositionType.MolecularWeight)
                     {
                         properties["SpecifiedCompositionCarbonC1Percent"].ResetToNull();
                         properties["SpecifiedCompositionCarbonC2Percent"].ResetToNull();

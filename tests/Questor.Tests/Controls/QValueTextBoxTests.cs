@@ -145,5 +145,39 @@ namespace Questor.Tests.Controls
                 Assert.Equal(ProductTransportType.Road, facility.ExportMethodOil);
             }
         }
+
+        [Fact]
+        public void TheLngCompositionDialogTakesAndKeepsATypedCompositionWhenTheCompositionIsSpecified()
+        {
+            var project = new RalnoTo.Questor.Domain.Project.QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc"));
+            var regas = (LngRegasOnshore)Domain.ProjectCostsTests.Place(project, ComponentType.LNGREGASONSHORE);
+            QProperties composition = ((IQTechnicalEngine)regas.LngComposition).Properties;
+            // The terminal's sheet, Composition: the user picks Composition, types 95 % methane and takes OK.
+            System.EventHandler answer = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<frmLngComposition>().FirstOrDefault(f => f.Visible && f.DialogResult == DialogResult.None);
+                if (dialog == null) return;
+                System.Func<string, Control> field = name => (Control)typeof(frmLngComposition).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                field("qvalradCompositionType").Controls.OfType<RadioButton>().Single(b => b.Text == "Composition").Checked = true;
+                Type((QValueTextBox)field("qvaltxtC1Percent"), "95");
+                dialog.cmdOK.PerformClick();
+            };
+            Application.Idle += answer;
+            try
+            {
+                using (var form = new Form())
+                {
+                    var sheet = ComponentUIFactory.GetComponentDetail(regas).InputSheet;
+                    form.Controls.Add(sheet);
+                    typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(sheet.Controls.Find("subcmdComposition", true).Single(), new object[] { System.EventArgs.Empty });
+                }
+            }
+            finally { Application.Idle -= answer; }
+
+            Assert.Equal((int)RalnoTo.Questor.Lng.LngComposition.LngCompositionType.Composition, composition["SpecifiedByType"].ToInt());
+            Assert.True(composition["SpecifiedCompositionCarbonC1Percent"].IsLocked);
+            Assert.Equal(95.0, composition["CompositionCarbonC1Percent"].ToDouble(), 6);
+        }
     }
 }
