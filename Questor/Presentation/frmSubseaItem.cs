@@ -234,8 +234,9 @@ namespace RalnoTo.Questor.Presentation
 
     private void UpdateMultiphasePumpingEnabling()
     {
-      // The pump properties button is enabled only while multiphase pumping is selected.
-      cmpcmdMultiphasePumping.Enabled = _SubseaItemProperties["MultiphasePumpingSelected"].ToBoolean();
+      // The pump properties button is enabled only while multiphase pumping is selected. An item's
+      // property set holds no such value, so for an item the button stays off.
+      cmpcmdMultiphasePumping.Enabled = _SubseaItemProperties["MultiphasePumpingSelected"]?.ToBoolean() == true;
     }
 
     #endregion

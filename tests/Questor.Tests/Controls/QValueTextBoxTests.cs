@@ -179,5 +179,28 @@ namespace Questor.Tests.Controls
             Assert.True(composition["SpecifiedCompositionCarbonC1Percent"].IsLocked);
             Assert.Equal(95.0, composition["CompositionCarbonC1Percent"].ToDouble(), 6);
         }
+
+
+        /// <summary>The subsea layout of a new offshore project, its first item's dialog as the layout's EditItem opens it.</summary>
+        private static frmSubseaItem FirstItemsDialog(out SubseaItem item)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            Subsea subsea = Schematic.NewProjectTests.NewDefaultOffshoreProject().ComponentsSorted.OfType<Subsea>().First();
+            item = subsea.SubProject.SubComponents.OfType<SubseaItem>().First();
+            return new frmSubseaItem(item, subsea);
+        }
+
+        private static Control Field(frmSubseaItem dialog, string name) =>
+            (Control)typeof(frmSubseaItem).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+
+        [Fact]
+        public void ASubseaItemsDialogOpensWithItsPumpButtonOffAsTheItemHasNoMultiphasePumping()
+        {
+            using (frmSubseaItem dialog = FirstItemsDialog(out SubseaItem item))
+            {
+                Assert.Null(item.MultiphasePump);
+                Assert.False(Field(dialog, "cmpcmdMultiphasePumping").Enabled);
+            }
+        }
     }
 }
