@@ -153,13 +153,18 @@ namespace Questor.Tests.Controls
             var regas = (LngRegasOnshore)Domain.ProjectCostsTests.Place(project, ComponentType.LNGREGASONSHORE);
             QProperties composition = ((IQTechnicalEngine)regas.LngComposition).Properties;
             // The terminal's sheet, Composition: the user picks Composition, types 95 % methane and takes OK.
+            bool answered = false;
             System.EventHandler answer = (sender, e) =>
             {
                 var dialog = Application.OpenForms.OfType<frmLngComposition>().FirstOrDefault(f => f.Visible && f.DialogResult == DialogResult.None);
-                if (dialog == null) return;
+                if (dialog == null || answered) return;
+                answered = true;
                 System.Func<string, Control> field = name => (Control)typeof(frmLngComposition).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
                 field("qvalradCompositionType").Controls.OfType<RadioButton>().Single(b => b.Text == "Composition").Checked = true;
                 Type((QValueTextBox)field("qvaltxtC1Percent"), "95");
+                // Mono's error icons blink on a timer that outlives the dialog: let them finish before it closes.
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (watch.ElapsedMilliseconds < 2000) Application.DoEvents();
                 dialog.cmdOK.PerformClick();
             };
             Application.Idle += answer;
