@@ -145,5 +145,89 @@ namespace Questor.Tests.Controls
                 Assert.Equal(ProductTransportType.Road, facility.ExportMethodOil);
             }
         }
+
+        [Fact]
+        public void TheLngCompositionDialogTakesAndKeepsATypedCompositionWhenTheCompositionIsSpecified()
+        {
+            var project = new RalnoTo.Questor.Domain.Project.QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(false, "North America", "United States", "Permian", "TechData/OnTechNorthAmerica.qnt", "CostData/OnCostNorthAmerica.qnc"));
+            var regas = (LngRegasOnshore)Domain.ProjectCostsTests.Place(project, ComponentType.LNGREGASONSHORE);
+            QProperties composition = ((IQTechnicalEngine)regas.LngComposition).Properties;
+            // The terminal's sheet, Composition: the user picks Composition, types 95 % methane and takes OK.
+            bool answered = false;
+            System.EventHandler answer = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<frmLngComposition>().FirstOrDefault(f => f.Visible && f.DialogResult == DialogResult.None);
+                if (dialog == null || answered) return;
+                answered = true;
+                System.Func<string, Control> field = name => (Control)typeof(frmLngComposition).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                field("qvalradCompositionType").Controls.OfType<RadioButton>().Single(b => b.Text == "Composition").Checked = true;
+                Type((QValueTextBox)field("qvaltxtC1Percent"), "95");
+                // Mono's error icons blink on a timer that outlives the dialog: let them finish before it closes.
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (watch.ElapsedMilliseconds < 2000) Application.DoEvents();
+                dialog.cmdOK.PerformClick();
+            };
+            Application.Idle += answer;
+            try
+            {
+                using (var form = new Form())
+                {
+                    var sheet = ComponentUIFactory.GetComponentDetail(regas).InputSheet;
+                    form.Controls.Add(sheet);
+                    typeof(RalnoTo.Questor.CoreUI.SubComponentButton).GetMethod("RaiseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(sheet.Controls.Find("subcmdComposition", true).Single(), new object[] { System.EventArgs.Empty });
+                }
+            }
+            finally { Application.Idle -= answer; }
+
+            Assert.Equal((int)RalnoTo.Questor.Lng.LngComposition.LngCompositionType.Composition, composition["SpecifiedByType"].ToInt());
+            Assert.True(composition["SpecifiedCompositionCarbonC1Percent"].IsLocked);
+            Assert.Equal(95.0, composition["CompositionCarbonC1Percent"].ToDouble(), 6);
+        }
+
+
+        /// <summary>The subsea layout of a new offshore project, its first item's dialog as the layout's EditItem opens it.</summary>
+        private static frmSubseaItem FirstItemsDialog(out SubseaItem item, out Subsea subsea)
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            subsea = Schematic.NewProjectTests.NewDefaultOffshoreProject().ComponentsSorted.OfType<Subsea>().First();
+            item = subsea.SubProject.SubComponents.OfType<SubseaItem>().First();
+            return new frmSubseaItem(item, subsea);
+        }
+
+        private static Control Field(frmSubseaItem dialog, string name) =>
+            (Control)typeof(frmSubseaItem).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+
+        [Fact]
+        public void ASubseaItemsDialogOpensWithItsPumpButtonOffAsTheItemHasNoMultiphasePumping()
+        {
+            using (frmSubseaItem dialog = FirstItemsDialog(out SubseaItem item, out _))
+            {
+                Assert.Null(item.MultiphasePump);
+                Assert.False(Field(dialog, "cmpcmdMultiphasePumping").Enabled);
+            }
+        }
+
+        [Fact]
+        public void ASubseaItemsDialogShowsItsSduBoxWhenTheItemHoldsASduValueAndTheFixedTickOnlyInPlaceOfNone()
+        {
+            SubseaItem item;
+            Subsea subsea;
+            using (frmSubseaItem dialog = FirstItemsDialog(out item, out subsea))
+            {
+                dialog.Show();
+                Assert.True(Field(dialog, "chkSduDisabled").Visible);
+            }
+            // The item holds a value (as a project saved with one does): the user ticks its own box.
+            QValue sdu = ((IQTechnicalEngine)item).Properties["SubseaDistributionUnitSelected"];
+            sdu.Parse(false);
+            using (var dialog = new frmSubseaItem(item, subsea))
+            {
+                dialog.Show();
+                Assert.False(Field(dialog, "chkSduDisabled").Visible);
+                Field(dialog, "qvalchkSduSelected").Controls.OfType<CheckBox>().Single().Checked = true;
+                Assert.True(sdu.ToBoolean());
+            }
+        }
     }
 }
