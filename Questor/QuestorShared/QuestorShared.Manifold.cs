@@ -115,19 +115,19 @@ namespace RalnoTo.Questor.QuestorShared
 
         private QValueList CalculateHCLiquidFlow(QValue hcFlow)
         {
-            hcFlow.Parse(_Adapter.LiquidFlow_mbpd, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            hcFlow.Parse(_Adapter.LiquidFlow_mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             return new QValueList(hcFlow);
         }
         
         private QValueList CalculateGasFlow(QValue gasFlow)
         {
-            gasFlow.Parse(_Adapter.GasFlow_mmscfd, QUnitID.Gas_standard_flow_Thousand_standard_cubic_metres_per_day);
+            gasFlow.Parse(_Adapter.GasFlow_mmscfd, QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
             return new QValueList(gasFlow);
         }
         
         private QValueList CalculateWaterFlow(QValue waterFlow)
         {
-            waterFlow.Parse(_Adapter.WaterFlow_mbpd, QUnitID.Liquid_volume_flow_Cubic_metres_per_day);
+            waterFlow.Parse(_Adapter.WaterFlow_mbpd, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             return new QValueList(waterFlow);
         }
 
