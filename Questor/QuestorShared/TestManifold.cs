@@ -83,7 +83,7 @@ namespace RalnoTo.Questor.QuestorShared
             if (_qPropTE["Selected"].ToBoolean() == true)
             {
                 int NumberOfInlets = _qPropTE["NumberOfInlets"].ToInt();
-                double OilFlow_MBbl_day = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                double OilFlow_MBbl_day = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 // The test manifold handles one well at a time. Oil, gas and lift gas are
                 // therefore taken per inlet. For example, 8000 over 4 inlets gives 2000.
                 OilFlow_MBbl_day /= NumberOfInlets;
@@ -166,8 +166,8 @@ namespace RalnoTo.Questor.QuestorShared
             {
                 // The meter handles one well's liquid: hydrocarbon liquid plus water, shared over
                 // all wells.
-                double HCLiquidFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
-                HCLiquidFlow += _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                double HCLiquidFlow = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+                HCLiquidFlow += _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
 
                 int PlatformWellCount = _qPropTE["PlatformWellCount"].ToInt();
                 int RemoteWellCount = _qPropTE["RemoteWellCount"].ToInt();
