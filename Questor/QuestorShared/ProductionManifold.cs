@@ -87,7 +87,7 @@ namespace RalnoTo.Questor.QuestorShared
             if (_qPropTE["Selected"].ToBoolean() == true)
             {
                 int NumberOfInlets = _qPropTE["NumberOfInlets"].ToInt();
-                double OilFlow_MBbl_day = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                double OilFlow_MBbl_day = _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
                 double GasFlow_MMscf_day = _qPropTE["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day);
                 double OilDensity_sg = ManifoldAdapter.OilDensity_sg;
                 double GasMW = ManifoldAdapter.GasMW;
@@ -320,8 +320,8 @@ namespace RalnoTo.Questor.QuestorShared
             get
             {
                 // The meter liquid is hydrocarbon liquid plus water, with gas left out.
-                return _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day) +
-                       _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Barrels_per_day);
+                return _qPropTE["HCLiquidFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day) +
+                       _qPropTE["WaterFlow"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
             }
         }
     } 

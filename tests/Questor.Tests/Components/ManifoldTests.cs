@@ -1,0 +1,51 @@
+using System.Linq;
+using RalnoTo.Questor.Core;
+using RalnoTo.Questor.Domain.Component;
+using RalnoTo.Questor.Domain.Project;
+using RalnoTo.Questor.QuestorShared;
+using Xunit;
+
+namespace Questor.Tests.Components
+{
+    /// <summary>
+    /// The topsides' manifolding as the program builds it for a platform with wellheads.
+    /// </summary>
+    [Collection("Unit database")]
+    public class ManifoldTests
+    {
+        public ManifoldTests()
+        {
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+        }
+
+        /// <summary>
+        /// A new offshore oil project whose topsides get the Wellhead function: the production and
+        /// water injection manifolds hold the topsides' oil and water injection capacities, the
+        /// production meter sees their gross liquid in Mbbl/d, and the production manifold is sized
+        /// and weighed for that liquid, not for a thousand times more.
+        /// </summary>
+        [Fact]
+        public void TheWellheadManifoldsCarryTheTopsidesFlows()
+        {
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
+            Topside topsides = project.ComponentsSorted.OfType<Topside>().Single();
+            QProperties t = ((IQTechnicalEngine)topsides).Properties;
+            t["Wellhead"].Parse(true);
+            t["Wellhead"].IsLocked = true;
+            ((IRecalculable)topsides).Recalculate(t["Wellhead"]);
+            topsides.ApplyChanges();
+            project.CalculateAll();
+            var manifolding = (Manifolding)topsides.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
+            var production = (ProductionManifold)manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Production);
+            QProperties p = ((IQTechnicalEngine)production).Properties;
+            QProperties w = ((IQTechnicalEngine)manifolding.GetSubComponent(Manifolding.ManifoldingSubType.WaterInjection)).Properties;
+            const QUnitID mbpd = QUnitID.Liquid_volume_flow_Thousand_barrels_per_day;
+
+            Assert.Equal(t["OilProcCapacity"].ToDouble(mbpd), p["HCLiquidFlow"].ToDouble(mbpd), 6);
+            Assert.Equal(t["WICapacity"].ToDouble(mbpd), w["WaterFlow"].ToDouble(mbpd), 6);
+            Assert.Equal(p["HCLiquidFlow"].ToDouble(mbpd) + p["WaterFlow"].ToDouble(mbpd), production.MultiphaseMeterLiquidFlow_Mbblpd, 6);
+            // Some 56 Mbbl/d of oil and 6 Mbbl/d of water over 21 inlets weigh about 31 te.
+            Assert.InRange(p["Weight"].ToDouble(QUnitID.Mass_Tonnes), 10, 60);
+        }
+    }
+}
