@@ -129,14 +129,14 @@ namespace RalnoTo.Questor.Domain.Component
                 double FlowRate = 0.0;
                 if (OilCase)
                 {
-                    double GOR = _projectProfile.Properties["GorCalculated"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_metres_per_cubic_metre);
+                    double GOR = _projectProfile.Properties["GorCalculated"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel);
                     // For oil the gas rate is oil rate times GOR divided by 1000, e.g. 100 mbpd ×
-                    // 150 m3/m3 / 1000 = 15.
+                    // 150 scf/bbl / 1000 = 15.
                     FlowRate = OilFlow * GOR / 1000.0;
                 }
                 else
                 {
-                    double LGR = _projectProfile.Properties["LgrCalculated"].ToDouble(QUnitID.Volume_per_mass_Cubic_metre_per_te);
+                    double LGR = _projectProfile.Properties["LgrCalculated"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet);
                     // For gas the rate comes from dividing by LGR; with an LGR of zero (dry gas)
                     // it is the topsides' gas capacity.
                     if (LGR > 0.0)

@@ -47,5 +47,35 @@ namespace Questor.Tests.Components
             // Some 56 Mbbl/d of oil and 6 Mbbl/d of water over 21 inlets weigh about 31 te.
             Assert.InRange(p["Weight"].ToDouble(QUnitID.Mass_Tonnes), 10, 60);
         }
+
+        /// <summary>
+        /// With the Wellhead function the production manifold's gas is the topsides' oil capacity times
+        /// the profile's GOR in scf/bbl over 1000 (oil), or the capacity over its LGR in bbl/MMscf times
+        /// 1000 (gas), in MMscf/d.
+        /// </summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TheProductionManifoldsGasComesFromTheProfilesRatio(bool oil)
+        {
+            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject(oil);
+            Topside topsides = project.ComponentsSorted.OfType<Topside>().First();
+            QProperties t = ((IQTechnicalEngine)topsides).Properties;
+            t["Wellhead"].Parse(true);
+            t["Wellhead"].IsLocked = true;
+            ((IRecalculable)topsides).Recalculate(t["Wellhead"]);
+            topsides.ApplyChanges();
+            project.CalculateAll();
+            var manifolding = (Manifolding)topsides.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
+            QProperties p = ((IQTechnicalEngine)manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Production)).Properties;
+            QProperties profile = project.FieldDevProfile.Properties;
+            double capacity = t["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
+            double expected = oil
+                ? capacity * profile["GorCalculated"].ToDouble(QUnitID.Gas_oil_ratio_Standard_cubic_feet_per_barrel) / 1000.0
+                : capacity / profile["LgrCalculated"].ToDouble(QUnitID.Liquid_gas_ratio_Barrels_per_million_standard_cubic_feet) * 1000.0;
+
+            Assert.True(expected > 0);
+            Assert.Equal(expected, p["GasFlow"].ToDouble(QUnitID.Gas_standard_flow_Million_standard_cubic_feet_per_day), 6);
+        }
     }
 }
