@@ -196,9 +196,9 @@ namespace RalnoTo.Questor.Presentation
     private void UpdateItemTypeDependentUmbilicalTerminationControls(SubseaConfigItemType developmentType)
     {
       chkSduDisabled.Visible = true;
-      // The indicator is hidden for satellites and whenever the SDU value is present, which its own
-      // box shows; it stands in for a null value in every other case.
-      if(developmentType == SubseaConfigItemType.WellSatellite || !qvalchkSduSelected.QValue.IsNull)
+      // The indicator is hidden for satellites and whenever the SDU value is null, and shown in
+      // every other case.
+      if(developmentType == SubseaConfigItemType.WellSatellite || qvalchkSduSelected.QValue.IsNull)
       {
         chkSduDisabled.Visible = false;
       }

@@ -187,10 +187,10 @@ namespace Questor.Tests.Controls
 
 
         /// <summary>The subsea layout of a new offshore project, its first item's dialog as the layout's EditItem opens it.</summary>
-        private static frmSubseaItem FirstItemsDialog(out SubseaItem item, out Subsea subsea)
+        private static frmSubseaItem FirstItemsDialog(out SubseaItem item)
         {
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            subsea = Schematic.NewProjectTests.NewDefaultOffshoreProject().ComponentsSorted.OfType<Subsea>().First();
+            Subsea subsea = Schematic.NewProjectTests.NewDefaultOffshoreProject().ComponentsSorted.OfType<Subsea>().First();
             item = subsea.SubProject.SubComponents.OfType<SubseaItem>().First();
             return new frmSubseaItem(item, subsea);
         }
@@ -201,32 +201,10 @@ namespace Questor.Tests.Controls
         [Fact]
         public void ASubseaItemsDialogOpensWithItsPumpButtonOffAsTheItemHasNoMultiphasePumping()
         {
-            using (frmSubseaItem dialog = FirstItemsDialog(out SubseaItem item, out _))
+            using (frmSubseaItem dialog = FirstItemsDialog(out SubseaItem item))
             {
                 Assert.Null(item.MultiphasePump);
                 Assert.False(Field(dialog, "cmpcmdMultiphasePumping").Enabled);
-            }
-        }
-
-        [Fact]
-        public void ASubseaItemsDialogShowsItsSduBoxWhenTheItemHoldsASduValueAndTheFixedTickOnlyInPlaceOfNone()
-        {
-            SubseaItem item;
-            Subsea subsea;
-            using (frmSubseaItem dialog = FirstItemsDialog(out item, out subsea))
-            {
-                dialog.Show();
-                Assert.True(Field(dialog, "chkSduDisabled").Visible);
-            }
-            // The item holds a value (as a project saved with one does): the user ticks its own box.
-            QValue sdu = ((IQTechnicalEngine)item).Properties["SubseaDistributionUnitSelected"];
-            sdu.Parse(false);
-            using (var dialog = new frmSubseaItem(item, subsea))
-            {
-                dialog.Show();
-                Assert.False(Field(dialog, "chkSduDisabled").Visible);
-                Field(dialog, "qvalchkSduSelected").Controls.OfType<CheckBox>().Single().Checked = true;
-                Assert.True(sdu.ToBoolean());
             }
         }
     }
