@@ -46,6 +46,11 @@ namespace Questor.Tests.Components
             Assert.Equal(p["HCLiquidFlow"].ToDouble(mbpd) + p["WaterFlow"].ToDouble(mbpd), production.MultiphaseMeterLiquidFlow_Mbblpd, 6);
             // Some 56 Mbbl/d of oil and 6 Mbbl/d of water over 21 inlets weigh about 31 te.
             Assert.InRange(p["Weight"].ToDouble(QUnitID.Mass_Tonnes), 10, 60);
+            // The test manifold takes one well's share of that liquid through a line of some 6 inches.
+            var test = (TestManifold)manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Test);
+            QProperties tp = ((IQTechnicalEngine)test).Properties;
+            Assert.Equal((tp["HCLiquidFlow"].ToDouble(mbpd) + tp["WaterFlow"].ToDouble(mbpd)) / (tp["PlatformWellCount"].ToInt() + tp["RemoteWellCount"].ToInt()), test.MultiphaseMeterLiquidFlow_Mbblpd, 6);
+            Assert.InRange(tp["Weight"].ToDouble(QUnitID.Mass_Tonnes), 5, 30);
         }
 
         /// <summary>
