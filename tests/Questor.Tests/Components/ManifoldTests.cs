@@ -18,6 +18,19 @@ namespace Questor.Tests.Components
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
         }
 
+        /// <summary>The project's topsides with the Wellhead function ticked on its editor, recalculated.</summary>
+        private static Manifolding WellheadManifolding(QFieldDevProject project, out QProperties t)
+        {
+            Topside topsides = project.ComponentsSorted.OfType<Topside>().First();
+            t = ((IQTechnicalEngine)topsides).Properties;
+            t["Wellhead"].Parse(true);
+            t["Wellhead"].IsLocked = true;
+            ((IRecalculable)topsides).Recalculate(t["Wellhead"]);
+            topsides.ApplyChanges();
+            project.CalculateAll();
+            return (Manifolding)topsides.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
+        }
+
         /// <summary>
         /// A new offshore oil project whose topsides get the Wellhead function: the production and
         /// water injection manifolds hold the topsides' oil and water injection capacities, the
@@ -27,15 +40,7 @@ namespace Questor.Tests.Components
         [Fact]
         public void TheWellheadManifoldsCarryTheTopsidesFlows()
         {
-            QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject();
-            Topside topsides = project.ComponentsSorted.OfType<Topside>().Single();
-            QProperties t = ((IQTechnicalEngine)topsides).Properties;
-            t["Wellhead"].Parse(true);
-            t["Wellhead"].IsLocked = true;
-            ((IRecalculable)topsides).Recalculate(t["Wellhead"]);
-            topsides.ApplyChanges();
-            project.CalculateAll();
-            var manifolding = (Manifolding)topsides.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
+            Manifolding manifolding = WellheadManifolding(Schematic.NewProjectTests.NewDefaultOffshoreProject(), out QProperties t);
             var production = (ProductionManifold)manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Production);
             QProperties p = ((IQTechnicalEngine)production).Properties;
             QProperties w = ((IQTechnicalEngine)manifolding.GetSubComponent(Manifolding.ManifoldingSubType.WaterInjection)).Properties;
@@ -64,14 +69,7 @@ namespace Questor.Tests.Components
         public void TheProductionManifoldsGasComesFromTheProfilesRatio(bool oil)
         {
             QFieldDevProject project = Schematic.NewProjectTests.NewDefaultOffshoreProject(oil);
-            Topside topsides = project.ComponentsSorted.OfType<Topside>().First();
-            QProperties t = ((IQTechnicalEngine)topsides).Properties;
-            t["Wellhead"].Parse(true);
-            t["Wellhead"].IsLocked = true;
-            ((IRecalculable)topsides).Recalculate(t["Wellhead"]);
-            topsides.ApplyChanges();
-            project.CalculateAll();
-            var manifolding = (Manifolding)topsides.GetSubComponent(Topside.TopsidesSubComponent.Manifolding);
+            Manifolding manifolding = WellheadManifolding(project, out QProperties t);
             QProperties p = ((IQTechnicalEngine)manifolding.GetSubComponent(Manifolding.ManifoldingSubType.Production)).Properties;
             QProperties profile = project.FieldDevProfile.Properties;
             double capacity = t["OilProcCapacity"].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
