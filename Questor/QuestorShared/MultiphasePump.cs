@@ -327,24 +327,24 @@ namespace RalnoTo.Questor.QuestorShared
             private static void CalculateTotalPumpPower(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
                 var liquidFlowRate_Mbbld = args.LocalInputs[PropertyName.LiquidFlowrate].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
-                double prelimLiquidFlowrate_M3perD = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, liquidFlowRate_Mbbld);
-                var pumpDeltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
+                double prelimLiquidFlowrate_M3perH = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour, liquidFlowRate_Mbbld);
+                var pumpDeltaP_bar = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_bar);
                 var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
-                // Follow the common equation for calculating liquid pump delta P in MW.
+                // Follow the common equation for calculating liquid pump power in kW.
                 var pumpEff_frac = args.Adapter.GetPumpEfficiency(gvf_pct);
                 const double legacyInflationFactor = 1.1;
                 const double legacyEqPower = 1.15;
 
-                // The two constant factors together multiply the result by 1.265. For 1000 m3/d, a
-                // differential of 20 and an efficiency of 0.5, the result is 1000 * 20 / 36 / 0.5
-                // * 1.265, about 1405.6. A zero efficiency gives infinity in double arithmetic
+                // The two constant factors together multiply the result by 1.265. For 100 m3/h, a
+                // differential of 20 bar and an efficiency of 0.5, the result is 100 * 20 / 36 / 0.5
+                // * 1.265, about 140.6 kW. A zero efficiency gives infinity in double arithmetic
                 // rather than an exception.
-                var shaftPower_MW = prelimLiquidFlowrate_M3perD
-                    * pumpDeltaP_psi / 36 / pumpEff_frac
+                var shaftPower_kW = prelimLiquidFlowrate_M3perH
+                    * pumpDeltaP_bar / 36 / pumpEff_frac
                     * legacyInflationFactor
                     * legacyEqPower;
-                args.Result.Parse(shaftPower_MW, QUnitID.Mechanical_power_Kilowatts);
+                args.Result.Parse(shaftPower_kW, QUnitID.Mechanical_power_Kilowatts);
             }
 
             [QValueCalculation(PropertyName.PumpsPerTrainCount,

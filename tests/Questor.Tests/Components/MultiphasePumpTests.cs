@@ -10,19 +10,17 @@ namespace Questor.Tests.Components
 {
     /// <summary>
     /// The multiphase pump of a subsea manifold in a new offshore oil project: its pumps and trains
-    /// follow the differential pressure typed on its form.
+    /// follow the differential pressure typed on its form, and its power and suction follow from it.
     /// </summary>
     [Collection("Unit database")]
     public class MultiphasePumpTests
     {
         /// <summary>
-        /// A commingling manifold placed on the subsea layout and fed by a new oil satellite,
-        /// multiphase pumping ticked on its form, then 2800 psi (about 193 bar) typed as
-        /// the pump differential on the pump's form: at any gas volume fraction one pump lifts
-        /// between about 1450 and 2640 psi at its minimum flow, so each train takes two pumps.
+        /// A commingling manifold placed on the subsea layout and fed by a new oil satellite (about
+        /// 3115 bbl/d of liquid), multiphase pumping ticked on its form; its pump at the default
+        /// differential of 20 psi.
         /// </summary>
-        [Fact]
-        public void ADifferentialAboveOnePumpsLiftTakesTwoPumpsATrain()
+        private static MultiphasePump PumpOfANewManifold()
         {
             DomainManager.Instance().ResetDatabases();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
@@ -35,7 +33,18 @@ namespace Questor.Tests.Components
             pumping.ForceParse(true);
             ((IRecalculable)manifold).Recalculate(pumping);
             project.CalculateAll();
-            var pump = (MultiphasePump)manifold.MultiphasePump;
+            return (MultiphasePump)manifold.MultiphasePump;
+        }
+
+        /// <summary>
+        /// 2800 psi (about 193 bar) typed as the pump differential on the pump's form: at any gas
+        /// volume fraction one pump lifts between about 1450 and 2640 psi at its minimum flow, so
+        /// each train takes two pumps.
+        /// </summary>
+        [Fact]
+        public void ADifferentialAboveOnePumpsLiftTakesTwoPumpsATrain()
+        {
+            var pump = PumpOfANewManifold();
 
             QProperties properties = ((IQTechnicalEngine)pump).Properties;
             QValue differential = properties[MultiphasePump.PropertyName.PumpDifferentialPressure];
@@ -44,6 +53,18 @@ namespace Questor.Tests.Components
             pump.Recalculate(differential);
 
             Assert.Equal(2, properties[MultiphasePump.PropertyName.PumpsPerTrainCount].ToInt());
+        }
+
+        /// <summary>
+        /// 3115 bbl/d is 20.6 m3/h; lifted 20 psi (1.38 bar) that takes 20.6 * 1.38 / 36 = 0.79 kW,
+        /// 1.0 kW with the 1.265 allowance at the data's pump efficiency of 1.
+        /// </summary>
+        [Fact]
+        public void ThePumpsPowerIsItsFlowTimesItsDifferential()
+        {
+            var pump = PumpOfANewManifold();
+
+            Assert.Equal(1.0, ((IQTechnicalEngine)pump).Properties[MultiphasePump.PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts), 1);
         }
     }
 }
