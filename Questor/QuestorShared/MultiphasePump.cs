@@ -242,13 +242,13 @@ namespace RalnoTo.Questor.QuestorShared
                                PropertyName.PumpDifferentialPressure})]
             private static void CalculateInletPressure(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
-                var pumpDeltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure]
-                    .ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
+                var pumpDeltaP_bar = args.LocalInputs[PropertyName.PumpDifferentialPressure]
+                    .ToDouble(QUnitID.Pressure_change_bar);
                 // The inlet pressure is floored at 5.0. An outlet of 30 with a differential of 20
                 // gives 10, while an outlet of 20 with a differential of 20 gives 5.
                 var inletPress_barg = Math.Max(
                             args.LocalInputs[PropertyName.OutletPressure]
-                            .ToDouble(QUnitID.Pressure_Bars_absolute) - pumpDeltaP_psi, 5.0);
+                            .ToDouble(QUnitID.Pressure_Bars_absolute) - pumpDeltaP_bar, 5.0);
                 args.Result.Parse(inletPress_barg, QUnitID.Pressure_Bars_absolute);
             }
 

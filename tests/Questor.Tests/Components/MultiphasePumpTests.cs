@@ -66,5 +66,42 @@ namespace Questor.Tests.Components
 
             Assert.Equal(1.0, ((IQTechnicalEngine)pump).Properties[MultiphasePump.PropertyName.TotalPumpPower].ToDouble(QUnitID.Mechanical_power_Kilowatts), 1);
         }
+
+        /// <summary>
+        /// A subsea tied back to a platform, a commingling manifold with its pump ticked placed
+        /// between a well and the tie-back, and the inlet pressure of the manifold's outgoing
+        /// production flowline typed as 100 bara: the pump's suction is that less the default
+        /// 20 psi (1.38 bar) it lifts.
+        /// </summary>
+        [Fact]
+        public void TheInletPressureIsTheOutletPressureLessTheDifferential()
+        {
+            DomainManager.Instance().ResetDatabases();
+            CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            QFieldDevComponent topsides = Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
+            project.CreateLink(topsides, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
+            QFieldDevComponent wells = Domain.ProjectCostsTests.Place(project, ComponentType.DRILLING);
+            var subsea = (Subsea)Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
+            project.CreateLink(wells, subsea);
+            wells.ApplyChanges();
+            project.CreateLink(subsea, topsides);
+            subsea.ApplyChanges();
+            var link = (SubseaLink)subsea.SubProject.SubComponents.OfType<SubseaItem>().First().OutboundLinks[0];
+            var manifold = (SubseaManifold)subsea.Configuration.AddSubseaNodeComponent("Manifold_Commingling");
+            var flowline = ((SubseaLink)subsea.Configuration.AddSubseaLink(manifold, link.OutboundLinks[0])).GetFlowlineFromFluidType(FlowlineFluidType.Production);
+            subsea.Configuration.MoveSubseaLinkDestination(link, link.OutboundLinks[0], manifold);
+            QProperties properties = ((IQTechnicalEngine)flowline).Properties;
+            properties["NumberOfFlowlines"].IsLocked = true;
+            properties["NumberOfFlowlines"].ForceParse(1);
+            properties["PressureIn"].IsLocked = true;
+            properties["PressureIn"].ForceParse(100.0, QUnitID.Pressure_Bars_absolute);
+            properties = ((IQTechnicalEngine)manifold).Properties;
+            properties[SubseaManifold.PropertyName.MultiphasePumpingSelected].IsLocked = true;
+            properties[SubseaManifold.PropertyName.MultiphasePumpingSelected].ForceParse(true);
+            subsea.ApplyChanges();
+
+            Assert.Equal(98.62, manifold.MultiphasePump.SuctionPressure_bara, 2);
+        }
     }
 }
