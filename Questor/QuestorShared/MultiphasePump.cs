@@ -83,10 +83,10 @@ namespace RalnoTo.Questor.QuestorShared
 
                 // The outlet minus inlet difference is clamped to the range 0 to 200 before it is
                 // stored. A difference of -3 is stored as 0 and 250 as 200.
-                var differential_psi = Math.Min(200.0, Math.Max(0.0, diff));
+                var differential_bar = Math.Min(200.0, Math.Max(0.0, diff));
 
                 var pumpDiffPressure = _qPropTE[PropertyName.PumpDifferentialPressure];
-                pumpDiffPressure.Parse(differential_psi, QUnitID.Pressure_change_pound_per_square_inch);
+                pumpDiffPressure.Parse(differential_bar, QUnitID.Pressure_change_bar);
                 // Locking marks the differential as specified, in place of the inlet pressure that
                 // was just unlocked.
                 pumpDiffPressure.IsLocked = true;
