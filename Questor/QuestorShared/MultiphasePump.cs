@@ -83,10 +83,10 @@ namespace RalnoTo.Questor.QuestorShared
 
                 // The outlet minus inlet difference is clamped to the range 0 to 200 before it is
                 // stored. A difference of -3 is stored as 0 and 250 as 200.
-                var differential_psi = Math.Min(200.0, Math.Max(0.0, diff));
+                var differential_bar = Math.Min(200.0, Math.Max(0.0, diff));
 
                 var pumpDiffPressure = _qPropTE[PropertyName.PumpDifferentialPressure];
-                pumpDiffPressure.Parse(differential_psi, QUnitID.Pressure_change_pound_per_square_inch);
+                pumpDiffPressure.Parse(differential_bar, QUnitID.Pressure_change_bar);
                 // Locking marks the differential as specified, in place of the inlet pressure that
                 // was just unlocked.
                 pumpDiffPressure.IsLocked = true;
@@ -242,13 +242,13 @@ namespace RalnoTo.Questor.QuestorShared
                                PropertyName.PumpDifferentialPressure})]
             private static void CalculateInletPressure(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
-                var pumpDeltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure]
-                    .ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
+                var pumpDeltaP_bar = args.LocalInputs[PropertyName.PumpDifferentialPressure]
+                    .ToDouble(QUnitID.Pressure_change_bar);
                 // The inlet pressure is floored at 5.0. An outlet of 30 with a differential of 20
                 // gives 10, while an outlet of 20 with a differential of 20 gives 5.
                 var inletPress_barg = Math.Max(
                             args.LocalInputs[PropertyName.OutletPressure]
-                            .ToDouble(QUnitID.Pressure_Bars_absolute) - pumpDeltaP_psi, 5.0);
+                            .ToDouble(QUnitID.Pressure_Bars_absolute) - pumpDeltaP_bar, 5.0);
                 args.Result.Parse(inletPress_barg, QUnitID.Pressure_Bars_absolute);
             }
 
@@ -327,24 +327,24 @@ namespace RalnoTo.Questor.QuestorShared
             private static void CalculateTotalPumpPower(IQValueCalculationArgs<IMultiphasePumpAdapter> args)
             {
                 var liquidFlowRate_Mbbld = args.LocalInputs[PropertyName.LiquidFlowrate].ToDouble(QUnitID.Liquid_volume_flow_Thousand_barrels_per_day);
-                double prelimLiquidFlowrate_M3perD = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_day, liquidFlowRate_Mbbld);
-                var pumpDeltaP_psi = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_pound_per_square_inch);
+                double prelimLiquidFlowrate_M3perH = CoreUnitDatabase.Convert(CoreUnitCategoryID.LiquidVolumeFlow, QUnitID.Liquid_volume_flow_Thousand_barrels_per_day, QUnitID.Liquid_volume_flow_Cubic_metres_per_hour, liquidFlowRate_Mbbld);
+                var pumpDeltaP_bar = args.LocalInputs[PropertyName.PumpDifferentialPressure].ToDouble(QUnitID.Pressure_change_bar);
                 var gvf_pct = args.LocalInputs[PropertyName.GasVolumeFraction].ToDouble(QUnitID.Dimensionless_Dimensionless);
 
-                // Follow the common equation for calculating liquid pump delta P in MW.
+                // Follow the common equation for calculating liquid pump power in kW.
                 var pumpEff_frac = args.Adapter.GetPumpEfficiency(gvf_pct);
                 const double legacyInflationFactor = 1.1;
                 const double legacyEqPower = 1.15;
 
-                // The two constant factors together multiply the result by 1.265. For 1000 m3/d, a
-                // differential of 20 and an efficiency of 0.5, the result is 1000 * 20 / 36 / 0.5
-                // * 1.265, about 1405.6. A zero efficiency gives infinity in double arithmetic
+                // The two constant factors together multiply the result by 1.265. For 100 m3/h, a
+                // differential of 20 bar and an efficiency of 0.5, the result is 100 * 20 / 36 / 0.5
+                // * 1.265, about 140.6 kW. A zero efficiency gives infinity in double arithmetic
                 // rather than an exception.
-                var shaftPower_MW = prelimLiquidFlowrate_M3perD
-                    * pumpDeltaP_psi / 36 / pumpEff_frac
+                var shaftPower_kW = prelimLiquidFlowrate_M3perH
+                    * pumpDeltaP_bar / 36 / pumpEff_frac
                     * legacyInflationFactor
                     * legacyEqPower;
-                args.Result.Parse(shaftPower_MW, QUnitID.Mechanical_power_Kilowatts);
+                args.Result.Parse(shaftPower_kW, QUnitID.Mechanical_power_Kilowatts);
             }
 
             [QValueCalculation(PropertyName.PumpsPerTrainCount,
