@@ -78,19 +78,8 @@ namespace Questor.Tests.Components
         {
             DomainManager.Instance().ResetDatabases();
             CoreUnitDatabase.LoadUnitSet(BuiltInUnitSet.Metric);
-            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
-            QFieldDevComponent topsides = Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
-            project.CreateLink(topsides, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
-            QFieldDevComponent wells = Domain.ProjectCostsTests.Place(project, ComponentType.DRILLING);
-            var subsea = (Subsea)Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
-            project.CreateLink(wells, subsea);
-            wells.ApplyChanges();
-            project.CreateLink(subsea, topsides);
-            subsea.ApplyChanges();
-            var link = (SubseaLink)subsea.SubProject.SubComponents.OfType<SubseaItem>().First().OutboundLinks[0];
-            var manifold = (SubseaManifold)subsea.Configuration.AddSubseaNodeComponent("Manifold_Commingling");
-            var flowline = ((SubseaLink)subsea.Configuration.AddSubseaLink(manifold, link.OutboundLinks[0])).GetFlowlineFromFluidType(FlowlineFluidType.Production);
-            subsea.Configuration.MoveSubseaLinkDestination(link, link.OutboundLinks[0], manifold);
+            Subsea subsea = SubseaTests.TiedBackSubsea();
+            var flowline = SubseaTests.PlaceComminglingManifoldBeforeTheTieBack(subsea, out SubseaManifold manifold).GetFlowlineFromFluidType(FlowlineFluidType.Production);
             QProperties properties = ((IQTechnicalEngine)flowline).Properties;
             properties["NumberOfFlowlines"].IsLocked = true;
             properties["NumberOfFlowlines"].ForceParse(1);

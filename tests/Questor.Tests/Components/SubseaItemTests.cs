@@ -1,7 +1,6 @@
 using System.Linq;
 using RalnoTo.Questor.Core;
 using RalnoTo.Questor.Domain.Component;
-using RalnoTo.Questor.Domain.Project;
 using Xunit;
 
 namespace Questor.Tests.Components
@@ -20,7 +19,7 @@ namespace Questor.Tests.Components
         [Fact]
         public void AGasFieldClustersProductionManifoldingIsSizedOnEachWellsShareOfTheGas()
         {
-            Subsea subsea = GasFieldSubsea();
+            Subsea subsea = SubseaTests.TiedBackSubsea(oil: false);
 
             // 271 MMscf/d over 15 wells is 18 MMscf/d a well: each cluster's production header and
             // branches weigh well under a tonne, rounded up to one.
@@ -32,7 +31,7 @@ namespace Questor.Tests.Components
         [Fact]
         public void AnX65ProductionLinesManifoldingIsPricedAsCarbonSteel()
         {
-            Subsea subsea = GasFieldSubsea();
+            Subsea subsea = SubseaTests.TiedBackSubsea(oil: false);
             SubseaItem cluster = subsea.SubProject.SubComponents.OfType<SubseaItem>().First();
             // The production lines' material picked on the subsea editor.
             double RateWith(RalnoTo.Questor.Domain.Component.PipeSize.Material picked)
@@ -48,24 +47,6 @@ namespace Questor.Tests.Components
             double x60Rate = RateWith(RalnoTo.Questor.Domain.Component.PipeSize.Material.CarbonSteelX60);
             Assert.True(x60Rate > 0.0);
             Assert.Equal(x60Rate, RateWith(RalnoTo.Questor.Domain.Component.PipeSize.Material.CarbonSteelX65), 6);
-        }
-
-        /// <summary>
-        /// A new North Sea gas project (behind NewProject's licence line), its wells, the subsea and the host linked as the
-        /// schematic links them: the subsea lays out its wells on clusters.
-        /// </summary>
-        private static Subsea GasFieldSubsea()
-        {
-            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", false));
-            QFieldDevComponent topsides = Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
-            project.CreateLink(topsides, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
-            QFieldDevComponent wells = Domain.ProjectCostsTests.Place(project, ComponentType.DRILLING);
-            var subsea = (Subsea)Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
-            Assert.True(project.CreateLink(wells, subsea));
-            wells.ApplyChanges();
-            Assert.True(project.CreateLink(subsea, topsides));
-            subsea.ApplyChanges();
-            return subsea;
         }
     }
 }

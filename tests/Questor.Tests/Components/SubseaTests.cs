@@ -61,19 +61,35 @@ namespace Questor.Tests.Components
             Assert.False(subsea.IsTieBackAFixedPlatform(SpecificType.StspTieback));
         }
 
-        /// <summary>A North Sea oil field's wells, tied back by a subsea to a topsides on its jacket.</summary>
-        private static Subsea TiedBackSubsea()
+        /// <summary>
+        /// A North Sea field's wells (oil unless told otherwise), tied back by a subsea to a topsides on
+        /// its jacket, linked as the schematic links them.
+        /// </summary>
+        internal static Subsea TiedBackSubsea(bool? oil = null)
         {
-            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc"));
+            var project = new QFieldDevProject("Field", Schematic.NewProjectTests.NewProjectProfile(true, "Europe", "Norway", "North Sea", "TechData/OffTechNorthSea.qft", "CostData/OffCostNorthSea.qfc", oil));
             QFieldDevComponent topsides = Domain.ProjectCostsTests.Place(project, ComponentType.TOPSIDES);
             project.CreateLink(topsides, Domain.ProjectCostsTests.Place(project, ComponentType.JACKET));
             QFieldDevComponent wells = Domain.ProjectCostsTests.Place(project, ComponentType.DRILLING);
             var subsea = (Subsea)Domain.ProjectCostsTests.Place(project, ComponentType.SUBSEA);
-            project.CreateLink(wells, subsea);
+            Assert.True(project.CreateLink(wells, subsea));
             wells.ApplyChanges();
-            project.CreateLink(subsea, topsides);
+            Assert.True(project.CreateLink(subsea, topsides));
             subsea.ApplyChanges();
             return subsea;
+        }
+
+        /// <summary>
+        /// A commingling manifold placed on the subsea layout between its first well item and the
+        /// tie-back; gives the manifold's new link onward to the tie-back.
+        /// </summary>
+        internal static SubseaLink PlaceComminglingManifoldBeforeTheTieBack(Subsea subsea, out SubseaManifold manifold)
+        {
+            var link = (SubseaLink)subsea.SubProject.SubComponents.OfType<SubseaItem>().First().OutboundLinks[0];
+            manifold = (SubseaManifold)subsea.Configuration.AddSubseaNodeComponent("Manifold_Commingling");
+            var onward = (SubseaLink)subsea.Configuration.AddSubseaLink(manifold, link.OutboundLinks[0]);
+            subsea.Configuration.MoveSubseaLinkDestination(link, link.OutboundLinks[0], manifold);
+            return onward;
         }
 
         [Fact]
@@ -97,11 +113,7 @@ namespace Questor.Tests.Components
         {
             Subsea subsea = TiedBackSubsea();
             // A commingling manifold placed between a well item and the tie-back, its multiphase pump ticked on its editor.
-            SubseaItem item = subsea.SubProject.SubComponents.OfType<SubseaItem>().First();
-            var link = (SubseaLink)item.OutboundLinks[0];
-            var manifold = subsea.Configuration.AddSubseaNodeComponent("Manifold_Commingling");
-            subsea.Configuration.AddSubseaLink(manifold, link.OutboundLinks[0]);
-            subsea.Configuration.MoveSubseaLinkDestination(link, link.OutboundLinks[0], manifold);
+            PlaceComminglingManifoldBeforeTheTieBack(subsea, out SubseaManifold manifold);
             QValue pumping = ((IQTechnicalEngine)manifold).Properties["MultiphasePumpingSelected"];
             pumping.IsLocked = true;
             pumping.ForceParse(true);
